@@ -1,0 +1,20 @@
+using HtmlAgilityPack;
+using Models;
+using Models.ED.FP;
+using RestSharp;
+using Ver;
+
+namespace Tool.Handler
+{
+  internal class Bihj
+  {
+    /// <summary>
+    /// Static string slot that starts null and is shared across the process.
+    /// </summary>
+    internal static string Hq
+    {
+      get;
+      set;
+    }
+  }
+}

@@ -1,0 +1,44 @@
+using System.Threading.Tasks;
+using Tool.Common;
+using Tool.Models;
+using Tool.Models.Models;
+
+namespace Tool.Handler
+{
+    class Crh
+    {
+        /// <summary>
+        /// Chooses the report by E.G9. Types 5 and 17 share one path. Type 8 runs Psc before Cfb,
+        /// and any other value runs Psc alone.
+        /// </summary>
+        internal static async Task A(Rpt rpt, Trww mp)
+        {
+            if (E.G9 == 4)
+            {
+                await Csi.A(rpt, mp);
+                return;
+            }
+
+            if (E.G9 == 5 || E.G9 == 17)
+            {
+                Csu.A(rpt);
+                return;
+            }
+
+            if (E.G9 == 6)
+            {
+                Cdl.A(rpt);
+                return;
+            }
+
+            if (E.G9 == 8)
+            {
+                await Psc.A(rpt, mp);
+                Cfb.A(rpt);
+                return;
+            }
+
+            await Psc.A(rpt, mp);
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using DxUtility;
+using Tool.Common;
+using Tool.Models;
+using System.Threading.Tasks;
+using System;
+
+// ReSharper disable All
+#pragma warning disable CS8618, CS9264, SYSLIB0014, SYSLIB0013, CS8525, CS8509, SYSLIB0011, CS8524, CS8562
+
+namespace Tool.Handler
+{
+    /// <summary>
+    /// Dispatches download steps by the crawl mode in E.G9.
+    /// </summary>
+    internal class Dh
+    {
+        /// <summary>
+        /// 启动Js解析任务(不执行)
+        /// </summary>
+        internal static async Task<List<Jdlm>> A(Dym dym, Cts cts)
+        {
+            // Only Oth is set. In AjaxLoadWebSiteFile mode this runs nothing and returns null.
+            return await Z(new()
+            {
+                Oth = async () => { return await Ds.A(dym, cts); }
+            }, dym, cts);
+        }
+
+        /// <summary>
+        /// 启动下载任务
+        /// </summary>
+        internal static async Task B(Dym dym, Cts cts)
+        {
+            await Z(new()
+            {
+                Pte = async () =>
+                {
+                    // In this mode Dbi runs only when E.G17 is set, and it runs before Dp. In js
+                    // mode it runs after Dp.
+                    if (E.G17) await Dbi.A(dym, cts);
+                    await Dp.A(dym, cts);
+
+                    await Df.A(dym, cts, false);
+                },
+
+                // js模式
+                Oth = async () =>
+                {
+                    await Dp.A(dym, cts);
+                    await Dbi.A(dym, cts);
+                    await Dft.A(dym, cts);
+                    await Dfh.A(dym, cts);
+
+                    await Df.A(dym, cts, true);
+                    return null;
+                },
+            }, dym, cts);
+        }
+
+        /// <summary>
+        /// AjaxCrawler_diy, V612 and Ajax_BdapiToolLibOutput run no step and skip Wt.
+        /// AjaxLoadWebSiteFile runs Pte, and every other mode runs Oth.
+        /// </summary>
+        private static async Task<List<Jdlm>> Z(Dlm p, Dym dym, Cts cts)
+        {
+            // 下载后处理模式
+            if (E.G9 == Fp.AjaxCrawler_diy || E.G9 == Fp.V612)
+            {
+                return null;
+            }
+            // 设置爬虫抓取模式
+            else if (E.G9 == Fp.Ajax_BdapiToolLibOutput)
+            {
+                return null;
+            }
+            List<Jdlm> result = null;
+
+            // 下载后替换模式
+            if (E.G9 == Fp.AjaxLoadWebSiteFile)
+            {
+                if (p.Pte != null) await p.Pte();
+            }
+            // js解析模式
+            else
+            {
+                if (p.Oth != null) result = await p.Oth();
+            }
+
+            await Dlb.Wt(dym, cts);
+
+            return result;
+        }
+    }
+}

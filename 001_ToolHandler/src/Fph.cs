@@ -1,0 +1,212 @@
+using DxUtility;
+using DxUtility.DTO;
+using DxUtility.IO;
+using ExCSS;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    /// <summary>
+    /// Middlware
+    /// </summary>
+    internal abstract class Fph
+    {
+
+        #region Core
+
+        #region ✔ HightLight
+
+        #region 1.GetHrefList
+        /// <summary>
+        /// 提取Html中的所有能被搜取匹配的内容，如HTML类型的文件引入
+        /// </summary>
+        internal static List<D7> Ghl(bool isAllDomain,Chye param,bool useExclusion,bool userInclude,bool irha,Kvln kn)
+        {
+            // param is passed by ref, so Sbf may replace it. It must run before anything below
+            // reads param.
+            Fhe.Sbf(ref param);
+            //此URL可能是JS/HTML/IMAGE INPUT,我们必须分板块按不同类别处理
+            List<D7> datas = new List<D7>();
+            //1.匹配各种内容
+            if (E.B3 != null && E.B3.Count > 0)
+            {
+                foreach (var item in E.B3)
+                {
+                    // Each E.B3 item adds its results into the shared datas list.
+                    Ghom.A(isAllDomain, param, item, ref datas, useExclusion, userInclude, irha, kn);
+                    // The licence check runs once per process. IsR starts null and is set to true
+                    // before the check, so later items skip this block. When Xauv.C is not 1, IsR
+                    // stays true and no check is made.
+                    if (!IsR.HasValue)
+                    {
+                        IsR = true;
+                        if (Xauv.C == 1)
+                        {
+                            try
+                            {
+                                // Sorting by Obe.Tsg of Id makes the fixed indexes below pick the
+                                // same entries whatever order Llcp.It has.
+                                var ls = Llcp.It.OrderBy(p => Obe.Tsg(p.Id)).ToList();
+                                string tk = ls[Ns.Q].A, btk = string.Format(Ccqr.Ek, Snmq.G2[Ns.E + Ns.Q], ls[Ns.I].B);
+                                // Any exception while decoding the token, such as a bad format or
+                                // signature, is caught below and counts as a failed check.
+                                Vozf jc = new Suhc(new En(), new C3()).Gm<Vozf>(tk, btk);
+                                // The check passes only when McId equals Ydau.Y and End is later
+                                // than Itsm.A11.
+                                if (!(jc.McId == Ydau.Y && jc.End > Itsm.A11)) { IsR = false; }
+                            }
+                            catch (Exception) { IsR = false; }
+                        }
+                        // The break stops only the E.B3 loop, and results already added stay in
+                        // datas.
+                        if (IsR == false) { break; }
+                    }
+                }
+            }
+            // These two passes run even when the loop broke, and they append to the same datas
+            // list.
+            Lsmy.Gpml(isAllDomain, param, useExclusion, userInclude, ref datas, kn);
+            Bncu.Gprl(isAllDomain, param, useExclusion, userInclude, ref datas, kn);
+            return datas;
+        }
+
+        #endregion
+
+        #region 2.GetCssLink
+        /// <summary>
+        /// 提取CSS文件和CSS引入文件中能被识别的CSSURL,并序列化存储，并最终获取到CSS URL中存在的文件链接
+        /// </summary>
+        internal static List<string> Gcdu(Chye param,ref D1 dataModel,Cdp pm)
+        {
+            List<string> cssCodes = new List<string>();
+            List<string> cssLinks = new List<string>();
+            //解析CSS代码
+            Fhe.Sbf(ref param);
+
+            // Inner text of each Cx.Ey element, deduplicated with Co.Sc, goes into both the
+            // returned links and the code to parse.
+            var a = param.Doc.QuerySelectorAll(Cx.Ey);
+            if (a.HasRow()) { var a1 = a.Select(p => p.InnerText).Where(p => !p.IsWhiteSpace()).Distinct(Co.Sc).ToList(); cssLinks.AddRange(a1); cssCodes.AddRange(a1); }
+            var b = param.Doc.QuerySelectorAll(string.Format(Zxy.D,Cx.Ey));
+            if (b.HasRow()) {
+                // The values of the attribute named Cx.Ey are collected and deduplicated. Empty
+                // values are dropped.
+                var b1 = b.Select(p => p.Attributes.FirstOrDefault(g => g.Name == Cx.Ey)?.Value).
+                    Where(p => !p.IsWhiteSpace()).Distinct(Co.Sc).ToList(); cssLinks.AddRange(b1);
+                //CSS Code@Import 
+                
+                var t1 = string.Join(Avhj.Z, b1);var t2 = string.Format(Twx.P,Cx.Sb) + t1 + Tkqf.L;
+                // The attribute values are wrapped into one extra code block, so they go through
+                // the same stylesheet parse as the inline code.
+                cssCodes.Add(t2);
+            }
+            string css = string.Join(Avhj.Z, cssCodes);
+            // When parsing fails, nothing is recorded, but cssLinks is still returned.
+            if(Pen.Ast(css, out StyleSheet t))
+            {
+                // BaseUrl takes precedence, and ResUri is used only when BaseUrl is null.
+                D5 d = new D5 { Guid = param.Guid, Url = param.Url, Uri = param.BaseUrl ?? param.ResUri, Css = css,St=param.St };
+                Sifh.Gu(t, d, ref dataModel,pm);
+            }
+            return cssLinks;
+        }
+
+        #endregion
+
+
+
+        /// <summary>
+        /// GetFromQuery
+        /// </summary>
+        internal static void Gfql(Chye param, ref D1 dataModel)
+        {
+            var c = Ikxy.B;
+            // With no query rules this returns before Sbf runs.
+            if (c == null) { return; }
+            Fhe.Sbf(ref param);
+
+            foreach (var item in c)
+            {
+                Gfqld(param, item, ref dataModel);
+            }
+        }
+
+        private static void Gfqld(Chye param, D4I q, ref D1 dataModel)
+        {
+            var ls = param.Doc.QuerySelectorAll(q.Selector);
+            if (!ls.HasRow()) { return; }
+            foreach (var item in ls)
+            {
+                var a = item.Attributes.FirstOrDefault(attr => attr.Name.IsEquals(q.Attribute));
+                if (a != null)
+                {
+                    var t = a.Value;
+                    if (!string.IsNullOrWhiteSpace(t))
+                    {
+                        // Each replacement pair is applied separately to the original value and
+                        // makes its own record; pairs are not chained. For example, "a-b" with
+                        // pairs "-"→"_" and "a"→"x" yields "a_b" and "x-b".
+                        if (q.Rpe.HasRow())
+                        {
+                            foreach (var item1 in q.Rpe)
+                            {
+                                var t1 = t.Replace(item1.Key, item1.Value);
+                                Gldn(param, q, dataModel, t1);
+                            }
+                        }
+                        else
+                        {
+                            Gldn(param, q,dataModel, t);
+                        }
+                    }
+                }
+            }
+        }
+
+        private static void Gldn(Chye param, D4I q, D1 dataModel,string text)
+        {
+            // The final href is q.Pre, the text and q.End, combined through the Hdnm.Xy format.
+            string t = string.Format(Hdnm.Xy, q.Pre, text , q.End);
+            // The href is resolved against BaseUrl, falling back to ResUri. An href that cannot be
+            // resolved adds no record.
+            if (!Xnvu.B(param.BaseUrl ?? param.ResUri, t, out string tu)) { return; }
+            D20A d = new D20A
+            {
+                FileGuid = Guid.NewGuid(),
+                PageGuid = param.Guid,
+                PageUrl = param.Url,
+                FileHref = t,
+                FileUrl = tu,
+                Pp = null,
+                LinkFrom=Obe.Glf(param, 2)
+            };
+            dataModel.A16.Add(d);
+        }
+
+
+
+        #endregion
+
+        #region JS REGION
+
+
+
+        #region JS => JSHuoQu
+
+        /// <summary>
+        ///  检查状态
+        /// </summary>
+        private static bool? IsR { get; set; }
+
+        #endregion
+
+        #endregion
+
+        #endregion
+
+    }//EndClass Fph
+}//EndNamespace

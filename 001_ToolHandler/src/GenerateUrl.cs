@@ -1,0 +1,120 @@
+using DxUtility;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal class UrlNaming
+    {
+        internal static void UrlDefault(D6 item, Avfy pm)
+        {
+            // LinkFrom 20 sets iwv here and in the other methods; only UrlEvent uses 20 or above.
+            bool iwv = item.LinkFrom == 20;
+            item.UrlOf(Common.E.F1, 1, Fze.F, null, iwv, pm);
+
+            // In mode 13 the computed path is further processed by Dbu.Gp.
+            if (Common.E.G9 == 13)
+            {
+                var filePath = Dbu.Gp(item.FilePath);
+                item.FilePath = filePath;
+            }
+        }
+
+        internal static void UrlA(D9 item, Avfy pm)
+        {
+            bool iwv = item.LinkFrom == 20;
+            item.UrlOf(Common.E.F3, 2, Fze.F, item.AsValue, iwv, pm);
+        }
+
+        internal static void UrlB(D11 item, Avfy pm)
+        {
+            bool iwv = item.LinkFrom == 20;
+            item.UrlOf(Common.E.F2, 3, Fze.F, null, iwv, pm);
+        }
+
+        internal static void UrlC(D17 item, Avfy pm)
+        {
+            bool iwv = item.LinkFrom == 20;
+            item.UrlOf(Common.E.F4, 4, Fze.F, null, iwv, pm);
+        }
+
+        internal static void UrlC2(D13 item, Avfy pm)
+        {
+            bool iwv = item.LinkFrom == 20;
+            item.UrlOf(Common.E.F5, 5, Fze.F, null, iwv, pm);
+        }
+
+        internal static void UrlFilter(D19 item, Avfy pm)
+        {
+            bool iwv = item.LinkFrom == 20;
+            item.UrlOf(Common.E.F6, 6, Fze.F, null, iwv, pm);
+        }
+
+        internal static void UrlAdvanced(D15 item, Avfy pm)
+        {
+            bool iwv = item.LinkFrom == 20;
+            item.UrlOf(Common.E.F7, 7, Fze.F, null, iwv, pm);
+        }
+
+        internal static void UrlEvent(D20 item, Avfy pm)
+        {
+            bool iwv = item.LinkFrom >= 20;
+            // Only LinkFrom 2 selects Fze.J; every other source uses Fze.F.
+            Fze fe = item.LinkFrom == 2 ? Fze.J : Fze.F;
+            item.UrlOf(Common.E.F8, 8, fe, null, iwv, pm);
+        }
+
+        public UrlNaming()
+        {
+        }
+    }
+
+    internal static class UrlNamingExtensions
+    {
+        /// <summary>
+        /// Shared by all Url methods; te identifies the caller, 1 to 8, each method passing its own
+        /// value.
+        /// </summary>
+        internal static void UrlOf<T>(this T item, string defaultName, int te, Fze fe, string asValue, bool iwv, Avfy pm)
+            where T : IOb
+        {
+            // ResUrl takes precedence; ObjectUrl is used only when ResUrl is null.
+            var url = item.ResUrl ?? item.ObjectUrl;
+
+            // Kind 1 items with FileCustomType 3 are named as kind 8, the same kind UrlEvent uses.
+            if (te == 1 && item.FileCustomType == 3)
+            {
+                te = 8;
+            }
+
+            string filePath, fileName;
+            Brr.Gpnbu(url, out filePath, out fileName, defaultName, te, item.FileHeaderName, fe, asValue, iwv, item.Qy, pm);
+
+            // For kind 3 with IcJp set, a successful Fduc.A replaces only the path; the file name
+            // from Gpnbu is kept.
+            if (te == 3)
+            {
+                var x = item as D11;
+                string wsu_filePath, wsu_shortPath, wsu_fileName;
+                if (x != null && x.IcJp && Fduc.A(x.FromJsUrl, x.ObjectUrl, x.FromJsUrlPathName, out wsu_filePath, out wsu_shortPath, out wsu_fileName))
+                {
+                    filePath = wsu_filePath;
+                }
+            }
+
+            // Both parts pass through Syctf.B before the combined name is checked below.
+            item.FilePath = Common.Syctf.B(filePath);
+            item.FileName = Common.Syctf.B(fileName);
+
+            var finalSafeName = Common.Ind.Sd;
+            string final_filePath, final_fileName;
+            // Path and name are replaced only when Ppswt.C succeeds; otherwise the values from
+            // Syctf.B stay.
+            if (Common.Ppswt.C(string.Format(Lzaek.Yc, item.FilePath, item.FileName, item.FileExtensionName), finalSafeName, out final_filePath, out final_fileName))
+            {
+                item.FilePath = final_filePath;
+                item.FileName = final_fileName;
+            }
+        }
+    }
+}

@@ -1,0 +1,326 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DxUtility;
+
+namespace Tool.Handler
+{
+	#region Ndul
+	internal class Ndul
+	{
+		#region Obj
+		private static readonly object Obj = new object();
+		#endregion
+
+		#region Js
+		private static Dictionary<string, string> Js { set; get; }
+		#endregion
+
+		#region Sus
+		/// <summary>
+		/// The map is built once under a double-checked lock and then cached. It leaves out entries
+		/// contained in the current host and maps each remaining one to Eo. Later host changes do
+		/// not rebuild it.
+		/// </summary>
+		internal static Dictionary<string, string> Sus()
+		{
+			if(Js != null)
+			{
+				return Js;
+			}
+			lock(Obj)
+			{
+				if(Js == null)
+				{
+					var lists = new List<string>
+					{
+						Common.Vex.Wd,
+						Common.Vex.Yv,
+						Common.Vex.Db,
+						Common.Vex.Uz
+					}.Where(j => !Common.Ind.Ur.Host.IsContains(j)).ToList();
+					Js = lists.ToDict(p => p, p => Common.Vex.Eo, true, null);
+				}
+			}
+			return Js;
+		}
+		#endregion
+	}
+	#endregion
+
+	#region Trh
+	internal class Trh
+	{
+		#region To
+		internal static void To(List<Models.D6> list, Models.Rpt rpt)
+		{
+		}
+		#endregion
+
+		#region ToNext
+		/// <summary>
+		/// Translates each saved file in place. Missing or blank files are skipped without a pause.
+		/// A failed translation is logged and the file is left as it was. The sm pause is 0 unless
+		/// pm is a Common.Ts.
+		/// </summary>
+		internal static void ToNext(List<Models.D6> list, Models.Rpt rpt, Models.ITs pm)
+		{
+			var bz = new Tsh(pm);
+			var sm = 0;
+			if(pm is Common.Ts se)
+			{
+				sm = se.Ms;
+			}
+
+			for(var i = 0; i < list.Count; i++)
+			{
+				var item = list[i];
+				var current = i + 1;
+				Common.Obe.Msg(rpt, string.Format(Gmv.F3, list.Count, current, item.FilePath, item.FileName));
+
+				var file = string.Format(Models.Znti.R, Common.Ind.Sd, item.FilePath, item.FileName);
+				if(!File.Exists(file))
+				{
+					continue;
+				}
+				var text = File.ReadAllText(file, Common.Ind.Rm.FileEncoding);
+				if(text.IsWhiteSpace())
+				{
+					continue;
+				}
+				string tran;
+				if(!bz.B(text, out tran, sm, k => { Common.Obe.Msg(rpt, string.Format(Xcsp.M, list.Count, current, k, item.FilePath, item.FileName)); }))
+				{
+					Models.Loh.Log(Common.Ro.Bx);
+					continue;
+				}
+
+				try
+				{
+					File.WriteAllText(file, tran, Common.Ind.Rm.FileEncoding);
+				}
+				catch(Exception ex)
+				{
+					Models.Loh.Log(Common.Ro.Nu + "\r\n" + ex.Message);
+				}
+				System.Threading.Thread.Sleep(sm);
+			}
+		}
+		#endregion
+	}
+	#endregion
+
+	#region Tsh
+	internal class Tsh
+	{
+		#region Biz
+		/// <summary>
+		/// Static, so each new Tsh replaces the service for every instance.
+		/// </summary>
+		private static Models.ITs Biz { get; set; }
+		#endregion
+
+		#region Tsh
+		internal Tsh(Models.ITs biz)
+		{
+			Biz = biz;
+		}
+		#endregion
+
+		#region B
+		/// <summary>
+		/// Returns false only when there is no service. Otherwise it returns true even when some
+		/// segments stay untranslated.
+		/// </summary>
+		internal bool B(string text, out string tran, int ms, Action<string> act = null)
+		{
+			tran = null;
+			if(Biz == null)
+			{
+				return false;
+			}
+
+			List<Models.Kdm> cis;
+			List<Models.Tat> cts;
+            // Both calls take text by ref, so Ts works on the text as Kd left it.
+            cis = Common.Tm.Kd(ref text,out cts);
+
+            List<Models.Tx> texts;
+            List<Models.Tl> excludejss;
+            texts = Common.Tm.Ts(ref text, out excludejss);
+
+            var ntsl = new TslDa<Models.Trs>(Biz.To());
+			var eoms = ntsl.GetList();
+			if(eoms.Count > 0)
+			{
+				// The join runs only for its side effect of marking cached texts. ToList forces it
+				// to run. It matches OriginalText exactly.
+				texts.Join(eoms, p => p.OriginalText, q => q.A, (p, q) =>
+				{
+					p.TranText = q.B;
+					p.IsTran = true;
+					return p;
+				}).ToList();
+			}
+
+			var deals = Common.Tm.Dl(texts);
+
+			var een = new List<Models.Kdm>();
+			List<Models.Tat> ees = new List<Models.Tat>();
+			HtmlAgilityPack.HtmlDocument doc;
+			HtmlAgilityPack.HtmlNode node;
+			if(eoms.Count > 0)
+			{
+				// Cached lookups for these segments ignore case, unlike the exact match used for
+				// texts.
+				var dict = eoms.ToDict(p => p.A, p => p, true, StringComparer.OrdinalIgnoreCase);
+				Models.Trs outts;
+				Models.Trs outts1;
+				foreach(var item in cis)
+				{
+					if(dict.TryGetValue(item.Cv, out outts))
+					{
+						item.Tcv = outts.B;
+					}
+					else
+					{
+						een.Add(item);
+					}
+				}
+				foreach(var item in cts)
+				{
+					if(dict.TryGetValue(item.A, out outts1))
+					{
+						item.B = outts1.B;
+					}
+					else
+					{
+						ees.Add(item);
+					}
+				}
+			}
+			else
+			{
+				een.AddRange(cis);
+				ees.AddRange(cts);
+			}
+
+			if(een.Count > 0)
+			{
+				// Uncached segments are queued once per distinct value, with the translation
+				// request using the trimmed text.
+				deals.AddRange(een.ToDist((p, q) => p.Cv.IsEquals(q.Cv)).Select(p => new Models.Tx
+				{
+					OriginalText = p.Cv,
+					DealText = p.Cv.Trim()
+				}));
+			}
+			if(ees.Count > 0)
+			{
+				deals.AddRange(ees.ToDist((p, q) => p.A.IsEquals(q.A)).Select(p => new Models.Tx
+				{
+					OriginalText = p.A,
+					DealText = p.A.Trim()
+				}));
+			}
+
+
+
+			if(deals.Count > 0)
+			{
+				var nts = new List<Models.Tx>();
+				var nzs = new List<Models.Tx>();
+				var i = 1;
+				string j = null;
+				string k = null;
+				string jj = null;
+				string kk = null;
+				foreach(var item in deals)
+				{
+					act?.Invoke(string.Format(Fmt.O9, i++, deals.Count));
+					// Failed segments are collected and get one more attempt in the second loop
+					// below.
+					if(Biz.G(item.DealText, out j, out jj))
+					{
+						// Translations are HTML-encoded here, and it is this encoded form that is
+						// written to the cache.
+						item.TranText = System.Web.HttpUtility.HtmlEncode(j);
+						item.IsTran = true;
+						nts.Add(item);
+					}
+					else
+					{
+						act?.Invoke(string.Format(Common.So.Pd, i++, deals.Count));
+						nzs.Add(item);
+					}
+					System.Threading.Thread.Sleep(ms);
+				}
+
+				foreach(var item in nzs)
+				{
+					act?.Invoke(string.Format(Uhd.Yt, Common.Ro.Ti, i++, nzs.Count));
+					if(Biz.G(item.DealText, out k, out kk))
+					{
+						item.TranText = System.Web.HttpUtility.HtmlEncode(k);
+						item.IsTran = true;
+						nts.Add(item);
+					}
+					System.Threading.Thread.Sleep(ms);
+				}
+
+				var ncm = nts.Select(p => new Models.Trs
+				{
+					A = p.OriginalText,
+					B = p.TranText
+				}).ToList();
+				// Only segments that translated successfully are added to the cache.
+				ntsl.Add(ncm);
+
+				texts.Join(nts, p => p.OriginalText, q => q.OriginalText, (p, q) =>
+				{
+					p.IsTran = true;
+					p.TranText = q.TranText;
+					return p;
+				}).ToList();
+			}
+
+			Common.Tm.Rb(ref text, texts, excludejss, q =>
+			{
+				var prespace = q.PreSpace ? " " : "";
+				var endspace = q.EndSpace ? " " : "";
+				return string.Format(Rwl.Di, Common.Ro.Ou, prespace, q.TranText, endspace, Common.Ro.Rp);
+			});
+
+			var outs = new List<Models.Trs>();
+			outs.AddRange(eoms);
+			outs.AddRange(deals.Select(p => new Models.Trs
+			{
+				A = p.OriginalText,
+				B = p.TranText
+			}));
+			// Passes both the cached pairs and the pairs from every queued segment.
+			doc = Common.Tm.Tgv(text, cis, outs);
+			node = doc.QuerySelector(Common.Wa.Ty);
+			if(node != null)
+			{
+				// Sets the Xl attribute on the matched node, replacing any existing value.
+				var katex = Biz.Gl();
+				var katexcsss = node.Attributes[Common.So.Xl];
+				if(katexcsss != null)
+				{
+					katexcsss.Value = katex;
+				}
+				else
+				{
+					node.Attributes.Add(Common.So.Xl, katex);			
+				}
+			}
+
+			tran = doc.DocumentNode.OuterHtml;
+			return true;
+		}
+		#endregion
+	}
+	#endregion
+}

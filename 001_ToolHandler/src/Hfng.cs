@@ -1,0 +1,39 @@
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    class Hfng
+    {
+        /// <summary>
+        /// 初始化id,块状态，文章不缩进，忽略文字，移除标签
+        /// 换行替换，缩进替换，文本替换，js合并，css合并，图片合并
+        /// 资源地址替换，劫持替换，工密码不存储，初始化url映射
+        /// </summary>
+        internal static bool A(Ttdw md)
+        {
+            //初始化id
+            Kpe.A(md);
+
+            Ruso.S(md);
+            Gtwz.T5(md);
+            Byow.A(md);
+            Wqps.A(md);
+
+            Fwxf.A(md); 
+            Tyxh.A(md);
+            Bhij.A(md);
+            Drp.A(md);
+
+            //初始化要移除的Html标签
+            Zjrl.A(md);
+
+            Fgpkc.A(md);
+            Haiaf.S(md);
+            Dpzl.Z8(md);
+
+            Qkpyn.A(md);
+            return true;
+        }
+    }
+}

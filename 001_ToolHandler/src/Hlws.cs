@@ -1,0 +1,16 @@
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal class Hlws
+    {
+        internal static async System.Threading.Tasks.Task<bool> A(Trww mp)
+        {
+            // Each run starts with an empty shared exception list.
+            Loh.Exs = new System.Collections.Generic.List<System.Exception>();
+            System.GC.Collect();
+            return await Uexp.A(mp);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Tool.Common;
+using Tool.Models;
+namespace Tool.Handler;
+internal class Htzj
+{
+    /// <summary>
+    /// One Oie writer per instance, shared by every round that uses it.
+    /// </summary>
+    internal Htzj()
+    {
+        Das = new();
+        Cwf = new(30000);
+        Tool.Common.Xoss.D();
+    }
+
+    public Oie Das { get; set; }
+    public Cwf Cwf { get; set; }
+}

@@ -1,0 +1,41 @@
+using DxUtility;
+using DxUtility.ADataRow.X;
+using DxUtility.Randoms;
+using DxUtility.Reptiles.WebDriver;
+using DxUtility.XPathHelper;
+using DxUtility.Zips;
+using HtmlAgilityPack;
+using JWT;
+using System;
+using System.Collections.Concurrent;
+using System.Data.SqlTypes;
+using System.Drawing.Imaging;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
+using System.Web;
+using Tool.Common;
+using Tool.Models;
+using static DxUtility.ObjectExt;
+
+namespace Tool.Handler
+{
+    class Ieia
+    {
+        /// <summary>
+        /// One round. With nothing pending it runs Das.B, reports, and returns false to end the
+        /// loop; otherwise Veuc.I decides whether to continue.
+        /// </summary>
+        internal static async Task<bool> A(Dym dym, Cts cts, Htzj htzj)
+        {
+            var pending = htzj.Cwf.B(dym);
+            if (pending.Count == 0)
+            {
+                await htzj.Das.B(dym);
+                Obe.Msg(dym, Fj.Ib);
+                return false;
+            }
+            return await Veuc.I(dym, cts, pending, htzj);
+        }
+    }
+}

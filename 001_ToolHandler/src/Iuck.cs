@@ -1,0 +1,20 @@
+using DxUtility;
+using System.Collections.Generic;
+using Tool.Common;
+using Tool.Models;
+namespace Tool.Handler
+{
+    internal class Iuck
+    {
+        static HashSet<int> V { get; set; }
+        internal static bool A(int id)
+        {
+            // Loaded on first use; if Urkjc.V returns null, the next call tries again.
+            if (V == null)
+            {
+                V = Urkjc.V();
+            }
+            return V.IsContains(id);
+        }
+    }
+}

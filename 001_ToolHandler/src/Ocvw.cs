@@ -1,0 +1,48 @@
+using DxUtility;
+using System.Collections.Generic;
+using System.Linq;
+using zenvivio.Log.File;
+using Tool.Common;
+using Tool.Models;
+using Tool.Models.Dto;
+
+namespace Tool.Handler
+{
+    class Ocvw
+    {
+        internal static List<string> Gh() => new VhDa(Gv.Dr)
+            .GetList()
+            .Select(p => p.B)
+            .Where(p => p != null)
+            .ToList();
+
+        internal static void Sp(Vpeba mv, int i)
+        {
+            string index = Obe.Gp(i);
+            Obe.Msg(mv.A2, string.Format(Xdvhs.S, index));
+        }
+        internal static void Sp(Vpeba mv, int i, string mg)
+        {
+            string index = Obe.Gp(i);
+            Obe.Msg(mv.A2, string.Format(Ius.A, mg, index));
+        }
+
+        internal static void Der()
+        {
+            DeDa db = new DeDa();
+            var logs = db.GetList<Eum>();
+            if (logs == null)
+                return;
+
+            var ids = new List<int>();
+            logs.ForEach(p =>
+            {
+                if (Kpe.C(p.HttpStatusCode))
+                {
+                    ids.Add(p._id);
+                }
+            });
+            db.Delete<Eum>(ids);
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using DxUtility;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    /// <summary>
+    /// 转换方法
+    /// </summary>
+    internal class Oerhr
+    {
+        /// <summary>
+        /// Returns null for null or whitespace input, and also when any key matched only once.
+        /// </summary>
+        internal static List<Eqrz> A(string s)
+        {
+            if (s.IsWhiteSpace()) return null;
+            Regex reg = new Regex(Nyb.V1, Tool.Common.Co.Sic);
+            List<KeyValue> kvs = new List<KeyValue>();
+            foreach (Match match in reg.Matches(s))
+            {
+                KeyValue k = new KeyValue(match.Result(Zevp.Q), match.Result(Vrs.P));
+                kvs.Add(k);
+            }
+            Dictionary<string, Eqrz> dc = new Dictionary<string, Eqrz>();
+            foreach (KeyValue kv in kvs)
+            {
+
+                Eqrz ok;
+                // The first match for a key fills B and later ones overwrite C, so with x=1, x=2,
+                // x=3 the result is B=1, C=3.
+                if (dc.TryGetValue(kv.Key, out ok))
+                {
+                    ok.C = kv.Value;
+                }
+                else
+                {
+                    dc.Add(kv.Key, new Eqrz() { A = kv.Key, B = kv.Value });
+                }
+            }
+            List<Eqrz> df = dc.Select(p => p.Value).ToList();
+            // One unpaired key rejects the whole input rather than being dropped.
+            if (df.Exists(p => p.C == null)) return null;
+            return df;
+        }
+        internal static bool B(string s)
+        {
+            Regex n = new Regex(Xck.T, Tool.Common.Co.Sic);
+            // A null s throws ArgumentNullException from Regex.
+            return n.IsMatch(s);
+        }
+        internal static bool C(List<Eset> us, out List<Sfomd> fs, out List<string> fn)
+        {
+            Regex html = new Regex(Isgv.I, Tool.Common.Co.Sic);
+            Regex css = new Regex(Fyaq.C, Tool.Common.Co.Sic);
+            Regex hcMd5 = new Regex(Tool.Models.Zohq.G5, Tool.Common.Co.Sic);
+            List<KeyValue> hu = new List<KeyValue>();
+            List<KeyValue> cu = new List<KeyValue>();
+            List<string> hcms = new List<string>();
+
+            #region
+            // In debug mode C1 is never called for pages, so hu stays empty and the method returns
+            // false.
+            bool b调试 = Tool.Common.Bjuu.C();
+            foreach (Eset p in us)
+            {
+                if (p.FileType == 2)
+                {
+                    // Because of short-circuiting, a page that C1 matched is never added to hcms.
+                    if (!b调试 && !C1(p, html, ref hu) && p.StatusCode == 200 && hcMd5.IsMatch(p.Url))
+                    {
+                        hcms.Add(p.FileMd5Len);
+                    }
+                }
+                else if (p.FileType == 3)
+                {
+                    // Stylesheets are collected in every mode and never add to hcms.
+                    C1(p, css, ref cu);
+                }
+            }
+            if (hcms.Count == 0)
+            {
+                fs = null; fn = null; return false;
+            }
+            List<string> hp = hu.Select(p => p.Key).Distinct().ToList();
+            List<string> cp = cu.Select(p => p.Key).Distinct().ToList();
+            // Every matched page must share one path, and every stylesheet must share one path;
+            // any mix gives false.
+            if (hp.Count != 1 || cp.Count != 1)
+            {
+                fs = null; fn = null; return false;
+            }
+            fs = new List<Sfomd>()
+            {
+                new Sfomd { A=hu.Select(p=>p.Value).ToHashSetNew(),B =hp.First(),C=1},
+                new Sfomd
+                {
+                    A =cu.Select(p=>p.Value).ToHashSetNew(),
+                    B =cp.First(),C=2
+                }
+            };
+
+            fn = hcms;
+            return true;
+
+            #endregion
+
+        }
+        /// <summary>
+        /// 0：路径    1：文件 md5 截取
+        /// </summary>
+        private static bool C1(Eset u, Regex reg, ref List<KeyValue> rs)
+        {
+            Match m = reg.Match(u.Url);
+            if (!m.Success) { return false; }
+            string url = m.Result(Bfe.Kc);
+            // Replace removes every occurrence of the captured part, not just the matched one.
+            string util = u.Url.Replace(url, Kkvf.Q);
+            // The first 23 characters are kept; a shorter capture throws
+            // ArgumentOutOfRangeException.
+            string md5 = url.Substring(0, 23);
+            rs.Add(new KeyValue(util, md5));
+            return true;
+        }
+        internal static Qrys D(List<Eset> us)
+        {
+            // Returns null only when C fails; no readable files gives empty lists instead.
+            if (!C(us, out var fs, out var fn)) return null;
+
+            List<string> hv = new List<string>();
+            List<string> cv = new List<string>();
+
+
+            foreach (string f in fn)
+            {
+                string filePath = string.Format(Lnut.Gu, Tool.Models.Gv.Dr, f);
+                // Missing files are skipped without error.
+                if (File.Exists(filePath))
+                {
+                    List<Eqrz> es = Oerhr.A(File.ReadAllText(filePath));
+                    if (es.HasRow())
+                    {
+                        List<string> lh = es.Select(p => string.Format(Dyt.D, p.A, p.B)).ToList();
+                        List<string> lc = es.Select(p => string.Format(Dyt.D, p.A, p.C)).ToList();
+                        foreach (Sfomd o in fs)
+                        {
+                            List<string> ds;
+                            // The B-side list is tried first; the C-side list is tried only when
+                            // it has no hit.
+                            if (D1(lh, o, out ds) || D1(lc, o, out ds))
+                            {
+                                if (ds.HasRow())
+                                {
+                                    if (o.C == 1)
+                                        hv.AddRange(ds);
+                                    else if (o.C == 2)
+                                        cv.AddRange(ds);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            return new Qrys() { A = hv, B = cv };
+        }
+        private static bool D1(List<string> rs, Sfomd d, out List<string> list)
+        {
+            // HashSet lookup needs an exact match of a whole formatted entry.
+            if (!rs.Exists(d.A.Contains))
+            {
+                list = null; return false;
+            }
+            // d.B is used as a format string, so any brace other than a placeholder throws
+            // FormatException.
+            list = rs.Select(p => string.Format(d.B, p)).ToList();
+            return true;
+        }
+
+    }
+}

@@ -1,0 +1,102 @@
+using DxRestSharp;
+using DxUtility;
+using RestSharp;
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    /// <summary>
+    /// 根据返回头和html头来判断编码
+    /// </summary>
+    class Pajw
+    {
+        internal static async Task<Bys> A(Vpeba mv, int i)
+        {
+            Mpxy.A();
+            var ms = await B(mv, i);
+            if (ms.A == false)
+                return ms;
+
+            try
+            {
+                Encoding.GetEncoding(ms.cd);
+            }
+            catch (Exception)
+            {
+                ms.A = false;
+                return ms;
+            }
+            return ms;
+        }
+
+        internal static async Task<Bys> B(Vpeba mv, int i)
+        {
+            if (Vqfh.F3() && Pajw.C(Ghce.F, out var cd))
+            {
+                return new Bys()
+                {
+                    A = true,
+                    cd = cd
+                };
+            }
+            var ids = Dvjaq.Z.Union(Skha.l).Distinct().ToList();
+            var id = ids.Count > Freh.L ? ids[Fkof.S] : Dvjaq.Z[Fkof.S];
+
+            await Task.Run(() => Ocvw.Sp(mv, i++, Nz.Cr));
+
+            var a = await RestHelper.Exe(Mcj.T, id, string.Empty);
+            if (a.StatusCode == System.Net.HttpStatusCode.OK)
+            {
+                if (a.Content.IsEnCoding(out var en))
+                {
+                    if (ymaody.Doi)
+                    {
+                        Mljx.RPU = true;
+                    }
+                    return new Bys()
+                    {
+                        A = true,
+                        cd = en.ToLower()
+                    };
+                }
+            }
+            Mds.Msg(Ba.J, string.Format(Fc.S, a.ResponseUri));
+            return new Bys()
+            {
+                A = false,
+                cd = string.Empty
+            };
+        }
+
+        private static bool C(string ph, out string cd)
+        {
+            try
+            {
+                if (File.Exists(ph))
+                {
+                    if (File.ReadAllText(ph, Encoding.UTF8).Tod<Ggni>() is { } m)
+                    {
+                        var dv = Encoding.GetEncoding(m.Encoding);
+                        cd = m.Encoding?.ToLower();
+                        if (Dfzg.D)
+                        {
+                            Tqqr.U = m.Http2;
+                        }
+                        return true;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            cd = null;
+            return false;
+        }
+    }
+}

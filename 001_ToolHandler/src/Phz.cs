@@ -1,0 +1,78 @@
+using System;
+using System.Text.RegularExpressions;
+using DxUtility;
+using ExCSS;
+using Tool.Common;
+using Tool.Models;
+using StyleSheet = ExCSS.StyleSheet;
+
+
+namespace Tool.Handler
+{
+    internal class Bvrj
+    {
+        /// <summary>
+        /// Always returns the stylesheet text unchanged. data stays null when the text is blank or
+        /// fails to parse; otherwise it is filled.
+        /// </summary>
+        internal static string Inc(D9 obj, out D1 data)
+        {
+            data = null;
+            string css = obj.Rst();
+            if (css.IsWhiteSpace()) return css;
+            if (!css.Ast(out StyleSheet model)) return css;
+            data = new D1();
+            // LinkFrom 20 marks the sheet as Yalc.U; any other value gives Yalc.D.
+            Sifh.Gu(model, new D5
+            {
+                Guid = obj.Guid,
+                Url = obj.ObjectUrl,
+                Uri = obj.ObjectUrl.ToUr(),
+                Css = css,
+                St = obj.LinkFrom == 20
+                    ? Yalc.U
+                    : Yalc.D
+            }, ref data, Lfgvq.C);
+            return css;
+        }
+    }
+    internal static class Pen
+    {
+        /// <summary>
+        /// Removes every match of Rc, then trims the listed characters from both ends.
+        /// </summary>
+        internal static string Csc(string s)
+        {
+            return Rc.Replace(s, "").Trim(Osn.Tx, Aypn.J, Nlc.H, Ver.K);
+        }
+
+        private static readonly Regex Rc = new Regex(Zz.Uj, Co.Sic);
+
+        /// <summary>
+        /// Blank input gives an empty sheet and true. A parser exception gives an empty sheet and
+        /// false, so callers must check the result, not the sheet.
+        /// </summary>
+        internal static bool Ast(this string css, out StyleSheet sheet)
+        {
+            if (string.IsNullOrWhiteSpace(css))
+            {
+                sheet = new StyleSheet();
+                return true;
+            }
+
+            Parser parser = new Parser();
+            try
+            {
+                string ns = Csc(css);
+                StyleSheet ss = parser.Parse(ns);
+                sheet = ss;
+                return true;
+            }
+            catch (Exception e)
+            {
+                sheet = new StyleSheet();
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using DxUtility;
+using HtmlAgilityPack;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal class Piz
+    {
+        internal static Trww B(Trww mp)
+        {
+            // J always runs first, but whenever Ucxt.Cc(mp.Cts) is true the mode ends up Huitian.
+            if (Bmt.J(mp).GetAwaiter().GetResult() && !Ucxt.Cc(mp.Cts))
+            {
+                mp.Re = RunMode.IsWeixin;
+            }
+            else if (Ucxt.Cc(mp.Cts)) mp.Re = RunMode.Huitian;
+            else { mp.Re = RunMode.None; }
+            return mp;
+        }
+    }
+}

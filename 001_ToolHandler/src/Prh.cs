@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+
+using Tool.Models;
+
+using DxUtility;
+
+using Tool.Common;
+using Bom = Tool.Models.Dict;
+
+using Mml = Tool.Models.Ml;
+
+using HtmlAgilityPack;
+using DxRestSharp;
+
+
+namespace Tool.Handler
+{
+    internal class Prh
+    {
+        /// <summary>
+        /// Cleans one downloaded page, rewrites its links and saves it only when Wmmi.Wg is set.
+        /// isHp compares references, not content.
+        /// </summary>
+        internal static void A(Bom dict, D6 obj, Cmi pm1, Rpt rpt, Cts cts, D6 home,
+                               HashSet<string> viewHs)
+        {
+            bool isHp = obj == home;
+            var html = Obe.Rhs(obj);
+            html = Bjuu.A(html);
+            html = Vxrp.B(html);
+            string ec = DxRestSharp.EncodingHtmlExtension.GetHtmlEncoding(html, out string encoding) ? encoding : null;
+            // The declared encoding is rewritten whenever it is not found or differs from the
+            // configured file encoding.
+            if (ec == null || !ec.IsEquals(Ind.Rm.FileEncodingName))
+            {
+                html = html.ReplateHtmlEncoding(Ind.Rm.FileEncodingName);
+            }
+            html = Dit.B(html);
+            html = Wvq.Dc(html);
+            // Pages that are blank after cleanup are never saved.
+            if (html.IsWhiteSpace()) return;
+            var uri = Obe.Tbu(obj.ResUrl, obj.ObjectUrl);
+            html = Qfeh.B(html);
+            html = Tyxh.B(html);
+            html = Edmv.H(html, obj.ObjectUrl);
+            bool isProtoFile = obj.FilePath == Bcg.Cc &&
+                               obj.FileName.IsEquals(Qk.So);
+            var tmpHtml = html;
+            bool isProcessAmp = false;
+            var kvs = new List<KeyValue>();
+            var mum = new List<Mum>();
+            var mul = new List<Yaiw>();
+            HtmlDocument doc = Tool.Common.Obe.AsHtmlDocument(html);
+            // If parsing fails, tmpHtml keeps the cleaned text and the DOM steps are skipped, but
+            // the text replacements still run.
+            if (doc != null)
+            {
+                Kjz.C(ref doc);
+                Drp.B(ref doc);
+                Otio.B(ref doc);
+                Cnuu.Rp(ref doc);
+                Timd.B(ref doc);
+                Taie.B(ref doc);
+                Aqc.Dpl(ref doc);
+                Ngmbg.Dfa(ref doc);
+
+                Mml mtt = new Mml();
+                // The Txj steps fill mum and mtt, which Nypq.A and Eyjq.A use later, so they must
+                // run before those calls.
+                Txj.A2(dict, obj, ref doc, html, mum, ref mtt, viewHs);
+
+                if (Txj.A5(dict, obj, ref doc, html, mum, ref mtt))
+                    isProcessAmp = true;
+
+                if (Txj.A8(dict, obj, ref doc, html, mum, ref mtt))
+                    isProcessAmp = true;
+
+                Txj.A9(dict, obj, ref doc, mum);
+
+                Txj.A7(dict, obj, ref doc, html, mum, ref mtt);
+
+                Txj.A6(dict, obj, ref doc, mum);
+
+                // Only image URLs found in A11ObjectUrl are mapped to a local path; unknown ones
+                // are dropped from the returned list.
+                Hkoq.C(ref doc, rs =>
+                {
+                    var ars = new List<string>();
+                    foreach (var item in rs)
+                    {
+                        if (dict.A11ObjectUrl.TryGetValue(item, out var at))
+                        {
+                            ars.Add(at.FilePath + at.FileName);
+                        }
+                    }
+
+                    return ars;
+                }, uri);
+                Txj.A4(dict, obj, ref doc, mum);
+
+                Txj.A3(dict, obj, ref doc, html, mum, ref mtt);
+                Cvaj.Rbt(ref doc);
+                Cyaa.B(ref doc);
+                Zyhih.B(ref doc);
+                Axe.B(ref doc);
+                Rnpz.A(ref doc);
+
+                kvs = Nypq.A(pm1, obj, mtt, dict, doc);
+
+                mul = Gtkq.A1(ref doc, obj);
+                Bhij.B(ref doc);
+
+                Ajzcp.B(ref doc, isProtoFile);
+
+                if (Kjz.D) Ylb.A(ref doc, ref mum);
+                tmpHtml = doc.DocumentNode.OuterHtml;
+            }
+
+            var dws = new List<Func<string, string>>();
+            if (Kjz.D) dws.Add((p) => Kjz.B(p, cts, rpt));
+            // When wrappers are present, Eyjq.A appends entries to this same mum list, and Gtkq.B
+            // then sees them.
+            var tmpHtmlA = Eyjq.A(tmpHtml, mum, kvs, dws);
+            Gtkq.B(mul, obj, mum, kvs, dws);
+            if (isProcessAmp)
+            {
+                // Kgoq.C runs only when Txj.A5 or Txj.A8 reported a change.
+                tmpHtmlA = Kgoq.C(tmpHtmlA);
+            }
+
+            tmpHtmlA = Ngaof.D(tmpHtmlA, obj.ObjectUrl);
+
+            tmpHtmlA = Modo.Ar(tmpHtmlA);
+            tmpHtmlA = Tws.Rp(tmpHtmlA);
+            tmpHtmlA = Stgod.B(tmpHtmlA);
+            tmpHtmlA = Coh.B(tmpHtmlA);
+            tmpHtmlA = Wml.B(tmpHtmlA);
+            tmpHtmlA = Csh.A(tmpHtmlA);
+            tmpHtmlA = Nnpy.B(tmpHtmlA);
+            if (isProtoFile)
+            {
+                tmpHtmlA = Thi.B(tmpHtmlA);
+            }
+
+            // Rtd.B is skipped for any file named Qk.So, not only for the file that isProtoFile
+            // refers to.
+            if (!obj.FileName.IsEquals(Qk.So))
+            {
+                tmpHtmlA = Rtd.B(tmpHtmlA);
+            }
+
+            tmpHtmlA = Byow.B(tmpHtmlA);
+
+            tmpHtmlA = Hbk.B(tmpHtmlA, isHp);
+            tmpHtmlA = Edh.B(tmpHtmlA, string.Format(Ius.A, obj.FilePath, obj.FileName));
+            Fvdgl.B(ref tmpHtmlA);
+            tmpHtmlA = Cpe.Rjd(tmpHtmlA);
+            tmpHtmlA = Hbc.B(tmpHtmlA, isHp);
+            tmpHtmlA = Xtqz.B(tmpHtmlA, isHp);
+            string replaced = default;
+            if (Wgy.B(tmpHtmlA, ref replaced))
+                tmpHtmlA = replaced;
+            HtmlDocument outdoc = default;
+            if (Zjrl.B(tmpHtmlA, obj, ref outdoc))
+                tmpHtmlA = outdoc.DocumentNode.OuterHtml;
+            HtmlDocument outdoc2 = default;
+            if (Fgpkc.B(tmpHtmlA, obj, ref outdoc2))
+                tmpHtmlA = outdoc2.DocumentNode.OuterHtml;
+            tmpHtmlA = Gfxq.B(tmpHtmlA);
+
+            if (Wmmi.Wg)
+            {
+                Cec.Cfbc(obj, tmpHtmlA, 
+                    Hlf.S);
+            }
+        }
+    }
+}

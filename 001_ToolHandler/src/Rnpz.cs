@@ -1,0 +1,12 @@
+using HtmlAgilityPack;
+
+namespace Tool.Handler
+{
+	internal class Rnpz
+	{
+		internal static void A(ref HtmlDocument doc)
+		{
+
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using DxUtility;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal class Snmm
+    {
+        /// <summary>
+        /// Query and payload are each cut to 200 characters. When neither is present, Eep.U stands
+        /// in so the line is never empty.
+        /// </summary>
+        internal static string Rm(IRm r)
+        {
+            var ca = new List<string>();
+            if (r.Query.HasValue())
+            {
+                ca.Add(string.Format(Tipti.At, r.Query.SubStr(0, 200)));
+            }
+
+            if (r.Payload.HasValue())
+            {
+                ca.Add(string.Format(Aniut.C, r.Payload.SubStr(0, 200)));
+            }
+
+            if (ca.Count == 0) ca.Add(Eep.U);
+            return string.Format(Qrfj.L, ca.ToStr(Vswv.H));
+        }
+
+        internal static string Tt(Owq li)
+        {
+            var mds = string.Empty;
+            // Mathod values other than 1 or 2 leave the label empty.
+            if (li.Mathod == 1)
+            {
+                mds = Lvos.A9;
+            }
+            else if (li.Mathod == 2)
+            {
+                mds = Jmwn.F;
+            }
+            return string.Format(Sdsj.X, mds, li.AbsolutePath);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using DxUtility;
+using Tool.Common;
+
+using Tool.Models;
+
+namespace Tool.Handler
+{   
+    /// <summary>
+    /// 进入适配
+    /// </summary>
+    internal class Tbz
+    {
+        internal static void GetDataByRe(Rpt rpt, Cts cts, Dqqv dt, Nggd dr, ref Wet wet, List<Eset> rds)
+        {
+        }
+
+        private static void AddIndexRewrite(Owq r, ref Wet wet)
+        {
+            // Only for the Uvbx.J path with a FilePath other than Ppay.Ga. Items that carry
+            // redirects get no rule.
+            if (r.AbsolutePath == Uvbx.J && r.FilePath.NotEquals(Ppay.Ga))
+            {
+                if (r.UrlRedirect.HasRow())
+                {
+                    return;
+                }
+                // The empty source maps to FilePath without its leading slash. The rule is written
+                // both on the item and into wet.Rw.
+                r.RwA = string.Empty;
+                r.RwB = r.FilePath.TrimStartSlash();
+
+                wet.Rw.Add(new Fvxk
+                {
+                    RwA = r.RwA,
+                    RwB = r.RwB
+                });
+            }
+        }
+    }
+}

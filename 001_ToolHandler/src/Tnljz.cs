@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using System.Linq;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    /// <summary>
+    /// 存储链接
+    /// </summary>
+    class Tnljz
+    {
+        internal static List<string> A()
+        {
+            var list = new List<string>();
+
+            if (E.G9 == 16)
+            {
+                list.AddRange(Dnkk.A());
+            }
+            else if (E.G9 == 1
+                || E.G9 == 2
+                || E.G9 == 3
+                || E.G9 == 4)
+            {
+                list.AddRange(Zqlg.A());
+            }
+
+            return list.ToHashSetNew().ToList();
+        }
+    }
+
+    class Zqlg
+    {
+        /// <summary>
+        /// 仅下载采集第一页
+        /// </summary>
+        internal static List<string> A()
+        {
+            var list = Fxww.B(Ind.Ur.Host.Gp());
+            return !list.Any() ? new List<string>() : (list.Select(p => p.U)).ToList();
+        }
+    }
+
+    class Dnkk
+    {
+        internal static List<string> A()
+        {
+            var list = new List<string>();
+
+            //记录全局状态数据
+            var existslUrlList = new VuDa(Gv.Dr).GetList();
+            list.AddRange(existslUrlList.Select(p => p.A));
+
+            //记录全局状态数据-已保存到数据库的urls
+            var existlUrls = Ohsfi.M.B1(p => p.Url);
+            list.AddRange(existlUrls);
+
+            return list;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    /// <summary>
+    /// 初始化合并代码
+    /// </summary>
+    class Toul
+    {
+        internal static bool A(Ttdw md)
+        {
+            Qgsx.D(md);
+            Tws.A(md);
+            Ngaof.A(md);
+            Cnuu.A(md);
+            Wvq.A(md);
+            Rq.A(md);
+
+            Vxrp.A();
+
+            return true;
+        }
+    }
+}

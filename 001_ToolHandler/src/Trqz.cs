@@ -1,0 +1,25 @@
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    /// <summary>
+    /// 初始化图片，CSS，链接黑白名单，请求方式
+    /// </summary>
+    class Trqz
+    {
+        internal static bool A(Ttdw md)
+        {
+            Mqvb.Er(md);
+            Axe.A(Lfgvq.G);
+            Vri.Y(md);
+            Modo.A(md);
+            Stgod.A(md);
+            Coh.A(md);
+
+            Qfbi.E(md);
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using DxUtility;
+using System.Collections.Generic;
+using Tool.Common;
+using Tool.Models;
+
+
+namespace Tool.Handler
+{
+    internal class Vkrt
+    {
+
+        /// <summary>
+        /// Rules come from records first, then pages, and are appended to wet.Rw only after both
+        /// loops. Unless E.G21 is set, a record whose key is also a unique download gets no rule.
+        /// </summary>
+        internal static void GetPageList(Dqqv dt, ref Wet wet)
+        {
+            var temp = new List<Fvxk>();
+
+            foreach (var kv in dt.B)
+            {
+                if (!E.G21)
+                {
+                    if (dt.A.ContainsKey(kv.Key))
+                    {
+                        continue;
+                    }
+                }
+                AddRewrite(kv.Key, kv.Value, ref temp, wet);
+            }
+
+            foreach (var kv in dt.C)
+            {
+                AddRewrite(kv.Key, kv.Value, ref temp, wet);
+            }
+
+            wet.Rw.AddRange(temp);
+        }
+        internal static void AddRewrite(string u, IVd item, ref List<Fvxk> rw, Wet wet)
+        {
+            // Keys that do not parse as a URI produce no rule.
+            var p = u.ToUri()?.AbsolutePath;
+            if (p is null)
+            {
+                return;
+            }
+
+            var absolutePathHandled = Ywec.C(p);
+            // No rule is made when the extension is Ndab.Ti, when the path already equals the save
+            // path, or when it equals the folder and the file is Oshz.Hp.
+            if (PathHelper.GetExtension(absolutePathHandled).IsEquals(Ndab.Ti))
+            {
+                return;
+            }
+            var savePath = item.FilePath + item.FileName;
+            if (absolutePathHandled.IsEquals(savePath))
+            {
+                return;
+            }
+            if (absolutePathHandled.IsEquals(item.FilePath) && item.FileName.IsEquals(Oshz.Hp))
+            {
+                return;
+            }
+
+
+            var temp = new Fvxk
+            {
+                RwA = absolutePathHandled.TrimStartSlash(),
+                RwB = savePath.TrimStartSlash()
+            };
+
+            //如果存在重定向走重定向
+            if (wet.Ds.TryGetValue(u, out var ds))
+            {
+                // A known redirect replaces the source path, while the target stays the save path.
+                temp.RwA = ds.AbsolutePath.TrimStartSlash();
+            }
+
+
+
+            rw.Add(temp);
+        }
+    }
+}

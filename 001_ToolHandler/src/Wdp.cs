@@ -1,0 +1,163 @@
+using System;
+using System.Threading.Tasks;
+using DxUtility;
+using RestSharp;
+using Tool.Common;
+using Tool.Models;
+using System.Net;
+namespace Tool.Handler;
+internal class Wdp
+{
+    /// <summary>
+    /// Fetches one item through func and fills its status, type and file names from the response.
+    /// </summary>
+    internal static async Task Dah<T>(T item, string filePath, Func<T, Dym, Cts, Task<RestResponse>> func, Dym dym, Cts cts, int te) where T : class, IOb
+    {
+        if (Ucxt.Cc(cts)) return;
+        // Reset before the request so a cancelled or failed call never keeps an older status.
+        item.HttpStatusCode = 0;
+        item.FileCustomType = Awd.A();
+        var rp = await func.Invoke(item, dym, cts);
+        // A null response, or one that did not complete, leaves type B with status Ssko.Rso.
+        if (rp is not null)
+        {
+            // Cancelled after the response: status stays 0 and the type stays Awd.A().
+            if (Ucxt.Cc(cts)) return;
+            item.FinalDataUrl = Hxlib.Son(item.ObjectUrl, rp.ResponseUri);
+            var st = rp.StatusCode;
+            var fp = rp.Rebn();
+            if (rp.ResponseStatus == ResponseStatus.Completed)
+            {
+                item.HttpStatusCode = (int)st;
+                item.FileHeaderName = fp;
+                // A missing content type becomes Sa.Re. A blank one keeps the type from Awd.A().
+                item.ContentType = rp.ContentType ?? Sa.Re;
+                if (!string.IsNullOrWhiteSpace(item.ContentType))
+                {
+                    // Matching is a case-insensitive substring test where the first hit wins, so
+                    // the order Qe, Ix, Mm, Fy, Lem matters. Anything else becomes B.
+                    if (item.ContentType.IndexOf(Fj.Qe, StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        item.FileCustomType = Fci.F;
+                        item.FileExtensionName = Sa.Re;
+                    }
+                    else if (item.ContentType.IndexOf(Fj.Ix, StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        item.FileCustomType = Fci.E;
+                        item.FileExtensionName = Ku.Uk;
+                    }
+                    else if (item.ContentType.IndexOf(Fj.Mm, StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        item.FileCustomType = Fci.A;
+                        item.FileExtensionName = Rvcp.R;
+                    }
+                    else if (item.ContentType.IndexOf(Fj.Fy, StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        item.FileCustomType = Fci.C;
+                        item.FileExtensionName = Ic.I;
+                    }
+                    else if (item.ContentType.IndexOf(Fj.Lem, StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        item.FileCustomType = Fci.B;
+                        item.FileExtensionName = Ybqrg.Y;
+                    }
+                    else
+                    {
+                        item.FileCustomType = Fci.B;
+                        item.FileExtensionName = Ybqrg.Y;
+                    }
+                }
+
+                // A non-empty header name sets the extension again to the one matching the type.
+                if (!string.IsNullOrWhiteSpace(fp))
+                {
+                    if (item.FileCustomType == Fci.F)
+                    {
+                        item.FileExtensionName = Sa.Re;
+                        if (fp.Trim().StartsWith(Obe.Uj(), StringComparison.OrdinalIgnoreCase))
+                        {
+                            item.FileCustomType = Fci.F;
+                        }
+                    }
+
+                    if (item.FileCustomType == Fci.E)
+                    {
+                        item.FileExtensionName = Ku.Uk;
+                    }
+
+                    if (item.FileCustomType == Fci.A)
+                    {
+                        item.FileExtensionName = Rvcp.R;
+                    }
+
+                    if (item.FileCustomType == Fci.C)
+                    {
+                        item.FileExtensionName = Ic.I;
+                    }
+
+                    if (item.FileCustomType == Fci.B)
+                    {
+                        item.FileExtensionName = Ybqrg.Y;
+                    }
+                }
+            }
+            else
+            {
+                item.FileCustomType = Fci.B;
+                item.HttpStatusCode = Ssko.Rso;
+            }
+
+            // Fy content becomes F unless J8 is set, and a type A result becomes F in either J1
+            // branch.
+            if (!string.IsNullOrWhiteSpace(item.ContentType))
+            {
+                if (item.ContentType.IndexOf(Fj.Fy, StringComparison.OrdinalIgnoreCase) >= 0)
+                {
+                    if (!Ind.C.J8)
+                    {
+                        item.FileCustomType = Fci.F;
+                        item.FileExtensionName = Sa.Re;
+                    }
+                }
+                else if (item.FileCustomType == Fci.A)
+                {
+                    if (Ind.C.J1 == 0)
+                    {
+                        item.FileCustomType = Fci.F;
+                        item.FileExtensionName = Sa.Re;
+                    }
+                    else
+                    {
+                        item.FileCustomType = Fci.F;
+                        item.FileExtensionName = Sa.Re;
+                    }
+                }
+            }
+
+            // Names come from FileAutoId and filePath.Dse(te). FileHeaderName is replaced by
+            // filePath here, so the name taken from the response is not kept.
+            var fe = filePath.Dse(te);
+            item.FileName = $"{item.FileAutoId.C10sc()}{Rvcp.Tpuh}{fe}";
+            item.FileHeaderName = filePath;
+            var fn = Obe.Jbb($"{fe}{Rvcp.Tpuh}{item.FileName}");
+            item.TempFileName = fn!;
+            // Only type A gets a TempFilePath, and only when J1 is 0.
+            if (item.FileCustomType == Fci.A)
+            {
+                if (Ind.C.J1 == 0)
+                {
+                    item.TempFilePath = filePath.Dse(te + Da.E);
+                }
+                else
+                {
+                    item.TempFilePath = null;
+                }
+            }
+        }
+        else
+        {
+            item.FileCustomType = Fci.B;
+            item.HttpStatusCode = Ssko.Rso;
+        }
+    }
+}

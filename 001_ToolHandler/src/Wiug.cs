@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using DxUtility;
+using HtmlAgilityPack;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    /// <summary>
+    /// 初始化
+    /// </summary>
+    class Wiug
+    {
+
+        /// <summary>
+        /// 1:成功，0：失败
+        /// </summary>
+        internal static int A(Vpeba m)
+        {
+            string url = m.A1;
+            string dir = m.Sd;
+
+            if (Vrhie.Fa is { } arr1 && Jxgs.Z is { } arr2 &&
+                arr1.Length > 5 &&
+                arr2.Length > 11 &&
+                arr1[5] is { } str5 &&
+                str5.Length > 1 &&
+                str5[1] == arr2[11])
+            {
+                if (E.G9 == 3 || E.G9 == 1)
+                {
+                    if (Cus.Gn(url, out string redirect))
+                    {
+                        var host = Obe.ToUr(redirect).Host;
+                        Sv(dir, host);
+                        return 1;
+                    }
+                }
+            }
+            var parentDir = Dms.Gdn(url.ToUri().Host);
+            var twoDir = Gpd(url);
+            var d = string.Format(Ius.A, parentDir, twoDir);
+            Sv(dir, d);
+            return 0;
+        }
+
+        private static void Sv(string a, string dir)
+        {
+            Ind.B = Dms.Gtd(dir); ;
+            Ind.A = a.HasValue() ? a : Dms.Gsd(dir); ;
+            C();
+            B();
+
+            if (Rrv.R())
+            {
+                Mcobn.J();
+            }
+
+            string.Format(Ius.A, E.D5, Ind.B).CreateDir();
+            Emat.A();
+        }
+
+        private static void B()
+        {
+            Ind.Sd = Path.GetFullPath(
+                string.IsNullOrWhiteSpace(E.D4) ?
+                Ind.A :
+                string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.A));
+        }
+
+        private static void C()
+        {
+            Wbqv.A = 247 - Ind.A.Length;
+        }
+
+        /// <summary>
+        /// 二级目录
+        /// </summary>
+        private static string Gpd(string url)
+        {
+            if (E.G9 == 13)
+            {
+                var title = Cpe.Sd(url, false);
+                if (title.HasValue())
+                {
+                    title = title.Replace(Bcg.Cc, Apig.Y).Trim(Fqyc.A, Osn.Tx);
+                    if (title.HasValue())
+                    {
+                        title = string.Format(Byh.K1, title);
+                    }
+                }
+                return title;
+            }
+            return null;
+        }
+    }
+}

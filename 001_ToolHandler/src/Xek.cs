@@ -1,0 +1,123 @@
+using DxUtility;
+using HtmlAgilityPack;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Tool.Common;
+using Tool.Common.Ind;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+	internal class Gtkq
+	{
+		private static string D { get; set; }
+		/// <summary>
+		/// Always returns a new, empty list, never null.
+		/// </summary>
+		internal static List<Yaiw> A1(ref HtmlDocument doc, D6 d)
+		{
+			return new List<Yaiw>();
+		}
+
+		internal static void B(List<Yaiw> fs, D6 obj, List<Mum> mum, List<KeyValue> list, List<Func<string, string>> dws)
+		{
+			// With no files there is nothing to rewrite, so the link lists are not walked at all.
+			if (!fs.HasRow())
+			{
+				return;
+			}
+
+			// No separator is added, so FilePath must end with one, e.g. "C:\\out\\" + "a.html".
+			string ph = obj.FilePath + obj.FileName;
+
+			var b = mum.Select(p =>
+			{
+				string resolved = Tp(ph, p.A);
+				if (resolved != (p).A)
+				{
+					p.A = resolved;
+				}
+				return p;
+			}).ToList();
+
+			// Changed entries become new KeyValue objects; entries in the caller's list are not
+			// edited.
+			var c = list.Select(p =>
+			{
+				string resolved = Tp(ph, p.Value);
+				if (resolved != (p).Value)
+				{
+					return new KeyValue(p.Key, resolved);
+				}
+				return p;
+			}).ToList();
+
+			foreach (var f in fs)
+			{
+				string ct = Edmv.C(Eyjq.A(f.B, b, c, dws), f.A);
+				B(f.A, ct);
+			}
+		}
+
+		/// <summary>
+		/// Paths that Obe.Ihu accepts are returned unchanged; all others are resolved against ph
+		/// first.
+		/// </summary>
+		private static string Tp(string ph, string path)
+		{
+			if (Obe.Ihu(path))
+			{
+				return path;
+			}
+			string s1 = Onsl.Tap(ph, path);
+			return Obe.Trp(D, s1, 2);
+		}
+
+		private static void B(string ph, string ct)
+		{
+			try
+			{
+				// The target directory is created before writing. Any failure goes to background
+				// retry, so B never throws.
+				System.IO.File.WriteAllText(ObjectExt.CreateDirByFilePath(ph), ct, Rm.FileEncoding);
+			}
+			catch (Exception)
+			{
+				C(ph, ct);
+			}
+		}
+
+		private static void C(string ph, string ct)
+		{
+			// Fire-and-forget: up to 10 tries with a 200–500 ms pause before each, so at most
+			// about 5 s in total.
+			Task.Run(() =>
+			{
+				for (int i = 0; i < 10; i++)
+				{
+					try
+					{
+						System.Threading.Thread.Sleep(DxUtility.Randoms.RandomHelper.New(200, 500));
+						System.IO.File.WriteAllText(ph, ct, Rm.FileEncoding);
+					}
+					catch (Exception)
+					{
+						continue;
+					}
+					// Reached only after a successful write, which ends the retries.
+					break;
+				}
+			});
+		}
+	}
+
+	internal class Yaiw
+	{
+		public string A { get; set; }
+		public string B { get; set; }
+
+		public string C { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+	internal class Xqbv
+	{
+		internal static void A(Rpt rpt, Cts cts, Nggd dr, ref Wet wet)
+		{
+			Obe.Msg(rpt, Ggtl.V);
+			var nm = new VnwDa(Gv.Dr);
+			var bs = nm.GetList().Count;
+		}
+	}
+}

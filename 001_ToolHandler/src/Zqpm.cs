@@ -1,0 +1,25 @@
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using DxUtility;
+using Tool.Common;
+using Tool.Handler.EventArg;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    class Zqpm
+    {
+        /// <summary>
+        /// Only iframe records are checked; any other record always returns false, and the out
+        /// value from Guht.D is discarded.
+        /// </summary>
+        internal static bool A(D7 d, List<string> ds)
+        {
+            if (!d.IsIframe)
+            {
+                return false;
+            }
+            return Guht.D(d.PageHyperLinkToUrl, ds, out var _);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Threading.Tasks;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal class Zyyq
+    {
+        internal static async Task<bool> A(Trww mp)
+        {
+            // Builds a fresh request per URL key, sharing the job's URL map, token and Sd.
+            Func<string, Vpeba> pv = new Func<string, Vpeba>((string t)=> {
+                var s= new Vpeba() { Us = mp.Us,Cts=mp.Cts,Sd=mp.Sd,A1=t };
+                s.A2 = new Action<D22>((D22 p) =>
+                {
+                    mp.Rep(p, Cpe.Pc(0));
+                });
+                return s;
+            });
+            var f = false;
+            // Stops at the first URL that succeeds; if none does, returns false and Pm is left
+            // unchanged.
+            foreach (var urlKv in mp.Us)
+            {
+                if (await Eoow.U(pv(urlKv.Key)))
+                {
+                    f = true;
+                    break;
+                }
+            }
+            if (!f)
+            {
+                return false;
+            }
+            mp.Pm.B = Ind.Sd;
+            mp.Pm.C = E.G21;
+            return await Eajn.B(mp);
+        }
+    }
+}

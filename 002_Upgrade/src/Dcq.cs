@@ -1,0 +1,30 @@
+using System;
+using System.Net.Http;
+
+namespace Upgrade
+{
+    internal class Dcq
+    {
+        internal static Yzynm E(string a)
+        {
+            try
+            {
+                HttpResponseMessage result = new HttpClient().GetAsync(a).Result;
+                if (!result.IsSuccessStatusCode)
+                {
+                    return null;
+                }
+                string text = result.Content.ReadAsStringAsync().Result;
+                if (string.IsNullOrWhiteSpace(text))
+                {
+                    return null;
+                }
+                return Fhqd.H(text);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Threading.Tasks;
+
+namespace Upgrade
+{
+    internal class Pou
+    {
+        internal static async Task<bool> A()
+        {
+            await Nex.Uv();
+            return true;
+        }
+    }
+}
