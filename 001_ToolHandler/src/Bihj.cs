@@ -1,8 +1,6 @@
 using HtmlAgilityPack;
 using Models;
-using Models.ED.FP;
 using RestSharp;
-using Ver;
 
 namespace Tool.Handler
 {

@@ -1,4 +1,3 @@
-using Models.ED.VF.v5;
 
 namespace Tool.Handler
 {

@@ -3,13 +3,8 @@ using DxUtility;
 using HtmlAgilityPack;
 using HtmlAgilityPack.CssSelectors.NetCore;
 using Models;
-using Models.Endpoint.DGII_FE_Emision;
-using Models.PortalFC;
 using RestSharp;
-using Services.Endpoints;
 using System.Windows.Forms;
-using Tool.Personal;
-using Ver;
 
 namespace Tool.Handler
 {

@@ -1,7 +1,6 @@
 using DxUtility;
 using System.Collections.Generic;
 using System.Linq;
-using zenvivio.Log.File;
 using Tool.Common;
 using Tool.Models;
 using Tool.Models.Dto;

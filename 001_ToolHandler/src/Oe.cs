@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Tool.Models;
-using zenvivio;
 
 namespace Tool.Handler
 {

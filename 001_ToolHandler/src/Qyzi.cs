@@ -2,10 +2,7 @@ using DxRestSharp;
 using HtmlAgilityPack;
 using HtmlAgilityPack.CssSelectors.NetCore;
 using Models;
-using Models.DGII.FE.Autorizados;
-using Models.ED.FP;
 using RestSharp;
-using Ver;
 
 namespace Tool.Handler
 {

@@ -1,6 +1,5 @@
 using DxRestSharp;
 using Models;
-using Models.ED.FP;
 
 namespace Tool.Handler
 {

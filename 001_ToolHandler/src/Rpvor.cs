@@ -1,4 +1,3 @@
-using Models.DGII.FE.Estatus;
 
 namespace Tool.Handler
 {

@@ -2,7 +2,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using DxUtility;
 using Tool.Common;
-using Tool.Handler.EventArg;
 using Tool.Models;
 
 namespace Tool.Handler
