@@ -19,7 +19,7 @@ namespace Upgrade
                 {
                     return null;
                 }
-                return Fhqd.H(text);
+                return Ownz.F(text);
             }
             catch (Exception)
             {

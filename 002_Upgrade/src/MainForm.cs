@@ -38,7 +38,7 @@ namespace Upgrade
         internal MainForm(Hxnv args)
         {
             InitializeComponent();
-            backgroundWorker.RunWorkerAsync(Zshz.F(args));
+            backgroundWorker.RunWorkerAsync(Etov.A(args));
             this.linkLabel1.Click += (s, e) => Process.Start(Sts.Rg);
             this.linkLabel2.Click += (s, e) => Process.Start(Sts.Fa);
         }
@@ -59,7 +59,7 @@ namespace Upgrade
         {
             Huxb arguments = (Huxb)e.Argument;
             backgroundWorker.ReportProgress(5, new Lrpf(PRG_MSG, Sts.Hm));
-            Yzynm fileInfo = Zazd.Y0(arguments);
+            Yzynm fileInfo = Ybkkf.D(arguments);
             if (fileInfo == null)
             {
                 backgroundWorker.ReportProgress(0, new Lrpf(PRG_ERROR, Aokh.F4));
@@ -104,8 +104,8 @@ namespace Upgrade
                 txtPath = System.IO.Path.Combine(Jxs.Root, fileInfo.FileName);
             }
             bool filedownOrsuccess = true;
-            Func<string, string> func = Mkv.Og;
-            Func<string, string, bool> funcmd5 = Sqi.Q0;
+            Func<string, string> func = Oayp.C;
+            Func<string, string, bool> funcmd5 = Hkbj.G;
             if (!File.Exists(txtPath) ||
                 !funcmd5(func(txtPath), fileInfo.FileMd5))
             {

@@ -6,7 +6,7 @@ namespace Upgrade
     {
         internal static async Task<bool> A()
         {
-            await Nex.Uv();
+            await Methods.Get();
             return true;
         }
     }

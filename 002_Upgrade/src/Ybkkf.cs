@@ -37,7 +37,7 @@ namespace Upgrade
             }
             foreach (string item in list)
             {
-                Yzynm fInfo = Wmo.T(item);
+                Yzynm fInfo = Dcq.E(item);
                 if (fInfo != null)
                 {
                     return fInfo;

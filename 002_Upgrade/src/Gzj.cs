@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Gzj
+    {
+        internal const string S = ".zip";
+    }
+}

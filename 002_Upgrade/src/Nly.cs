@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Nly
+    {
+        internal const char T = '\\';
+    }
+}

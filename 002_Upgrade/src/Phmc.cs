@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Phmc
+    {
+        internal const string Pu = "x2";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Pjex
+    {
+        internal const string Vy = "-updated";
+    }
+}

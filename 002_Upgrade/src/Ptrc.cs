@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Ptrc
+    {
+        internal const string D = "Data";
+    }
+}

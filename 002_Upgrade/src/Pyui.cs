@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Pyui
+    {
+        internal const string Y = "-in:";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Ruqo
+    {
+        internal const string G = "newinfo.json";
+    }
+}

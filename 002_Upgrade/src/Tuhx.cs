@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Tuhx
+    {
+        internal const string To = "0";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Uog
+    {
+        internal const string Q = "-id:";
+    }
+}

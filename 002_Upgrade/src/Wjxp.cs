@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Wjxp
+    {
+        internal const string A = "{0}.config";
+    }
+}

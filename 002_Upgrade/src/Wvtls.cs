@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Wvtls
+    {
+        internal const string J = "APP_CONFIG_FILE";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Yhze
+    {
+        internal const string A = "Tool";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class Zjib
+    {
+        internal const char L = '/';
+    }
+}
