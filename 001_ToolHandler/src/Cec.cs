@@ -76,7 +76,7 @@ namespace Tool.Handler
             await lists.RunTaskParallelProcessingAsync(
                     threadCount,
                     item => func?.Invoke(item, rpt, cts),
-                    new TaskExt.TaskParallelProcessingMessage<T>
+                    new DxUtility.TaskExt.TaskParallelProcessingMessage<T>
                     {
                         Processed = (item, s, t) =>
                         {

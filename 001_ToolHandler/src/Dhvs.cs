@@ -37,7 +37,7 @@ namespace Tool.Handler
             #region Step 3
             // Checked again after the download so Vaszz.D8 is skipped once Ucxt.Cc is true.
             if(Ucxt.Cc(mp.Cts)) return false;
-            return await Vaszz.D8(mp);
+            return await Smwhp.A(mp);
             #endregion
         }
     }

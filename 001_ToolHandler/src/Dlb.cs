@@ -44,7 +44,7 @@ namespace Tool.Handler
 			// waits for it.
 			Tk = Task.Run(() =>
 			{
-				if (Bzis.Lu < ((object)Pjit.A).ToLong())
+				if (Stamp2.Value < ((object)Pjit.A).ToLong())
 				{
 					DaUrl.InsertBulk(list);
 				}
@@ -62,7 +62,7 @@ namespace Tool.Handler
 
 			Tk = Task.Run(() =>
 			{
-				if (Bzis.Lu < ((object)Pjit.A).ToLong())
+				if (Stamp2.Value < ((object)Pjit.A).ToLong())
 				{
 					new DuDa17().InsertBulkD17(list);
 				}

@@ -37,7 +37,7 @@ namespace Tool.Handler
             if (ConfigData.IsNoDown != IsDown.OnlyAnalyzeCreateDown)
             {
                 //检测点
-                Mes.Msg(dym, Tw.Ia);
+                Obe.Msg(dym, Tw.Ia);
                 // In OnlyAnalyzeCreateDown mode pages are not analysed here; only the file list
                 // below is rebuilt from the stored rows.
                 await Fwcs.B(rows, dym, cts, new Kvln(false));
@@ -82,11 +82,11 @@ namespace Tool.Handler
                        FileCustomType = m.Value.FileCustomType,
                        ResUrl = m.Value.ResUrl,
                        LinkFrom = 0,
-                       Qy = Kaof.A(u),
+                       Qy = Kahf.A(u),
                        PageUrl = m.Value.PageUrl
                    };
                    //文件是否已经下载
-                   d20x.IsDown = File.Exists(string.Format(StringData.S被, Paths.DFile, d20x.TempFilePath, d20x.TempFileName));
+                   d20x.IsDown = File.Exists(string.Format(Hdnm.Xy, E.D5, d20x.TempFilePath, d20x.TempFileName));
                    // IsDown is true when the temp file already exists under DFile.
                    return d20x;
                }).ToList();
@@ -113,7 +113,7 @@ namespace Tool.Handler
                          ContentType = null,
                          FileExtensionName = null,
                          LinkFrom = m.p.LinkFrom,
-                         Qy = Kaof.A(u),
+                         Qy = Kahf.A(u),
                          PageUrl = m.p.PageUrl
                      };
                  }).ToList();

@@ -110,7 +110,7 @@ namespace Tool.Handler
             {
                 // BaseUrl takes precedence, and ResUri is used only when BaseUrl is null.
                 D5 d = new D5 { Guid = param.Guid, Url = param.Url, Uri = param.BaseUrl ?? param.ResUri, Css = css,St=param.St };
-                Sifh.Gu(t, d, ref dataModel,pm);
+                DataModelObjectHandler.Parse(t, d, ref dataModel,pm);
             }
             return cssLinks;
         }

@@ -19,7 +19,7 @@ namespace Tool.Handler
         /// </summary>
         internal static async Task B(List<D60> rows, Dym dym, Cts cts, Kvln kn)
         {
-            Mes.Msg(dym, Tw.Ak);
+            Obe.Msg(dym, Tw.Ak);
             DuDa da = new DuDa();
             //已经分析过页面的
             var oldPages = da.GetList<D21>().Select(p => p.PageGuid).Distinct().ToList();
@@ -27,8 +27,8 @@ namespace Tool.Handler
             var newRows = rows.Except(oldPages, p => p.PageGuid, p => p).ToList();
             // Only type 1 rows not analysed before and whose saved page file still exists are
             // analysed.
-            List<D60> pageLists = newRows.Where(p => p.FileCustomType == 1 && File.Exists(string.Format(StringData.S保Point, Paths.DWeb, p.TempFilePath, p.TempFileName))).ToList();
-            Mes.Msg(dym, Tw.Pm);
+            List<D60> pageLists = newRows.Where(p => p.FileCustomType == 1 && File.Exists(string.Format(Hdnm.Xy, E.D5, p.TempFilePath, p.TempFileName))).ToList();
+            Obe.Msg(dym, Tw.Pm);
             var dict = pageLists.ToDict(p => p.ObjectUrl, p => string.Empty, true);
             //大批量数据时，分批处理
             int total = pageLists.Count;
@@ -63,7 +63,7 @@ namespace Tool.Handler
         /// </summary>
         internal static async Task Grl(Dym dym, Cts cts)
         {
-            Mes.Msg(dym, Tz.Hf);
+            Obe.Msg(dym, Tz.Hf);
             DuDa da = new DuDa();
             // 获取真实数据
             List<D8> d8s = da.GetList<D8>();
@@ -71,10 +71,10 @@ namespace Tool.Handler
             // by Updates afterwards.
             var noDowns = d8s.Where(p => p.IsDownload == false).ToList();
             // 源头数据
-            Mes.Msg(dym, string.Format(StringData.S开始执行regex, Tz.Hf));
+            Obe.Msg(dym, string.Format(StringData.S开始执行regex, Tz.Hf));
             List<D9> d9s = da.GetList<D9>();
             // 线路起点
-            Mes.Msg(dym, string.Format(StringData.S开始执行匹配一次regex, Tz.Hf));
+            Obe.Msg(dym, string.Format(StringData.S开始执行匹配一次regex, Tz.Hf));
             // Guids of links already stored; only links not in this list are inserted below.
             List<Guid> linkIds = d8s.Select(p => p.LinkGuid).ToList();
             // 线路终点

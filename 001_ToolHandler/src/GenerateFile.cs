@@ -26,21 +26,21 @@ namespace Tool.Handler
             // Mode 4 runs a reduced sequence, the third step only when G17 is set.
             if (Common.E.G9 == 4)
             {
-                Xfqf.Z(m, cts);
-                Vjqp.J(m, cts);
+                Ywgc.A(m, cts);
+                Uquu.A(m, cts);
                 if (Common.E.G17)
-                    Xetj.J(m, cts);
+                    Tsba.A(m, cts);
             }
             else
             {
-                Xddm.Ia(m, cts);
-                Sqm.Xl(m, cts);
-                Hfp.V(m, cts);
-                Kmk.E(m, cts);
-                Bugq.Da(m, cts);
-                Mcby.Jq(m, cts);
-                Iset.Cq(m, cts);
-                Ixvc.X(m, cts);
+                Xjdw.A(m, cts);
+                Itq.A(m, cts);
+                Nftl.A(m, cts);
+                Ywgc.A(m, cts);
+                Tsba.A(m, cts);
+                Uije.A(m, cts);
+                Vold.A(m, cts);
+                Uquu.A(m, cts);
             }
         }
     }

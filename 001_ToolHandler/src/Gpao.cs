@@ -1,3 +1,4 @@
+using DxUtility;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

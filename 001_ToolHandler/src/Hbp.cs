@@ -137,10 +137,10 @@ namespace Tool.Handler
             // The readiness wait and the start delay are skipped when Pvzk.O contains Betj.Z.
             if (!Pvzk.O.IsContains(Betj.Z))
             {
-                var stamp = Skzy.X;
+                var stamp = Stamp1.Value;
                 // If the stamp falls outside Udp.A..Byjz.A, this polls every 500 ms until Mqyf.Hn
                 // is set. It has no timeout and does not check cts.
-                if (stamp < Udp.A.ToLong() || stamp > Byjz.A.ToLong())
+                if (stamp < Udp.A.ToLong() || stamp > Stamp3.Value.ToLong())
                 {
                     while (Mqyf.Hn == null)
                     {
@@ -160,7 +160,7 @@ namespace Tool.Handler
             // One Htzj is kept for every round.
             while (!Ucxt.Cc(cts))
             {
-                if (!await Qiui.R7(dym, cts, htzj))
+                if (!await Ieia.A(dym, cts, htzj))
                 {
                     break;
                 }

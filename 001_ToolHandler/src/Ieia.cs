@@ -35,7 +35,7 @@ namespace Tool.Handler
                 Obe.Msg(dym, Fj.Ib);
                 return false;
             }
-            return await Veuc.I(dym, cts, pending, htzj);
+            return await Fjpq.A(dym, cts, pending, htzj);
         }
     }
 }

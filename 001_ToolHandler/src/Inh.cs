@@ -125,7 +125,7 @@ namespace Tool.Handler
             var biResult = autoSave == 1;
             Hxlib.A(md, biResult);
 
-            Jtsw.J(md, m.Us.Select(p => p.Key).ToList(), m.A1);
+            Ebql.A(md, m.Us.Select(p => p.Key).ToList(), m.A1);
 
             Xer.Bq();
 

@@ -12,7 +12,7 @@ namespace Tool.Handler
             // Loaded on first use; if Urkjc.V returns null, the next call tries again.
             if (V == null)
             {
-                V = Urkjc.V();
+                V = Vwnx.A();
             }
             return V.IsContains(id);
         }

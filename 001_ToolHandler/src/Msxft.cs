@@ -20,14 +20,14 @@ namespace Tool.Handler
         {
             List<KeyValue<D60, D1>> items = pLists.Clone().Select(p => new KeyValue<D60, D1> { Key = p }).ToList();
 
-            // 20 pages are processed in parallel when Status.Ir is set, otherwise 10; n3 is the
+            // 20 pages are processed in parallel when Gv.G is set, otherwise 10; n3 is the
             // number of pages in this batch.
-            int n1 = Status.Ir ? 20 : 10;
+            int n1 = Gv.G ? 20 : 10;
             int n3 = pLists.Count;
 
             Func<KeyValue<D60, D1>, Task> transToDo = item =>
             {
-                var dats = Ha1.Gpu(item.Key, dym, kn);
+                var dats = Phr.Gpu(item.Key, dym, kn);
                 dats.A1.ForEach(obj =>
                 {
                     //生成的过程中可能会在后面generateAction2T删掉，不能生成内存
@@ -60,26 +60,26 @@ namespace Tool.Handler
             Func<List<KeyValue<D60, D1>>, Task> transOut = items =>
             {
                 // Results are merged using the page-address dictionary shared across all batches.
-                Members.Bi(items, dict);
+                Hoil.C(items, dict);
                 return Task.CompletedTask;
             };
 
             //使用框架处理
-            var tp = new TaskExt.TaskParallelProcessingMessages<KeyValue<D60, D1>>
+            var tp = new DxUtility.TaskExt.TaskParallelProcessingMessages<KeyValue<D60, D1>>
             {
                 Start = () =>
                 {
-                    Mes.Msg(dym, string.Format(Tw.Li, st, total));
+                    Obe.Msg(dym, string.Format(Tw.Li, st, total));
                 },
                 Processed = (item, s, t) =>
                 {
                     // s and t are positions within this batch; adding st gives the overall
                     // position, for example st 500 and s 3 show 503 of total.
-                    Mes.Msg(dym, string.Format(Tw.At, st + s, st + t, total, item.Key.ObjectUrl));
+                    Obe.Msg(dym, string.Format(Tw.At, st + s, st + t, total, item.Key.ObjectUrl));
                 },
                 MethodsWait = (d) =>
                 {
-                    Mes.Msg(dym, string.Format(StringData.S等P等待, d));
+                    Obe.Msg(dym, string.Format(Eypk.T, d));
                 }
             };
             await items

@@ -23,7 +23,7 @@ namespace Tool.Handler
             if (!css.Ast(out StyleSheet model)) return css;
             data = new D1();
             // LinkFrom 20 marks the sheet as Yalc.U; any other value gives Yalc.D.
-            Sifh.Gu(model, new D5
+            DataModelObjectHandler.Parse(model, new D5
             {
                 Guid = obj.Guid,
                 Url = obj.ObjectUrl,

@@ -10,7 +10,7 @@ namespace Tool.Handler
         internal static Trww B(Trww mp)
         {
             // J always runs first, but whenever Ucxt.Cc(mp.Cts) is true the mode ends up Huitian.
-            if (Bmt.J(mp).GetAwaiter().GetResult() && !Ucxt.Cc(mp.Cts))
+            if (Zyyq.A(mp).GetAwaiter().GetResult() && !Ucxt.Cc(mp.Cts))
             {
                 mp.Re = RunMode.IsWeixin;
             }

@@ -22,7 +22,7 @@ namespace Tool.Handler
         /// </summary>
         internal static int B()
         {
-            return Eto.J();
+            return Idmrh.A();
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Tool.Handler
             /*
              * Step 2
              */
-            var b = Opkm.C9(a);
+            var b = Xjnw.A(a);
             // A null result leaves tk null and sets mg to a fixed message.
             if (b == null)
             {

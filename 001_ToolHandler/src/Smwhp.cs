@@ -30,13 +30,13 @@ namespace Tool.Handler
             #endregion
             #region Step 2
             // Both this reporter and the message below report at stage Cpe.Pc(7).
-            Gph.A(new Rpt() { Rt = new System.Action<D22>((D22 p) => { mp.Rep(p, Cpe.Pc(7)); }) }, mp.Cts);
+            GenerateFile.GenerateUrlX(new Rpt() { Rt = new System.Action<D22>((D22 p) => { mp.Rep(p, Cpe.Pc(7)); }) }, mp.Cts);
             Obe.Msg(mp.Rep, Rsxnn.R, Cpe.Pc(7));
             // Checked after reporting, so the stage message still appears when Ucxt.Cc is true.
             if (Ucxt.Cc(mp.Cts)) return false;
             #endregion
             #region Step 3
-            return await Biik.Hi(mp);
+            return await Hcyiv.A(mp);
             #endregion
         }
     }

@@ -1,3 +1,4 @@
+using DxUtility;
 using System.Collections.Generic;
 using System.Linq;
 using Tool.Common;

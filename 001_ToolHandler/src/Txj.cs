@@ -82,7 +82,7 @@ namespace Tool.Handler
                         // tt is read from the attribute before it is overwritten and is appended
                         // after the new relative path, so the part Gav takes from the old value
                         // survives.
-                        var tt = Mes.Gav(item.HtmlAttribute.Value);
+                        var tt = Obe.Gav(item.HtmlAttribute.Value);
                         var nd = string.Format(Ius.A, Dg.FilePath, Dg.FileName);
                         // Page links build the source path with Ohco.Mw and pass the result
                         // through Rin. Other kinds in this class use Ius.A for both ends.

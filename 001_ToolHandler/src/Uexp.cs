@@ -10,12 +10,12 @@ namespace Tool.Handler
         internal static async Task<bool> A(Trww mp)
         {
             if(Ucxt.Cc(mp.Cts)) return false;
-            Ytlx.Ba(mp);
+            Nufn.A(mp);
             Axzl.I(mp);
-            Usfnh.R1(mp);
+            Qine.A(mp);
             // Stops before Hd when the three preparation steps leave no URLs.
             if (mp.Us.Count==0) return false;
-            return await Sbqq.Hd(mp);
+            return await Dhvs.A(mp);
         }
     }
 }

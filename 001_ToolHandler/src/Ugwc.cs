@@ -1,7 +1,7 @@
 using System.Web;
 using Tool.Models;
 using DxUtility;
-using Tool.Models;
+using Tool.Common;
 namespace Tool.Handler
 {
     internal class Ugwc

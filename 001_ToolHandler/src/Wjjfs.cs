@@ -1,3 +1,4 @@
+using DxUtility;
 using System;
 using System.Linq;
 using Tool.Models;

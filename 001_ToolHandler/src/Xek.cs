@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Tool.Common;
-using Tool.Common.Ind;
+using static Tool.Common.Ind;
 using Tool.Models;
 
 namespace Tool.Handler

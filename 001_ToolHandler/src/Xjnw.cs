@@ -25,7 +25,7 @@ namespace Tool.Handler
             if (key2.IsWhiteSpace() || key2.Length < 12) return null;
             var r = new Khdk() { S = s, V = key2, };
             var sx = Dlst.B().Select(p => string.Format(Iyam.Q, p, Fhcs.A())).ToList();
-            string rs = Vux.C(sx, r);
+            string rs = Vxw.A(sx, r);
             if (string.IsNullOrWhiteSpace(rs)) return b;
             try
             {

@@ -153,7 +153,7 @@ namespace Tool.Handler
 			{
 				var ft = r.GetFileType( url, true );
 
-				int n = Hrxh.Av( ft );
+				int n = ft.Av();
 
 				if( n == 1 )
 				{

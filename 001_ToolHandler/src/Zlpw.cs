@@ -23,7 +23,7 @@ namespace Tool.Handler
         /// </summary>
         internal static int B()
         {
-            return Bgeoj.G();
+            return Iwtr.A();
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Tool.Handler
             // unchanged.
             foreach (var urlKv in mp.Us)
             {
-                if (await Eoow.U(pv(urlKv.Key)))
+                if (await Inh.A(pv(urlKv.Key)))
                 {
                     f = true;
                     break;
@@ -35,7 +35,7 @@ namespace Tool.Handler
             }
             mp.Pm.B = Ind.Sd;
             mp.Pm.C = E.G21;
-            return await Eajn.B(mp);
+            return await Hlws.A(mp);
         }
     }
 }

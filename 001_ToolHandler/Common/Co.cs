@@ -1,0 +1,292 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Tool.Models;
+
+namespace Tool.Common
+{
+	/// <summary>Shared comparers and options.</summary>
+	internal static class Co
+	{
+		/// <summary>Comparer of addresses and keys that ignores case.</summary>
+		internal static StringComparer Sc { get; } = StringComparer.OrdinalIgnoreCase;
+		internal static StringSplitOptions Ree => StringSplitOptions.RemoveEmptyEntries;
+		internal static RegexOptions Ic => RegexOptions.IgnoreCase;
+		internal static RegexOptions Sic => RegexOptions.Singleline | RegexOptions.IgnoreCase;
+	}
+
+	/// <summary>
+	/// Comparers of the addresses of each kind. An address kind whose comparer is <see cref="Co.Sc"/>
+	/// ignores case; the default compares exactly.
+	/// </summary>
+	internal static class Scof
+	{
+		internal static StringComparer DictSc { get; set; } = StringComparer.Ordinal;
+		internal static StringComparer ScPage { get; set; } = StringComparer.Ordinal;
+		internal static StringComparer ScJs { get; set; } = StringComparer.Ordinal;
+		internal static StringComparer ScCss { get; set; } = StringComparer.Ordinal;
+		internal static StringComparer ScPic { get; set; } = StringComparer.Ordinal;
+		internal static StringComparer ScBgImg { get; set; } = StringComparer.Ordinal;
+		internal static StringComparer ScFont { get; set; } = StringComparer.Ordinal;
+		internal static StringComparer ScFlash { get; set; } = StringComparer.Ordinal;
+		internal static StringComparer ScFile { get; set; } = StringComparer.Ordinal;
+	}
+
+	/// <summary>Digits named after the keys of the top row: Q1 W2 E3 R4 T5 Y6 U7 I8 O9 P0.</summary>
+	internal static class Ns
+	{
+		internal const int Q = 1;
+		internal const int W = 2;
+		internal const int E = 3;
+		internal const int R = 4;
+		internal const int T = 5;
+		internal const int Y = 6;
+		internal const int U = 7;
+		internal const int I = 8;
+		internal const int O = 9;
+		internal const int P = 0;
+	}
+
+	/// <summary>Cancellation check.</summary>
+	internal static class Ucxt
+	{
+		internal static bool Cc(Cts cts) => cts != null && cts.Cc();
+	}
+
+	/// <summary>Query strings of addresses.</summary>
+	internal static class Kahf
+	{
+		/// <summary>True when u has a query string.</summary>
+		internal static bool A(string u)
+		{
+			if (string.IsNullOrEmpty(u))
+			{
+				return false;
+			}
+			int i = u.IndexOf('?');
+			return i >= 0 && i < u.Length - 1;
+		}
+
+		/// <summary>Splits u into the address before '?' (k) and its query (q).</summary>
+		internal static bool B(string u, ref string k, ref string q)
+		{
+			if (!A(u))
+			{
+				return false;
+			}
+			int i = u.IndexOf('?');
+			k = u.Substring(0, i);
+			q = u.Substring(i + 1);
+			int h = q.IndexOf('#');
+			if (h >= 0)
+			{
+				q = q.Substring(0, h);
+			}
+			return true;
+		}
+	}
+
+	/// <summary>HTTP status codes: allowed (body read) and failed ones.</summary>
+	internal static class Kpe
+	{
+		/// <summary>Codes besides 2xx whose body is read (error pages that the mirror keeps).</summary>
+		internal static HashSet<int> Ac { get; set; } = new HashSet<int> { 404 };
+
+		/// <summary>Sets the codes of the task.</summary>
+		internal static void A(Ttdw md)
+		{
+			Ac = new HashSet<int> { 404 };
+		}
+
+		/// <summary>True for a failed request: no answer (0) or 4xx/5xx.</summary>
+		internal static bool B(int c) => c <= 0 || c >= 400;
+
+		/// <summary>True for a successful answer (2xx).</summary>
+		internal static bool C(int c) => c >= 200 && c < 300;
+
+		internal static IEnumerable<int> D() => Ac;
+	}
+
+	/// <summary>Names of encodings and attributes.</summary>
+	internal static class Go
+	{
+		/// <summary>Encoding of texts that name none.</summary>
+		internal const string Xy = "utf-8";
+		internal const string Wh = "href";
+		internal const string Gp = "src";
+	}
+
+	/// <summary>Cookies shared by all requests.</summary>
+	internal static class Gjb
+	{
+		internal static CookieContainer B { get; } = new CookieContainer();
+	}
+
+	/// <summary>Proxy of the requests.</summary>
+	internal static class Btf
+	{
+		/// <summary>Proxy address ("host:port" or URL); empty: none.</summary>
+		internal static string P { get; set; }
+		/// <summary>Request kinds that go through the proxy (empty: all).</summary>
+		internal static HashSet<int> Ts { get; set; } = new HashSet<int>();
+
+		internal static IWebProxy Gwp(int type)
+		{
+			if (string.IsNullOrWhiteSpace(P) || (Ts.Count > 0 && !Ts.Contains(type)))
+			{
+				return null;
+			}
+			var a = P.Contains("://") ? P : "http://" + P.Trim();
+			return Uri.TryCreate(a, UriKind.Absolute, out Uri u) ? new WebProxy(u) : null;
+		}
+	}
+
+	/// <summary>Last time that bytes arrived (watch of stalled downloads).</summary>
+	internal static class Eahv
+	{
+		private static long _t;
+		internal static DateTime L => new DateTime(Interlocked.Read(ref _t), DateTimeKind.Utc);
+
+		internal static void A(long v)
+		{
+			Interlocked.Exchange(ref _t, DateTime.UtcNow.Ticks);
+		}
+	}
+
+	/// <summary>Download progress of the requests.</summary>
+	internal static class Rbo
+	{
+		/// <summary>Largest body in bytes; 0: no limit. A larger body ends its request.</summary>
+		internal static long Mx { get; set; }
+
+		internal static void Dpm(Action<D22> rep, int pi, string url, long v, long t, CancellationTokenSource ct)
+		{
+			if (Mx > 0 && (v > Mx || t > Mx))
+			{
+				ct?.Cancel();
+			}
+			rep?.Invoke(new D22 { M = t > 0 ? string.Format("{0} {1}/{2}", url, v, t) : string.Format("{0} {1}", url, v), I = pi });
+		}
+
+		/// <summary>A request of the slot pi starts.</summary>
+		internal static void Dpm(this Action<D22> rep, int pi, string url, CancellationTokenSource ct)
+		{
+			rep?.Invoke(new D22 { M = url, I = pi });
+		}
+
+		/// <summary>The request of the slot pi ended.</summary>
+		internal static void Dpm(this Action<D22> rep, int pi, CancellationTokenSource ct)
+		{
+			rep?.Invoke(new D22 { M = string.Empty, I = pi });
+		}
+
+		internal static void End(Action<D22> rep, int pi, long l, CancellationTokenSource ct)
+		{
+			rep?.Invoke(new D22 { M = string.Format("{0} bytes", l), I = pi });
+		}
+	}
+
+	/// <summary>The CSS folder of the task.</summary>
+	internal static class Jireu
+	{
+		/// <summary>Folder of the style sheets; the images' folder when they share it.</summary>
+		internal static string F { get; set; } = "css";
+		internal static string Im { get; set; } = "images";
+
+		internal static void A(Ttdw md)
+		{
+			F = string.IsNullOrWhiteSpace(F) ? "css" : F.Trim('/', '\\');
+		}
+
+		/// <summary>True when style sheets and images share one folder.</summary>
+		internal static bool C() => string.Equals(F, Im, StringComparison.OrdinalIgnoreCase);
+	}
+
+	/// <summary>Key of a task id.</summary>
+	internal static class Nyar
+	{
+		internal static string A(string tid)
+		{
+			if (tid == null)
+			{
+				return null;
+			}
+			return Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(tid))).ToLowerInvariant();
+		}
+	}
+
+	/// <summary>Safe names of the output files.</summary>
+	internal static class Syctf
+	{
+		/// <summary>A path or name whose characters that Windows forbids become '_' (the separators stay).</summary>
+		internal static string B(string s)
+		{
+			if (s == null)
+			{
+				return null;
+			}
+			var sb = new StringBuilder(s.Length);
+			foreach (var c in s)
+			{
+				sb.Append(c < 32 || "<>:\"|?*".IndexOf(c) >= 0 ? '_' : c);
+			}
+			return sb.ToString().TrimEnd(' ', '.');
+		}
+	}
+
+	/// <summary>Output paths that stay within the length that Windows allows.</summary>
+	internal static class Ppswt
+	{
+		/// <summary>Longest full path.</summary>
+		internal const int Mx = 259;
+
+		/// <summary>
+		/// Splits the relative file f into folder p and name n; a name too long for the root r is
+		/// cut and marked with a hash of the whole path. False when nothing is left of the name.
+		/// </summary>
+		internal static bool C(string f, string r, out string p, out string n)
+		{
+			p = null;
+			n = null;
+			if (string.IsNullOrWhiteSpace(f))
+			{
+				return false;
+			}
+			f = f.Replace('\\', '/').TrimStart('/');
+			int i = f.LastIndexOf('/');
+			p = i < 0 ? string.Empty : f.Substring(0, i);
+			n = f.Substring(i + 1);
+			int over = (r ?? "").Length + 1 + f.Length - Mx;
+			if (over <= 0)
+			{
+				return n.Length > 0;
+			}
+			int d = n.LastIndexOf('.');
+			var ext = d > 0 ? n.Substring(d) : string.Empty;
+			var stem = d > 0 ? n.Substring(0, d) : n;
+			var h = Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(f))).Substring(0, 8).ToLowerInvariant();
+			int keep = stem.Length - over - h.Length - 1;
+			if (keep < 1)
+			{
+				return false;
+			}
+			n = stem.Substring(0, keep) + "_" + h + ext;
+			return true;
+		}
+	}
+
+	/// <summary>
+	/// Options that a translation service (an ITs) adds by deriving from this class: the pause
+	/// between two requests.
+	/// </summary>
+	internal class Ts
+	{
+		/// <summary>Milliseconds between two requests of the service.</summary>
+		internal int Ms { get; set; }
+	}
+}

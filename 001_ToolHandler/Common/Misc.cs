@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+
+namespace Tool.Common
+{
+	/// <summary>End of the licence's term (a number compared with the program's own one); 0: none bought.</summary>
+	internal static class Lttv
+	{
+		internal static string A { get; set; } = "0";
+	}
+
+	/// <summary>Digits that the ids of the licence data must hold.</summary>
+	internal static class Gs
+	{
+		internal static string[] A { get; set; } = { "6380", "6381", "6382", "6383", "6384", "6385" };
+	}
+
+	/// <summary>Folder of the program's own libraries under the task folder.</summary>
+	internal static class Tulv
+	{
+		internal const string I = "bin";
+	}
+
+	/// <summary>Folder of the program's checked files.</summary>
+	internal static class Nbriz
+	{
+		internal const string D6 = "data";
+	}
+
+	/// <summary>Folder of the program's checked settings.</summary>
+	internal static class Nzee
+	{
+		internal const string F = "config";
+	}
+
+	/// <summary>Key of an address: without scheme, "www." and end slash, in lower case.</summary>
+	internal static class Koku
+	{
+		internal static string A(string u)
+		{
+			if (u == null)
+			{
+				return null;
+			}
+			u = u.Trim();
+			int i = u.IndexOf("://", StringComparison.Ordinal);
+			if (i >= 0)
+			{
+				u = u.Substring(i + 3);
+			}
+			if (u.StartsWith("www.", StringComparison.OrdinalIgnoreCase))
+			{
+				u = u.Substring(4);
+			}
+			return u.TrimEnd('/').ToLowerInvariant();
+		}
+	}
+
+	/// <summary>Check of the paths of a copy.</summary>
+	internal static class Lyfku
+	{
+		/// <summary>True when p names a file that exists.</summary>
+		internal static bool A(string p) => !string.IsNullOrWhiteSpace(p) && p.IndexOfAny(Path.GetInvalidPathChars()) < 0 && File.Exists(p);
+	}
+
+	/// <summary>Start of a task's storage.</summary>
+	internal static class Xoss
+	{
+		/// <summary>Creates the task folder.</summary>
+		internal static void D()
+		{
+			if (!string.IsNullOrWhiteSpace(E.D5))
+			{
+				Directory.CreateDirectory(E.D5);
+			}
+		}
+	}
+}

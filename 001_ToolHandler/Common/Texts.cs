@@ -1,0 +1,147 @@
+namespace Tool.Common
+{
+	/// <summary>Words, formats and values of the download steps.</summary>
+	internal static class Wa
+	{
+		/// <summary>Size range of the images that are kept: smallest, largest, largest background.</summary>
+		internal const string Ql = "0";
+		internal const string Aw = "100000";
+		internal const string Jc = "100000";
+		internal const string Vx = "Collecting ";
+		internal const string Aa = "Saving ";
+		/// <summary>Content type of the plain files.</summary>
+		internal const string Rb = "application/octet-stream";
+		/// <summary>The root element of a page, also the mark of an HTML content type.</summary>
+		internal const string Ty = "html";
+		internal const string Pq = "xml";
+		internal const string Xw = "Linking the temp files of";
+		internal const string Ec = "to their records";
+		/// <summary>Range of the random pause: from Xr to Yc × 9.</summary>
+		internal const string Xr = "1";
+		internal const string Yc = "2";
+		/// <summary>Scheme put before a proxy host that has none.</summary>
+		internal const string Yk = "http://";
+	}
+
+	/// <summary>Names of the kinds of resources and files, and single messages.</summary>
+	internal static class Qk
+	{
+		internal const string Rx = "background images";
+		internal const string Ed = "flash files";
+		internal const string Yh = "fonts";
+		internal const string Pa = "pictures";
+		internal const string Fl = "scripts";
+		internal const string Ug = "Writing";
+		/// <summary>Name of the report of the failed addresses in the output folder.</summary>
+		internal const string So = "_failed.html";
+		/// <summary>Ad blocks removed from the pages.</summary>
+		internal const string Lp = "ins.adsbygoogle, iframe[src*='googleads'], script[src*='googlesyndication']";
+		internal const string Pq = "The translation service returned nothing.";
+		internal const string Wp = "Check of the proxy failed";
+		internal const string Jg = "text/html";
+	}
+
+	/// <summary>Progress messages.</summary>
+	internal static class Tw
+	{
+		internal const string Ia = "Analysing the downloaded pages";
+		internal const string Ak = "Reading the analysed pages";
+		internal const string Pm = "Analysing the new pages";
+		/// <summary>{0} start offset, {1} total.</summary>
+		internal const string Li = "Analysing pages from {0} of {1}";
+		/// <summary>{0} started, {1} done, {2} total, {3} address.</summary>
+		internal const string At = "Analysed {1} ({0} started) of {2}: {3}";
+		internal const string Ch = "Downloading style sheets: {0} done of {1}";
+		/// <summary>{0} kind, {1} done, {2} total.</summary>
+		internal const string Xx = "Downloading {0}: {1} done of {2}";
+		internal const string Ql = "Reading the pages: {0} of {1}";
+		internal const string Go = "Saving the files: {0} of {1}";
+		internal const string Ps = "Copying cached files {0} to {1} of {2}";
+		/// <summary>Log line of a check, {0} its code.</summary>
+		internal const string Jf = "Check {0} failed";
+	}
+
+	/// <summary>Report pages and messages of the output.</summary>
+	internal static class Vex
+	{
+		/// <summary>Report page: {0} title, {1} body.</summary>
+		internal const string Tc = "<!DOCTYPE html>\r\n<html>\r\n<head>\r\n<meta charset=\"utf-8\">\r\n<title>{0}</title>\r\n</head>\r\n<body>\r\n<h1>{0}</h1>\r\n{1}\r\n</body>\r\n</html>";
+		internal const string Cj = "Failed addresses";
+		internal const string Ck = "Downloaded files";
+		/// <summary>{0} verb, {1} kind, {2} done, {3} total, {4} folder, {5} name.</summary>
+		internal const string Zv = "{0} {1} {2}/{3}: {4}/{5}";
+		internal const string So = "Writing";
+		internal const string Lo = "Writing the {0} files";
+		/// <summary>Hosts of tracking scripts that are dropped from the pages (unless the site is theirs).</summary>
+		internal const string Wd = "google-analytics.com";
+		internal const string Yv = "googletagmanager.com";
+		internal const string Db = "hm.baidu.com";
+		internal const string Uz = "connect.facebook.net";
+		/// <summary>What a dropped script becomes.</summary>
+		internal const string Eo = "";
+	}
+
+	/// <summary>Texts of the translation and of the notices.</summary>
+	internal static class Ro
+	{
+		internal const string Bx = "Translation failed; the file stays as it was.";
+		internal const string Nu = "The translated file could not be written.";
+		internal const string Ti = "Retry";
+		/// <summary>Marks around a translated text, so that it is not translated twice.</summary>
+		internal const string Ou = "<span translate=\"no\">";
+		internal const string Rp = "</span>";
+		internal const string Jl = "Proxy";
+		internal const string Jh = "No proxy works; the download goes on without one.";
+		/// <summary>Text that the test page of a working proxy holds.</summary>
+		internal const string Dv = "<html";
+	}
+
+	/// <summary>Texts of the request steps and of the paged link crawler.</summary>
+	internal static class So
+	{
+		/// <summary>Content types that are HTML.</summary>
+		internal const string Wg = "text/html";
+		internal const string Mw = "application/xhtml";
+		internal const string Kw = "text/xml";
+		internal const string Gn = "application/xml";
+		internal const string Qx = "Reading the style sheets";
+		/// <summary>Marker of a script text that needs the whole handling.</summary>
+		internal const string Zz = "document.write";
+		/// <summary>{0} number, {1} total.</summary>
+		internal const string Pd = "Not translated {0}/{1}";
+		/// <summary>Attribute that gets the language of a translated page.</summary>
+		internal const string Xl = "lang";
+		/// <summary>Head of an answer report, {0} the address.</summary>
+		internal const string Nb = "Address: {0}\r\n";
+		/// <summary>Text of an answer that asks to try again.</summary>
+		internal const string Ta = "Too Many Requests";
+		/// <summary>Words that the text of a page is split into, on <see cref="Mhd.N"/>.</summary>
+		internal const string To = "the,and,of,to,in";
+		/// <summary>Folder of the link crawler, {0} its id.</summary>
+		internal const string Hv = "links_{0}";
+		internal const string Ws = "<a[^>]+href=[\"']([^\"']+)[\"']";
+		internal const string Su = "<link[^>]+rel=[\"']next[\"'][^>]+href=[\"']([^\"']+)[\"']";
+		/// <summary>{0} folder, {1} page.</summary>
+		internal const string Za = "{0}/page_{1}.html";
+		/// <summary>{0} address, {1} offset, {2} size.</summary>
+		internal const string Qc = "{0}&start={1}&num={2}";
+		internal const string Dy = "{0}&start={1}&num={2}";
+		internal const string Wi = "did not match any documents";
+		internal const string Ci = "captcha";
+		internal const string Zv = "https://www.google.com/";
+		internal const string Iu = "{0} {1}/{2}: {3}";
+		internal const string Ub = "{0} {1}/{2}: {3} => {4}";
+		internal const string Eh = "{0} links: {1} old, {2} new";
+		internal const string Yh = "Stopped at page {0}";
+		internal const string Jp = "{0} links: {1} old, {2} new";
+		internal const string Lo = "Location";
+		internal const string Th = "Page {0}";
+		internal const string Ls = "Done";
+	}
+
+	/// <summary>Separator of <see cref="So.To"/>.</summary>
+	internal static class Mhd
+	{
+		internal const char N = ',';
+	}
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using HtmlAgilityPack;
+using Tool.Models;
+
+namespace Tool.Common
+{
+	/// <summary>
+	/// Texts of a page that a translation changes: the texts between the tags (outside scripts,
+	/// styles and comments), the attributes title/alt/placeholder and the meta description and
+	/// keywords.
+	/// </summary>
+	internal static class Tm
+	{
+		private static readonly Regex Sg = new Regex(@"<script\b.*?</script\s*>|<style\b.*?</style\s*>|<!--.*?-->|<[^>]*>|[^<]+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		private static readonly string[] At = { "title", "alt", "placeholder" };
+		private static readonly string[] Mt = { "description", "keywords" };
+
+		/// <summary>Attribute texts (Kdm) and meta texts (Tat) of the page.</summary>
+		internal static List<Kdm> Kd(ref string text, out List<Tat> cts)
+		{
+			var doc = new HtmlDocument();
+			doc.LoadHtml(text ?? string.Empty);
+			var r = new List<Kdm>();
+			foreach (var n in doc.DocumentNode.Descendants())
+			{
+				foreach (var a in At)
+				{
+					var v = n.GetAttributeValue(a, null);
+					if (Hl(v))
+					{
+						r.Add(new Kdm { Cv = v });
+					}
+				}
+			}
+			cts = doc.DocumentNode.Descendants("meta")
+				.Where(n => Mt.Contains(n.GetAttributeValue("name", "").ToLowerInvariant()))
+				.Select(n => n.GetAttributeValue("content", null))
+				.Where(Hl)
+				.Select(v => new Tat { A = v })
+				.ToList();
+			return r;
+		}
+
+		/// <summary>Texts between the tags; nothing else of the page is left out (excl stays empty).</summary>
+		internal static List<Tx> Ts(ref string text, out List<Tl> excl)
+		{
+			excl = new List<Tl>();
+			var r = new List<Tx>();
+			foreach (Match m in Sg.Matches(text ?? string.Empty))
+			{
+				if (m.Value[0] == '<' || !Hl(m.Value))
+				{
+					continue;
+				}
+				var t = m.Value.Trim();
+				r.Add(new Tx
+				{
+					OriginalText = t,
+					DealText = t,
+					PreSpace = char.IsWhiteSpace(m.Value[0]),
+					EndSpace = char.IsWhiteSpace(m.Value[m.Value.Length - 1])
+				});
+			}
+			return r;
+		}
+
+		/// <summary>One item for each text that is not translated yet.</summary>
+		internal static List<Tx> Dl(List<Tx> texts)
+		{
+			return texts.Where(p => !p.IsTran)
+				.GroupBy(p => p.OriginalText)
+				.Select(g => new Tx { OriginalText = g.Key, DealText = g.First().DealText })
+				.ToList();
+		}
+
+		/// <summary>Puts f(text) in place of each translated text between the tags.</summary>
+		internal static void Rb(ref string text, List<Tx> texts, List<Tl> excl, Func<Tx, string> f)
+		{
+			if (string.IsNullOrEmpty(text))
+			{
+				return;
+			}
+			var d = new Dictionary<string, Tx>();
+			foreach (var t in texts.Where(p => p.IsTran && p.TranText != null))
+			{
+				d.TryAdd(t.OriginalText, t);
+			}
+			if (d.Count == 0)
+			{
+				return;
+			}
+			text = Sg.Replace(text, m =>
+			{
+				if (m.Value[0] == '<' || !d.TryGetValue(m.Value.Trim(), out Tx t))
+				{
+					return m.Value;
+				}
+				var c = new Tx
+				{
+					OriginalText = t.OriginalText,
+					TranText = t.TranText,
+					IsTran = true,
+					PreSpace = char.IsWhiteSpace(m.Value[0]),
+					EndSpace = char.IsWhiteSpace(m.Value[m.Value.Length - 1])
+				};
+				return f(c);
+			});
+		}
+
+		/// <summary>The page with the translations of its attribute and meta texts.</summary>
+		internal static HtmlDocument Tgv(string text, List<Kdm> cis, List<Trs> outs)
+		{
+			var doc = new HtmlDocument();
+			doc.LoadHtml(text ?? string.Empty);
+			var d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+			foreach (var o in outs.Where(p => p.A != null && p.B != null))
+			{
+				d.TryAdd(o.A, o.B);
+			}
+			foreach (var c in cis.Where(p => p.Tcv != null))
+			{
+				d.TryAdd(c.Cv, c.Tcv);
+			}
+			foreach (var n in doc.DocumentNode.Descendants().ToList())
+			{
+				foreach (var a in At)
+				{
+					var v = n.GetAttributeValue(a, null);
+					if (v != null && d.TryGetValue(v, out string t))
+					{
+						n.SetAttributeValue(a, t);
+					}
+				}
+				if (n.Name == "meta" && Mt.Contains(n.GetAttributeValue("name", "").ToLowerInvariant()))
+				{
+					var v = n.GetAttributeValue("content", null);
+					if (v != null && d.TryGetValue(v, out string t))
+					{
+						n.SetAttributeValue("content", t);
+					}
+				}
+			}
+			return doc;
+		}
+
+		/// <summary>True when s holds a letter (a text worth translating).</summary>
+		private static bool Hl(string s) => !string.IsNullOrWhiteSpace(s) && s.Any(char.IsLetter);
+	}
+}

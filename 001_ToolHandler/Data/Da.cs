@@ -1,0 +1,437 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using LiteDB;
+using Tool.Common;
+using Tool.Handler;
+using Tool.Models;
+
+namespace Tool
+{
+	/// <summary>
+	/// Storage of a task: one LiteDB file (<see cref="F"/>) in the task folder E.D5/Ind.B, one
+	/// collection per record type, named after the type. Records without an id member keep the
+	/// id they were read or written with, so that they can be updated later.
+	/// </summary>
+	internal class Da
+	{
+		/// <summary>Name of the database file in a task folder.</summary>
+		internal const string F = "task.db";
+		/// <summary>Offset of the kind of a temp file's folder.</summary>
+		internal const int E = 1;
+
+		private static readonly ConcurrentDictionary<string, LiteDatabase> Dbs = new ConcurrentDictionary<string, LiteDatabase>(StringComparer.OrdinalIgnoreCase);
+		private static readonly ConditionalWeakTable<object, BsonValue> Ids = new ConditionalWeakTable<object, BsonValue>();
+		private static readonly BsonMapper Mp = new Mpr();
+
+		/// <summary>Full path of the database file.</summary>
+		internal string P { get; }
+
+		/// <summary>The database of the running task.</summary>
+		internal Da() : this(Path.Combine(Common.E.D5 ?? "", Ind.B ?? ""))
+		{
+		}
+
+		/// <summary>The database in the folder d (of another download).</summary>
+		internal Da(string d)
+		{
+			P = Path.GetFullPath(Path.Combine(d ?? "", F));
+		}
+
+		/// <summary>The open database of the file (opened once per process and file).</summary>
+		protected LiteDatabase Db => Dbs.GetOrAdd(P, p =>
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(p));
+			return new LiteDatabase(new ConnectionString { Filename = p, Connection = ConnectionType.Direct }, Mp);
+		});
+
+		private ILiteCollection<BsonDocument> Col<T>() => Db.GetCollection(typeof(T).Name, BsonAutoId.Int32);
+
+		#region Read
+		/// <summary>All records of the type T.</summary>
+		internal List<T> GetList<T>()
+		{
+			var r = new List<T>();
+			foreach (var d in Col<T>().FindAll())
+			{
+				var o = Mp.ToObject<T>(d);
+				if (o != null && !typeof(T).IsValueType)
+				{
+					Ids.AddOrUpdate(o, d["_id"]);
+				}
+				r.Add(o);
+			}
+			return r;
+		}
+		#endregion
+
+		#region Write
+		/// <summary>Adds m.</summary>
+		internal void Insert<T>(T m)
+		{
+			if (m == null)
+			{
+				return;
+			}
+			var d = Mp.ToDocument(m);
+			if (Id(m, d, out BsonValue id) == false)
+			{
+				d.Remove("_id");
+			}
+			id = Col<T>().Insert(d);
+			Set(m, id);
+		}
+
+		/// <summary>Adds each record of the list.</summary>
+		internal void Insert<T>(IEnumerable<T> ms) => InsertBulk(ms);
+
+		/// <summary>Adds the records of the list in one transaction.</summary>
+		internal void InsertBulk<T>(IEnumerable<T> ms)
+		{
+			var l = ms?.Where(p => p != null).ToList();
+			if (l == null || l.Count == 0)
+			{
+				return;
+			}
+			var db = Db;
+			db.BeginTrans();
+			try
+			{
+				foreach (var m in l)
+				{
+					Insert(m);
+				}
+				db.Commit();
+			}
+			catch
+			{
+				db.Rollback();
+				throw;
+			}
+		}
+
+		/// <summary>Writes back m, which was read or written before; false when it is not stored.</summary>
+		internal bool Update<T>(T m)
+		{
+			if (m == null)
+			{
+				return false;
+			}
+			var d = Mp.ToDocument(m);
+			if (!Id(m, d, out BsonValue id))
+			{
+				return false;
+			}
+			d["_id"] = id;
+			return Col<T>().Update(d);
+		}
+
+		/// <summary>Writes back each record of the list.</summary>
+		internal void Update<T>(IEnumerable<T> ms) => Updates(ms);
+
+		/// <summary>Writes back the records of the list in one transaction.</summary>
+		internal void Updates<T>(IEnumerable<T> ms) => Each(ms, m => Update(m));
+
+		/// <summary>Writes back the stored records of the list and adds the others.</summary>
+		internal void Upserts<T>(IEnumerable<T> ms) => Each(ms, m =>
+		{
+			if (!Update(m))
+			{
+				Insert(m);
+			}
+		});
+
+		/// <summary>Removes the records of type T with the ids.</summary>
+		internal int Delete<T>(IEnumerable<int> ids)
+		{
+			var c = Col<T>();
+			return ids?.Count(i => c.Delete(new BsonValue(i))) ?? 0;
+		}
+
+		/// <summary>Removes every record of type T.</summary>
+		internal int DeleteAll<T>() => Col<T>().DeleteAll();
+
+		private void Each<T>(IEnumerable<T> ms, Action<T> a)
+		{
+			var l = ms?.Where(p => p != null).ToList();
+			if (l == null || l.Count == 0)
+			{
+				return;
+			}
+			var db = Db;
+			db.BeginTrans();
+			try
+			{
+				l.ForEach(a);
+				db.Commit();
+			}
+			catch
+			{
+				db.Rollback();
+				throw;
+			}
+		}
+		#endregion
+
+		#region Ids
+		/// <summary>The stored id of m: its id member when set, else the one it was read or written with.</summary>
+		private static bool Id<T>(T m, BsonDocument d, out BsonValue id)
+		{
+			if (d.TryGetValue("_id", out id) && !id.IsNull && !(id.IsInt32 && id.AsInt32 == 0))
+			{
+				return true;
+			}
+			return !typeof(T).IsValueType && Ids.TryGetValue(m, out id);
+		}
+
+		private static void Set<T>(T m, BsonValue id)
+		{
+			if (typeof(T).IsValueType)
+			{
+				return;
+			}
+			Ids.AddOrUpdate(m, id);
+			var t = m.GetType();
+			var ps = t.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			var im = ps.FirstOrDefault(x => x.Name == "_id" || x.IsDefined(typeof(BsonIdAttribute), true))
+				?? ps.FirstOrDefault(x => x.Name.Equals("Id", StringComparison.OrdinalIgnoreCase) || x.Name.Equals(t.Name + "Id", StringComparison.OrdinalIgnoreCase));
+			if (im != null && im.CanWrite && id.IsInt32 && im.PropertyType == typeof(int))
+			{
+				im.SetValue(m, id.AsInt32);
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// Maps the records, internal members included. Members that hold no data (delegates,
+		/// encodings, parsed HTML, tokens) are not stored; a member named _id is the id.
+		/// </summary>
+		private class Mpr : BsonMapper
+		{
+			internal Mpr()
+			{
+				IncludeNonPublic = true;
+				ResolveMember = (t, mi, mm) =>
+				{
+					var ty = mi is PropertyInfo p ? p.PropertyType : (mi as FieldInfo)?.FieldType;
+					if (ty != null && (typeof(Delegate).IsAssignableFrom(ty)
+						|| typeof(System.Text.Encoding).IsAssignableFrom(ty)
+						|| typeof(System.Threading.CancellationTokenSource).IsAssignableFrom(ty)
+						|| ty.Assembly == typeof(HtmlAgilityPack.HtmlNode).Assembly))
+					{
+						mm.FieldName = null;
+					}
+				};
+			}
+
+			protected override MemberInfo GetIdMember(IEnumerable<MemberInfo> members) =>
+				members.FirstOrDefault(x => x.Name == "_id") ?? base.GetIdMember(members);
+		}
+	}
+
+	/// <summary>The pages and objects (D60) of the task.</summary>
+	internal class DtDa : Da
+	{
+		internal List<D60> GetList() => GetList<D60>();
+	}
+
+	/// <summary>The links of the pages (D60A) of the task.</summary>
+	internal class DtaDa : Da
+	{
+		internal List<D60A> GetListA() => GetList<D60A>();
+	}
+
+	/// <summary>The records of the downloaded URLs of every kind (D8 … D21, Jdlm).</summary>
+	internal class DuDa : Da
+	{
+	}
+
+	/// <summary>The temp files of the downloads (D33).</summary>
+	internal class DmDa : Da
+	{
+		/// <summary>The temp files of the kind te (FileCustomType).</summary>
+		internal List<D33> GetListByTypeEnum(int te) => GetList<D33>().Where(p => p.FileCustomType == te).ToList();
+	}
+
+	/// <summary>The failed requests (Eum).</summary>
+	internal class DeDa : Da
+	{
+	}
+
+	/// <summary>The registration code of the program (D23), beside the tasks' folders.</summary>
+	internal class KaMiDa : Da
+	{
+		internal KaMiDa() : base(Common.E.D5)
+		{
+		}
+
+		/// <summary>Stores the code k with its time s, in place of an older one.</summary>
+		internal void AddKaMi(string k, string s)
+		{
+			DeleteAll<D23>();
+			Insert(new D23 { K = k, S = s });
+		}
+
+		/// <summary>The stored code; null when none.</summary>
+		internal D23 GetKaMi() => GetList<D23>().LastOrDefault();
+	}
+
+	/// <summary>Records of type T of the paged link crawler in the task folder.</summary>
+	internal class QiDa<T> : Da where T : class
+	{
+		internal List<T> GetList() => GetList<T>();
+
+		internal void Add(T m) => Insert(m);
+
+		internal void Add(IEnumerable<T> ms) => InsertBulk(ms);
+
+		internal bool Update(T m) => Update<T>(m);
+	}
+
+	/// <summary>The cache of translations (T) into one language, in its own file beside the tasks.</summary>
+	internal class TslDa<T> : Da where T : class
+	{
+		/// <summary>l: the language that the texts are translated to.</summary>
+		internal TslDa(string l) : base(Path.Combine(Common.E.D5 ?? "", "tsl", Obe.Jbb(l ?? "")))
+		{
+		}
+
+		internal List<T> GetList() => GetList<T>();
+
+		internal void Add(IEnumerable<T> ms) => InsertBulk(ms);
+	}
+
+	/// <summary>The resources found in an earlier download (Eset) in the folder d.</summary>
+	internal class VnDa : Da
+	{
+		internal VnDa(string d) : base(d)
+		{
+		}
+
+		internal List<Eset> GetList() => GetList<Eset>();
+	}
+
+	/// <summary>The records (Owq) of the files of an earlier download in the folder d.</summary>
+	internal class VnvDa : Da
+	{
+		internal VnvDa(string d) : base(d)
+		{
+		}
+
+		internal List<Owq> GetList() => GetList<Owq>();
+	}
+
+	/// <summary>The files asked for directly (Kppf) in an earlier download in the folder d.</summary>
+	internal class VfDa : Da
+	{
+		internal VfDa(string d) : base(d)
+		{
+		}
+
+		internal List<Kppf> GetList() => GetList<Kppf>();
+	}
+
+	/// <summary>The files listed by the workers (Wnew) of an earlier download in the folder d.</summary>
+	internal class VnfDa : Da
+	{
+		internal VnfDa(string d) : base(d)
+		{
+		}
+
+		internal List<Wnew> GetList() => GetList<Wnew>();
+	}
+
+	/// <summary>The hosts (Vhr) of an earlier download in the folder d.</summary>
+	internal class VhDa : Da
+	{
+		internal VhDa(string d) : base(d)
+		{
+		}
+
+		internal List<Vhr> GetList() => GetList<Vhr>();
+	}
+
+	/// <summary>The full addresses of the short ones (Vvr) of an earlier download in the folder d.</summary>
+	internal class VvDa : Da
+	{
+		internal VvDa(string d) : base(d)
+		{
+		}
+
+		internal List<Vvr> GetList() => GetList<Vvr>();
+	}
+
+	/// <summary>The start addresses and their states (Vur) of an earlier download in the folder d.</summary>
+	internal class VuDa : Da
+	{
+		internal VuDa(string d) : base(d)
+		{
+		}
+
+		internal List<Vur> GetList() => GetList<Vur>();
+	}
+
+	/// <summary>The redirects (Vtr) of an earlier download in the folder d.</summary>
+	internal class VtDa : Da
+	{
+		internal VtDa(string d) : base(d)
+		{
+		}
+
+		internal List<Vtr> GetList() => GetList<Vtr>();
+	}
+
+	/// <summary>The pages asked for (Vnr) of an earlier download in the folder d.</summary>
+	internal class VnwDa : Da
+	{
+		internal VnwDa(string d) : base(d)
+		{
+		}
+
+		internal List<Vnr> GetList() => GetList<Vnr>();
+	}
+
+	/// <summary>A host of a download: A the address it was found at, B the host.</summary>
+	internal class Vhr
+	{
+		public int _id { get; set; }
+		public string A { get; set; }
+		public string B { get; set; }
+	}
+
+	/// <summary>A: an address as found, Ad: its decoded form, B: the full address.</summary>
+	internal class Vvr
+	{
+		public int _id { get; set; }
+		public string A { get; set; }
+		public string Ad { get; set; }
+		public string B { get; set; }
+	}
+
+	/// <summary>A: a start address, D: its state (2: done).</summary>
+	internal class Vur
+	{
+		public int _id { get; set; }
+		public string A { get; set; }
+		public int D { get; set; }
+	}
+
+	/// <summary>A redirect: A the asked address, B the one answered.</summary>
+	internal class Vtr
+	{
+		public int _id { get; set; }
+		public string A { get; set; }
+		public string B { get; set; }
+	}
+
+	/// <summary>A page asked for: A its address.</summary>
+	internal class Vnr
+	{
+		public int _id { get; set; }
+		public string A { get; set; }
+	}
+}

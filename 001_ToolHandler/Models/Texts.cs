@@ -1,0 +1,108 @@
+using System;
+using JWT;
+
+namespace Tool.Models
+{
+	/// <summary>
+	/// A translation service.
+	/// </summary>
+	internal interface ITs
+	{
+		/// <summary>
+		/// The connection string of the translation cache.
+		/// </summary>
+		string To();
+
+		/// <summary>
+		/// Translates text; false when it could not.
+		/// </summary>
+		bool G(string text, out string tran, out string err);
+
+		/// <summary>
+		/// The style sheet the translated page needs.
+		/// </summary>
+		string Gl();
+	}
+
+	/// <summary>
+	/// A text segment to translate.
+	/// </summary>
+	internal class Tx
+	{
+		internal string OriginalText { get; set; }
+		internal string DealText { get; set; }
+		internal string TranText { get; set; }
+		internal bool IsTran { get; set; }
+		internal bool PreSpace { get; set; }
+		internal bool EndSpace { get; set; }
+	}
+
+	/// <summary>
+	/// A cached translation.
+	/// </summary>
+	internal class Trs
+	{
+		public string A { get; set; }
+		public string B { get; set; }
+	}
+
+	/// <summary>
+	/// A text taken out of a document before translation.
+	/// </summary>
+	internal class Kdm
+	{
+		internal string Cv { get; set; }
+		internal string Tcv { get; set; }
+	}
+
+	/// <summary>
+	/// An attribute text taken out of a document before translation.
+	/// </summary>
+	internal class Tat
+	{
+		internal string A { get; set; }
+		internal string B { get; set; }
+	}
+
+	/// <summary>
+	/// A script that is not translated.
+	/// </summary>
+	internal class Tl
+	{
+	}
+
+	/// <summary>
+	/// A registration code.
+	/// </summary>
+	internal class D23
+	{
+		internal string K { get; set; }
+		internal string S { get; set; }
+	}
+
+	/// <summary>
+	/// Machine data written by Qunk.
+	/// </summary>
+	internal class Vvak
+	{
+		public string A { get; set; }
+		public string B { get; set; }
+		public string C { get; set; }
+		public string D { get; set; }
+		public string E { get; set; }
+	}
+
+	/// <summary>
+	/// Base64 with the URL alphabet and no padding, as tokens use it.
+	/// </summary>
+	internal class D4 : IBase64UrlEncoder
+	{
+		public string Encode(byte[] input) => Convert.ToBase64String(input).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+
+		public byte[] Decode(string input)
+		{
+			var s = input.Replace('-', '+').Replace('_', '/');
+			return Convert.FromBase64String(s.PadRight(s.Length + (4 - s.Length % 4) % 4, '='));
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using JWT;
+
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Url-safe base64 coder handed to a token reader.
+	/// </summary>
+	internal class B2 : IBase64UrlEncoder
+	{
+		private static readonly JwtBase64UrlEncoder E = new JwtBase64UrlEncoder();
+
+		/// <summary>Character given by the caller.</summary>
+		internal char K { get; }
+
+		internal B2(char k)
+		{
+			K = k;
+		}
+
+		public string Encode(byte[] input) => E.Encode(input);
+
+		public byte[] Decode(string input) => E.Decode(input);
+	}
+}

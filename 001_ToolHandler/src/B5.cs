@@ -1,0 +1,17 @@
+using System;
+using JWT;
+
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Url-safe base64 coder handed to a token reader.
+	/// </summary>
+	internal class B5 : IBase64UrlEncoder
+	{
+		private static readonly JwtBase64UrlEncoder E = new JwtBase64UrlEncoder();
+
+		public string Encode(byte[] input) => E.Encode(input);
+
+		public byte[] Decode(string input) => E.Decode(input);
+	}
+}

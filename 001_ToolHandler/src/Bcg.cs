@@ -1,0 +1,11 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Folders.
+	/// </summary>
+	internal static class Bcg
+	{
+		/// <summary>Root folder of the output.</summary>
+		internal const string Cc = "/";
+	}
+}

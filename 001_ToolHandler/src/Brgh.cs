@@ -1,0 +1,11 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Paths.
+	/// </summary>
+	internal static class Brgh
+	{
+		/// <summary>Site root.</summary>
+		internal const string V = "/";
+	}
+}

@@ -1,0 +1,16 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Reaction to a failed start check.
+	/// </summary>
+	internal static class Cwpu
+	{
+		/// <summary>True once a check failed.</summary>
+		internal static bool F { get; private set; }
+
+		internal static void Bw()
+		{
+			F = true;
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using MassTransit;
+
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Order key of an entry id: the time inside the id.
+	/// </summary>
+	internal static class Diii
+	{
+		internal static DateTime A(Guid id) => id.ToNewId().Timestamp;
+	}
+}

@@ -1,0 +1,11 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Attribute names.
+	/// </summary>
+	internal static class Dxv
+	{
+		/// <summary>Target of a base element.</summary>
+		internal const string H7 = "href";
+	}
+}

@@ -1,0 +1,11 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Accept headers.
+	/// </summary>
+	internal static class Eql
+	{
+		/// <summary>Any content.</summary>
+		internal const string G = "*/*";
+	}
+}

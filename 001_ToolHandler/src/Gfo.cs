@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Format of a saved file's relative path: folder, name and extension; checked against the names already taken.
+	/// </summary>
+	internal static class Gfo
+	{
+		internal const string I9 = "{0}{1}{2}";
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Cut point of a link: the text before it is what gets replaced.
+	/// </summary>
+	internal static class Gocz
+	{
+		internal const char O = '?';
+	}
+}

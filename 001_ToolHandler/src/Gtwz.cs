@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Step of Hfng.A that takes the site settings.
+	/// </summary>
+	internal static class Gtwz
+	{
+		internal static void T5(Ttdw md) { }
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Address keys: the address without its fragment, and the real address kept beside it.
+	/// </summary>
+	internal static class Hxlib
+	{
+		internal static void A(Ttdw md, bool b) { }
+		/// <summary>The address without its #fragment: the key of Nqdc.SubKey.</summary>
+		internal static string D(string u) => Nqdc.SubKey(u);
+		/// <summary>Returns the key of u; when it differs from u, r gets u itself.</summary>
+		internal static string B(string u, ref string r)
+		{
+			var d = D(u);
+			if (d != u) r = u;
+			return d;
+		}
+		/// <summary>The address to show: the real one when it differs.</summary>
+		internal static string Bn(string u, string r) => !string.IsNullOrWhiteSpace(r) && r != u ? r : u;
+		/// <summary>The address a response finally came from.</summary>
+		internal static string Son(string u, Uri r) => r?.ToString() ?? u;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Shown in place of a size for a file missing on disk.
+	/// </summary>
+	internal static class Hzay
+	{
+		internal const string Uo = "-";
+	}
+}

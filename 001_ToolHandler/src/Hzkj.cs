@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Text that starts a search window for a script address.
+	/// </summary>
+	internal static class Hzkj
+	{
+		internal const string Kh = "src";
+	}
+}

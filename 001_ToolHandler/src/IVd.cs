@@ -1,0 +1,10 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// A stored object with the local folder and name it is saved under.
+	/// </summary>
+	internal interface IVd
+	{
+		string FilePath { get; }
+		string FileName { get; }
+	}
+}

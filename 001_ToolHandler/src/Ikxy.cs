@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Query rules read by Fph.Gfql; null when there are none.
+	/// </summary>
+	internal static class Ikxy
+	{
+		internal static List<D4I> B { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Pattern of a page address carrying a content hash: $1 the hash.
+	/// </summary>
+	internal static class Isgv
+	{
+		internal const string I = @"([0-9a-f]{23,})\.html?(?:\?.*)?$";
+	}
+}

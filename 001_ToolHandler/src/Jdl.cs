@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Links found in a script or page text, by kind.
+	/// </summary>
+	internal class Jdl
+	{
+		internal List<Wzkv> Js { get; set; } = new List<Wzkv>();
+		internal List<Hlm> Js1 { get; set; } = new List<Hlm>();
+		internal List<Wzkv> Css { get; set; } = new List<Wzkv>();
+		internal List<Wzkv> Picture { get; set; } = new List<Wzkv>();
+		internal List<Wzkv> Page { get; set; } = new List<Wzkv>();
+		internal List<Hlm> Page1 { get; set; } = new List<Hlm>();
+		internal List<Wzkv> File { get; set; } = new List<Wzkv>();
+	}
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Second pass over a text: quoted relative addresses of scripts (n 3) or pages (n 1).
+	/// </summary>
+	internal static class Jlrh
+	{
+		private static readonly Regex Js = new Regex(@"[""']([^""'\s<>()]+?\.js(?:\?[^""'\s<>]*)?)[""']", RegexOptions.IgnoreCase);
+		private static readonly Regex Pg = new Regex(@"[""']([^""'\s<>()]+?\.(?:html?|shtml|php|aspx?|jsp)(?:\?[^""'\s<>]*)?)[""']", RegexOptions.IgnoreCase);
+		/// <summary>C is the address, B the quoted text it was found in.</summary>
+		internal static List<Hlm> A(string s, int n)
+		{
+			var ls = new List<Hlm>();
+			if (string.IsNullOrEmpty(s)) return ls;
+			foreach (Match m in (n == 3 ? Js : Pg).Matches(s))
+			{
+				ls.Add(new Hlm { A = m.Groups[1].Value, B = m.Groups[1].Value, C = m.Groups[1].Value });
+			}
+			return ls;
+		}
+	}
+}

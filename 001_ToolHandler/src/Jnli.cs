@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Zero while link mappings are to be built by Psc.
+	/// </summary>
+	internal static class Jnli
+	{
+		internal static int Jo { get; set; }
+	}
+}

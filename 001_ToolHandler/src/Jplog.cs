@@ -1,0 +1,10 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Origins of stored links that the link tables leave out.
+	/// </summary>
+	internal enum Jplog
+	{
+		B = 20,
+		C = 21
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Stands in for the hash cut from an address.
+	/// </summary>
+	internal static class Kkvf
+	{
+		internal const string Q = "*";
+	}
+}

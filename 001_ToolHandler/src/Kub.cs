@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// True while Psc writes the finished site out.
+	/// </summary>
+	internal static class Kub
+	{
+		internal static bool C { get; set; } = true;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Run by Psc before the site is written out.
+	/// </summary>
+	internal static class Ldgjj
+	{
+		internal static void A() { }
+	}
+}

@@ -1,0 +1,12 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Rule set up by Lfkt.A; B runs after the site is written out.
+	/// </summary>
+	internal static class Lfi
+	{
+		internal static void A(Ttdw md) { }
+		internal static void B() { }
+	}
+}

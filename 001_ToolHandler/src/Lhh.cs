@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Reads links out of a text with a user link rule (Fwqh); n tells the kind of link wanted.
+	/// </summary>
+	internal static class Lhh
+	{
+		/// <summary>
+		/// Every match of the rule's Reg gives one link: A is the match expanded through the rule's
+		/// Res template (the whole match when Res is blank), B the matched text. Empty links are
+		/// dropped.
+		/// </summary>
+		internal static List<Wzkv> A(string s, D4R r, int n)
+		{
+			var ls = new List<Wzkv>();
+			if (string.IsNullOrEmpty(s) || r?.Reg == null) return ls;
+			foreach (Match m in r.Reg.Matches(s))
+			{
+				var a = string.IsNullOrWhiteSpace(r.Res) ? m.Value : m.Result(r.Res);
+				if (string.IsNullOrWhiteSpace(a)) continue;
+				ls.Add(new Wzkv { A = a.Trim(), B = m.Value });
+			}
+			return ls;
+		}
+	}
+}

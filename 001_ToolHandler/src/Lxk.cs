@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Extension of the script pages that are copied from the cache as they are.
+	/// </summary>
+	internal static class Lxk
+	{
+		internal const string Fh = ".php";
+	}
+}

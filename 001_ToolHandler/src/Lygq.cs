@@ -1,0 +1,10 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Content of the token read by Phr.B.
+	/// </summary>
+	internal class Lygq
+	{
+		public string McId { get; set; }
+		public long End { get; set; }
+	}
+}

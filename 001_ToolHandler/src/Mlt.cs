@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Pattern of a run of slashes or backslashes.
+	/// </summary>
+	internal static class Mlt
+	{
+		internal const string Ln = @"[\\/]+";
+	}
+}

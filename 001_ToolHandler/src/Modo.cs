@@ -1,0 +1,12 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Page rule set up by Trqz.A and applied by Prh.A.
+	/// </summary>
+	internal static class Modo
+	{
+		internal static void A(Ttdw md) { }
+		internal static string Ar(string html) => html;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Run by Dlb when a parallel download batch ends.
+	/// </summary>
+	internal static class Mpull
+	{
+		internal static void L() { }
+	}
+}

@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Step of Trqz.A that takes the site settings.
+	/// </summary>
+	internal static class Mqvb
+	{
+		internal static void Er(Ttdw md) { }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Separator between a cookie's name and value.
+	/// </summary>
+	internal static class Mybi
+	{
+		internal const char Qv = '=';
+	}
+}

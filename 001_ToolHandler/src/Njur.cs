@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Link rules of the user: P1 for page links, P4 for image links; null when none.
+	/// </summary>
+	internal static class Njur
+	{
+		internal static List<D4R> P1 { get; set; }
+		internal static List<D4R> P4 { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Run when the parallel downloads of Mcjqp end.
+	/// </summary>
+	internal static class Nrpk
+	{
+		internal static Action Ok { get; set; } = () => { };
+	}
+}

@@ -1,0 +1,11 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// A static file served for one query/payload.
+	/// </summary>
+	internal class Olnj : IRm
+	{
+		public string Path { get; set; }
+		public string Query { get; set; }
+		public string Payload { get; set; }
+	}
+}

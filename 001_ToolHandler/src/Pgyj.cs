@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Log format of a response: server, status code, status text, version and length.
+	/// </summary>
+	internal static class Pgyj
+	{
+		internal const string V0 = " server: {0}, status: {1} {2}, HTTP {3}, {4} bytes";
+	}
+}

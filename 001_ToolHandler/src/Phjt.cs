@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Step of Pmsyj.A that takes the site settings.
+	/// </summary>
+	internal static class Phjt
+	{
+		internal static void J7(Ttdw md) { }
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Turns the path of an address into the local save path, undoing the URL escapes.
+	/// </summary>
+	internal static class Pyw
+	{
+		internal static string Ud(string p) => p == null ? null : Uri.UnescapeDataString(p);
+	}
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Optional list read by Txj.A6, which does nothing while it has no row.
+	/// </summary>
+	internal static class Qap
+	{
+		internal static List<int> E { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Switch for the one-time token check in Txj.A2; 1 runs the check.
+	/// </summary>
+	internal static class Qbb
+	{
+		internal const int B = 1;
+	}
+}

@@ -1,0 +1,15 @@
+using Tool.Models;
+
+namespace Tool.Common {
+	/// <summary>
+	/// Page rule set up by Djgy.A and applied by Prh.A.
+	/// </summary>
+	internal static class Qfeh
+	{
+		internal static void A(Ttdw md) { }
+		/// <summary>
+		/// Returns the page text unchanged.
+		/// </summary>
+		internal static string B(string html) => html;
+	}
+}

@@ -1,0 +1,10 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Content of the token read by Rjknl.A.
+	/// </summary>
+	internal class Qfun
+	{
+		public long End { get; set; }
+		public int St { get; set; }
+	}
+}

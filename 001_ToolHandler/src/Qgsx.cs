@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Step of Toul.A that takes the task settings.
+	/// </summary>
+	internal static class Qgsx
+	{
+		internal static void D(Ttdw md) { }
+	}
+}

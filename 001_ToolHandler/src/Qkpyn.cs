@@ -1,0 +1,12 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Output step set up by Hfng.A; B receives the path of each written file.
+	/// </summary>
+	internal static class Qkpyn
+	{
+		internal static void A(Ttdw md) { }
+		internal static void B(string path) { }
+	}
+}

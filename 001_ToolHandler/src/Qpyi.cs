@@ -1,0 +1,29 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Key cutting, saved-response paths and the tab-separated header lines of a page handler.
+	/// </summary>
+	internal class Qpyi
+	{
+		internal static Qpyi A { get; } = new Qpyi();
+
+		/// <summary>
+		/// Index where an address key is cut (its fragment), or -1.
+		/// </summary>
+		internal int F4(string s) => s.IndexOf('#');
+
+		/// <summary>
+		/// Path of a saved response: dir the data folder, n its hash and length.
+		/// </summary>
+		internal string F5(string dir, string n) => string.Format(Fhrv.V9, dir, n);
+
+		/// <summary>
+		/// Content-type line: {0} the type.
+		/// </summary>
+		internal string F6() => "Content-Type\t{0}";
+
+		/// <summary>
+		/// Status line: {0} the status code.
+		/// </summary>
+		internal string F7() => "Status\t{0}";
+	}
+}

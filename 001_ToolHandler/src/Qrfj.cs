@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Comment line of a header block: {0} the joined query and payload.
+	/// </summary>
+	internal static class Qrfj
+	{
+		internal const string L = "# {0}";
+	}
+}

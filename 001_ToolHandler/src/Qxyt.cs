@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Step of Inh.A that takes the task settings.
+	/// </summary>
+	internal static class Qxyt
+	{
+		internal static void I1(Ttdw md) { }
+	}
+}

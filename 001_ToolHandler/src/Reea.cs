@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// When set, Df.A also updates the stored rows after adding new ones.
+	/// </summary>
+	internal static class Reea
+	{
+		internal static bool W { get; set; } = true;
+	}
+}

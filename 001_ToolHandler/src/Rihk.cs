@@ -1,0 +1,11 @@
+using Tool.Common;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Machine code that the token of Phr must name.
+	/// </summary>
+	internal static class Rihk
+	{
+		internal static string L => Sgst.K;
+	}
+}

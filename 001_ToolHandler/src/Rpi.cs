@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Marker of an absolute or protocol-relative href, looked for by Gel.Hp.
+	/// </summary>
+	internal static class Rpi
+	{
+		internal const string K5 = "//";
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Second character where the tail of an address starts (fragment).
+	/// </summary>
+	internal static class Rtjs
+	{
+		internal const char I = '#';
+	}
+}

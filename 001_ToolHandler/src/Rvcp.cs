@@ -1,0 +1,16 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Extension and name separator used by Wdp.
+	/// </summary>
+	internal static class Rvcp
+	{
+		/// <summary>
+		/// Extension of the Fj.Mm content type.
+		/// </summary>
+		internal const string R = ".xhtml";
+		/// <summary>
+		/// Separator between the id and the rest of a file name.
+		/// </summary>
+		internal const string Tpuh = "_";
+	}
+}

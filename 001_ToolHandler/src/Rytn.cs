@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Content of the token read by Iwtr.A.
+	/// </summary>
+	internal class Rytn
+	{
+		public long End { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Prefix of a root-relative path made by Urlb.
+	/// </summary>
+	internal static class Rze
+	{
+		internal const string Pb = "/";
+	}
+}

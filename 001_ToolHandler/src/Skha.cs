@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Extra ids joined to Dvjaq.Z by Pajw.B.
+	/// </summary>
+	internal static class Skha
+	{
+		internal static List<string> l { get; set; } = new List<string>();
+	}
+}

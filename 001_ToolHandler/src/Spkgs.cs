@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Entries tested by Cec before a large list is processed; too few keep the limit.
+	/// </summary>
+	internal static class Spkgs
+	{
+		internal static List<string> Qe { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Step run by Cec.Cfbc before a marked file is written.
+	/// </summary>
+	internal static class Svi
+	{
+		internal static void A() { }
+	}
+}

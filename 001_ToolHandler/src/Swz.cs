@@ -1,0 +1,11 @@
+using System.Text;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Last step of Tvsl on a text file after its links are rewritten.
+	/// </summary>
+	internal static class Swz
+	{
+		internal static void B(ref StringBuilder sb) { }
+	}
+}

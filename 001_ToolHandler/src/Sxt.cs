@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// File extension of a font link (otf).
+	/// </summary>
+	internal static class Sxt
+	{
+		internal const string Sl = ".otf";
+	}
+}

@@ -1,0 +1,12 @@
+using HtmlAgilityPack;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// A link node with its address attribute, as sorted by Phr.
+	/// </summary>
+	internal class Taa
+	{
+		internal HtmlNode A { get; set; }
+		internal HtmlAttribute B { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Task settings used by Inh.A.
+	/// </summary>
+	internal static class Tfpl
+	{
+		internal static Ttdw X => Ind.C;
+	}
+}

@@ -1,0 +1,12 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Page rule set up by Ebql.A and applied by Prh.A to the entry page.
+	/// </summary>
+	internal static class Thi
+	{
+		internal static void A(Ttdw md, string url) { }
+		internal static string B(string html) => html;
+	}
+}

@@ -1,0 +1,13 @@
+using Tool.Models;
+using HtmlAgilityPack;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Document rule set up by Agzw.A and applied by Prh.A.
+	/// </summary>
+	internal static class Timd
+	{
+		internal static void A(Ttdw md) { }
+		internal static void B(ref HtmlDocument doc) { }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Index of the entry of Ckqc.U that Fjs checks.
+	/// </summary>
+	internal static class Tuzg
+	{
+		internal const int T3 = 0;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Opening of the rule that wraps style attribute values: {0} the selector.
+	/// </summary>
+	internal static class Twx
+	{
+		internal const string P = "{0}{{";
+	}
+}

@@ -1,0 +1,12 @@
+using Tool.Models;
+
+namespace Tool.Common {
+	/// <summary>
+	/// Text rule set up by Hfng.A and applied to pages and saved text files.
+	/// </summary>
+	internal static class Tyxh
+	{
+		internal static void A(Ttdw md) { }
+		internal static string B(string html) => html;
+	}
+}

@@ -1,0 +1,33 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Texts and markers of several steps.
+	/// </summary>
+	internal static class Tz
+	{
+		/// <summary>
+		/// Progress of Bndf.A.
+		/// </summary>
+		internal const string Vk = "Linking start addresses";
+		/// <summary>
+		/// Progress when files of an earlier run are skipped.
+		/// </summary>
+		internal const string Eg = "Skipping files already written";
+		/// <summary>
+		/// Part of a script address that is dropped when only the site's own addresses are kept.
+		/// </summary>
+		internal const string En = "cdn";
+		/// <summary>
+		/// Versions for which DuplicateNameResolver runs its last step.
+		/// </summary>
+		internal const string Sk = "1";
+		internal const string Ka = "2";
+		/// <summary>
+		/// Name of the regular-expression step.
+		/// </summary>
+		internal const string Hf = "regex";
+		/// <summary>
+		/// Progress of Wgfz.
+		/// </summary>
+		internal const string Zt = "Saving records";
+	}
+}

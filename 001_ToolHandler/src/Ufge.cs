@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Writes the request handler of a page that answered differently per query or payload.
+	/// </summary>
+	internal static class Ufge
+	{
+		/// <summary>
+		/// Copies the page's saved responses, collects its header lines (static files, content
+		/// types, status codes, redirects) and writes them into tr's template at dir, the output file
+		/// path.
+		/// </summary>
+		internal static void A(Owq bo, Rpt rpt, Nggd dr, Xjdz tr, string dir, Cts cts)
+		{
+			if (bo?.Rs == null || tr == null || dir == null || Ucxt.Cc(cts)) return;
+			var hds = new List<string> { Snmm.Tt(bo) };
+			hds.AddRange(Gpao.A(bo, rpt, dr, out _, out _, out var fileDat, out _));
+			hds.AddRange(Fpth.A(Fpth.Gct(bo)));
+			hds.AddRange(Iye.A(Iye.B(bo.Rs)));
+			hds.AddRange(Nvcrl.A(Qzsb.GroupByStatus(bo.Rs)));
+			foreach (var d in fileDat)
+			{
+				if (Ucxt.Cc(cts)) return;
+				Mzue.A(d.DatPm, cts);
+			}
+			var text = tr.B.Replace(tr.A, string.Join(Environment.NewLine, hds));
+			File.WriteAllText(dir, text, Ind.Rm.FileEncoding);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Work folder of a site: {0} data root, {1} site folder.
+	/// </summary>
+	internal static class Uqln
+	{
+		internal const string Xc = "{0}{1}";
+	}
+}

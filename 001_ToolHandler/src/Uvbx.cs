@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Path of the site root page.
+	/// </summary>
+	internal static class Uvbx
+	{
+		internal const string J = "/";
+	}
+}

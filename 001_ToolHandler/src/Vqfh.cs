@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// When true, Pajw.B first tries the encoding stored for the site.
+	/// </summary>
+	internal static class Vqfh
+	{
+		internal static bool F3() => true;
+	}
+}

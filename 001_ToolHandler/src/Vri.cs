@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Step of Trqz.A that takes the task settings.
+	/// </summary>
+	internal static class Vri
+	{
+		internal static void Y(Ttdw md) { }
+	}
+}

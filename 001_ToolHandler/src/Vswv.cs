@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Separator of the parts of a comment line.
+	/// </summary>
+	internal static class Vswv
+	{
+		internal const string H = ", ";
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// When set, Cec.Cfbc writes the file.
+	/// </summary>
+	internal static class Vxf
+	{
+		internal const bool K6 = true;
+	}
+}

@@ -1,0 +1,10 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Page rule set up by Toul.A and applied first by Prh.A.
+	/// </summary>
+	internal static class Vxrp
+	{
+		internal static void A() { }
+		internal static string B(string html) => html;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Switch for the token check of Phr; 1 runs the check.
+	/// </summary>
+	internal static class Wejd
+	{
+		internal const int K = 1;
+	}
+}

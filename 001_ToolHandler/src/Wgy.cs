@@ -1,0 +1,10 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Page rule set up by Agzw.A; B reports whether it replaced anything.
+	/// </summary>
+	internal static class Wgy
+	{
+		internal static void A() { }
+		internal static bool B(string html, ref string replaced) => false;
+	}
+}

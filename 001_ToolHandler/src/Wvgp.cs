@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Saved path from the rebuilt path: {0} the path.
+	/// </summary>
+	internal static class Wvgp
+	{
+		internal const string C = "/{0}";
+	}
+}

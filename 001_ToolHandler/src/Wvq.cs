@@ -1,0 +1,12 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Page rule set up by Toul.A and applied by Prh.A.
+	/// </summary>
+	internal static class Wvq
+	{
+		internal static void A(Ttdw md) { }
+		internal static string Dc(string html) => html;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Replacement of Ntey.O.
+	/// </summary>
+	internal static class Wwpz
+	{
+		internal const string T = "";
+	}
+}

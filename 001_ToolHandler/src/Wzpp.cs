@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Stand-in for a table of this commit that is missing; it holds no entries.
+	/// </summary>
+	internal class Wzpp
+	{
+		internal int[] Dj() => new int[0];
+	}
+}

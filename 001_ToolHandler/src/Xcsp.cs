@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Translation progress: {0} total, {1} current, {2} text, {3} folder, {4} file name.
+	/// </summary>
+	internal static class Xcsp
+	{
+		internal const string M = "{1}/{0} {2} {3}{4}";
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Step run by Bndf after the start addresses get their file paths.
+	/// </summary>
+	internal static class Xjds
+	{
+		internal static void O() { }
+	}
+}

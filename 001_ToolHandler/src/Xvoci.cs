@@ -1,0 +1,14 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Status of one query and payload of a page.
+	/// </summary>
+	internal class Xvoci : IRm
+	{
+		public string Payload { get; set; }
+		public string Query { get; set; }
+		public string QueryPayloadMd5 { get; set; }
+		public int StatusCode { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Progress of Oie: {0} rows waiting.
+	/// </summary>
+	internal static class Xwud
+	{
+		internal const string K = "Writing {0} rows";
+	}
+}

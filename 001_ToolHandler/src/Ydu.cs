@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Log line of an invalid start address: {0} label, {1} the entry.
+	/// </summary>
+	internal static class Ydu
+	{
+		internal const string G = "{0}: {1}";
+	}
+}

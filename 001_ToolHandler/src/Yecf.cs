@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Touched by Bndf.A before it builds its map.
+	/// </summary>
+	internal static class Yecf
+	{
+		internal static bool I { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using HtmlAgilityPack;
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Document rule applied by Prh.A when Kjz.D is set.
+	/// </summary>
+	internal static class Ylb
+	{
+		internal static void A(ref HtmlDocument doc, ref List<Mum> mum) { }
+	}
+}

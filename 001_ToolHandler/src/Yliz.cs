@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Character trimmed from the start of paths before comparing them.
+	/// </summary>
+	internal static class Yliz
+	{
+		internal const char U = '/';
+	}
+}

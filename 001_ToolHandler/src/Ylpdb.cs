@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Header line of a static response: {0} query/payload hash, {1} file path.
+	/// </summary>
+	internal static class Ylpdb
+	{
+		internal const string N = "{0}\t{1}";
+	}
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Codes read by Aqc.Dpl; empty or null skips it.
+	/// </summary>
+	internal static class Ynip
+	{
+		internal static List<int> Li { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Step of Pmsyj.A that takes the task settings.
+	/// </summary>
+	internal static class Yqe
+	{
+		internal static void A(Ttdw md) { }
+	}
+}

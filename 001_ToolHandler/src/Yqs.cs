@@ -1,0 +1,14 @@
+using Tool.Models;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// A saved response file of a page and how it is copied.
+	/// </summary>
+	internal class Yqs
+	{
+		internal string FileMd5Len { get; set; }
+		internal string QueryPayloadMd5 { get; set; }
+		internal Ezhb DatPm { get; set; }
+		internal Etbq DatFileName { get; set; }
+	}
+}

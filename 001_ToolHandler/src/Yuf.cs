@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Naming progress: {0} label, {1} count, {2} label, {3} from, {4} to, {5} total.
+	/// </summary>
+	internal static class Yuf
+	{
+		internal const string Ns = "{0} {1} {2} {3}-{4}/{5}";
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Key parts read by Phr for its token check.
+	/// </summary>
+	internal static class Yxj
+	{
+		internal static string[] V { get; set; }
+	}
+}

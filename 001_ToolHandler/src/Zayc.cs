@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Number of pieces an href is split into by Phr.
+	/// </summary>
+	internal static class Zayc
+	{
+		internal const int F = 2;
+	}
+}

@@ -1,0 +1,13 @@
+using Tool.Models;
+using HtmlAgilityPack;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// Document rule set up by Hfng.A; B reports whether it built outdoc.
+	/// </summary>
+	internal static class Zjrl
+	{
+		internal static void A(Ttdw md) { }
+		internal static bool B(string html, D6 obj, ref HtmlDocument outdoc) => false;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler {
+	/// <summary>
+	/// Selector of elements having an attribute: {0} the attribute.
+	/// </summary>
+	internal static class Zxy
+	{
+		internal const string D = "[{0}]";
+	}
+}
