@@ -103,11 +103,11 @@ namespace Tool.Common
 			Ac = new HashSet<int> { 404 };
 		}
 
-		/// <summary>True for a failed request: no answer (0) or 4xx/5xx.</summary>
-		internal static bool B(int c) => c <= 0 || c >= 400;
+		/// <summary>True for a failed request: no answer (0), or 4xx/5xx that is not allowed.</summary>
+		internal static bool B(int c) => c <= 0 || (c >= 400 && !Ac.Contains(c));
 
-		/// <summary>True for a successful answer (2xx).</summary>
-		internal static bool C(int c) => c >= 200 && c < 300;
+		/// <summary>True for an answer whose body is kept: 2xx or an allowed code.</summary>
+		internal static bool C(int c) => (c >= 200 && c < 300) || Ac.Contains(c);
 
 		internal static IEnumerable<int> D() => Ac;
 	}

@@ -3,13 +3,16 @@ using System.IO;
 
 namespace Tool.Common
 {
-	/// <summary>End of the licence's term (a number compared with the program's own one); 0: none bought.</summary>
+	/// <summary>
+	/// End of the licence's term, compared with Rcp.Ty (Xbvw): a larger Ty counts as expired. 0: no
+	/// term is bought, so every positive Ty is past it.
+	/// </summary>
 	internal static class Lttv
 	{
 		internal static string A { get; set; } = "0";
 	}
 
-	/// <summary>Digits that the ids of the licence data must hold.</summary>
+	/// <summary>Digits that the time stamps of the ids of the licence data must hold (Mjjv).</summary>
 	internal static class Gs
 	{
 		internal static string[] A { get; set; } = { "6380", "6381", "6382", "6383", "6384", "6385" };

@@ -73,8 +73,20 @@ namespace Tool.Common
 		/// <summary>True when u is an absolute http(s) address.</summary>
 		internal static bool Ihu(this string u) => ToUr(u) != null;
 
-		/// <summary>True when u is an http(s) address that a link may lead to.</summary>
-		internal static bool Mht(this string u) => Ihu(u);
+		/// <summary>True when u is an http(s) address on a host of the start addresses (Ind.Hs).</summary>
+		internal static bool Mht(this string u)
+		{
+			var h = ToUr(u)?.Host;
+			return h != null && Ind.Hs != null && Ind.Hs.Contains(h);
+		}
+
+		/// <summary>True when u is an http(s) address on a host of the white list (Ind.Hts) or one of its sub-domains.</summary>
+		internal static bool Ifu(this string u)
+		{
+			var h = ToUr(u)?.Host;
+			return h != null && Ind.Hts != null && Ind.Hts.Any(p => !string.IsNullOrWhiteSpace(p)
+				&& (h.Equals(p.Trim(), StringComparison.OrdinalIgnoreCase) || h.EndsWith("." + p.Trim().TrimStart('.'), StringComparison.OrdinalIgnoreCase)));
+		}
 
 		/// <summary>
 		/// False for addresses that can't be fetched: data:, javascript:, other schemes and texts
@@ -155,7 +167,7 @@ namespace Tool.Common
 			return i >= 0 ? u.Substring(0, i) : u;
 		}
 
-		/// <summary>Extension (without dot) of the path of u; empty when none.</summary>
+		/// <summary>Extension (with its dot, e.g. ".jpg") of the path of u; empty when none.</summary>
 		internal static string Gue(this string u)
 		{
 			if (string.IsNullOrWhiteSpace(u))
@@ -165,14 +177,18 @@ namespace Tool.Common
 			var p = ToUr(u)?.AbsolutePath ?? u.Split('?', '#')[0];
 			p = p.Substring(p.LastIndexOf('/') + 1);
 			int i = p.LastIndexOf('.');
-			return i < 0 || i == p.Length - 1 ? string.Empty : Uri.UnescapeDataString(p.Substring(i + 1));
+			return i < 0 || i == p.Length - 1 ? string.Empty : Uri.UnescapeDataString(p.Substring(i));
 		}
 
-		/// <summary>True when e may stand as a file extension: 1 to 10 letters or digits.</summary>
-		internal static bool Ipe(this string e) => !string.IsNullOrEmpty(e) && e.Length <= 10 && e.All(char.IsLetterOrDigit);
+		/// <summary>True when e may stand as a file extension: a dot and 1 to 10 letters or digits.</summary>
+		internal static bool Ipe(this string e) => e != null && e.Length > 1 && e.Length <= 11 && e[0] == '.' && e.Skip(1).All(char.IsLetterOrDigit);
 
-		/// <summary>LinkFrom of a link found in the content of param: the content's own, else n.</summary>
-		internal static int Glf(Chye param, int n) => param != null && param.LinkFrom > 1 ? param.LinkFrom : n;
+		/// <summary>LinkFrom of a link found in the content of param: 20 when the content is a saved local copy (Yalc.U, Yalc.In), else n.</summary>
+		internal static int Glf(Chye param, int n) => Glf(param?.St, n);
+
+		internal static int Glf(D5 param, int n) => Glf(param?.St, n);
+
+		private static int Glf(Yalc? st, int n) => st == Yalc.U || st == Yalc.In ? 20 : n;
 		#endregion
 
 		#region Paths
@@ -217,8 +233,23 @@ namespace Tool.Common
 			return string.Join("/", l.Split('/').Select(p => p == ".." || p == "." ? p : Uri.EscapeDataString(Uri.UnescapeDataString(p))));
 		}
 
-		/// <summary>Rewrites every relative link of the list to its escaped form, keeping what it changed in mum.</summary>
-		internal static string Amp(string l, List<Mum> mum) => Rin(l);
+		/// <summary>
+		/// A stand-in for the link value l, which the later changes of the page text can't alter:
+		/// the pair (l, stand-in) goes into mum, and the stand-in is put back to l at the end.
+		/// </summary>
+		internal static string Amp(string l, List<Mum> mum)
+		{
+			if (mum == null || string.IsNullOrEmpty(l))
+			{
+				return l;
+			}
+			var b = "lnk" + Guid.NewGuid().ToString("N") + "z";
+			lock (mum)
+			{
+				mum.Add(new Mum { A = l, B = b });
+			}
+			return b;
+		}
 
 		/// <summary>Name of a temp file: the characters that a file name can't hold become '_'.</summary>
 		internal static string Jbb(string n)
@@ -247,14 +278,15 @@ namespace Tool.Common
 		{
 			switch (te)
 			{
-				case 1: return "page";
-				case 2: return "script";
-				case 3: return "css";
-				case 4: return "image";
-				case 5: return "font";
-				case 6: return "flash";
-				case 7: return "file";
-				default: return "resource";
+				case 1: return "pages";
+				case 2: return "style sheets";
+				case 3: return "scripts";
+				case 4: return "pictures";
+				case 5: return "background pictures";
+				case 6: return "fonts";
+				case 7: return "flash files";
+				case 8: return "files";
+				default: return "resources";
 			}
 		}
 
@@ -274,7 +306,7 @@ namespace Tool.Common
 		internal static string Rhs<T>(this T m) where T : IOb => Rd(m?.TempFilePath, m?.TempFileName, m?.Ec);
 
 		/// <summary>Text of a downloaded style sheet.</summary>
-		internal static string Rst<T>(T m) where T : IOb => Rd(m?.TempFilePath, m?.TempFileName, null);
+		internal static string Rst<T>(this T m) where T : IOb => Rd(m?.TempFilePath, m?.TempFileName, m?.Ec);
 
 		private static string Rd(string d, string n, string ec)
 		{
@@ -282,7 +314,7 @@ namespace Tool.Common
 			{
 				return null;
 			}
-			var f = Path.Combine(E.D5 ?? "", d ?? "", n);
+			var f = string.Format(Hdnm.Xy, E.D5, d, n);
 			if (!File.Exists(f))
 			{
 				return null;

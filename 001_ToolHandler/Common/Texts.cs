@@ -32,12 +32,14 @@ namespace Tool.Common
 		internal const string Pa = "pictures";
 		internal const string Fl = "scripts";
 		internal const string Ug = "Writing";
-		/// <summary>Name of the report of the failed addresses in the output folder.</summary>
-		internal const string So = "_failed.html";
+		/// <summary>Entry page of the output folder: the start page, or the report in the report modes (6, 8).</summary>
+		internal const string So = "index.html";
 		/// <summary>Ad blocks removed from the pages.</summary>
 		internal const string Lp = "ins.adsbygoogle, iframe[src*='googleads'], script[src*='googlesyndication']";
-		internal const string Pq = "The translation service returned nothing.";
-		internal const string Wp = "Check of the proxy failed";
+		/// <summary>Answer of a failed login.</summary>
+		internal const string Pq = "Login failed.";
+		/// <summary>Log of a start address that is no URL.</summary>
+		internal const string Wp = "Invalid start address";
 		internal const string Jg = "text/html";
 	}
 
@@ -72,13 +74,13 @@ namespace Tool.Common
 		internal const string Zv = "{0} {1} {2}/{3}: {4}/{5}";
 		internal const string So = "Writing";
 		internal const string Lo = "Writing the {0} files";
-		/// <summary>Hosts of tracking scripts that are dropped from the pages (unless the site is theirs).</summary>
+		/// <summary>Hosts of tracking scripts that are not asked: their requests get an empty answer (unless the site is theirs).</summary>
 		internal const string Wd = "google-analytics.com";
 		internal const string Yv = "googletagmanager.com";
 		internal const string Db = "hm.baidu.com";
 		internal const string Uz = "connect.facebook.net";
-		/// <summary>What a dropped script becomes.</summary>
-		internal const string Eo = "";
+		/// <summary>Content type of the empty answer given for those hosts.</summary>
+		internal const string Eo = "application/javascript";
 	}
 
 	/// <summary>Texts of the translation and of the notices.</summary>
@@ -90,8 +92,9 @@ namespace Tool.Common
 		/// <summary>Marks around a translated text, so that it is not translated twice.</summary>
 		internal const string Ou = "<span translate=\"no\">";
 		internal const string Rp = "</span>";
-		internal const string Jl = "Proxy";
-		internal const string Jh = "No proxy works; the download goes on without one.";
+		/// <summary>Notice at the end of the report: title and text.</summary>
+		internal const string Jl = "Report";
+		internal const string Jh = "The report is written.";
 		/// <summary>Text that the test page of a working proxy holds.</summary>
 		internal const string Dv = "<html";
 	}
@@ -105,8 +108,8 @@ namespace Tool.Common
 		internal const string Kw = "text/xml";
 		internal const string Gn = "application/xml";
 		internal const string Qx = "Reading the style sheets";
-		/// <summary>Marker of a script text that needs the whole handling.</summary>
-		internal const string Zz = "document.write";
+		/// <summary>Mark of a page that already holds the note of the trial edition (Gfxq); such a page gets none again.</summary>
+		internal const string Zz = "data-wdl-note";
 		/// <summary>{0} number, {1} total.</summary>
 		internal const string Pd = "Not translated {0}/{1}";
 		/// <summary>Attribute that gets the language of a translated page.</summary>
@@ -115,20 +118,23 @@ namespace Tool.Common
 		internal const string Nb = "Address: {0}\r\n";
 		/// <summary>Text of an answer that asks to try again.</summary>
 		internal const string Ta = "Too Many Requests";
-		/// <summary>Words that the text of a page is split into, on <see cref="Mhd.N"/>.</summary>
-		internal const string To = "the,and,of,to,in";
-		/// <summary>Folder of the link crawler, {0} its id.</summary>
-		internal const string Hv = "links_{0}";
-		internal const string Ws = "<a[^>]+href=[\"']([^\"']+)[\"']";
-		internal const string Su = "<link[^>]+rel=[\"']next[\"'][^>]+href=[\"']([^\"']+)[\"']";
+		/// <summary>Words of the note of the trial edition, one picked at random (split on <see cref="Mhd.N"/>).</summary>
+		internal const string To = "website downloader,offline browser,site copier,web mirror";
+		/// <summary>Folder of the search crawler under E.D5, {0} its search words.</summary>
+		internal const string Hv = "search_{0}";
+		/// <summary>Redirect in the body of a result link's answer (meta refresh or script), and the address in it.</summary>
+		internal const string Ws = "<meta[^>]*?url=[^>]*>|location\\.(?:replace|href)\\s*[(=][^;<]*";
+		internal const string Su = "https?://[^'\"\\s)<>]+";
 		/// <summary>{0} folder, {1} page.</summary>
 		internal const string Za = "{0}/page_{1}.html";
-		/// <summary>{0} address, {1} offset, {2} size.</summary>
-		internal const string Qc = "{0}&start={1}&num={2}";
-		internal const string Dy = "{0}&start={1}&num={2}";
-		internal const string Wi = "did not match any documents";
-		internal const string Ci = "captcha";
-		internal const string Zv = "https://www.google.com/";
+		/// <summary>Page of the search listing: {0} search words, {1} offset, {2} size (first page, later pages).</summary>
+		internal const string Qc = "https://www.baidu.com/s?wd={0}&pn={1}&rn={2}";
+		internal const string Dy = "https://www.baidu.com/s?wd={0}&pn={1}&rn={2}";
+		/// <summary>Texts of a listing that ends the paging: no results, a check for robots.</summary>
+		internal const string Wi = "抱歉没有找到";
+		internal const string Ci = "wappass.baidu.com";
+		/// <summary>Site of the listing, that the next-page links are relative to.</summary>
+		internal const string Zv = "https://www.baidu.com/";
 		internal const string Iu = "{0} {1}/{2}: {3}";
 		internal const string Ub = "{0} {1}/{2}: {3} => {4}";
 		internal const string Eh = "{0} links: {1} old, {2} new";

@@ -18,12 +18,12 @@ namespace Tool.Common
 		private static readonly string[] At = { "title", "alt", "placeholder" };
 		private static readonly string[] Mt = { "description", "keywords" };
 
-		/// <summary>Attribute texts (Kdm) and meta texts (Tat) of the page.</summary>
+		/// <summary>Texts taken out of the page (Kdm: meta description and keywords) and attribute texts (Tat: title, alt, placeholder).</summary>
 		internal static List<Kdm> Kd(ref string text, out List<Tat> cts)
 		{
 			var doc = new HtmlDocument();
 			doc.LoadHtml(text ?? string.Empty);
-			var r = new List<Kdm>();
+			cts = new List<Tat>();
 			foreach (var n in doc.DocumentNode.Descendants())
 			{
 				foreach (var a in At)
@@ -31,17 +31,16 @@ namespace Tool.Common
 					var v = n.GetAttributeValue(a, null);
 					if (Hl(v))
 					{
-						r.Add(new Kdm { Cv = v });
+						cts.Add(new Tat { A = v });
 					}
 				}
 			}
-			cts = doc.DocumentNode.Descendants("meta")
+			return doc.DocumentNode.Descendants("meta")
 				.Where(n => Mt.Contains(n.GetAttributeValue("name", "").ToLowerInvariant()))
 				.Select(n => n.GetAttributeValue("content", null))
 				.Where(Hl)
-				.Select(v => new Tat { A = v })
+				.Select(v => new Kdm { Cv = v })
 				.ToList();
-			return r;
 		}
 
 		/// <summary>Texts between the tags; nothing else of the page is left out (excl stays empty).</summary>

@@ -24,7 +24,7 @@ namespace Tool
 		/// <summary>Offset of the kind of a temp file's folder.</summary>
 		internal const int E = 1;
 
-		private static readonly ConcurrentDictionary<string, LiteDatabase> Dbs = new ConcurrentDictionary<string, LiteDatabase>(StringComparer.OrdinalIgnoreCase);
+		private static readonly ConcurrentDictionary<string, object> Lks = new ConcurrentDictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 		private static readonly ConditionalWeakTable<object, BsonValue> Ids = new ConditionalWeakTable<object, BsonValue>();
 		private static readonly BsonMapper Mp = new Mpr();
 
@@ -36,27 +36,36 @@ namespace Tool
 		{
 		}
 
-		/// <summary>The database in the folder d (of another download).</summary>
-		internal Da(string d)
+		/// <summary>The database file f (default <see cref="F"/>) in the folder d (of another download).</summary>
+		internal Da(string d, string f = F)
 		{
-			P = Path.GetFullPath(Path.Combine(d ?? "", F));
+			P = Path.GetFullPath(Path.Combine(d ?? "", f));
 		}
 
-		/// <summary>The open database of the file (opened once per process and file).</summary>
-		protected LiteDatabase Db => Dbs.GetOrAdd(P, p =>
+		/// <summary>
+		/// Runs a on the open database, one caller of the file at a time. The file is closed again
+		/// afterwards, so that the task folder can be moved or deleted between two steps.
+		/// </summary>
+		private TR Use<TR>(Func<LiteDatabase, TR> a)
 		{
-			Directory.CreateDirectory(Path.GetDirectoryName(p));
-			return new LiteDatabase(new ConnectionString { Filename = p, Connection = ConnectionType.Direct }, Mp);
-		});
+			lock (Lks.GetOrAdd(P, _ => new object()))
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(P));
+				using (var db = new LiteDatabase(new ConnectionString { Filename = P, Connection = ConnectionType.Direct }, Mp))
+				{
+					return a(db);
+				}
+			}
+		}
 
-		private ILiteCollection<BsonDocument> Col<T>() => Db.GetCollection(typeof(T).Name, BsonAutoId.Int32);
+		private static ILiteCollection<BsonDocument> Col<T>(LiteDatabase db) => db.GetCollection(typeof(T).Name, BsonAutoId.Int32);
 
 		#region Read
 		/// <summary>All records of the type T.</summary>
-		internal List<T> GetList<T>()
+		internal List<T> GetList<T>() => Use(db =>
 		{
 			var r = new List<T>();
-			foreach (var d in Col<T>().FindAll())
+			foreach (var d in Col<T>(db).FindAll())
 			{
 				var o = Mp.ToObject<T>(d);
 				if (o != null && !typeof(T).IsValueType)
@@ -66,114 +75,97 @@ namespace Tool
 				r.Add(o);
 			}
 			return r;
-		}
+		});
 		#endregion
 
 		#region Write
 		/// <summary>Adds m.</summary>
 		internal void Insert<T>(T m)
 		{
-			if (m == null)
+			if (m != null)
 			{
-				return;
+				InsertBulk(new[] { m });
 			}
-			var d = Mp.ToDocument(m);
-			if (Id(m, d, out BsonValue id) == false)
-			{
-				d.Remove("_id");
-			}
-			id = Col<T>().Insert(d);
-			Set(m, id);
 		}
 
 		/// <summary>Adds each record of the list.</summary>
 		internal void Insert<T>(IEnumerable<T> ms) => InsertBulk(ms);
 
 		/// <summary>Adds the records of the list in one transaction.</summary>
-		internal void InsertBulk<T>(IEnumerable<T> ms)
-		{
-			var l = ms?.Where(p => p != null).ToList();
-			if (l == null || l.Count == 0)
-			{
-				return;
-			}
-			var db = Db;
-			db.BeginTrans();
-			try
-			{
-				foreach (var m in l)
-				{
-					Insert(m);
-				}
-				db.Commit();
-			}
-			catch
-			{
-				db.Rollback();
-				throw;
-			}
-		}
+		internal void InsertBulk<T>(IEnumerable<T> ms) => Each(ms, (c, m) => Ins(c, m));
 
 		/// <summary>Writes back m, which was read or written before; false when it is not stored.</summary>
-		internal bool Update<T>(T m)
+		internal bool Update<T>(T m) => m != null && Use(db => Upd(Col<T>(db), m));
+
+		/// <summary>Writes back each record of the list.</summary>
+		internal void Update<T>(IEnumerable<T> ms) => Updates(ms);
+
+		/// <summary>Writes back the records of the list in one transaction.</summary>
+		internal void Updates<T>(IEnumerable<T> ms) => Each(ms, (c, m) => Upd(c, m));
+
+		/// <summary>Writes back the stored records of the list and adds the others.</summary>
+		internal void Upserts<T>(IEnumerable<T> ms) => Each(ms, (c, m) =>
 		{
-			if (m == null)
+			if (!Upd(c, m))
 			{
-				return false;
+				Ins(c, m);
 			}
+		});
+
+		/// <summary>Removes the records of type T with the ids.</summary>
+		internal int Delete<T>(IEnumerable<int> ids) => ids == null ? 0 : Use(db =>
+		{
+			var c = Col<T>(db);
+			return ids.Count(i => c.Delete(new BsonValue(i)));
+		});
+
+		/// <summary>Removes every record of type T.</summary>
+		internal int DeleteAll<T>() => Use(db => Col<T>(db).DeleteAll());
+
+		private static void Ins<T>(ILiteCollection<BsonDocument> c, T m)
+		{
+			var d = Mp.ToDocument(m);
+			if (!Id(m, d, out BsonValue _))
+			{
+				d.Remove("_id");
+			}
+			Set(m, c.Insert(d));
+		}
+
+		private static bool Upd<T>(ILiteCollection<BsonDocument> c, T m)
+		{
 			var d = Mp.ToDocument(m);
 			if (!Id(m, d, out BsonValue id))
 			{
 				return false;
 			}
 			d["_id"] = id;
-			return Col<T>().Update(d);
+			return c.Update(d);
 		}
 
-		/// <summary>Writes back each record of the list.</summary>
-		internal void Update<T>(IEnumerable<T> ms) => Updates(ms);
-
-		/// <summary>Writes back the records of the list in one transaction.</summary>
-		internal void Updates<T>(IEnumerable<T> ms) => Each(ms, m => Update(m));
-
-		/// <summary>Writes back the stored records of the list and adds the others.</summary>
-		internal void Upserts<T>(IEnumerable<T> ms) => Each(ms, m =>
-		{
-			if (!Update(m))
-			{
-				Insert(m);
-			}
-		});
-
-		/// <summary>Removes the records of type T with the ids.</summary>
-		internal int Delete<T>(IEnumerable<int> ids)
-		{
-			var c = Col<T>();
-			return ids?.Count(i => c.Delete(new BsonValue(i))) ?? 0;
-		}
-
-		/// <summary>Removes every record of type T.</summary>
-		internal int DeleteAll<T>() => Col<T>().DeleteAll();
-
-		private void Each<T>(IEnumerable<T> ms, Action<T> a)
+		private void Each<T>(IEnumerable<T> ms, Action<ILiteCollection<BsonDocument>, T> a)
 		{
 			var l = ms?.Where(p => p != null).ToList();
 			if (l == null || l.Count == 0)
 			{
 				return;
 			}
-			var db = Db;
-			db.BeginTrans();
-			try
+			Use(db =>
 			{
-				l.ForEach(a);
-				db.Commit();
-			}
-			catch
-			{
-				db.Rollback();
-				throw;
-			}
+				var c = Col<T>(db);
+				db.BeginTrans();
+				try
+				{
+					l.ForEach(m => a(c, m));
+					db.Commit();
+				}
+				catch
+				{
+					db.Rollback();
+					throw;
+				}
+				return l.Count;
+			});
 		}
 		#endregion
 
@@ -262,10 +254,10 @@ namespace Tool
 	{
 	}
 
-	/// <summary>The registration code of the program (D23), beside the tasks' folders.</summary>
+	/// <summary>The registration code of the program (D23), in reg.db beside the tasks' folders.</summary>
 	internal class KaMiDa : Da
 	{
-		internal KaMiDa() : base(Common.E.D5)
+		internal KaMiDa() : base(Common.E.D5, "reg.db")
 		{
 		}
 

@@ -77,7 +77,7 @@ namespace Tool.Models
 	internal static class Doex { internal static int B { get; set; } }
 	internal static class Oyuiz { internal static int Ht { get; set; } }
 	internal static class Gftd { internal static Dictionary<string, bool> E { get; set; } = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase); }
-	internal static class Chse { internal static string A { get; set; } }
+	internal static class Chse { internal static DxUtility.KeyValue<bool, string> A { get; set; } }
 	internal static class Ykre { internal static bool M { get; set; } }
 	internal static class Kevy { internal static List<string> I8 { get; set; } = new List<string>(); }
 	internal static class Nnci { internal static string U { get; set; } }

@@ -11,8 +11,8 @@ namespace Tool.Handler
 	{
 		/// <summary>
 		/// Adds a stored response for every item that has a temp file, a failure record for every
-		/// item with an error status, and for pages (te 1) the page itself to the changed rows; then
-		/// queues dm on das.
+		/// item with an error status (each once per address known to dym), and for pages (te 1)
+		/// the page itself to the changed rows; then queues dm on das.
 		/// </summary>
 		internal static void A<T>(List<T> items, Dym dym, int te, Dlx dm, Oie das) where T : class, IOb
 		{
@@ -37,14 +37,12 @@ namespace Tool.Handler
 						LinkFrom = p.LinkFrom,
 						StatusCode = p.HttpStatusCode
 					};
-					dm.D.Add(r);
-					if (p.ObjectUrl != null) dym?.Mps?.TryAdd(p.ObjectUrl, r);
+					if (p.ObjectUrl == null || dym?.Mps == null || dym.Mps.TryAdd(p.ObjectUrl, r)) dm.D.Add(r);
 				}
 				if (p.HttpStatusCode >= 400)
 				{
 					var e = new Eum { Url = p.ObjectUrl, HttpStatusCode = p.HttpStatusCode };
-					dm.E.Add(e);
-					if (p.ObjectUrl != null) dym?.Ers?.TryAdd(p.ObjectUrl, e);
+					if (p.ObjectUrl == null || dym?.Ers == null || dym.Ers.TryAdd(p.ObjectUrl, e)) dm.E.Add(e);
 				}
 				if (te == 1 && p is D60 d)
 				{

@@ -86,7 +86,7 @@ namespace Tool.Handler
             };
             Oie oie = new Oie();
             //分析页面
-            HtmlHandler.Gcl(ref dataModel, Vflsr.Grc, dym, (items, type) =>
+            DataModelObjectHandler.Get(ref dataModel, Vflsr.Grc, dym, (items, type) =>
             {
                 Cuh.A(items, dym, (int)type, new Dlx(), oie);
                 return Task.CompletedTask;

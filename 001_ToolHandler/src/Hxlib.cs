@@ -9,7 +9,7 @@ namespace Tool.Handler {
 	{
 		internal static void A(Ttdw md, bool b) { }
 		/// <summary>The address without its #fragment: the key of Nqdc.SubKey.</summary>
-		internal static string D(string u) => Nqdc.SubKey(u);
+		internal static string D(this string u) => Nqdc.SubKey(u);
 		/// <summary>Returns the key of u; when it differs from u, r gets u itself.</summary>
 		internal static string B(string u, ref string r)
 		{
@@ -18,7 +18,7 @@ namespace Tool.Handler {
 			return d;
 		}
 		/// <summary>The address to show: the real one when it differs.</summary>
-		internal static string Bn(string u, string r) => !string.IsNullOrWhiteSpace(r) && r != u ? r : u;
+		internal static string Bn(this string u, string r) => !string.IsNullOrWhiteSpace(r) && r != u ? r : u;
 		/// <summary>The address a response finally came from.</summary>
 		internal static string Son(string u, Uri r) => r?.ToString() ?? u;
 	}

@@ -4,7 +4,6 @@ using HtmlAgilityPack;
 using HtmlAgilityPack.CssSelectors.NetCore;
 using Models;
 using RestSharp;
-using System.Windows.Forms;
 
 namespace Tool.Handler
 {

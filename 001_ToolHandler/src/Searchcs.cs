@@ -1,3 +1,4 @@
+using DxUtility;
 using DxUtility.Randoms;
 using HtmlAgilityPack;
 using System;

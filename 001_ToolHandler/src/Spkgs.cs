@@ -6,6 +6,6 @@ namespace Tool.Handler {
 	/// </summary>
 	internal static class Spkgs
 	{
-		internal static List<string> Qe { get; set; }
+		internal static List<Kls> Qe { get; set; }
 	}
 }

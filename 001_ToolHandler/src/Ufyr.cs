@@ -9,6 +9,6 @@ namespace Tool.Handler {
 		/// <summary>
 		/// False for null and for items left at the unknown type Fci.B.
 		/// </summary>
-		internal static bool Ict<T>(T p) where T : class, IOb => p != null && p.FileCustomType != Fci.B;
+		internal static bool Ict<T>(this T p) where T : class, IOb => p != null && p.FileCustomType != Fci.B;
 	}
 }

@@ -149,18 +149,6 @@ namespace DxUtility
 		public static string RelativePathToUrl(this Uri baseUri, string path) =>
 			Uri.TryCreate(baseUri, path, out var u) ? u.ToString() : null;
 
-		/// <summary>True when the bytes start with a UTF-8 byte order mark; rest holds the bytes after it.</summary>
-		public static bool RemoveUtf8Bom(this byte[] bytes, out byte[] rest)
-		{
-			if (bytes != null && bytes.Length >= 3 && bytes[0] == 0xEF && bytes[1] == 0xBB && bytes[2] == 0xBF)
-			{
-				rest = bytes.AsSpan(3).ToArray();
-				return true;
-			}
-			rest = null;
-			return false;
-		}
-
 		private static readonly ConditionalWeakTable<CancellationTokenSource, object> Ids = new ConditionalWeakTable<CancellationTokenSource, object>();
 		private static int _lastId;
 

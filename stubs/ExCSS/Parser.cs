@@ -66,9 +66,9 @@ namespace ExCSS
 			{
 				char c = t[i];
 				if (c == '"' || c == '\'') { i = StringEnd(t, i) - 1; continue; }
+				if (depth == 0 && stops.IndexOf(c) >= 0) return i;
 				if (c == '(') depth++;
-				else if (c == ')') { if (depth > 0) depth--; }
-				else if (depth == 0 && stops.IndexOf(c) >= 0) return i;
+				else if (c == ')' && depth > 0) depth--;
 			}
 			return t.Length;
 		}

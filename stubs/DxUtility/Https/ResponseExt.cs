@@ -9,17 +9,34 @@ namespace DxUtility
 	public static class ResponseExt
 	{
 		/// <summary>
-		/// The response's media type (Content-Type without its parameters); without one, and when
-		/// byUrl is set or the call names no choice, the type that the url's extension gives.
+		/// The response's media type (Content-Type without its parameters); without one, the type
+		/// that the url's extension gives.
 		/// </summary>
-		public static string GetFileType(this RestResponse res, string url, bool byUrl = true)
+		public static string GetFileType(this RestResponse res, string url)
 		{
 			var ct = res?.ContentType;
 			if (!string.IsNullOrWhiteSpace(ct))
 			{
 				return ct.Split(';')[0].Trim().ToLowerInvariant();
 			}
-			return byUrl ? HttpFileTypeUtility.GetFileTypeByUrl(url) : null;
+			return HttpFileTypeUtility.GetFileTypeByUrl(url);
+		}
+
+		/// <summary>
+		/// The response's file type: its media type (from the url's extension only when byUrl is set
+		/// and the response names none), the file name that Content-Disposition gives, and the file's
+		/// extension (of that name, else of the url).
+		/// </summary>
+		public static RespFileType GetFileType(this RestResponse res, string url, bool byUrl)
+		{
+			var ct = res?.ContentType;
+			var name = res.Rebn();
+			return new RespFileType
+			{
+				ContentType = !string.IsNullOrWhiteSpace(ct) ? ct.Split(';')[0].Trim().ToLowerInvariant() : byUrl ? HttpFileTypeUtility.GetFileTypeByUrl(url) : null,
+				FileNameByContentDisposition = name,
+				Ext = PathHelper.GetExtension(name ?? url),
+			};
 		}
 
 		/// <summary>
@@ -34,5 +51,19 @@ namespace DxUtility
 			}
 			return (v.FileNameStar ?? v.FileName)?.Trim('"');
 		}
+	}
+
+	/// <summary>
+	/// What GetFileType(url, byUrl) tells of a response.
+	/// </summary>
+	public class RespFileType
+	{
+		public string ContentType { get; set; }
+
+		public string FileNameByContentDisposition { get; set; }
+
+		public string Ext { get; set; }
+
+		public override string ToString() => ContentType;
 	}
 }
