@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Handler.Tests
+{
+	/// <summary>
+	/// Serves tests/site on 127.0.0.1 (a free port) for the engine's requests: the file of the path,
+	/// 404 when there is none.
+	/// </summary>
+	internal sealed class Site : IDisposable
+	{
+		internal static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../site"));
+
+		readonly HttpListener http = new HttpListener();
+
+		internal string Url { get; }
+
+		internal Site()
+		{
+			var l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			Url = $"http://127.0.0.1:{port}/";
+			http.Prefixes.Add(Url);
+			http.Start();
+			Task.Run(Serve);
+		}
+
+		async Task Serve()
+		{
+			while (http.IsListening)
+			{
+				HttpListenerContext c;
+				try { c = await http.GetContextAsync(); } catch { return; }
+				var f = Path.Combine(Root, Uri.UnescapeDataString(c.Request.Url.AbsolutePath).TrimStart('/'));
+				if (Directory.Exists(f)) f = Path.Combine(f, "index.html");
+				if (File.Exists(f))
+				{
+					var b = File.ReadAllBytes(f);
+					c.Response.ContentType = Type(Path.GetExtension(f));
+					c.Response.OutputStream.Write(b, 0, b.Length);
+				}
+				else
+				{
+					c.Response.StatusCode = 404;
+				}
+				c.Response.Close();
+			}
+		}
+
+		static string Type(string ext) => ext switch
+		{
+			".html" => "text/html; charset=utf-8",
+			".css" => "text/css",
+			".js" => "text/javascript",
+			".png" => "image/png",
+			".gif" => "image/gif",
+			".woff" => "font/woff",
+			".swf" => "application/x-shockwave-flash",
+			_ => "application/octet-stream",
+		};
+
+		public void Dispose() => http.Close();
+	}
+}
