@@ -246,8 +246,9 @@ namespace Tool.Common
 		internal const int Mx = 259;
 
 		/// <summary>
-		/// Splits the relative file f into folder p and name n; a name too long for the root r is
-		/// cut and marked with a hash of the whole path. False when nothing is left of the name.
+		/// Splits the relative file f into folder p ("/dir/") and name n when the name is too long for
+		/// the root r: n is cut and marked with a hash of the whole path. False when f fits (the
+		/// caller keeps its own parts) or nothing is left of the name.
 		/// </summary>
 		internal static bool C(string f, string r, out string p, out string n)
 		{
@@ -264,8 +265,9 @@ namespace Tool.Common
 			int over = (r ?? "").Length + 1 + f.Length - Mx;
 			if (over <= 0)
 			{
-				return n.Length > 0;
+				return false;
 			}
+			p = i < 0 ? "/" : "/" + p + "/";
 			int d = n.LastIndexOf('.');
 			var ext = d > 0 ? n.Substring(d) : string.Empty;
 			var stem = d > 0 ? n.Substring(0, d) : n;

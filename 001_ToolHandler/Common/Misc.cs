@@ -62,8 +62,8 @@ namespace Tool.Common
 	/// <summary>Check of the paths of a copy.</summary>
 	internal static class Lyfku
 	{
-		/// <summary>True when p names a file that exists.</summary>
-		internal static bool A(string p) => !string.IsNullOrWhiteSpace(p) && p.IndexOfAny(Path.GetInvalidPathChars()) < 0 && File.Exists(p);
+		/// <summary>True when p is a usable file path (the source of a copy or its target).</summary>
+		internal static bool A(string p) => !string.IsNullOrWhiteSpace(p) && p.IndexOfAny(Path.GetInvalidPathChars()) < 0;
 	}
 
 	/// <summary>Start of a task's storage.</summary>

@@ -127,19 +127,19 @@ namespace Tool.Common
 		internal const string Su = "https?://[^'\"\\s)<>]+";
 		/// <summary>{0} folder, {1} page.</summary>
 		internal const string Za = "{0}/page_{1}.html";
-		/// <summary>Page of the search listing: {0} search words, {1} offset, {2} size (first page, later pages).</summary>
-		internal const string Qc = "https://www.baidu.com/s?wd={0}&pn={1}&rn={2}";
-		internal const string Dy = "https://www.baidu.com/s?wd={0}&pn={1}&rn={2}";
+		/// <summary>Page of the search listing on the site <see cref="Zv"/>: {0} search words, {1} offset, {2} size (first page, later pages).</summary>
+		internal static string Qc => Zv + "s?wd={0}&pn={1}&rn={2}";
+		internal static string Dy => Zv + "s?wd={0}&pn={1}&rn={2}";
 		/// <summary>Texts of a listing that ends the paging: no results, a check for robots.</summary>
 		internal const string Wi = "抱歉没有找到";
 		internal const string Ci = "wappass.baidu.com";
-		/// <summary>Site of the listing, that the next-page links are relative to.</summary>
-		internal const string Zv = "https://www.baidu.com/";
+		/// <summary>Site of the listing (a setting), that the listing pages and the next-page links are relative to.</summary>
+		internal static string Zv { get; set; } = "https://www.baidu.com/";
 		internal const string Iu = "{0} {1}/{2}: {3}";
 		internal const string Ub = "{0} {1}/{2}: {3} => {4}";
-		internal const string Eh = "{0} links: {1} old, {2} new";
+		internal const string Eh = "{0} links: {1} resolved, {2} not resolved";
 		internal const string Yh = "Stopped at page {0}";
-		internal const string Jp = "{0} links: {1} old, {2} new";
+		internal const string Jp = "{0} links: {1} resolved, {2} not resolved";
 		internal const string Lo = "Location";
 		internal const string Th = "Page {0}";
 		internal const string Ls = "Done";

@@ -9,16 +9,16 @@ namespace Tool.Common
 {
 	/// <summary>
 	/// Texts of a page that a translation changes: the texts between the tags (outside scripts,
-	/// styles and comments), the attributes title/alt/placeholder and the meta description and
-	/// keywords.
+	/// styles, comments and the title), the attributes title/alt/placeholder, the title and the
+	/// meta description and keywords.
 	/// </summary>
 	internal static class Tm
 	{
-		private static readonly Regex Sg = new Regex(@"<script\b.*?</script\s*>|<style\b.*?</style\s*>|<!--.*?-->|<[^>]*>|[^<]+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		private static readonly Regex Sg = new Regex(@"<title\b.*?</title\s*>|<script\b.*?</script\s*>|<style\b.*?</style\s*>|<!--.*?-->|<[^>]*>|[^<]+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
 		private static readonly string[] At = { "title", "alt", "placeholder" };
 		private static readonly string[] Mt = { "description", "keywords" };
 
-		/// <summary>Texts taken out of the page (Kdm: meta description and keywords) and attribute texts (Tat: title, alt, placeholder).</summary>
+		/// <summary>Texts taken out of the page (Kdm: title, meta description and keywords) and attribute texts (Tat: title, alt, placeholder).</summary>
 		internal static List<Kdm> Kd(ref string text, out List<Tat> cts)
 		{
 			var doc = new HtmlDocument();
@@ -38,6 +38,7 @@ namespace Tool.Common
 			return doc.DocumentNode.Descendants("meta")
 				.Where(n => Mt.Contains(n.GetAttributeValue("name", "").ToLowerInvariant()))
 				.Select(n => n.GetAttributeValue("content", null))
+				.Concat(doc.DocumentNode.Descendants("title").Select(n => HtmlEntity.DeEntitize(n.InnerText)))
 				.Where(Hl)
 				.Select(v => new Kdm { Cv = v })
 				.ToList();
@@ -132,6 +133,10 @@ namespace Tool.Common
 					{
 						n.SetAttributeValue(a, t);
 					}
+				}
+				if (n.Name == "title" && d.TryGetValue(HtmlEntity.DeEntitize(n.InnerText), out string tt))
+				{
+					n.InnerHtml = tt;
 				}
 				if (n.Name == "meta" && Mt.Contains(n.GetAttributeValue("name", "").ToLowerInvariant()))
 				{

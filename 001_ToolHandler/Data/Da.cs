@@ -28,18 +28,20 @@ namespace Tool
 		private static readonly ConditionalWeakTable<object, BsonValue> Ids = new ConditionalWeakTable<object, BsonValue>();
 		private static readonly BsonMapper Mp = new Mpr();
 
-		/// <summary>Full path of the database file.</summary>
-		internal string P { get; }
+		private readonly string p;
+
+		/// <summary>Full path of the database file; that of the running task is read at each use, as the callers keep their Da in static fields.</summary>
+		internal string P => p ?? Path.GetFullPath(Path.Combine(Common.E.D5 ?? "", Ind.B ?? "", F));
 
 		/// <summary>The database of the running task.</summary>
-		internal Da() : this(Path.Combine(Common.E.D5 ?? "", Ind.B ?? ""))
+		internal Da()
 		{
 		}
 
 		/// <summary>The database file f (default <see cref="F"/>) in the folder d (of another download).</summary>
 		internal Da(string d, string f = F)
 		{
-			P = Path.GetFullPath(Path.Combine(d ?? "", f));
+			p = Path.GetFullPath(Path.Combine(d ?? "", f));
 		}
 
 		/// <summary>

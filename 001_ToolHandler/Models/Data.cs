@@ -124,7 +124,7 @@ namespace Tool.Models
 	/// </summary>
 	internal class Wet
 	{
-		internal Dictionary<string, Owq> Ds { get; set; }
+		internal Dictionary<string, Owq> Ds { get; set; } = new Dictionary<string, Owq>();
 		internal List<List<Kzxo>> Hpl { get; set; } = new List<List<Kzxo>>();
 		internal List<Fvxk> Rw { get; set; } = new List<Fvxk>();
 	}

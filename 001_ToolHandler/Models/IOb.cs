@@ -56,9 +56,13 @@ namespace Tool.Models
 		public int FileCustomType { get; set; }
 		public int HttpStatusCode { get; set; }
 		public int LinkFrom { get; set; }
-		public int FileAutoId { get; set; }
+		/// <summary>Number of the object's temp file: given on first use, unique in the run, unless set.</summary>
+		public int FileAutoId { get => fa != 0 ? fa : (fa = System.Threading.Interlocked.Increment(ref Fan)); set => fa = value; }
 		public bool IsDown { get; set; }
 		public bool Qy { get; set; }
 		public bool AcceptDiff { get; set; }
+
+		private int fa;
+		private static int Fan;
 	}
 }

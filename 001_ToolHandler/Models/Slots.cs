@@ -6,7 +6,7 @@ using Tool.Handler;
 namespace Tool.Models
 {
 	/// <summary>
-	/// Writes error lines to log\yyyyMMdd.log under the program folder and keeps the exceptions of
+	/// Writes error lines to log\yyyyMMdd.log in the data folder (E.D5) and keeps the exceptions of
 	/// the current run in Exs.
 	/// </summary>
 	internal static class Loh
@@ -26,7 +26,7 @@ namespace Tool.Models
 			}
 			try
 			{
-				var dir = Path.Combine(AppContext.BaseDirectory, "log");
+				var dir = Path.Combine(Tool.Common.E.D5 ?? AppContext.BaseDirectory, "log");
 				Directory.CreateDirectory(dir);
 				lock (L)
 				{

@@ -9,7 +9,7 @@ namespace Tool.Models
 	internal interface ITs
 	{
 		/// <summary>
-		/// The connection string of the translation cache.
+		/// The name of the translation cache (TslDa): the language that the texts are translated to.
 		/// </summary>
 		string To();
 
@@ -19,7 +19,7 @@ namespace Tool.Models
 		bool G(string text, out string tran, out string err);
 
 		/// <summary>
-		/// The style sheet the translated page needs.
+		/// The language of the translated page (its lang attribute).
 		/// </summary>
 		string Gl();
 	}

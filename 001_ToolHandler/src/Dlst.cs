@@ -3,10 +3,13 @@ using System.Collections.Generic;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Addresses of the key service; none is known, so no request is made.
+	/// Addresses of the key service.
 	/// </summary>
 	internal static class Dlst
 	{
-		internal static List<string> B() => new List<string>();
+		/// <summary>Setting: the licence server, on this machine (stubs/LicenceServer).</summary>
+		internal static List<string> U { get; set; } = new List<string> { "http://127.0.0.1:8767/" };
+
+		internal static List<string> B() => U;
 	}
 }

@@ -251,12 +251,13 @@ namespace Tool.Handler
 					}
 					else
 					{
-						act?.Invoke(string.Format(Common.So.Pd, i++, deals.Count));
+						act?.Invoke(string.Format(Common.So.Pd, i - 1, deals.Count));
 						nzs.Add(item);
 					}
 					System.Threading.Thread.Sleep(ms);
 				}
 
+				i = 1;
 				foreach(var item in nzs)
 				{
 					act?.Invoke(string.Format(Uhd.Yt, Common.Ro.Ti, i++, nzs.Count));

@@ -153,6 +153,15 @@ internal class Wdp
                     item.TempFilePath = null;
                 }
             }
+
+            // The body is saved as the item's temp file (E.D5, TempFilePath, TempFileName), in the
+            // folder of its kind when it has none, and the item counts as downloaded.
+            if (item.HttpStatusCode > 0 && rp.RawBytes is not null)
+            {
+                if (string.IsNullOrWhiteSpace(item.TempFilePath)) item.TempFilePath = filePath;
+                System.IO.File.WriteAllBytes(string.Format(Hdnm.Xy, E.D5, item.TempFilePath, item.TempFileName).CreateDirByFilePath(), rp.RawBytes);
+                item.IsDown = true;
+            }
         }
         else
         {

@@ -464,7 +464,7 @@ namespace Tool.Handler
 				if ( oos.Count > 0 )
 				{
 					var oo			= oos.Where( p => !p.B.IsWhiteSpace() ).Select( p => p.B ).Distinct().ToList();
-					var ns			= oos.Where( p => p.B.IsWhiteSpace() ).Select( p => p.B ).Distinct().ToList();
+					var ns			= oos.Where( p => p.B.IsWhiteSpace() ).Select( p => p.A ).Distinct().ToList();
 
 					Obe.Msg( Rp, new D35 { Title = string.Format( So.Eh, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ), Error = string.Format( So.Yh, pn ) } );
 				}
@@ -476,7 +476,7 @@ namespace Tool.Handler
 			else
 			{
 				var oo			= oos.Where( p => !p.B.IsWhiteSpace() ).Select( p => p.B ).Distinct().ToList();
-				var ns			= oos.Where( p => p.B.IsWhiteSpace() ).Select( p => p.B ).Distinct().ToList();
+				var ns			= oos.Where( p => p.B.IsWhiteSpace() ).Select( p => p.A ).Distinct().ToList();
 
 				Obe.Msg( Rp, new D35 { Title = string.Format( So.Jp, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ) } );
 			}

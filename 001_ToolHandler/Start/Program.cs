@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Console start of the engine: sets up a task from its start address, output folder and crawl
+	/// mode, runs the engine's stages (Piz.B) and prints the engine's progress messages.
+	/// </summary>
+	internal static class Program
+	{
+		/// <summary>Arguments: URL OUTDIR [MODE (E.G9, default 1)].</summary>
+		private static int Main(string[] args)
+		{
+			if (args.Length < 2)
+			{
+				Console.Error.WriteLine("usage: Start URL OUTDIR [MODE]");
+				return 2;
+			}
+			Obe.Out += Console.WriteLine;
+			var mp = Piz.B(Setup(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : Fp.Is));
+			Console.WriteLine(mp.Re);
+			return mp.Re == RunMode.IsWeixin ? 0 : 1;
+		}
+
+		/// <summary>
+		/// Sets the task's settings (mode E.G9, data folder E.D5 = OUTDIR.data beside the output,
+		/// options Ind.C) and returns the task of the start address url with the output folder dir,
+		/// as Piz.B takes it; the task's folders and database follow in Inh.A.
+		/// </summary>
+		internal static Trww Setup(string url, string dir, int mode)
+		{
+			dir = Path.GetFullPath(dir).TrimEnd('/', '\\');
+			E.G9 = mode;
+			E.D5 = dir + ".data" + Path.DirectorySeparatorChar;
+			E.D4 = null;
+			Ind.C = new Ttdw();
+			return new Trww
+			{
+				Us = new Dictionary<string, Yncho> { [url] = new Yncho(1) },
+				Sd = dir,
+				Cts = new Cts(),
+				Pm = new Imeih(),
+				Rep = (p, s) => { }
+			};
+		}
+	}
+}

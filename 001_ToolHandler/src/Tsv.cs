@@ -1,0 +1,50 @@
+using System;
+using DxRestSharp;
+using DxUtility;
+using Newtonsoft.Json.Linq;
+
+namespace Tool.Handler {
+	/// <summary>
+	/// The translation service that Trh.ToNext and Tsh call: each text is posted as JSON
+	/// { q, source, target } to the address U, and the answer { translatedText } is the translation;
+	/// a failed answer tells why in { error }.
+	/// </summary>
+	internal class Tsv : Common.Ts, Models.ITs
+	{
+		/// <summary>Address of the service (a setting).</summary>
+		internal string U { get; set; }
+
+		/// <summary>Language the texts are translated to.</summary>
+		internal string L { get; set; }
+
+		/// <summary>Language the texts are in; "auto": the service finds it.</summary>
+		internal string F { get; set; } = "auto";
+
+		/// <summary>The translation cache is kept per target language.</summary>
+		public string To() => L;
+
+		public bool G(string text, out string tran, out string err)
+		{
+			tran = null;
+			err = null;
+			try
+			{
+				var r = new HttpRequest(new HttpParam { DownloadTimeout = 30000 }).PostHttpRequestAsync(U, new { q = text, source = F, target = L }).Result;
+				var j = r.Content.IsWhiteSpace() ? null : JObject.Parse(r.Content);
+				tran = r.IsSuccessful ? (string)j?["translatedText"] : null;
+				if (tran == null)
+				{
+					err = (string)j?["error"] ?? r.ErrorMessage ?? r.StatusCode.ToString();
+				}
+			}
+			catch (Exception e)
+			{
+				err = e.Message;
+			}
+			return tran != null;
+		}
+
+		/// <summary>The language of the translated page (its lang attribute).</summary>
+		public string Gl() => L;
+	}
+}

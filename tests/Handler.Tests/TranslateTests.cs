@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using DxUtility;
+using Tool.Common;
+using Tool.Handler;
+using Tool.Models;
+using Xunit;
+
+namespace Handler.Tests
+{
+	/// <summary>Job 11: Trh.ToNext translates the saved pages through Tsh and the service Tsv, here the stand-in stubs/TranslateServer.</summary>
+	public class TranslateTests : IDisposable
+	{
+		readonly string dir = Path.Combine(Path.GetTempPath(), "tran_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+		readonly List<string> msgs = new List<string>();
+		readonly List<D6> pages = new List<D6> { new D6 { FilePath = "/", FileName = "index.html" }, new D6 { FilePath = "/b/", FileName = "c.html" } };
+
+		public TranslateTests()
+		{
+			E.D5 = dir;
+			Ind.Sd = Path.Combine(dir, "out");
+			Ind.Rm.FileEncoding = System.Text.Encoding.UTF8;
+		}
+
+		/// <summary>The site's pages saved in the output folder Ind.Sd, as the mirror writes them.</summary>
+		void Save()
+		{
+			foreach (var p in pages)
+			{
+				Directory.CreateDirectory(Ind.Sd + p.FilePath);
+				File.Copy(Path.Combine(Site.Root, p.FilePath.TrimStart('/') + p.FileName), Ind.Sd + p.FilePath + p.FileName, true);
+			}
+		}
+
+		public void Dispose()
+		{
+			if (Directory.Exists(dir)) Directory.Delete(dir, true);
+		}
+
+		string Page(int i) => File.ReadAllText(Ind.Sd + pages[i].FilePath + pages[i].FileName);
+
+		void Run(string url, string lang) => Trh.ToNext(pages, new Rpt { Rt = m => msgs.Add(m.M) }, new Tsv { U = url, L = lang });
+
+		[Fact]
+		public async Task Saved_pages_are_translated_in_place()
+		{
+			using var site = new Site();
+			// The start's task, set up up to its licence check: its output folder Ind.Sd and data folder E.D5 (the cache).
+			Assert.False(await Zyyq.A(Program.Setup(site.Url, dir + "out", Fp.Is)));
+			Save();
+			using var s = new Service();
+			Run(s.Url, "de");
+
+			var doc = Page(0).AsHtmlDocument();
+			Assert.Equal("de", doc.DocumentNode.SelectSingleNode("//html").GetAttributeValue("lang", ""));
+			Assert.Equal("Startseite", doc.DocumentNode.SelectSingleNode("//title").InnerHtml);
+			Assert.Equal(Ro.Ou + "Startseite" + Ro.Rp, doc.DocumentNode.SelectSingleNode("//h1").InnerHtml);
+			Assert.Equal(Ro.Ou + "Seite A" + Ro.Rp, doc.DocumentNode.SelectSingleNode("//a[@href='a.html']").InnerHtml);
+			Assert.Equal("Logo", doc.DocumentNode.SelectSingleNode("//img").GetAttributeValue("alt", ""));
+			Assert.Contains(Ro.Ou + "Seite C" + Ro.Rp, Page(1));
+			Assert.True(Directory.Exists(Path.Combine(E.D5, "tsl", "de")));
+		}
+
+		[Fact]
+		public void Cached_translations_are_used_without_the_service()
+		{
+			Save();
+			using (var s = new Service())
+			{
+				Run(s.Url, "de");
+			}
+			File.Copy(Path.Combine(Site.Root, "a.html"), Ind.Sd + "/b/c.html", true);
+			pages.RemoveAt(0);
+			msgs.Clear();
+			Run(Service.Closed(), "de");
+
+			Assert.Contains(Ro.Ou + "Startseite" + Ro.Rp, Page(0));
+			Assert.Contains("<title>Seite A</title>", Page(0));
+			Assert.DoesNotContain(msgs, m => m.Contains(Ro.Ti));
+		}
+
+		[Theory]
+		[InlineData(false, "de")]
+		[InlineData(true, "xx")]
+		public void Texts_stay_when_the_service_is_down_or_refuses(bool up, string lang)
+		{
+			Save();
+			using var s = up ? new Service() : null;
+			Run(s?.Url ?? Service.Closed(), lang);
+
+			Assert.DoesNotContain(Ro.Ou, Page(0));
+			Assert.Contains("<h1>Home</h1>", Page(0));
+			Assert.Contains(msgs, m => m.Contains(string.Format(So.Pd, 1, 7)));
+			Assert.Contains(msgs, m => m.Contains(string.Format(Uhd.Yt, Ro.Ti, 7, 7)));
+		}
+
+		[Fact]
+		public void Without_a_service_the_file_stays_as_it_was()
+		{
+			Save();
+			var before = Page(0);
+			Trh.ToNext(pages, new Rpt(), null);
+			Assert.Equal(before, Page(0));
+		}
+
+		/// <summary>The stand-in stubs/TranslateServer, run from the test's output folder on a free port of 127.0.0.1.</summary>
+		sealed class Service : IDisposable
+		{
+			readonly Process p;
+			internal string Url { get; }
+
+			internal Service()
+			{
+				int port = Port();
+				p = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "TranslateServer.dll")}\" --port {port} --words \"{AppContext.BaseDirectory}\"")
+				{
+					RedirectStandardOutput = true,
+					UseShellExecute = false
+				});
+				p.StandardOutput.ReadLine();
+				Url = $"http://127.0.0.1:{port}/translate";
+			}
+
+			/// <summary>An address of this machine where nothing listens.</summary>
+			internal static string Closed() => $"http://127.0.0.1:{Port()}/translate";
+
+			static int Port()
+			{
+				var l = new TcpListener(IPAddress.Loopback, 0);
+				l.Start();
+				int port = ((IPEndPoint)l.LocalEndpoint).Port;
+				l.Stop();
+				return port;
+			}
+
+			public void Dispose()
+			{
+				p.Kill();
+				p.WaitForExit();
+				p.Dispose();
+			}
+		}
+	}
+}
