@@ -102,6 +102,9 @@ namespace Tool
 		/// <summary>Writes back each record of the list.</summary>
 		internal void Update<T>(IEnumerable<T> ms) => Updates(ms);
 
+		/// <summary>Writes back each record of the list (a list is no record of its own).</summary>
+		internal void Update<T>(List<T> ms) => Updates(ms);
+
 		/// <summary>Writes back the records of the list in one transaction.</summary>
 		internal void Updates<T>(IEnumerable<T> ms) => Each(ms, (c, m) => Upd(c, m));
 

@@ -22,14 +22,13 @@ namespace Tool.Handler
 			}
 			Obe.Out += Console.WriteLine;
 			var mp = Piz.B(Setup(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : Fp.Is));
-			Console.WriteLine(mp.Re);
 			return mp.Re == RunMode.IsWeixin ? 0 : 1;
 		}
 
 		/// <summary>
 		/// Sets the task's settings (mode E.G9, data folder E.D5 = OUTDIR.data beside the output,
-		/// options Ind.C) and returns the task of the start address url with the output folder dir,
-		/// as Piz.B takes it; the task's folders and database follow in Inh.A.
+		/// options Ind.C, link selectors E.B3) and returns the task of the start address url with
+		/// the output folder dir, as Piz.B takes it; its folders and database follow in Inh.A.
 		/// </summary>
 		internal static Trww Setup(string url, string dir, int mode)
 		{
@@ -38,6 +37,8 @@ namespace Tool.Handler
 			E.D5 = dir + ".data" + Path.DirectorySeparatorChar;
 			E.D4 = null;
 			Ind.C = new Ttdw();
+			// The links that the crawl follows (Fph.Ghl, Ghom): anchors and frames.
+			E.B3 = new List<D4A> { new D4A("a", "href"), new D4A(Ss.Xw, "src") };
 			return new Trww
 			{
 				Us = new Dictionary<string, Yncho> { [url] = new Yncho(1) },

@@ -162,6 +162,12 @@ internal class Wdp
                 System.IO.File.WriteAllBytes(string.Format(Hdnm.Xy, E.D5, item.TempFilePath, item.TempFileName).CreateDirByFilePath(), rp.RawBytes);
                 item.IsDown = true;
             }
+            // A page of the rounds (te 1) that answered with no body is done too, so that the
+            // rounds (Cwf.B) don't ask for it again.
+            else if (item.HttpStatusCode > 0 && te == 1)
+            {
+                item.IsDown = true;
+            }
         }
         else
         {
