@@ -1,6 +1,4 @@
-using Tool.Common.Work;
 using Tool.Handler;
-using Tool.Common.Act;
 using Tool.Common;
 
 namespace Tool.Handler

@@ -1,5 +1,4 @@
 using HtmlAgilityPack;
-using Models;
 using RestSharp;
 
 namespace Tool.Handler

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Tool.Common;
 using Tool.Models;
-using Tool.Models.Models;
 
 namespace Tool.Handler
 {

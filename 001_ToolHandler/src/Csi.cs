@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Tool.Common;
 using Tool.Models;
-using Tool.Models.Models;
 
 namespace Tool.Handler
 {

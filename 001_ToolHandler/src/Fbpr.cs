@@ -1,5 +1,4 @@
 using DxUtility;
-using DxUtility.Model;
 using System;
 using Tool.Common;
 using Tool.Models;

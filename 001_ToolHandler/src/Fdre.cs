@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Tool.Common;
-using Tool.Common.Work;
 using Tool.Models;
 
 using DxUtility.Randoms;

@@ -1,6 +1,4 @@
 using DxUtility;
-using DxUtility.DTO;
-using DxUtility.IO;
 using ExCSS;
 using System;
 using System.Collections.Generic;

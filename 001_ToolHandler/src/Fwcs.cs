@@ -7,7 +7,6 @@ using DxUtility;
 using HtmlAgilityPack;
 using Tool.Common;
 using Tool.Data;
-using Tool.Html;
 using Tool.Models;
 
 namespace Tool.Handler

@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 
-using Tool.Common.Baa;
 using Tool.Common;
-using Tool.Common.Work;
 using Tool.Models;
 
 using DxUtility;

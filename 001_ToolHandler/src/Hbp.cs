@@ -1,10 +1,6 @@
 using DxRestSharp;
 using DxUtility;
-using DxUtility.ADataRow.X;
 using DxUtility.Randoms;
-using DxUtility.Reptiles.WebDriver;
-using DxUtility.XPathHelper;
-using DxUtility.Zips;
 using HtmlAgilityPack;
 using JWT;
 using RestSharp;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading.Tasks;
 
 using Tool.Common;
-using Tool.Common.Work;
 using Tool.Models;
 
 using DxUtility;

@@ -2,7 +2,6 @@ using DxRestSharp;
 using DxUtility;
 using HtmlAgilityPack;
 using HtmlAgilityPack.CssSelectors.NetCore;
-using Models;
 using RestSharp;
 
 namespace Tool.Handler

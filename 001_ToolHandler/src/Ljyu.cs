@@ -1,10 +1,7 @@
 using DxRestSharp;
 using HtmlAgilityPack;
 using HtmlAgilityPack.CssSelectors.NetCore;
-using Models;
 using RestSharp;
-using Tool.Class;
-using Tool.Request;
 
 namespace Tool.Handler
 {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using HtmlAgilityPack;
 using DxUtility;
 using Tool.Data;
-using Tool.Actions;
 using Tool.Common;
 using Tool.Models;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Tool.Common;
 using Tool.Models;
-using Tool.Models.Dto;
 
 namespace Tool.Handler
 {

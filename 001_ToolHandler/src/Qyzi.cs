@@ -1,7 +1,6 @@
 using DxRestSharp;
 using HtmlAgilityPack;
 using HtmlAgilityPack.CssSelectors.NetCore;
-using Models;
 using RestSharp;
 
 namespace Tool.Handler

@@ -5,8 +5,6 @@ using Tool.Models;
 using DxUtility.Randoms;
 using DxUtility;
 using System.Web;
-using Tool.Common.Work;
-using Tool.Common.Act;
 using Tool.Handler;
 
 namespace Tool.Handler

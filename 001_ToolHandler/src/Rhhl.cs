@@ -1,5 +1,4 @@
 using DxRestSharp;
-using Models;
 
 namespace Tool.Handler
 {

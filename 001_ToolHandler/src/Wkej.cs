@@ -1,9 +1,5 @@
 using DxUtility;
-using DxUtility.ADataRow.X;
 using DxUtility.Randoms;
-using DxUtility.Reptiles.WebDriver;
-using DxUtility.XPathHelper;
-using DxUtility.Zips;
 using HtmlAgilityPack;
 using JWT;
 using System.Collections.Concurrent;

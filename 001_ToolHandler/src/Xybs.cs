@@ -2,9 +2,7 @@ using DxRestSharp;
 using DxUtility;
 using HtmlAgilityPack;
 using HtmlAgilityPack.CssSelectors.NetCore;
-using Models;
 using RestSharp;
-using Tool.Request;
 
 namespace Tool.Handler
 {

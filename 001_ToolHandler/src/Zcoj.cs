@@ -1,10 +1,7 @@
 using DxRestSharp;
 using DxUtility;
-using Models;
 using RestSharp;
 using System.Dynamic;
-using Tool.Class;
-using Tool.Request;
 
 namespace Tool.Handler
 {

@@ -1,8 +1,0 @@
-// Namespaces that Crh, Csi and Ocvw import; none of their types is used yet.
-namespace Tool.Models.Models
-{
-}
-
-namespace Tool.Models.Dto
-{
-}
