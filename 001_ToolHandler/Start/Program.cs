@@ -27,7 +27,7 @@ namespace Tool.Handler
 
 		/// <summary>
 		/// Sets the task's settings (mode E.G9, data folder E.D5 = OUTDIR.data beside the output,
-		/// options Ind.C, link selectors E.B3) and returns the task of the start address url with
+		/// options Ind.C, link and picture selectors E.B3, E.B4) and returns the task of the start address url with
 		/// the output folder dir, as Piz.B takes it; its folders and database follow in Inh.A.
 		/// </summary>
 		internal static Trww Setup(string url, string dir, int mode)
@@ -39,6 +39,8 @@ namespace Tool.Handler
 			Ind.C = new Ttdw();
 			// The links that the crawl follows (Fph.Ghl, Ghom): anchors and frames.
 			E.B3 = new List<D4A> { new D4A("a", "href"), new D4A(Ss.Xw, "src") };
+			// The pictures of the pages (Lwlt.Gpu): found in the crawl, linked to their local files in the mirror (Txj.A7).
+			E.B4 = new List<D4A> { new D4A("img", "src") };
 			return new Trww
 			{
 				Us = new Dictionary<string, Yncho> { [url] = new Yncho(1) },

@@ -62,6 +62,8 @@ namespace Handler.Tests
 				Again(() => File.Exists(out_) && File.ReadAllText(out_).Contains("href=\"../a\""), () => Prh.A(data.Dict, c, new Cmi(data.Dict), rpt, mp.Cts, data.A8[0], new HashSet<string>()));
 
 				Assert.Contains("<a href=\"../index\">Home</a> <a href=\"../a\">", File.ReadAllText(out_));
+				Prh.A(data.Dict, data.A8.Single(p => p.ObjectUrl == s.Url + "index.html"), new Cmi(data.Dict), rpt, mp.Cts, data.A8[0], new HashSet<string>());
+				Assert.Contains("<img src=\"img/logo\"", File.ReadAllText(Path.Combine(Ind.Sd, "index")));
 				Assert.Contains("@import url(\"more\")", File.ReadAllText(Path.Combine(Ind.Sd, "style")));
 				Assert.Contains("url(\"img/bg2\")", File.ReadAllText(more));
 				Assert.Equal(File.ReadAllBytes(Path.Combine(Site.Root, "img/logo.png")), File.ReadAllBytes(Path.Combine(Ind.Sd, "img", "logo")));
