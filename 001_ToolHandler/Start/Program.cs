@@ -27,7 +27,7 @@ namespace Tool.Handler
 
 		/// <summary>
 		/// Sets the task's settings (mode E.G9, data folder E.D5 = OUTDIR.data beside the output,
-		/// options Ind.C, link and picture selectors E.B3, E.B4) and returns the task of the start address url with
+		/// options Ind.C, link, picture and script selectors E.B3, E.B4, E.C1) and returns the task of the start address url with
 		/// the output folder dir, as Piz.B takes it; its folders and database follow in Inh.A.
 		/// </summary>
 		internal static Trww Setup(string url, string dir, int mode)
@@ -41,6 +41,8 @@ namespace Tool.Handler
 			E.B3 = new List<D4A> { new D4A("a", "href"), new D4A(Ss.Xw, "src") };
 			// The pictures of the pages (Lwlt.Gpu): found in the crawl, linked to their local files in the mirror (Txj.A7).
 			E.B4 = new List<D4A> { new D4A("img", "src") };
+			// The scripts of the pages (Gbdt.Gsu): found in the crawl, linked to their local files in the mirror (Txj.A8).
+			E.C1 = new List<D4A> { new D4A("script", "src") };
 			return new Trww
 			{
 				Us = new Dictionary<string, Yncho> { [url] = new Yncho(1) },

@@ -17,10 +17,10 @@ namespace Tool.Handler {
 		/// </summary>
 		internal const string En = "cdn";
 		/// <summary>
-		/// Versions for which DuplicateNameResolver runs its last step.
+		/// Versions for which DuplicateNameResolver runs its last step: a checked licence, the free edition.
 		/// </summary>
-		internal const string Sk = "1";
-		internal const string Ka = "2";
+		internal const string Sk = Tool.Data.Set.S初;
+		internal const string Ka = Tool.Data.Set.S库;
 		/// <summary>
 		/// Name of the regular-expression step.
 		/// </summary>
