@@ -50,16 +50,6 @@ namespace Handler.Tests
 
 		static string Temp(D33 r) => Path.GetFullPath(string.Format(Hdnm.Xy, E.D5, r.TempPathName, r.TempFileName));
 
-		/// <summary>A free port of 127.0.0.1.</summary>
-		static int Port()
-		{
-			var l = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int p = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return p;
-		}
-
 		/// <summary>Link records as the crawl stores them.</summary>
 		void Seed(bool pictures, params string[] files)
 		{
@@ -143,7 +133,7 @@ namespace Handler.Tests
 		public async Task The_body_of_an_error_answer_is_read_only_for_the_allowed_status_codes(int code, string body)
 		{
 			using var http = new HttpListener();
-			var pre = $"http://127.0.0.1:{Port()}/";
+			var pre = $"http://127.0.0.1:{Site.Free()}/";
 			var url = pre + "x";
 			http.Prefixes.Add(pre);
 			http.Start();

@@ -53,7 +53,7 @@ namespace Handler.Tests
 			var us = urls == 1 ? new List<string> { s.Url } : new List<string>();
 
 			// Nothing listens on the port: the request fails at once.
-			Assert.False(await Rjgm.Tspx(us, hp, Proxy.Free(), null, null));
+			Assert.False(await Rjgm.Tspx(us, hp, Site.Free(), null, null));
 		}
 
 		/// <summary>
@@ -79,15 +79,6 @@ namespace Handler.Tests
 				l.Start();
 				Port = ((IPEndPoint)l.LocalEndpoint).Port;
 				Task.Run(Run);
-			}
-
-			internal static int Free()
-			{
-				var t = new TcpListener(IPAddress.Loopback, 0);
-				t.Start();
-				int port = ((IPEndPoint)t.LocalEndpoint).Port;
-				t.Stop();
-				return port;
 			}
 
 			async Task Run()

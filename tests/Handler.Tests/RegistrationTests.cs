@@ -79,7 +79,7 @@ namespace Handler.Tests
 		[InlineData(false, null)]
 		public void Without_keys_or_a_server_the_check_fails(bool blankKey, string msg)
 		{
-			Dlst.U = new() { $"http://127.0.0.1:{Server.Free()}/" };
+			Dlst.U = new() { $"http://127.0.0.1:{Site.Free()}/" };
 			if (blankKey) Kdpx.A = " ";
 
 			Assert.False(new Rh().A(Code, out string mg, out string tk));
@@ -92,7 +92,7 @@ namespace Handler.Tests
 			var h = Jvq.H;
 			try
 			{
-				Ycst.U = new() { $"http://127.0.0.1:{Server.Free()}/" };
+				Ycst.U = new() { $"http://127.0.0.1:{Site.Free()}/" };
 				Assert.False(Pre.B("report"));
 				Jvq.H = null;
 				Assert.False(Pre.B("report"));
@@ -108,7 +108,7 @@ namespace Handler.Tests
 
 			internal Server()
 			{
-				int port = Free();
+				int port = Site.Free();
 				p = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "LicenceServer.dll")}\" --port {port}")
 				{
 					RedirectStandardOutput = true,
@@ -122,15 +122,6 @@ namespace Handler.Tests
 			{
 				var t = p.StandardOutput.ReadLineAsync();
 				return t.Wait(TimeSpan.FromSeconds(20)) ? t.Result : null;
-			}
-
-			internal static int Free()
-			{
-				var l = new TcpListener(IPAddress.Loopback, 0);
-				l.Start();
-				int port = ((IPEndPoint)l.LocalEndpoint).Port;
-				l.Stop();
-				return port;
 			}
 
 			public void Dispose()

@@ -104,10 +104,7 @@ namespace Handler.Tests
 			internal Listing(int n)
 			{
 				this.n = n;
-				var l = new TcpListener(IPAddress.Loopback, 0);
-				l.Start();
-				Url = $"http://127.0.0.1:{((IPEndPoint)l.LocalEndpoint).Port}/";
-				l.Stop();
+				Url = $"http://127.0.0.1:{Site.Free()}/";
 				http.Prefixes.Add(Url);
 				http.Start();
 				Task.Run(Serve);

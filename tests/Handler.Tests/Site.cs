@@ -23,14 +23,20 @@ namespace Handler.Tests
 
 		internal Site()
 		{
+			Url = $"http://127.0.0.1:{Free()}/";
+			http.Prefixes.Add(Url);
+			http.Start();
+			Task.Run(Serve);
+		}
+
+		/// <summary>A free port of 127.0.0.1.</summary>
+		internal static int Free()
+		{
 			var l = new TcpListener(IPAddress.Loopback, 0);
 			l.Start();
 			int port = ((IPEndPoint)l.LocalEndpoint).Port;
 			l.Stop();
-			Url = $"http://127.0.0.1:{port}/";
-			http.Prefixes.Add(Url);
-			http.Start();
-			Task.Run(Serve);
+			return port;
 		}
 
 		async Task Serve()

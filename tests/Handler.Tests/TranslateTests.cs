@@ -117,7 +117,7 @@ namespace Handler.Tests
 
 			internal Service()
 			{
-				int port = Port();
+				int port = Site.Free();
 				p = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "TranslateServer.dll")}\" --port {port} --words \"{AppContext.BaseDirectory}\"")
 				{
 					RedirectStandardOutput = true,
@@ -128,16 +128,7 @@ namespace Handler.Tests
 			}
 
 			/// <summary>An address of this machine where nothing listens.</summary>
-			internal static string Closed() => $"http://127.0.0.1:{Port()}/translate";
-
-			static int Port()
-			{
-				var l = new TcpListener(IPAddress.Loopback, 0);
-				l.Start();
-				int port = ((IPEndPoint)l.LocalEndpoint).Port;
-				l.Stop();
-				return port;
-			}
+			internal static string Closed() => $"http://127.0.0.1:{Site.Free()}/translate";
 
 			public void Dispose()
 			{
