@@ -1,6 +1,7 @@
 using System.Globalization;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Parts of the names of the downloaded files.
 	/// </summary>

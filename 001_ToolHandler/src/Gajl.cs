@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Message when a registration code cannot be checked.
 	/// </summary>

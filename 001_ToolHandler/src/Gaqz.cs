@@ -1,6 +1,7 @@
 using DxUtility;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Content of a registration reply.
 	/// </summary>

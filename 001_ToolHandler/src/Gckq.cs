@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Step of Ebql.A that takes the site settings and the start URLs.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Attribute whose value marks a style sheet link.
 	/// </summary>

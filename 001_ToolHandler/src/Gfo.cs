@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Format of a saved file's relative path: folder, name and extension; checked against the names already taken.
 	/// </summary>

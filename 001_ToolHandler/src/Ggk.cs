@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Value returned by Frri.B; 0 while nothing is set.
 	/// </summary>

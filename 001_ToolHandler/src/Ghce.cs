@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// File that caches the encoding found for the site.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Length the entry of Nlcf.Ix must exceed for Lsmy to run.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Cut point of a link: the text before it is what gets replaced.
 	/// </summary>

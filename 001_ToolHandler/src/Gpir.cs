@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Run by Dhvs.A after the download step, whatever its result.
 	/// </summary>

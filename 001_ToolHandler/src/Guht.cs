@@ -2,7 +2,8 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Frames met while links were limited to the white-listed hosts; their links stay online
 	/// when the frame's host is not followed.

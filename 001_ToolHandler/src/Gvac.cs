@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Index of the entry in Nlcf.Ix that Lsmy checks.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Message prefix of Rpis; dots are appended as it goes.
 	/// </summary>

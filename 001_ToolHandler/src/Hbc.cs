@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Page rule applied by Prh.A; A tells Cec whether the pages already viewed are taken from the records.
 	/// </summary>

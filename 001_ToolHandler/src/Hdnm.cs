@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Format of a full file path: root folder, relative folder and file name.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Code in Ynip.Li that turns Aqc.Dpl off.
 	/// </summary>

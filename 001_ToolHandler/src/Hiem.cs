@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Page extension; one of the text types rewritten for RDKA sites.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Cross-check words read by Zgxmq.A; null until assigned.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Table read by Yte; not in this copy, so it is empty.
 	/// </summary>

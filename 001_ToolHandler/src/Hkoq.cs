@@ -4,7 +4,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using HtmlAgilityPack;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Image addresses held in script variables of a page, e.g. var imgs = ["a.jpg", "b.png"].
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Whether Cec.Cfbc runs Svi.A before writing a page.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A link found in text: A the link as written, B the text it came from, C the address.
 	/// </summary>

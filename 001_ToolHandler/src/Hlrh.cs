@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Second pass over a page text for page addresses; the same search as Jlrh.A.
 	/// </summary>

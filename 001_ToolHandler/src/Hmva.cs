@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Format of a file name from name and extension (the extension carries its dot).
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Licence level read by L1.B; 2 lifts the limit.
 	/// </summary>

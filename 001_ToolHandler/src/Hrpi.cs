@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Stamp read by Mpxy.A as a number; null until assigned.
 	/// </summary>

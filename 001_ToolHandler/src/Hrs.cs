@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Registration flag; while false, Lsmy drops links at random.
 	/// </summary>

@@ -1,7 +1,8 @@
 using System;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Address keys: the address without its fragment, and the real address kept beside it.
 	/// </summary>

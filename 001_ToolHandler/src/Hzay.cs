@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Shown in place of a size for a file missing on disk.
 	/// </summary>

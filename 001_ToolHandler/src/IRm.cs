@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A request's query and payload, as written into a rule line by Snmm.Rm.
 	/// </summary>

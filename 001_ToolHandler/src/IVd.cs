@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A stored object with the local folder and name it is saved under.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Switch for the check of Ds.Ej; 1 runs the check, any other value stops the scan.
 	/// </summary>

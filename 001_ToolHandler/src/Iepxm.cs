@@ -1,6 +1,7 @@
 using System.Linq;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Checks saved paths for characters a file name cannot hold.
 	/// </summary>

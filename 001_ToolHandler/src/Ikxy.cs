@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Query rules read by Fph.Gfql; null when there are none.
 	/// </summary>

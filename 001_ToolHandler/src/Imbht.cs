@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// An address already resolved: A the address, B its charset.
 	/// </summary>

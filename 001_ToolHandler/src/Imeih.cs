@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Where the entry pages of a job are saved: R1 and R2 the pages, B the folder, C the rewrite switch.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Run by Yjxyv.A before its table is read.
 	/// </summary>

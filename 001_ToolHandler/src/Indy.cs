@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Value returned by Evy.B; 0 while nothing is set.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A link found on a list page: A the link, B the address it leads to, C the page number.
 	/// </summary>

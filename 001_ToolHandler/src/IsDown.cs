@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// What a run does with the queued files; 0 downloads them.
 	/// </summary>

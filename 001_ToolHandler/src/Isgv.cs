@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Pattern of a page address carrying a content hash: $1 the hash.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// The current time, in Unix seconds, that licence tokens must end after.
 	/// </summary>

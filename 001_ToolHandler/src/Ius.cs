@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Format that joins two parts with nothing between: folder and name, key parts, message parts.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Option in Fenj.H that also scans the raw style text for background URLs.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Value kept by Adze.A; 0 while nothing is set.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// File type code of a response (the value of Av()); D marks a page.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Last asynchronous setup step of Inh.A.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Links found in a script or page text, by kind.
 	/// </summary>

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Links gathered from scripts, by kind.
 	/// </summary>

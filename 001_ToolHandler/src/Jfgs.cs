@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Start-up step run by Gram.A once its token checks out.
 	/// </summary>

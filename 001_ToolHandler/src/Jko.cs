@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Set when a page could only be fetched with the HTTP/2 fallback.
 	/// </summary>

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Second pass over a text: quoted relative addresses of scripts (n 3) or pages (n 1).
 	/// </summary>

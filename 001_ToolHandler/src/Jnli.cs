@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Zero while link mappings are to be built by Psc.
 	/// </summary>

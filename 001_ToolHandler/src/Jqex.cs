@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Encoding name used when none is set or the one set is unknown.
 	/// </summary>

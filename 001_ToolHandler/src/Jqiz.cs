@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Level read by Hbp.A; in mode 3 a level above 1 needs a valid token.
 	/// </summary>

@@ -1,7 +1,8 @@
 using System;
 using MassTransit;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Order key of an entry id: the time inside the id.
 	/// </summary>

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Run by Cec.H with the first page before the pages are written.
 	/// </summary>

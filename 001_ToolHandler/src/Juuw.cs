@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Number of entries Canx.I6 must hold for Pyk to add its extra links.
 	/// </summary>

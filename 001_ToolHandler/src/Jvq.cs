@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Header of an upload by Pre.B; null (set so) sends nothing.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Cross-check characters read by Wiug.A; null until assigned.
 	/// </summary>

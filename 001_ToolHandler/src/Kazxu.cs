@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Enabled link kinds (Aylc values) for the script, font and style handlers.
 	/// </summary>

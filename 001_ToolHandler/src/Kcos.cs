@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Codes read by Omaj.A; Fhkw.L lets it pass.
 	/// </summary>

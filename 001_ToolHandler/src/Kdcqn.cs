@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Value handed to Cdzl.Jk by Bgyi.V, read afresh each time.
 	/// </summary>

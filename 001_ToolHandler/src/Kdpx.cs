@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Key sent with a registration request. None is made here, so no request is sent.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Script extension; one of the text types rewritten for RDKA sites.
 	/// </summary>

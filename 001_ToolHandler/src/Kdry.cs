@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Codes read by Hsbe; Vfrw.U makes a request retry.
 	/// </summary>

@@ -1,7 +1,8 @@
 using HtmlAgilityPack;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// AMP rule set up by Djgy.A: B marks the link attributes it rewrites, C then fixes the page.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Body of a registration request: the encrypted data and the key.
 	/// </summary>

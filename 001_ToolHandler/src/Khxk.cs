@@ -1,6 +1,7 @@
 using DxUtility;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Reads JSON text into an object.
 	/// </summary>

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Setup step of Inh.A: runs the set-up of every page and file rule from the site settings.
 	/// </summary>

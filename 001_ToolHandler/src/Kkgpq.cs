@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Duplicate filter progress format: stage, done and total.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// One stored licence entry: a token or key part.
 	/// </summary>

@@ -1,7 +1,8 @@
 using System;
 using Tool.Common;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Makes a redirect target local: an absolute address on one of the site's hosts (Ind.Hs)
 	/// keeps only its path and query; any other value is only trimmed.

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Extension of pages, which are handled rather than copied.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// What Vavs needs to copy a single cached file.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Licence check of Ds before new script rows are stored; no licence data is held, so it refuses.
 	/// </summary>

@@ -1,7 +1,8 @@
 using JWT;
 using JWT.Algorithms;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Token reader: checks an HS256 token against a key and reads its content.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Message prefix of Ugwc; dots are appended as it goes.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// An address the user listed for direct download, with its file type (Ft) and the type asked for (FileTypeReq).
 	/// </summary>

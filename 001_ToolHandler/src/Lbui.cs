@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// True until a licence token has been accepted by Ddm.A.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// State compared by Omaj.A with Joi.N.
 	/// </summary>

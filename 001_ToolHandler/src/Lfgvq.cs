@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Analysis settings: B the css kinds read from pages, C those read from style sheets, G the page analysers.
 	/// </summary>

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Rule set up by Lfkt.A; B runs after the site is written out.
 	/// </summary>

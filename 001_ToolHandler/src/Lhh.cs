@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Reads links out of a text with a user link rule (Fwqh); n tells the kind of link wanted.
 	/// </summary>

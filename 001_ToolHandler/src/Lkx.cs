@@ -1,7 +1,8 @@
 using System;
 using System.Net;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Link texts found in pages and scripts, before they are resolved.
 	/// </summary>

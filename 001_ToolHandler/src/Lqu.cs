@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Text rule set up by Pmsyj.A; B and C rewrite a page's object and image addresses before its links are read.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Cleared by Cyqy.Gpr before its attempts.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Licence answer read by Z1.Gd; while it is not true the count limit applies.
 	/// </summary>

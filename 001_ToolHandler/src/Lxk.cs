@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Extension of the script pages that are copied from the cache as they are.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Code in Colx.K that stops Weeor from reading the cached files.
 	/// </summary>

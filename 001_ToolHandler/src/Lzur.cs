@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Text whose hash Hcyiv.A checks; null until assigned.
 	/// </summary>

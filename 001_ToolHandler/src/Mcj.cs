@@ -1,6 +1,7 @@
 using RestSharp;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Method of the request that reads the site's encoding.
 	/// </summary>

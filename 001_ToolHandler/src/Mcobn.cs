@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Run by Wiug.A when Rrv.R() holds.
 	/// </summary>

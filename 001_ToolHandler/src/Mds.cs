@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Shows a message with its title in the log.
 	/// </summary>

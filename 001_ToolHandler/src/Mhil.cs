@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// While false, ZU requests pages only inside the allowed time window.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Pattern of a run of slashes or backslashes.
 	/// </summary>

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Rule set up by Agzw.A; B tells Cvaj whether to drop the base elements.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Set once the run may start; Hbp.A waits for it when the stamp is out of range.
 	/// </summary>

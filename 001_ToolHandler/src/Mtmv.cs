@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Format of the notice logged when a link is dropped: count and out-of count.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Notice shown after the output is written: time in ms, title and text; none when null.
 	/// </summary>

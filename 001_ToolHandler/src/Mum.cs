@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A wrapped link value: A the original, B the stand-in put in the page.
 	/// </summary>

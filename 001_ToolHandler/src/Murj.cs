@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Selector of the link elements that Oun.A sorts.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Pattern of script comments, removed before links are searched.
 	/// </summary>

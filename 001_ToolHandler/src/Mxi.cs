@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Registration stamp; 0 while the copy is not registered, which makes CSS parsing skip rules at random.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Least stamp Mpxy.A accepts from Hrpi.A; none passes until it is set.
 	/// </summary>

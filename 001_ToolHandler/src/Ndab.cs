@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Extension of script pages, which get no rewrite rule.
 	/// </summary>

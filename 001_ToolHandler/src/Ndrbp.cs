@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Count compared by Vdcp.A with its threshold; 0 while nothing is counted.
 	/// </summary>

@@ -1,7 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Page analysis settings: which analysers run (Phr.B), whether pages are analysed at all
 	/// (IsDf), and the black list of link parts it enumerates (read by Axe.A).

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Cross-check characters read by Cmi; null until assigned.
 	/// </summary>

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using HtmlAgilityPack;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Page rule set up by Toul.A: B finds link elements to follow, C takes their addresses, D fixes the page.
 	/// </summary>

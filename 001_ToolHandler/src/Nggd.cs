@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Folders of a site output: B the data folder, C the site folder.
 	/// </summary>

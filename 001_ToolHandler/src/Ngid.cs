@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Table read by Jh; not in this copy, so it is empty.
 	/// </summary>

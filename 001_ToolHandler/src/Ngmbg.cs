@@ -1,7 +1,8 @@
 using System;
 using HtmlAgilityPack;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Address rewrite rules of Txj and Lhi; each returns true with the new value in s when a rule applies.
 	/// </summary>

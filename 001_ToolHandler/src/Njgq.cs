@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// While false, Ykhd.A keeps only half of the script rows (trial).
 	/// </summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Link rules of the user: P1 for page links, P4 for image links; null when none.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Entries checked by Lsmy before it reads links by pattern; null until assigned.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Cross-check words read by the image, font and file handlers; null until assigned.
 	/// </summary>

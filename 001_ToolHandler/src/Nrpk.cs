@@ -1,6 +1,7 @@
 using System;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Run when the parallel downloads of Mcjqp end.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// While null, Nftl keeps only part of the style sheet links (trial).
 	/// </summary>

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Setup step of Inh.A that takes the job: the task's folders (Wiug), its database (Inx) and the
 	/// address whose answer Pajw reads the site's encoding from.

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Download progress format: stage, first, last, count and address.
 	/// </summary>

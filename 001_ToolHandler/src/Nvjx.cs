@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// While false, Hfof keeps only half of the rows (trial).
 	/// </summary>

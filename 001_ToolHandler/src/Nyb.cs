@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Pattern of a key=value pair: $1 the key, $2 the value.
 	/// </summary>

@@ -1,7 +1,8 @@
 using System;
 using System.Linq;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Cleans addresses from style sheets and file names.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// The unescaped form of an address, so an escaped link still matches a viewed page.
 	/// </summary>

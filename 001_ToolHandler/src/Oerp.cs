@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Name of the saved response of a GET address: name and query/payload hash.
 	/// </summary>

@@ -1,7 +1,8 @@
 using System.Threading;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Request counter of a job.
 	/// </summary>

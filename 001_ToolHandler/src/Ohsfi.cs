@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// The responses stored for the site (the Rs of every record in the data folder), queried by
 	/// Qine and Tnljz.

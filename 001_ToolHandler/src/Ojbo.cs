@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Naming progress format: label, stage, label, first, last and total.
 	/// </summary>

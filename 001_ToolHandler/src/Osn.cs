@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Separator between an address and its descriptor; also trimmed from titles.
 	/// </summary>

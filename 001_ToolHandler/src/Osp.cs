@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Entries read by Khem.A; null until assigned.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Lower bound (exclusive) of the stamp accepted by Jkum.N.
 	/// </summary>

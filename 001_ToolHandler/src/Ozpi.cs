@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Entries read by Hbp.A; every start URL is used only when the entry at Dpwf.C is long enough.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Log format of a response: server, status code, status text, version and length.
 	/// </summary>

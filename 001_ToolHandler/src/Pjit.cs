@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Stamp that Dlb compares with Stamp2 before storing rows; unset, so nothing passes.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Process files removed by Fdre.A, separated by commas.
 	/// </summary>

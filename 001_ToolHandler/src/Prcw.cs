@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Checksum progress format: stage, first, last and total.
 	/// </summary>

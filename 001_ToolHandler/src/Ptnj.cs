@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Switch for the token check of Gram.A; 1 runs the check.
 	/// </summary>

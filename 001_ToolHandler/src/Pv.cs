@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Values of the site form, as entered; Gram.A copies them into the site settings (Cfm).
 	/// </summary>

@@ -1,6 +1,7 @@
 using System;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Turns the path of an address into the local save path, undoing the URL escapes.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Pattern of the address after a sourceMappingURL mark.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Optional list read by Txj.A6, which does nothing while it has no row.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Switch for the one-time token check in Txj.A2; 1 runs the check.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Fallback file path: {0} the work folder, {1} the GUID logged with the failure.
 	/// </summary>

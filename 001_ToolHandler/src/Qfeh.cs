@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Common {
+namespace Tool.Common
+{
 	/// <summary>
 	/// Page rule set up by Djgy.A and applied by Prh.A.
 	/// </summary>

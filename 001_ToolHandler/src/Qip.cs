@@ -4,7 +4,8 @@ using DxUtility;
 using HtmlAgilityPack;
 using Tool.Common;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Reads one page of a search listing (on the search site So.Zv).
 	/// </summary>

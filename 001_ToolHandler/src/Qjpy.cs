@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Regular-expression sources of Hrlq.Gpml; empty or null skips that source.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Switch for the token check in DataModelObjectHandler.Get; 1 runs the check.
 	/// </summary>

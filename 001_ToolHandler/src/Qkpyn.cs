@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Output step set up by Hfng.A; B receives the path of each written file.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Set when the token check of Ddm is not configured to run.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Configured page limit that L1.B may use; null when none is set.
 	/// </summary>

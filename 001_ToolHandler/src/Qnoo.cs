@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Log line for a refused copy: {0} source path, {1} target path.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Key cutting, saved-response paths and the tab-separated header lines of a page handler.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Value compared with Ns.I by Khem.A.
 	/// </summary>

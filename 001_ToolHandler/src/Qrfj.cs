@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Comment line of a header block: {0} the joined query and payload.
 	/// </summary>

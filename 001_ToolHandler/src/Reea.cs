@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When set, Df.A also updates the stored rows after adding new ones.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System.Text;
 
-namespace Tool.Common {
+namespace Tool.Common
+{
 	/// <summary>
 	/// Templates written into the saved site: the GET and POST request handlers and the redirect
 	/// table. Each holds the placeholder that its writer replaces.

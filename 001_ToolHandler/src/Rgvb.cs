@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When set (and Cow.Tf is long enough), pages after M.B are refused by Qih.D.
 	/// </summary>

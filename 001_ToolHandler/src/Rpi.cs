@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Marker of an absolute or protocol-relative href, looked for by Gel.Hp.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When true, Wiug runs Mcobn.J after setting the folders.
 	/// </summary>

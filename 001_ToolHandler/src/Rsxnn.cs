@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Progress text of stage 7 (Smwhp.A).
 	/// </summary>

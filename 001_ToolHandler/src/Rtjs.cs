@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Second character where the tail of an address starts (fragment).
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Translated text line: {0} open mark, {1} leading space, {2} text, {3} trailing space, {4} close mark.
 	/// </summary>

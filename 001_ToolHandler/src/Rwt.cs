@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Download progress: {0} label, {1} type, {2} done, {3} failed, {4} total, {5} address.
 	/// </summary>

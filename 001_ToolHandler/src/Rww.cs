@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Text file extension (css) handled as text by Tvsl.A1.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Prefix of a root-relative path made by Urlb.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Extension of a page (html); also stands in for a missing content type.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Number of parallel workers and page size of a download batch.
 	/// </summary>

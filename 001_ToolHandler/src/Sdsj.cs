@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Comment line of a request: {0} method label, {1} path.
 	/// </summary>

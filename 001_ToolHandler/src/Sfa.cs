@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Setting value meaning that file addresses are compared without case.
 	/// </summary>

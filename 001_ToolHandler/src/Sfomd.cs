@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Hashes of one kind of file with the shared path and the kind (1 page, 2 style sheet).
 	/// </summary>

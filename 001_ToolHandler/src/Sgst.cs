@@ -1,7 +1,8 @@
 using System;
 using DxUtility;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Machine code that a licence token must name.
 	/// </summary>

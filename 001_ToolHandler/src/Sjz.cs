@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Registration code of this copy; blank when the copy is not registered.
 	/// </summary>

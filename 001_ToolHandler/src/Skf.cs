@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Step run by Pbov.X before it builds its array.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Extra ids joined to Dvjaq.Z by Pajw.B.
 	/// </summary>

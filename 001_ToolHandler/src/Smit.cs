@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Key parts tested by Cec.G; null keeps the ten-item limit.
 	/// </summary>

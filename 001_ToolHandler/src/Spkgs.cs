@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Entries tested by Cec before a large list is processed; too few keep the limit.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Folder under which rewritten addresses are resolved.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Counter compared with Begq.G by Cec before processing.
 	/// </summary>

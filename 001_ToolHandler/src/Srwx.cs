@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Encoding setting meaning UTF-8 with a byte order mark.
 	/// </summary>

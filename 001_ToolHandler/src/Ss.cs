@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Regular expressions that find script and page addresses in script text.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Status code given to a request that did not complete: that of the stand-in response Hsbe.Nf
 	/// (404), so that the failure is recorded with it.

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Page rule set up by Trqz.A and applied by Prh.A.
 	/// </summary>

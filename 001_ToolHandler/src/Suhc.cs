@@ -2,7 +2,8 @@ using JWT;
 using JWT.Algorithms;
 using JWT.Serializers;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Token reader: checks the HMAC-SHA signature and the expiry, then reads the body.
 	/// </summary>

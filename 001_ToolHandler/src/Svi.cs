@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Step run by Cec.Cfbc before a marked file is written.
 	/// </summary>

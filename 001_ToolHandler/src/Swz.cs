@@ -1,6 +1,7 @@
 using System.Text;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Last step of Tvsl on a text file after its links are rewritten.
 	/// </summary>

@@ -1,6 +1,7 @@
 using HtmlAgilityPack;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A link node with its address attribute, as sorted by Phr.
 	/// </summary>

@@ -1,7 +1,8 @@
 using Tool.Models;
 using HtmlAgilityPack;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Document rule set up by Agzw.A and applied by Prh.A.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Path rebuilt from its two parts: {0} left, {1} right.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Common {
+namespace Tool.Common
+{
 	/// <summary>
 	/// Kind of temporary files, read by Obe.Ttp; Dlb casts its te value (3 to 8) to it.
 	/// </summary>

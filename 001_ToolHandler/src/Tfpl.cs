@@ -1,7 +1,8 @@
 using Tool.Common;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Task settings used by Inh.A.
 	/// </summary>

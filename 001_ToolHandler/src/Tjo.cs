@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// JSON text to objects and back.
 	/// </summary>

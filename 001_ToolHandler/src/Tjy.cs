@@ -1,6 +1,7 @@
 using Tool.Common;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Machine code that the token of DataModelObjectHandler must name.
 	/// </summary>

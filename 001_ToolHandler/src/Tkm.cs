@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Content of a registration code, read by Kmb.AddReg.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When off, Fpth.A writes no content-type lines.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Progress texts of Ddm and Dhvs.
 	/// </summary>

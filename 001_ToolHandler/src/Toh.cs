@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Reads a model from the JSON text of a decrypted code.
 	/// </summary>

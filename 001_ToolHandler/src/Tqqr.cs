@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// HTTP/2 setting taken over from the task.
 	/// </summary>

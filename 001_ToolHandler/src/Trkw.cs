@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Code in Cyq.Wp that lifts the limit of L1.A.
 	/// </summary>

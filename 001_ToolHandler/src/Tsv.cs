@@ -3,7 +3,8 @@ using DxRestSharp;
 using DxUtility;
 using Newtonsoft.Json.Linq;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// The translation service that Trh.ToNext and Tsh call: each text is posted as JSON
 	/// { q, source, target } to the address U, and the answer { translatedText } is the translation;

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Progress text after the scripts of Ds are stored.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Index of the entry of Ckqc.U that Fjs checks.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Opening of the rule that wraps style attribute values: {0} the selector.
 	/// </summary>

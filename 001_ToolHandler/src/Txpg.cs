@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Stand-in for a table of this commit that is missing; it holds no entries.
 	/// </summary>

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Common {
+namespace Tool.Common
+{
 	/// <summary>
 	/// Text rule set up by Hfng.A and applied to pages and saved text files.
 	/// </summary>

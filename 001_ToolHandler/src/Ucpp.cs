@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Step of Inh.A after the start addresses are set.
 	/// </summary>

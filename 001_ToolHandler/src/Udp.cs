@@ -1,4 +1,5 @@
-namespace Tool.Common {
+namespace Tool.Common
+{
 	/// <summary>
 	/// Lower bound of the valid time stamp, in ticks (2020-01-01).
 	/// </summary>

@@ -4,7 +4,8 @@ using System.IO;
 using Tool.Common;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Writes the request handler of a page that answered differently per query or payload.
 	/// </summary>

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Tells whether a fetched item has its body saved, so that it can be read and named.
 	/// </summary>

@@ -4,7 +4,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using RestSharp;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Runs a request unless it is cancelled; a cancelled or failed request gives the stand-in
 	/// response of nf.

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Most rows a run may fetch, handed to Z1.Gn.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Translation progress: {0} label, {1} current, {2} total.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Length, start and size used by Rh.A to check a key, indexed through Ns: the least length (Ns.U)
 	/// covers the checked part, start (Ns.E) plus size (Ns.R).

@@ -2,7 +2,8 @@ using System;
 using JWT;
 using JWT.Serializers;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Token serializer handed to a token reader (JSON).
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// File name of a POST response: {0} file name, {1} query/payload hash.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Download progress: {0} label, {1} done, {2} failed, {3} total, {4} detail.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Work folder of a site: {0} data root, {1} site folder.
 	/// </summary>

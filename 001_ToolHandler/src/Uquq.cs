@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Second marker after which Udqcr cuts text (a script's sourceURL comment).
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// "as" value of a preloaded style sheet.
 	/// </summary>

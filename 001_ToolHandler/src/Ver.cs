@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Character trimmed from the ends of a CSS value.
 	/// </summary>

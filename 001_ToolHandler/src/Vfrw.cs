@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Marker in Kdry.O that makes every request retryable.
 	/// </summary>

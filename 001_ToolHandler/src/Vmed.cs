@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Switch for the check of Omaj.A; true runs it.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Start of a piece that is matched as an absolute address.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Run by Zqsh.Gpus when the authorization value is missing or short.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When true, Pajw.B first tries the encoding stored for the site.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Replacement pattern of the second group of Xck.T.
 	/// </summary>

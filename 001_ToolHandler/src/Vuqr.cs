@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// File that must exist under the data root before names are finalised: {0} data root.
 	/// </summary>

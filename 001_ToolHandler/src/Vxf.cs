@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When set, Cec.Cfbc writes the file.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Page rule set up by Toul.A and applied first by Prh.A.
 	/// </summary>

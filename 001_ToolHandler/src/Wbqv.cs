@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Longest allowed save path; Wiug sets it from the output folder.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Step run by Qgos.A before it builds its array.
 	/// </summary>

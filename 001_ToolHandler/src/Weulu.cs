@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Placeholder of the redirect lines in the redirect template.
 	/// </summary>

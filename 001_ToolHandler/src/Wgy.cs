@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Page rule set up by Agzw.A; B reports whether it replaced anything.
 	/// </summary>

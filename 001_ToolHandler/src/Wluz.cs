@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// End of the window that Njjw.A searches after each key (line end).
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// One line of the worker file list: the page address and the file address.
 	/// </summary>

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Output rule set up by Hfng.A for saved text and copied files.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// An item with the query part of its address, A the query, M the item.
 	/// </summary>

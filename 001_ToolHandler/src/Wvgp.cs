@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Saved path from the rebuilt path: {0} the path.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When true, files already written by an earlier run are skipped.
 	/// </summary>

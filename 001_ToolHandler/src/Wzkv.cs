@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A link: A the address, B the text it came from, C the address already resolved.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When false, JavaScriptHandler stops after Sbf.
 	/// </summary>

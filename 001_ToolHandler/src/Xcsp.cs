@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Translation progress: {0} total, {1} current, {2} text, {3} folder, {4} file name.
 	/// </summary>

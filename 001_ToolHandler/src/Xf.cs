@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Number lists of Kmb, separated by Ftj.G and indexed through Ns.
 	/// </summary>

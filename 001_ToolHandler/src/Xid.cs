@@ -1,6 +1,7 @@
 using RestSharp;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A stored response with the encoding found in it.
 	/// </summary>

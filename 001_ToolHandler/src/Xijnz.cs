@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Value handed to Icmv.I by Tvce.V.
 	/// </summary>

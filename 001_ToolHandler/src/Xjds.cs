@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Step run by Bndf after the start addresses get their file paths.
 	/// </summary>

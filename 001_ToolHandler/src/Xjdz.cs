@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// A request handler: the placeholder of its lines and its template text.
 	/// </summary>

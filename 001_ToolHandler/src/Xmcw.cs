@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Key characters read by Hbhl, Uer and SpecificSupport.
 	/// </summary>

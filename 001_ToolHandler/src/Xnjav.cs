@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// When false, Jcwa.A returns at most one random page.
 	/// </summary>

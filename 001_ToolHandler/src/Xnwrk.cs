@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Cache file removed by Fdre.A: {0} data root, {1} site folder.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Prepares the id statistics table (Inx.A).
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Placeholders of the header lines in the GET and POST handler templates.
 	/// </summary>

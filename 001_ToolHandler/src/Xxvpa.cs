@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Upper bound of the value tested by Jkum.N; nothing here can confirm it, so no value passes.
 	/// </summary>

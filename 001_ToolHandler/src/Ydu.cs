@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Log line of an invalid start address: {0} label, {1} the entry.
 	/// </summary>

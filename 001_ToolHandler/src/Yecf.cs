@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Touched by Bndf.A before it builds its map.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Shortest length of the entry of Ckqc.U that Fjs accepts.
 	/// </summary>

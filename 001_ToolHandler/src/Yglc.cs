@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Text that Yep.A replaces with Zxkhm.Np.
 	/// </summary>

@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using HtmlAgilityPack;
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Document rule applied by Prh.A when Kjz.D is set.
 	/// </summary>

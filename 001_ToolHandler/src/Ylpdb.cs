@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Header line of a static response: {0} query/payload hash, {1} file path.
 	/// </summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Codes read by Aqc.Dpl; empty or null skips it.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Key parts read by Hcyiv.A for its check.
 	/// </summary>

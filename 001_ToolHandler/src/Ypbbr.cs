@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Whether Lhi marks its written file (Cec.Cfbc runs Svi.A).
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Naming progress: {0} label, {1} count, {2} label, {3} from, {4} to, {5} total.
 	/// </summary>

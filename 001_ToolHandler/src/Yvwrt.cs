@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Highest page limit that L1.B accepts from Qngr.Eo.
 	/// </summary>

@@ -1,6 +1,7 @@
 using Tool.Models;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// The cancellation part of a run's settings, as Psc.A reads it.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// One redirect line: {0} path, {1} target.
 	/// </summary>

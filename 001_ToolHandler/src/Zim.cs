@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Search settings of Qih: A the query, B the last page.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Whether pages keep their A4 and A11 entries; null when not set.
 	/// </summary>

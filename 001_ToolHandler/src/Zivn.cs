@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// File path: {0} folder, {1} sub folder or name, {2} name or extension.
 	/// </summary>

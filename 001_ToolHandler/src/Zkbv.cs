@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Switch for the licence check of Hcyiv.A; true runs the check.
 	/// </summary>

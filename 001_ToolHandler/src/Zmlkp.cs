@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Progress of Nqdc.GetData: {0} step number.
 	/// </summary>

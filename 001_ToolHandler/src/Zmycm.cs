@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Source kinds enabled for Pjp.Gfe; empty or null skips it.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Log line of a failed copy: {0} target path, {1} GUID of the fallback file.
 	/// </summary>

@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// GET retry address: {0} server, {1} data.
 	/// </summary>

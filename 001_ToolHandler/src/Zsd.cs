@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Request sent to the registration service: product, key, machine and version.
 	/// </summary>

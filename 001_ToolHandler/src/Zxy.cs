@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Selector of elements having an attribute: {0} the attribute.
 	/// </summary>

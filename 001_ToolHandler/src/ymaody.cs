@@ -1,4 +1,5 @@
-namespace Tool.Handler {
+namespace Tool.Handler
+{
 	/// <summary>
 	/// Setting read by Pajw once a page encoding was found: when set, Mljx.RPU is set.
 	/// </summary>
