@@ -14,9 +14,7 @@ namespace Tool.Common
 	{
 		internal static bool D { get; set; }
 
-		static Func<List<string>> ls;
-
-		internal static void A(Func<List<string>> f) => ls = f;
+		internal static void A(Func<List<string>> f) { }
 
 		internal static void C(ref HtmlDocument doc) { }
 

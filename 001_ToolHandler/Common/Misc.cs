@@ -12,10 +12,10 @@ namespace Tool.Common
 		internal static string A { get; set; } = "0";
 	}
 
-	/// <summary>Digits that the time stamps of the ids of the licence data must hold (Mjjv).</summary>
+	/// <summary>Digits that the time stamps of the ids of the licence data must hold (Mjjv); nothing sets them, so the check refuses.</summary>
 	internal static class Gs
 	{
-		internal static string[] A { get; set; } = { "6380", "6381", "6382", "6383", "6384", "6385" };
+		internal static string[] A { get; set; }
 	}
 
 	/// <summary>Folder of the program's own libraries under the task folder.</summary>

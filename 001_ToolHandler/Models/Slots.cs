@@ -137,13 +137,14 @@ namespace Tool.Models
 	internal static class Djh { internal static List<Kls> L { get; set; } }
 	internal static class Ewgo { internal static List<Kls> Od { get; set; } }
 	internal static class Blpe { internal static List<Kls> Hw { get; set; } }
-	internal static class Spbl { internal static bool Dh { get; set; } }
-	internal static class Xrfxr { internal static bool U0 { get; set; } }
-	internal static class Arvj { internal static bool Bw { get; set; } }
-	internal static class Bxb { internal static bool U4 { get; set; } }
-	internal static class Odwk { internal static bool B { get; set; } }
-	internal static class Chqcc { internal static bool Df { get; set; } }
-	internal static class Hmmo { internal static bool D { get; set; } }
+	// Switches of the licence checks (Aflkz, Idmrh, Iwtr, Mjjv, Ksb, Efty, Ldfr, Rjknl): each check is tried.
+	internal static class Spbl { internal static bool Dh { get; set; } = true; }
+	internal static class Xrfxr { internal static bool U0 { get; set; } = true; }
+	internal static class Arvj { internal static bool Bw { get; set; } = true; }
+	internal static class Bxb { internal static bool U4 { get; set; } = true; }
+	internal static class Odwk { internal static bool B { get; set; } = true; }
+	internal static class Chqcc { internal static bool Df { get; set; } = true; }
+	internal static class Hmmo { internal static bool D { get; set; } = true; }
 	internal static class Mrx { internal static long Qs { get; set; } }
 	internal static class Bsas { internal static long Y4 { get; set; } }
 	internal static class Jrbz { internal static long Q { get; set; } }

@@ -7,7 +7,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Filters for css resources.
+	/// Filters of the pictures (D17 rows).
 	/// </summary>
 	internal static class Aft
 	{

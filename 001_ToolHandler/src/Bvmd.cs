@@ -5,12 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Bvmd
 	{
-		/// <summary>True once a check failed.</summary>
-		internal static bool F { get; private set; }
-
-		internal static void V()
-		{
-			F = true;
-		}
+		internal static void V() { }
 	}
 }

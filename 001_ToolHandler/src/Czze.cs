@@ -5,7 +5,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Czze
 	{
-		/// <summary>Saving names.</summary>
-		internal const string C = "Saving names...";
+		/// <summary>Saving the background picture names.</summary>
+		internal const string C = "Saving the background picture names...";
 	}
 }

@@ -35,7 +35,7 @@ namespace Tool.Handler
             #endregion
 
             #region Step 3
-            // Checked again after the download so Vaszz.D8 is skipped once Ucxt.Cc is true.
+            // Checked again after the download so Smwhp.A is skipped once Ucxt.Cc is true.
             if(Ucxt.Cc(mp.Cts)) return false;
             return await Smwhp.A(mp);
             #endregion

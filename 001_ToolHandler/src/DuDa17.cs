@@ -5,7 +5,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Store of the css resources (D17 rows).
+	/// Store of the pictures (D17 rows).
 	/// </summary>
 	internal class DuDa17 : DuDa
 	{

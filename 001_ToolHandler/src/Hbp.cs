@@ -134,7 +134,7 @@ namespace Tool.Handler
             if (!Pvzk.O.IsContains(Betj.Z))
             {
                 var stamp = Stamp1.Value;
-                // If the stamp falls outside Udp.A..Byjz.A, this polls every 500 ms until Mqyf.Hn
+                // If the stamp falls outside Udp.A..Stamp3.Value, this polls every 500 ms until Mqyf.Hn
                 // is set. It has no timeout and does not check cts.
                 if (stamp < Udp.A.ToLong() || stamp > Stamp3.Value.ToLong())
                 {

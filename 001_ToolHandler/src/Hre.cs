@@ -5,6 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Hre
 	{
-		internal const string Pf = "Sorting links, step {0} of 8: linked files";
+		internal const string Pf = "Sorting links, step {0} of 8: style sheets";
 	}
 }

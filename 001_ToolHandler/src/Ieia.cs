@@ -20,7 +20,7 @@ namespace Tool.Handler
     {
         /// <summary>
         /// One round. With nothing pending it runs Das.B, reports, and returns false to end the
-        /// loop; otherwise Veuc.I decides whether to continue.
+        /// loop; otherwise Fjpq.A decides whether to continue.
         /// </summary>
         internal static async Task<bool> A(Dym dym, Cts cts, Htzj htzj)
         {

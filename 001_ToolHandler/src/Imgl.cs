@@ -5,6 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Imgl
 	{
-		internal const string Ul = "Sorting links, step {0} of 8: media";
+		internal const string Ul = "Sorting links, step {0} of 8: fonts";
 	}
 }

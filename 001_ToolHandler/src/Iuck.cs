@@ -9,7 +9,7 @@ namespace Tool.Handler
         static HashSet<int> V { get; set; }
         internal static bool A(int id)
         {
-            // Loaded on first use; if Urkjc.V returns null, the next call tries again.
+            // Loaded on first use; if Vwnx.A returns null, the next call tries again.
             if (V == null)
             {
                 V = Vwnx.A();

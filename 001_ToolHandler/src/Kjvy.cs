@@ -5,6 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Kjvy
 	{
-		internal const string Ri = "Sorting links, step {0} of 8: backgrounds";
+		internal const string Ri = "Sorting links, step {0} of 8: files";
 	}
 }

@@ -5,6 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Kntsu
 	{
-		internal const string O7 = "Sorting links, step {0} of 8: images";
+		internal const string O7 = "Sorting links, step {0} of 8: background pictures";
 	}
 }

@@ -1,10 +1,10 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Message when the style sheet names are saved.
+	/// Message when the script names are saved.
 	/// </summary>
 	internal static class Mscyf
 	{
-		internal const string G8 = "Saving the style sheet names...";
+		internal const string G8 = "Saving the script names...";
 	}
 }

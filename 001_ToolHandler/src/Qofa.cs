@@ -5,6 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Qofa
 	{
-		internal const string A = "Collecting file addresses ({0}/8)";
+		internal const string A = "Sorting links, step {0} of 8: flash files";
 	}
 }

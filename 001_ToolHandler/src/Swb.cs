@@ -5,6 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Swb
 	{
-		internal const string Uv = "Collecting page addresses ({0}/8)";
+		internal const string Uv = "Sorting links, step {0} of 8: scripts";
 	}
 }

@@ -45,8 +45,8 @@ namespace Tool.Handler
                 return Ck.Ey;
             }, pm, cts);
             
-            // In mode 4 the folders set by Dwz.A are replaced. Every item goes into Bcg.Cc and is
-            // named from its Md5Value.
+            // In mode 4 the folders set by UnitHandler.GenerateFile are replaced. Every item goes
+            // into Bcg.Cc and is named from its Md5Value.
             if(E.G9 == 4)
             {
                 Jdwz.A(ref allItems);

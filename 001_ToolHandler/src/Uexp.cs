@@ -13,7 +13,7 @@ namespace Tool.Handler
             Nufn.A(mp);
             Axzl.I(mp);
             Qine.A(mp);
-            // Stops before Hd when the three preparation steps leave no URLs.
+            // Stops before Dhvs.A when the three preparation steps leave no URLs.
             if (mp.Us.Count==0) return false;
             return await Dhvs.A(mp);
         }

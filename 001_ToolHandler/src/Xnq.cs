@@ -5,6 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Xnq
 	{
-		internal const string Qo = "Collecting image addresses ({0}/8)";
+		internal const string Qo = "Sorting links, step {0} of 8: pictures";
 	}
 }

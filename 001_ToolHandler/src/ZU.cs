@@ -153,7 +153,7 @@ namespace Tool.Handler
 			{
 				var ft = r.GetFileType( url, true );
 
-				int n = ft.Av();
+				int n = Hrxh.Av( ft );
 
 				if( n == 1 )
 				{

@@ -5,6 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Zmlkp
 	{
-		internal const string E4 = "Collecting object addresses ({0}/8)";
+		internal const string E4 = "Sorting links, step {0} of 8: pages";
 	}
 }
