@@ -15,25 +15,35 @@ namespace Tool.Handler
 		/// <summary>Arguments: URL OUTDIR [MODE (E.G9, default 1)].</summary>
 		private static int Main(string[] args)
 		{
-			if (args.Length < 2)
+			int mode = Fp.Is;
+			if (args.Length < 2 || args.Length > 2 && !int.TryParse(args[2], out mode))
 			{
 				Console.Error.WriteLine("usage: Start URL OUTDIR [MODE]");
 				return 2;
 			}
 			Obe.Out += Console.WriteLine;
-			var mp = Piz.B(Setup(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : Fp.Is));
+			var mp = Piz.B(Setup(args[0], args[1], mode));
+			Report(args[0]);
 			return mp.Re == RunMode.IsWeixin ? 0 : 1;
 		}
 
 		/// <summary>
-		/// Sets the task's settings (mode E.G9, data folder E.D5 = OUTDIR.data beside the output,
-		/// options Ind.C, link, picture and script selectors E.B3, E.B4, E.C1) and returns the task of the start address url with
-		/// the output folder dir, as Piz.B takes it; its folders and database follow in Inh.A.
+		/// Once the stages return: reports the task's errors (Imss.Pl) with the start address url
+		/// and the link depth of the task (L1.A).
+		/// </summary>
+		internal static void Report(string url) => Imss.Pl(Gram.A(new Pv { A2 = url }, L1.A(Lkrw.W)));
+
+		/// <summary>
+		/// Sets the task's settings (mode E.G9 and the report of mode 8 Fogv.C9, data folder E.D5 =
+		/// OUTDIR.data beside the output, options Ind.C, link, picture and script selectors E.B3, E.B4,
+		/// E.C1) and returns the task of the start address url with the output folder dir, as Piz.B
+		/// takes it; its folders and database follow in Inh.A.
 		/// </summary>
 		internal static Trww Setup(string url, string dir, int mode)
 		{
 			dir = Path.GetFullPath(dir).TrimEnd('/', '\\');
 			E.G9 = mode;
+			Fogv.C9 = mode == 8;
 			E.D5 = dir + ".data" + Path.DirectorySeparatorChar;
 			E.D4 = null;
 			Ind.C = new Ttdw();

@@ -5,7 +5,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Ddom
 	{
-		/// <summary>{0} name, {1} payload hash.</summary>
-		internal const string Tu = "{0}_{1}";
+		/// <summary>{0} name, {1} payload hash; the name of the saved POST response (Umca.Xw).</summary>
+		internal const string Tu = Umca.Xw;
 	}
 }

@@ -53,8 +53,17 @@ namespace Tool.Handler
 	internal class Trh
 	{
 		#region To
+		/// <summary>
+		/// Translates the written pages with the service of the settings E.H3 and E.H4; nothing
+		/// without a target language.
+		/// </summary>
 		internal static void To(List<Models.D6> list, Models.Rpt rpt)
 		{
+			if(Common.E.H4.IsWhiteSpace())
+			{
+				return;
+			}
+			ToNext(list, rpt, new Tsv { U = Common.E.H3, L = Common.E.H4 });
 		}
 		#endregion
 

@@ -1,10 +1,11 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Extension that keeps the file name with it as saved path.
+	/// Extension of an address saved under its file name alone: none (Path.ChangeExtension would
+	/// leave a trailing dot). Any other extension replaces the one of the address's path (Adph).
 	/// </summary>
 	internal static class Tfwo
 	{
-		internal const string U = ".html";
+		internal const string U = "";
 	}
 }

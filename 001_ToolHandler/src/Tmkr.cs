@@ -1,10 +1,11 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Default file name of a response: {0} file name, {1} query/payload hash.
+	/// Default file name of a response: {0} file name, {1} query/payload hash; the name of its
+	/// saved response (Oerp.Km).
 	/// </summary>
 	internal static class Tmkr
 	{
-		internal const string Na = "{0}_{1}";
+		internal const string Na = Oerp.Km;
 	}
 }

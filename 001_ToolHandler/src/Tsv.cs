@@ -12,10 +12,10 @@ namespace Tool.Handler
 	/// </summary>
 	internal class Tsv : Common.Ts, Models.ITs
 	{
-		/// <summary>Address of the service (a setting).</summary>
+		/// <summary>Address of the service (Trh.To: the setting E.H3).</summary>
 		internal string U { get; set; }
 
-		/// <summary>Language the texts are translated to.</summary>
+		/// <summary>Language the texts are translated to (Trh.To: the setting E.H4).</summary>
 		internal string L { get; set; }
 
 		/// <summary>Language the texts are in; "auto": the service finds it.</summary>

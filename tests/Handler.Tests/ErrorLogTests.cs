@@ -12,8 +12,8 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 12: a failed request is written to the error log (Hsbe.It → Jao.A → Loh.Log, the file
-	/// log/yyyyMMdd.log of the data folder E.D5), and at the end of a task Imss.Pl reports the
-	/// exceptions collected in Loh.Exs with the site and depth.
+	/// log/yyyyMMdd.log of the data folder E.D5), and at the end of a task the start reports the
+	/// exceptions collected in Loh.Exs with the site and depth (Program.Report → Imss.Pl).
 	/// </summary>
 	public class ErrorLogTests : IDisposable
 	{
@@ -48,13 +48,14 @@ namespace Handler.Tests
 			// A file that the site lacks (file stage), and a saved file gone when the mirror is written.
 			var res = await Hsv.Grf(new D9 { ObjectUrl = s.Url + "missing.html" }, dym, mp.Cts);
 			Assert.False(Mzue.A(new Ezhb { A = E.D5 + "gone.png", B = Path.Combine(mp.Sd, "logo.png") }, mp.Cts));
-			Assert.True(Imss.Pl(Gram.A(new Pv { A2 = s.Url }, 1)));
+			// The start's report once the stages return.
+			Program.Report(s.Url);
 
 			var log = Log();
 			Assert.Equal(HttpStatusCode.NotFound, res.StatusCode);
 			Assert.Contains($"Address: {s.Url}missing.html\r\n server: ", log);
 			Assert.Contains("status: 404 Not Found, HTTP 1.1, 0 bytes", log);
-			Assert.Contains($"Site: {s.Url}\r\nDepth: 1\r\nErrors:\r\nSystem.IO.FileNotFoundException", log);
+			Assert.Contains($"Site: {s.Url}\r\nDepth: {Qnaff.E4}\r\nErrors:\r\nSystem.IO.FileNotFoundException", log);
 		}
 
 		[Theory]

@@ -85,6 +85,9 @@ namespace Handler.Tests
 
 				Assert.Equal("body{}", File.ReadAllText(d + "/site/css/main.css"));
 				Assert.Equal("<p>a</p>", File.ReadAllText(d + "/site/data/list_get_q1"));
+				// The handler's default file is the saved response.
+				Gpao.A(page, Rpt(), dr, out _, out var dfp, out _, out _);
+				Assert.True(File.Exists(dr.B + dfp));
 				var h = File.ReadAllText(d + "/site/list.php");
 				foreach (var l in new[] { "# GET /list.php", "Content-Type\ttext/html", "q9\tapplication/json", "q9\t404" })
 				{
@@ -168,7 +171,9 @@ namespace Handler.Tests
 
 		[Theory]
 		[InlineData("/s/style.php", "style", ".css", false, new[] { 200 }, "s/style.php", "s/style.css", "/s/style.css")]
-		// Script pages keep their path: source equal to target gives no rule.
+		// A page keeps its folder; source equal to target gives no rule.
+		[InlineData("/seeds/roses.html", "roses", ".html", false, new[] { 200 }, "seeds/roses.html", null, "/seeds/roses.html")]
+		// Script pages keep their path.
 		[InlineData("/b/c.php", "c", ".html", true, new[] { 200 }, "b/c.php", null, "/b/c.php")]
 		// The root is named by its file name and saved as the start page.
 		[InlineData("/", "index", ".html", false, new[] { 200 }, "index", null, "/index.html")]

@@ -18,14 +18,14 @@ namespace Handler.Tests
 	{
 		const string H = "http://127.0.0.1:1/";
 
-		/// <summary>A task folder with the crawl's records: the start page, one page under an encoded and a plain address, and a 404 that the start page links to.</summary>
-		static string Task()
+		/// <summary>A task of the mode that the start sets up, its folder with the crawl's records: the start page, one page under an encoded and a plain address, and a 404 that the start page links to.</summary>
+		static string Task(int mode = Fp.Is)
 		{
 			var d = Path.Combine(Path.GetTempPath(), "j8" + Guid.NewGuid().ToString("N"));
+			Program.Setup(H, d + "/out", mode);
 			E.D5 = d + "/";
 			Ind.B = "task";
 			Ind.Sd = d + "/out";
-			Fogv.C9 = true;
 			Ind.C = new Ttdw();
 			var p = Guid.NewGuid();
 			new DtDa().InsertBulk(new List<D60>
@@ -84,7 +84,7 @@ namespace Handler.Tests
 		[InlineData(5, "urls.txt", new[] { Nz.Fg })]
 		[InlineData(17, "urls.txt", new[] { Nz.Fg })]
 		[InlineData(6, "index.html", new[] { Nz.Ae })]
-		// The mirror first, then the downloaded-files report.
+		// The mirror first, then the downloaded-files report, which the start turns on with the mode.
 		[InlineData(8, "index.html", new[] { Klfda.Yn, Nz.Cd })]
 		// Any other mode: the mirror alone.
 		[InlineData(1, null, new[] { Klfda.Yn })]
@@ -92,13 +92,12 @@ namespace Handler.Tests
 		[InlineData(4, null, new string[0])]
 		public async Task EachModeRoutesToItsWriter(int mode, string file, string[] says)
 		{
-			var d = Task();
+			var d = Task(mode);
 			var msgs = new List<string>();
 			Action<string> o = msgs.Add;
 			Obe.Out += o;
 			try
 			{
-				E.G9 = mode;
 				await Crh.A(Rpt(), Mp());
 				var fs = Directory.Exists(Ind.Sd) ? Directory.GetFiles(Ind.Sd).Select(Path.GetFileName).ToList() : new List<string>();
 				Assert.Equal(file, fs.SingleOrDefault());
@@ -173,7 +172,7 @@ namespace Handler.Tests
 		[Fact]
 		public void DownloadedFilesReportListsFilesAndMissingPages()
 		{
-			var d = Task();
+			var d = Task(8);
 			try
 			{
 				Directory.CreateDirectory(Ind.Sd + "/docs");
@@ -186,10 +185,6 @@ namespace Handler.Tests
 				});
 				// Mode 8 keeps the files found on the pages among its records too.
 				new DtDa().Insert(new D60 { ObjectUrl = H + "docs/guide.pdf", FileCustomType = 4 });
-				Fogv.C9 = false;
-				Cfb.A(Rpt());
-				Assert.False(File.Exists(Path.Combine(Ind.Sd, Qk.So)));
-				Fogv.C9 = true;
 				Cfb.A(Rpt());
 				var h = File.ReadAllText(Path.Combine(Ind.Sd, Qk.So));
 				Assert.Contains(string.Format(Nz.Dz, 2, 4, Ind.Sd), h);

@@ -72,6 +72,22 @@ namespace Handler.Tests
 			Assert.Null(mp.Pm.R1);
 		}
 
+		[Fact]
+		public void A_mode_that_is_not_a_number_gets_the_usage()
+		{
+			var err = Console.Error;
+			var w = new StringWriter();
+			Console.SetError(w);
+			try
+			{
+				var main = typeof(Program).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+				Assert.Equal(2, main.Invoke(null, new object[] { new[] { "http://127.0.0.1:1/", Path.Combine(dir, "out"), "abc" } }));
+			}
+			finally { Console.SetError(err); }
+			Assert.StartsWith("usage: Start URL OUTDIR [MODE]", w.ToString());
+			Assert.False(Directory.Exists(dir));
+		}
+
 		[Theory]
 		[InlineData(1, "http://www.example.com/a/", "www.example.com")]
 		[InlineData(2, "http://www.example.com/a/", "example.com,www.example.com")]

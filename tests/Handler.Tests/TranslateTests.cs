@@ -14,7 +14,10 @@ using Xunit;
 
 namespace Handler.Tests
 {
-	/// <summary>Job 11: Trh.ToNext translates the saved pages through Tsh and the service Tsv, here the stand-in stubs/TranslateServer.</summary>
+	/// <summary>
+	/// Job 11: once the site is written, Trh.To translates its pages (Trh.ToNext, Tsh) with the
+	/// service Tsv of the settings E.H3 and E.H4, here the stand-in stubs/TranslateServer.
+	/// </summary>
 	public class TranslateTests : IDisposable
 	{
 		readonly string dir = Path.Combine(Path.GetTempPath(), "tran_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
@@ -40,12 +43,18 @@ namespace Handler.Tests
 
 		public void Dispose()
 		{
+			E.H4 = null;
 			if (Directory.Exists(dir)) Directory.Delete(dir, true);
 		}
 
 		string Page(int i) => File.ReadAllText(Ind.Sd + pages[i].FilePath + pages[i].FileName);
 
-		void Run(string url, string lang) => Trh.ToNext(pages, new Rpt { Rt = m => msgs.Add(m.M) }, new Tsv { U = url, L = lang });
+		void Run(string url, string lang)
+		{
+			E.H3 = url;
+			E.H4 = lang;
+			Trh.To(pages, new Rpt { Rt = m => msgs.Add(m.M) });
+		}
 
 		[Fact]
 		public async Task Saved_pages_are_translated_in_place()
@@ -101,12 +110,13 @@ namespace Handler.Tests
 		}
 
 		[Fact]
-		public void Without_a_service_the_file_stays_as_it_was()
+		public void Without_a_target_language_the_pages_stay_as_they_are()
 		{
 			Save();
 			var before = Page(0);
-			Trh.ToNext(pages, new Rpt(), null);
+			Run(Service.Closed(), "");
 			Assert.Equal(before, Page(0));
+			Assert.Empty(msgs);
 		}
 
 		/// <summary>The stand-in stubs/TranslateServer, run from the test's output folder on a free port of 127.0.0.1.</summary>
