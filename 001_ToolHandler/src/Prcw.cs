@@ -1,10 +1,10 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Checksum progress format: stage, first, last and total.
+	/// Checksum progress format: items, first, last and total.
 	/// </summary>
 	internal static class Prcw
 	{
-		internal const string Ai = "{0} {1}-{2}/{3}";
+		internal const string Ai = "Checksums of the {0} {1}-{2}/{3}";
 	}
 }
