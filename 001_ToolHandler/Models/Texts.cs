@@ -1,6 +1,3 @@
-using System;
-using JWT;
-
 namespace Tool.Models
 {
 	/// <summary>
@@ -93,16 +90,9 @@ namespace Tool.Models
 	}
 
 	/// <summary>
-	/// Base64 with the URL alphabet and no padding, as tokens use it.
+	/// Base64 with the URL alphabet and no padding, as tokens use it: the coder of B1.
 	/// </summary>
-	internal class D4 : IBase64UrlEncoder
+	internal class D4 : Tool.Handler.B1
 	{
-		public string Encode(byte[] input) => Convert.ToBase64String(input).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-
-		public byte[] Decode(string input)
-		{
-			var s = input.Replace('-', '+').Replace('_', '/');
-			return Convert.FromBase64String(s.PadRight(s.Length + (4 - s.Length % 4) % 4, '='));
-		}
 	}
 }

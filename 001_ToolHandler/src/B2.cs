@@ -1,25 +1,12 @@
-using System;
-using JWT;
-
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Url-safe base64 coder handed to a token reader.
+	/// Url-safe base64 coder handed to a token reader: the coder of B1; the caller gives a character.
 	/// </summary>
-	internal class B2 : IBase64UrlEncoder
+	internal class B2 : B1
 	{
-		private static readonly JwtBase64UrlEncoder E = new JwtBase64UrlEncoder();
-
-		/// <summary>Character given by the caller.</summary>
-		internal char K { get; }
-
 		internal B2(char k)
 		{
-			K = k;
 		}
-
-		public string Encode(byte[] input) => E.Encode(input);
-
-		public byte[] Decode(string input) => E.Decode(input);
 	}
 }

@@ -1,17 +1,9 @@
-using System;
-using JWT;
-
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Url-safe base64 coder handed to a token reader.
+	/// Url-safe base64 coder handed to a token reader: the coder of B1.
 	/// </summary>
-	internal class B4 : IBase64UrlEncoder
+	internal class B4 : B1
 	{
-		private static readonly JwtBase64UrlEncoder E = new JwtBase64UrlEncoder();
-
-		public string Encode(byte[] input) => E.Encode(input);
-
-		public byte[] Decode(string input) => E.Decode(input);
 	}
 }

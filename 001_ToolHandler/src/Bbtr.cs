@@ -3,16 +3,10 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Holds the run settings handed over at start.
+	/// Takes the run settings handed over at start; nothing of them is kept.
 	/// </summary>
 	internal static class Bbtr
 	{
-		/// <summary>The settings given to E.</summary>
-		internal static Ttdw C { get; private set; }
-
-		internal static void E(Ttdw md)
-		{
-			C = md;
-		}
+		internal static void E(Ttdw md) { }
 	}
 }

@@ -3,16 +3,10 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Holds the run settings for the naming steps.
+	/// Takes the run settings for the naming steps; nothing of them is kept.
 	/// </summary>
 	internal static class Ccadc
 	{
-		/// <summary>The settings given to Y.</summary>
-		internal static Ttdw C { get; private set; }
-
-		internal static void Y(Ttdw md)
-		{
-			C = md;
-		}
+		internal static void Y(Ttdw md) { }
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace Tool.Handler
 {
 	/// <summary>
@@ -7,12 +5,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Cwnm
 	{
-		/// <summary>Time the run was ready.</summary>
-		internal static DateTime T { get; private set; }
-
-		internal static void X()
-		{
-			T = DateTime.Now;
-		}
+		internal static void X() { }
 	}
 }

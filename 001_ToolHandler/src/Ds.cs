@@ -265,7 +265,7 @@ namespace Tool.Handler
             // Returns true for any non-empty input, even when every row was already stored.
             if (rows.Count == 0) return false;
 
-            List<D8> cssRows = rows.Select(p => Fcd.Cm(p.PageGuid, p.PageUrl, p.Link, p.ToUrl, p.Pp, 5, null)).ToList();
+            List<D8> cssRows = rows.Select(p => CssObjectHandler.CreateLink(p.PageGuid, p.PageUrl, p.Link, p.ToUrl, p.Pp, 5, null)).ToList();
             List<D8> filterCssRows = DaUrl.GetList<D8>().Where(p => p.LinkFrom == 5).ToList();
 
             await InsertData(Scof.ScCss == Co.Sc ? cssRows.Except(filterCssRows, p => p.LinkUrl.ToLower(), p => p.LinkUrl.ToLower()).ToList() : cssRows.Except(filterCssRows, p => p.LinkUrl, p => p.LinkUrl).ToList(), dym, cts);

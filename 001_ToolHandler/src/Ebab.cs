@@ -1,24 +1,14 @@
 using JWT;
-using JWT.Algorithms;
 
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Token reader: checks the HMAC-SHA signature and the expiry, then reads the body.
+	/// Token reader: checks the HMAC-SHA signature and the expiry, then reads the body, as Ejss.
 	/// </summary>
-	internal class Ebab
+	internal class Ebab : Ejss
 	{
-		private readonly JwtDecoder _d;
-
-		internal Ebab(IJsonSerializer s, IBase64UrlEncoder e)
+		internal Ebab(IJsonSerializer s, IBase64UrlEncoder e) : base(s, e)
 		{
-			_d = new JwtDecoder(s, new JwtValidator(s, new UtcDateTimeProvider()), e, new HMACSHAAlgorithmFactory());
-		}
-
-		/// <summary>Body of token t signed with key k; throws when the signature does not match.</summary>
-		internal T Gm<T>(string t, string k)
-		{
-			return _d.DecodeToObject<T>(t, k, true);
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace Tool.Handler
 		internal static void A(Ttdw md, string url)
 		{
 			M = false;
-		U = url;
+			U = url;
 		}
 
 		/// <summary>Start address.</summary>

@@ -1,16 +1,9 @@
-using System;
-using JWT;
-using JWT.Serializers;
-
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Token serializer handed to a token reader (JSON.NET).
+	/// Token serializer handed to a token reader: the JSON of En.
 	/// </summary>
-	internal class It : IJsonSerializer
+	internal class It : En
 	{
-		private readonly JsonNetSerializer _s = new JsonNetSerializer();
-		public string Serialize(object o) => _s.Serialize(o);
-		public object Deserialize(Type t, string j) => _s.Deserialize(t, j);
 	}
 }

@@ -79,7 +79,7 @@ namespace Tool.Handler
         }
         /// <summary>
         /// Stores the links held in Ckf as page-less records with LinkFrom 30: A as D10 rows, B as
-        /// D8 rows built by Fcd.Cm. Nothing is stored when Ckf is null.
+        /// D8 rows built by CssObjectHandler.CreateLink. Nothing is stored when Ckf is null.
         /// </summary>
         private static void SaveCheckedLinks(Dym dym)
         {
@@ -113,7 +113,7 @@ namespace Tool.Handler
             if (apis.HasRow())
             {
                 string pp = null;
-                List<D8> cssScriptList = apis.Select(u => Fcd.Cm(Guid.Empty, string.Empty, string.Empty, u, pp, 30, null)).ToList();
+                List<D8> cssScriptList = apis.Select(u => CssObjectHandler.CreateLink(Guid.Empty, string.Empty, string.Empty, u, pp, 30, null)).ToList();
                 DuDa dcss = new DuDa();
                 dcss.InsertBulk<D8>(cssScriptList);
             }
@@ -175,7 +175,7 @@ namespace Tool.Handler
                 List<D8> cssScriptList = htmlUrls.Select(u =>
                 {
                     string pp = null;
-                    var c = Fcd.Cm(Guid.Empty, string.Empty, string.Empty, u.Url, pp, 20, null);
+                    var c = CssObjectHandler.CreateLink(Guid.Empty, string.Empty, string.Empty, u.Url, pp, 20, null);
                     c.AcceptDiff = u.FileTypeReq != 0 && u.FileTypeReq != 3;
                     return c;
                 }).ToList();
@@ -246,7 +246,7 @@ namespace Tool.Handler
                 if (fileType == 3)
                 {
                     //HtmlFile
-                    D8 n = Fcd.Cm(Guid.Empty, item.A, string.Empty, item.B, null, 40, null);
+                    D8 n = CssObjectHandler.CreateLink(Guid.Empty, item.A, string.Empty, item.B, null, 40, null);
                     dfList.Add(n);
                     continue;
                 }

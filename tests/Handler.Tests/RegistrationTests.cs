@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using DxUtility;
 using Tool.Common;
@@ -45,7 +42,7 @@ namespace Handler.Tests
 		[Fact]
 		public void Code_is_checked_online_refused_and_not_stored_and_data_goes_home()
 		{
-			using var s = new Server();
+			using var s = new Stub("LicenceServer.dll");
 			Dlst.U = Ycst.U = new() { s.Url };
 
 			var w = new DoWorkEventArgs(Code).ToStirng();
@@ -98,38 +95,6 @@ namespace Handler.Tests
 				Assert.False(Pre.B("report"));
 			}
 			finally { Jvq.H = h; }
-		}
-
-		/// <summary>stubs/LicenceServer run on a free port of 127.0.0.1; Line reads what it tells.</summary>
-		sealed class Server : IDisposable
-		{
-			readonly Process p;
-			internal string Url { get; }
-
-			internal Server()
-			{
-				int port = Site.Free();
-				p = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "LicenceServer.dll")}\" --port {port}")
-				{
-					RedirectStandardOutput = true,
-					UseShellExecute = false
-				});
-				Line();
-				Url = $"http://127.0.0.1:{port}/";
-			}
-
-			internal string Line()
-			{
-				var t = p.StandardOutput.ReadLineAsync();
-				return t.Wait(TimeSpan.FromSeconds(20)) ? t.Result : null;
-			}
-
-			public void Dispose()
-			{
-				p.Kill();
-				p.WaitForExit();
-				p.Dispose();
-			}
 		}
 	}
 }

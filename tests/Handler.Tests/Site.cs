@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -74,5 +75,40 @@ namespace Handler.Tests
 		};
 
 		public void Dispose() => http.Close();
+	}
+
+	/// <summary>
+	/// A stand-in of stubs/ (its dll in the tests' output folder) run on a free port of 127.0.0.1,
+	/// its address Url (with path); Line reads what it tells.
+	/// </summary>
+	internal sealed class Stub : IDisposable
+	{
+		readonly Process p;
+		internal string Url { get; }
+
+		internal Stub(string dll, string path = "", string args = "")
+		{
+			int port = Site.Free();
+			p = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, dll)}\" --port {port} {args}")
+			{
+				RedirectStandardOutput = true,
+				UseShellExecute = false
+			});
+			Line();
+			Url = $"http://127.0.0.1:{port}/{path}";
+		}
+
+		internal string Line()
+		{
+			var t = p.StandardOutput.ReadLineAsync();
+			return t.Wait(TimeSpan.FromSeconds(20)) ? t.Result : null;
+		}
+
+		public void Dispose()
+		{
+			p.Kill();
+			p.WaitForExit();
+			p.Dispose();
+		}
 	}
 }

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using DxUtility;
 using Tool.Common;
@@ -63,7 +59,7 @@ namespace Handler.Tests
 			// The start's task, set up up to its licence check: its output folder Ind.Sd and data folder E.D5 (the cache).
 			Assert.False(await Zyyq.A(Program.Setup(site.Url, dir + "out", Fp.Is)));
 			Save();
-			using var s = new Service();
+			using var s = Service();
 			Run(s.Url, "de");
 
 			var doc = Page(0).AsHtmlDocument();
@@ -80,14 +76,14 @@ namespace Handler.Tests
 		public void Cached_translations_are_used_without_the_service()
 		{
 			Save();
-			using (var s = new Service())
+			using (var s = Service())
 			{
 				Run(s.Url, "de");
 			}
 			File.Copy(Path.Combine(Site.Root, "a.html"), Ind.Sd + "/b/c.html", true);
 			pages.RemoveAt(0);
 			msgs.Clear();
-			Run(Service.Closed(), "de");
+			Run(Closed(), "de");
 
 			Assert.Contains(Ro.Ou + "Startseite" + Ro.Rp, Page(0));
 			Assert.Contains("<title>Seite A</title>", Page(0));
@@ -100,8 +96,8 @@ namespace Handler.Tests
 		public void Texts_stay_when_the_service_is_down_or_refuses(bool up, string lang)
 		{
 			Save();
-			using var s = up ? new Service() : null;
-			Run(s?.Url ?? Service.Closed(), lang);
+			using var s = up ? Service() : null;
+			Run(s?.Url ?? Closed(), lang);
 
 			Assert.DoesNotContain(Ro.Ou, Page(0));
 			Assert.Contains("<h1>Home</h1>", Page(0));
@@ -114,38 +110,15 @@ namespace Handler.Tests
 		{
 			Save();
 			var before = Page(0);
-			Run(Service.Closed(), "");
+			Run(Closed(), "");
 			Assert.Equal(before, Page(0));
 			Assert.Empty(msgs);
 		}
 
-		/// <summary>The stand-in stubs/TranslateServer, run from the test's output folder on a free port of 127.0.0.1.</summary>
-		sealed class Service : IDisposable
-		{
-			readonly Process p;
-			internal string Url { get; }
+		/// <summary>The stand-in stubs/TranslateServer with the word lists of the tests' output folder.</summary>
+		static Stub Service() => new Stub("TranslateServer.dll", "translate", $"--words \"{AppContext.BaseDirectory}\"");
 
-			internal Service()
-			{
-				int port = Site.Free();
-				p = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "TranslateServer.dll")}\" --port {port} --words \"{AppContext.BaseDirectory}\"")
-				{
-					RedirectStandardOutput = true,
-					UseShellExecute = false
-				});
-				p.StandardOutput.ReadLine();
-				Url = $"http://127.0.0.1:{port}/translate";
-			}
-
-			/// <summary>An address of this machine where nothing listens.</summary>
-			internal static string Closed() => $"http://127.0.0.1:{Site.Free()}/translate";
-
-			public void Dispose()
-			{
-				p.Kill();
-				p.WaitForExit();
-				p.Dispose();
-			}
-		}
+		/// <summary>An address of this machine where nothing listens.</summary>
+		static string Closed() => $"http://127.0.0.1:{Site.Free()}/translate";
 	}
 }
