@@ -9,7 +9,8 @@ namespace Upgrade
         {
             try
             {
-                HttpResponseMessage result = new HttpClient().GetAsync(a).Result;
+                using HttpClient client = new HttpClient();
+                using HttpResponseMessage result = client.GetAsync(a).Result;
                 if (!result.IsSuccessStatusCode)
                 {
                     return null;

@@ -35,10 +35,15 @@ namespace Upgrade
                             action(obj);
                         }
                     }
+                    if (contentLength > 0 && num < contentLength)
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception)
             {
+                return false;
             }
             finally
             {

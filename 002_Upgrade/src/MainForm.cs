@@ -121,6 +121,7 @@ namespace Upgrade
                 if (ms == null)
                 {
                     backgroundWorker.ReportProgress(0, new Lrpf(PRG_ERROR, Sts.Bx));
+                    return;
                 }
                 if (funcmd5(ms, fileInfo.FileMd5))
                 {

@@ -12,8 +12,8 @@ namespace Upgrade
             {
                 return null;
             }
-            MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
-            FileStream fileStream = new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.Read);
+            using MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
+            using FileStream fileStream = new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.Read);
             byte[] array = mD5CryptoServiceProvider.ComputeHash(fileStream);
             fileStream.Close();
             StringBuilder stringBuilder = new StringBuilder();

@@ -4,7 +4,10 @@ using System.Configuration;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Upgrade;
 using Xunit;
@@ -37,6 +40,34 @@ public class UpdateTests
 		Assert.NotEmpty(states.Last().Msg);
 		Assert.Equal(msg ?? states.Last().Msg, states.Last().Msg);
 		Assert.False(File.Exists(Path.Combine(Jxs.Root, entry)));
+	}
+
+	[Fact]
+	public void A_download_cut_off_partway_fails()
+	{
+		var server = new TcpListener(IPAddress.Loopback, 0);
+		server.Start();
+		Task.Run(() =>
+		{
+			using (TcpClient c = server.AcceptTcpClient())
+			{
+				NetworkStream s = c.GetStream();
+				s.Read(new byte[4096], 0, 4096);
+				byte[] head = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 100000\r\n\r\n");
+				s.Write(head, 0, head.Length);
+				s.Write(new byte[100], 0, 100);
+			}
+		});
+		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+		try
+		{
+			Assert.False(Irvyj.B($"http://127.0.0.1:{((IPEndPoint)server.LocalEndpoint).Port}/2.0.zip", file, null));
+		}
+		finally
+		{
+			server.Stop();
+			File.Delete(file);
+		}
 	}
 
 	// Points the updater's settings at a random port on 127.0.0.1, once and before any socket use: Mono reads the settings once.
