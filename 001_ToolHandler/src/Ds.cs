@@ -30,6 +30,8 @@ namespace Tool.Handler
             // undownloaded, so they are fetched in a later round.
             while (true)
             {
+                // The last round's marks are written in the background; they are read once written.
+                await Wt(dym, cts);
                 List<D10> list = DaUrl.GetList<D10>();
 
                 List<D10> rows = list.Where(p => !p.IsDownload).ToList();

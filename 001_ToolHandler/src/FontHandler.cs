@@ -139,7 +139,7 @@ namespace Tool.Handler
 			var d18Nbx = new List<D18>();
 			foreach (var a6 in a6Nbx)
 			{
-				if (ghx.Contains(a6.Url))
+				if (!ghx.Add(a6.Url))
 				{
 					a6.IsFound = true;
 				}

@@ -396,6 +396,7 @@ namespace Tool.Handler
 
         private static void Guds(Chye param, D4A querySelector, ref D1 dataModel)
         {
+            if (param?.Doc == null) { return; }
             var srcAttrs = param.Doc.QuerySelectorAll(querySelector.Selector);
             if (!srcAttrs.HasRow()) { return; }
             foreach (var item in srcAttrs)

@@ -33,7 +33,7 @@ internal class Hsbe
                                                          Func<CancellationTokenSource, int, Task<RestResponse>>
                                                              func)
     {
-        CancellationTokenSource ct = CancellationTokenSource.CreateLinkedTokenSource(cts.M.Token);
+        using CancellationTokenSource ct = CancellationTokenSource.CreateLinkedTokenSource(cts.M.Token);
         int pi = ct.Get();
         rep.Dpm(pi, url, ct);
         RestResponse c = await func(ct, pi);

@@ -156,7 +156,7 @@ namespace Tool.Handler
 			var d10Nbx = new System.Collections.Generic.List<D10>();
 			foreach (var a2 in a2Nbx)
 			{
-				if (ghx.Contains(a2.Url))
+				if (!ghx.Add(a2.Url))
 				{
 					a2.IsFound = true;
 				}

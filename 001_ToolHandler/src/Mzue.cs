@@ -80,6 +80,7 @@ namespace Tool.Handler
                 try
                 {
                     System.IO.File.Copy(pm.A, pm.B, true);
+                    return System.IO.File.Exists(pm.B);
                 }
                 catch (Exception e)
                 {

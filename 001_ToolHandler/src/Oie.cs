@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using DxUtility;
@@ -58,9 +59,17 @@ internal class Oie
                 m = _dm;
                 _dm = null;
             }
-            if (m is not null)
+            try
             {
-                Wd(m);
+                if (m is not null)
+                {
+                    Wd(m);
+                }
+            }
+            catch (Exception e)
+            {
+                // A failed write loses this batch but not the worker: later batches still flush.
+                Loh.Log(e.Message, e);
             }
 
             lock (_lck)

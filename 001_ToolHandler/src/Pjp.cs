@@ -113,7 +113,7 @@ namespace Tool.Handler
 			var d20aNbx = new List<D20A>();
 			foreach (var a16 in a16Nbx)
 			{
-				if (ghx.Contains(a16.Url))
+				if (!ghx.Add(a16.Url))
 				{
 					a16.IsFound = true;
 				}

@@ -177,7 +177,7 @@ namespace Tool.Handler
 			var d8Nbx = new List<D8>();
 			foreach (var a3 in a3Nbx)
 			{
-				if (ghx.Contains(a3.Url))
+				if (!ghx.Add(a3.Url))
 				{
 					a3.IsFound = true;
 				}

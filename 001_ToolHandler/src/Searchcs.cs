@@ -245,7 +245,7 @@ namespace Tool.Handler
                 PageHyperLinkDeal = link,
                 PageHyperLinkToUrl = new_href,
                 Pp = pageCharset,
-                PageHyperLinkToUrlReal = null,
+                PageHyperLinkToUrlReal = qbp,
                 CreateDate = DateTime.Now,
                 HtmlAttribute = null,
                 LinkFrom = 5

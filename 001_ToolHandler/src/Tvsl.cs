@@ -165,9 +165,13 @@ namespace Tool.Handler
                                 // Every group feeds list through Obe.Amp. The swap at the end must
                                 // stay after all groups.
                                 var newUrl = Obe.Amp(href, list);
-                                // Only the part before the first Gocz.O is replaced.
+                                // Only the part before the first Gocz.O is replaced; a link that
+                                // starts with it has no such part and is left as it is.
                                 var oldUrl = Aqba.A(item.B);
-                                stringBuilder.Replace(oldUrl, newUrl);
+                                if (oldUrl.Length > 0)
+                                {
+                                    stringBuilder.Replace(oldUrl, newUrl);
+                                }
                             }
                         }
                     }

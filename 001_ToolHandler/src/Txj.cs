@@ -660,8 +660,7 @@ namespace Tool.Handler
                 }
             }
 
-            // Assigns rather than appends, so any list already held in ml.File is replaced.
-            ml.File = rv2.A16.Where(p => p.LinkFrom == 1).ToList();
+            ml.File.AddRange(rv2.A16.Where(p => p.LinkFrom == 1).ToList());
         }
 
         /// <summary>

@@ -10,21 +10,23 @@ namespace Tool.Handler
     internal class UnitHandler
     {
         /// <summary>
-        /// Runs the pipeline, then, when D1 is set, prefixes each path with its Pp, trailing slash
-        /// trimmed.
+        /// Runs the pipeline, then, when D1 is set, prefixes each path set in this run with its Pp,
+        /// trailing slash trimmed.
         /// </summary>
         internal static void GenerateFile<T>(ref List<T> urls, Action<T, Avfy> gpn, int te, Func<T, string> sne, Avfy pm, Cts cts)
             where T : class, IOb, new()
         {
+            var paths = urls.Select(p => p.FilePath).ToList();
             GenerateCore(ref urls, gpn, te, sne, pm, cts);
 
             if (Common.E.D1)
             {
+                var i = 0;
                 foreach (var item in urls)
                 {
-                    if (item.Pp.HasValue())
+                    // Paths kept from an earlier run have their prefix already.
+                    if (item.FilePath != paths[i++] && item.Pp.HasValue())
                     {
-                        // Applied to every item in urls, including ones named in an earlier run.
                         item.FilePath = item.Pp.TrimEndSlash() + item.FilePath;
                     }
                 }

@@ -47,12 +47,13 @@ namespace Tool.Handler
             }
             else
             {
-                // Keyed by ObjectUrl; an existing entry for that key is kept rather than replaced.
+                // Keyed as above; an existing entry for that key is kept rather than replaced.
                 foreach (var item in ms)
                 {
-                    if (!dym.Dls.ContainsKey(item.ObjectUrl))
+                    var key = Hxlib.D(Obe.Tol(item.ObjectUrl));
+                    if (!dym.Dls.ContainsKey(key))
                     {
-                        dym.Dls.TryAdd(item.ObjectUrl, item);
+                        dym.Dls.TryAdd(key, item);
                     }
                 }
             }

@@ -80,6 +80,14 @@ namespace Handler.Tests
 		}
 
 		[Fact]
+		public void Pages_added_to_a_loaded_round_are_keyed_as_the_loaded_ones()
+		{
+			var dym = new Dym { Dls = new(), Mps = new(), Ers = new() };
+			Wgfz.Rd(dym, new List<D60> { new D60 { ObjectUrl = "http://h/a.html#top" } });
+			Assert.Equal("http://h/a.html", Assert.Single(dym.Dls).Key);
+		}
+
+		[Fact]
 		public async Task No_page_is_asked_for_past_the_expiry_stamp()
 		{
 			using var s = new Site();

@@ -153,6 +153,24 @@ namespace Handler.Tests
 		}
 
 		[Fact]
+		public void A_failed_write_of_the_records_does_not_stop_the_writer()
+		{
+			var d5 = E.D5;
+			E.D5 = Path.Combine(dir, "file") + Path.DirectorySeparatorChar;
+			File.WriteAllText(Path.Combine(dir, "file"), "");
+			try
+			{
+				var das = new Oie();
+				das.St(new Dlx { E = new List<Eum> { new Eum { Url = site.Url, HttpStatusCode = 404 } } });
+				Assert.True(das.B(Dym()).Wait(TimeSpan.FromSeconds(10)));
+			}
+			finally
+			{
+				E.D5 = d5;
+			}
+		}
+
+		[Fact]
 		public async Task A_cancelled_task_downloads_and_records_nothing()
 		{
 			Seed(true, "docs/guide.pdf");

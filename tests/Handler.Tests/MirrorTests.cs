@@ -125,7 +125,7 @@ namespace Handler.Tests
 			{
 				Directory.CreateDirectory(root);
 				File.WriteAllText(root + "/in", content);
-				Mzue.A(new Ezhb { A = root + "/in", B = root + "/o/p.html", C = text, D = new Rpt(), E = 1 }, new Cts());
+				Assert.True(Mzue.A(new Ezhb { A = root + "/in", B = root + "/o/p.html", C = text, D = new Rpt(), E = 1 }, new Cts()));
 				Assert.Contains("charset=\"" + charset + "\"", File.ReadAllText(root + "/o/p.html"));
 				Assert.False(Mzue.A(new Ezhb { A = root + "/in", B = "", C = text, D = new Rpt(), E = 1 }, new Cts()));
 			}

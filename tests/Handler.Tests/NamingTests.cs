@@ -87,6 +87,22 @@ namespace Handler.Tests
 		}
 
 		[Fact]
+		public void SiteFolderPrefix_IsNotAddedAgainToANamedItem()
+		{
+			E.D1 = true;
+			var l = new List<D6> { new D6 { FilePath = "/pp/x/", FileName = "a", Md5Value = "m", TempFileName = "t", Pp = "/pp/" } };
+			try
+			{
+				UnitHandler.GenerateFile(ref l, UrlNaming.UrlDefault, 1, p => ".html", Pm(), new Cts());
+			}
+			finally
+			{
+				E.D1 = false;
+			}
+			Assert.Equal("/pp/x/", l[0].FilePath);
+		}
+
+		[Fact]
 		public void SameNameOtherContent_GetsNumberedName()
 		{
 			E.G9 = Fp.Is;
