@@ -35,12 +35,12 @@ namespace Upgrade
 
         internal LinkLabel linkLabel2;
 
-        internal MainForm(Hxnv args)
+        internal MainForm(StartArguments args)
         {
             InitializeComponent();
-            backgroundWorker.RunWorkerAsync(Etov.A(args));
-            this.linkLabel1.Click += (s, e) => Process.Start(Sts.Rg);
-            this.linkLabel2.Click += (s, e) => Process.Start(Sts.Fa);
+            backgroundWorker.RunWorkerAsync(CheckArgumentsLoader.Load(args));
+            this.linkLabel1.Click += (s, e) => Process.Start(Strings.HomePage);
+            this.linkLabel2.Click += (s, e) => Process.Start(Strings.DocsPage);
         }
 
         private void DoWork(object sender, DoWorkEventArgs e1)
@@ -51,102 +51,100 @@ namespace Upgrade
             }
             catch (Exception ex)
             {
-                backgroundWorker.ReportProgress(0, new Lrpf(PRG_ERROR, ex.Message));
+                backgroundWorker.ReportProgress(0, new ProgressState(PRG_ERROR, ex.Message));
             }
         }
 
         void Work(DoWorkEventArgs e)
         {
-            Huxb arguments = (Huxb)e.Argument;
-            backgroundWorker.ReportProgress(5, new Lrpf(PRG_MSG, Sts.Hm));
-            Yzynm fileInfo = Ybkkf.D(arguments);
+            CheckArguments arguments = (CheckArguments)e.Argument;
+            backgroundWorker.ReportProgress(5, new ProgressState(PRG_MSG, Strings.Checking));
+            UpdateInfo fileInfo = UpdateChecker.Check(arguments);
             if (fileInfo == null)
             {
-                backgroundWorker.ReportProgress(0, new Lrpf(PRG_ERROR, Aokh.F4));
+                backgroundWorker.ReportProgress(0, new ProgressState(PRG_ERROR, ServerUnreachableMessage.Text));
                 return;
             }
             if (!fileInfo.InstallOk)
             {
-                backgroundWorker.ReportProgress(0, new Lrpf(PRG_ERROR, Sts.Od));
+                backgroundWorker.ReportProgress(0, new ProgressState(PRG_ERROR, Strings.CannotUpdate));
                 return;
             }
             if (!fileInfo.IsUpate)
             {
-                backgroundWorker.ReportProgress(100, new Lrpf(PRG_WARNING, Sts.Ax));
+                backgroundWorker.ReportProgress(100, new ProgressState(PRG_WARNING, Strings.UpToDate));
                 return;
             }
-            backgroundWorker.ReportProgress(10, new Lrpf(PRG_MSG, Sts.Mo));
-            string txtPath;
+            backgroundWorker.ReportProgress(10, new ProgressState(PRG_MSG, Strings.Downloading));
+            string packagePath;
             if (fileInfo.IsTemp)
             {
-                string txtDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), fileInfo.FileMd5.Substring(5, 8));
-                txtPath = System.IO.Path.Combine(txtDir, fileInfo.FileMd5 + Gzj.S);
+                string packageDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), fileInfo.FileMd5.Substring(5, 8));
+                packagePath = System.IO.Path.Combine(packageDir, fileInfo.FileMd5 + ZipExtension.Value);
                 try
                 {
-                    if (!System.IO.Directory.Exists(txtDir))
+                    if (!System.IO.Directory.Exists(packageDir))
                     {
-                        System.IO.Directory.CreateDirectory(txtDir);
+                        System.IO.Directory.CreateDirectory(packageDir);
                     }
                 }
                 catch (Exception)
                 {
-                    txtDir = string.Format(Zyi.L, Jxs.Root);
-                    if (!Directory.Exists(txtDir))
+                    packageDir = string.Format(TempFolder.Format, AppInfo.Root);
+                    if (!Directory.Exists(packageDir))
                     {
-                        Directory.CreateDirectory(txtDir);
+                        Directory.CreateDirectory(packageDir);
                     }
-                    txtPath = txtDir + fileInfo.FileName;
+                    packagePath = packageDir + fileInfo.FileName;
                 }
 
             }
             else
             {
-                txtPath = System.IO.Path.Combine(Jxs.Root, fileInfo.FileName);
+                packagePath = System.IO.Path.Combine(AppInfo.Root, fileInfo.FileName);
             }
-            bool filedownOrsuccess = true;
-            Func<string, string> func = Oayp.C;
-            Func<string, string, bool> funcmd5 = Hkbj.G;
-            if (!File.Exists(txtPath) ||
-                !funcmd5(func(txtPath), fileInfo.FileMd5))
+            bool downloaded = true;
+            if (!File.Exists(packagePath) ||
+                !HashComparer.AreEqual(FileHasher.Md5(packagePath), fileInfo.FileMd5))
             {
-                filedownOrsuccess = Irvyj.B(fileInfo.FileUrl, txtPath, (int percent) =>
+                downloaded = FileDownloader.Download(fileInfo.FileUrl, packagePath, (int percent) =>
                 {
-                    backgroundWorker.ReportProgress(percent, new Lrpf(PRG_MSG, string.Format(Oiy.Ho, percent)));
+                    backgroundWorker.ReportProgress(percent, new ProgressState(PRG_MSG, string.Format(DownloadingMessage.Format, percent)));
                 });
             }
-            if (filedownOrsuccess)
+            if (downloaded)
             {
-                backgroundWorker.ReportProgress(100, new Lrpf(PRG_MSG, Sts.Vz));
-                string ms = func(txtPath);
-                if (ms == null)
+                backgroundWorker.ReportProgress(100, new ProgressState(PRG_MSG, Strings.Verifying));
+                string md5 = FileHasher.Md5(packagePath);
+                if (md5 == null)
                 {
-                    backgroundWorker.ReportProgress(0, new Lrpf(PRG_ERROR, Sts.Bx));
+                    backgroundWorker.ReportProgress(0, new ProgressState(PRG_ERROR, Strings.CannotReadDownload));
                     return;
                 }
-                if (funcmd5(ms, fileInfo.FileMd5))
+                if (HashComparer.AreEqual(md5, fileInfo.FileMd5))
                 {
-                    CloseProcesses(Yhze.A);
-                    backgroundWorker.ReportProgress(100, new Lrpf(PRG_MSG, Ytyo.F));
-                    var fs = Rfs.A();
+                    CloseProcesses(ProgramName.Value);
+                    backgroundWorker.ReportProgress(100, new ProgressState(PRG_MSG, CheckingProgramsMessage.Text));
+                    var fs = ProgramProcesses.Find();
                     if (fs.Count > 0)
                     {
-                        backgroundWorker.ReportProgress(100, new Lrpf(PRG_ERROR, string.Format(Xopl.D, fs.Count)));
+                        backgroundWorker.ReportProgress(100, new ProgressState(PRG_ERROR, string.Format(ProgramsRunningMessage.Format, fs.Count)));
                     }
                     else
                     {
-                        backgroundWorker.ReportProgress(100, new Lrpf(PRG_MSG, Sts.Uh));
-                        Zymb.A(this, txtPath);
+                        backgroundWorker.ReportProgress(100, new ProgressState(PRG_MSG, Strings.Unpacking));
+                        PackageInstaller.Install(this, packagePath);
                     }
                     return;
                 }
                 else
                 {
-                    backgroundWorker.ReportProgress(0, new Lrpf(PRG_ERROR, Sts.Ht));
+                    backgroundWorker.ReportProgress(0, new ProgressState(PRG_ERROR, Strings.Md5Mismatch));
                 }
             }
             else
             {
-                backgroundWorker.ReportProgress(0, new Lrpf(PRG_ERROR, Sts.Jo));
+                backgroundWorker.ReportProgress(0, new ProgressState(PRG_ERROR, Strings.DownloadFailed));
             }
         }
 
@@ -157,7 +155,7 @@ namespace Upgrade
                 return;
             }
             proBar.Value = e.ProgressPercentage;
-            Lrpf state = (Lrpf)e.UserState;
+            ProgressState state = (ProgressState)e.UserState;
             if (!string.IsNullOrWhiteSpace(state.Msg))
             {
                 labelInfo.Text = state.Msg;
@@ -181,9 +179,9 @@ namespace Upgrade
                     break;
 
                 case PRG_ALLWORK_END:
-                    if (System.IO.File.Exists(Jxs.StartExe))
+                    if (System.IO.File.Exists(AppInfo.StartExe))
                     {
-                        System.Diagnostics.Process.Start(Jxs.StartExe, Pjex.Vy);
+                        System.Diagnostics.Process.Start(AppInfo.StartExe, UpdatedArgument.Value);
                         System.Windows.Forms.Application.Exit();
                         System.Environment.Exit(0);
                         return;

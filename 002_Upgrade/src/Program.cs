@@ -10,40 +10,40 @@ namespace Upgrade
         [System.STAThread]
         static void Main(string[] args)
         {
-            var pv = new Hxnv();
+            var arguments = new StartArguments();
             if (args != null && args.Length > 0)
             {
                 foreach (var arg in args)
                 {
-                    if (arg.StartsWith(Pyui.Y))
+                    if (arg.StartsWith(InfoArgument.Prefix))
                     {
-                        pv.A = arg.Substring(4);
+                        arguments.Info = arg.Substring(InfoArgument.Prefix.Length);
                         continue;
                     }
-                    if (arg.StartsWith(Uog.Q))
+                    if (arg.StartsWith(IdArgument.Prefix))
                     {
-                        pv.B = arg.Substring(4);
+                        arguments.Id = arg.Substring(IdArgument.Prefix.Length);
                         continue;
                     }
                 }
             }
             else
             {
-                string newinfo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Ptrc.D, Ruqo.G);
+                string newinfo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DataFolder.Name, NewInfoFile.Name);
                 if (System.IO.File.Exists(newinfo))
                 {
                     var json = File.ReadAllText(newinfo, Encoding.UTF8);
                     if (!string.IsNullOrWhiteSpace(json))
                     {
-                        pv.A = json;
+                        arguments.Info = json;
                     }
                     File.Delete(newinfo);
                 }
             }
-            AppDomain.CurrentDomain.SetData(Wvtls.J, string.Format(Wjxp.A, Jxs.StartExe));
+            AppDomain.CurrentDomain.SetData(AppConfigFileKey.Value, string.Format(ConfigFile.Format, AppInfo.StartExe));
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm(pv));
+            Application.Run(new MainForm(arguments));
         }
     }
 }

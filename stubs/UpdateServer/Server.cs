@@ -1,4 +1,4 @@
-// Stand-in for the program's update server: answers the updater's check with the XML that Upgrade.Ownz reads, and serves the packages.
+// Stand-in for the program's update server: answers the updater's check with the XML that Upgrade.UpdateInfoParser reads, and serves the packages.
 using System;
 using System.Collections.Generic;
 using System.Configuration;

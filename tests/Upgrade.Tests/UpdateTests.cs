@@ -23,14 +23,14 @@ public class UpdateTests
 		var states = Update(Zip("new"), "2.0.zip", true, null);
 		Assert.Contains(states, s => s.Type == MainForm.PRG_MSG && s.Msg.EndsWith("%"));
 		Assert.Equal(MainForm.PRG_ALLWORK_END, states.Last().Type);
-		Assert.Equal("new", File.ReadAllText(Path.Combine(Jxs.Root, entry)));
-		Directory.Delete(Path.GetDirectoryName(Path.Combine(Jxs.Root, entry)), true);
+		Assert.Equal("new", File.ReadAllText(Path.Combine(AppInfo.Root, entry)));
+		Directory.Delete(Path.GetDirectoryName(Path.Combine(AppInfo.Root, entry)), true);
 	}
 
 	[Theory]
-	[InlineData("no update", MainForm.PRG_WARNING, Sts.Ax)]
-	[InlineData("md5 mismatch", MainForm.PRG_ERROR, Sts.Ht)]
-	[InlineData("unreachable", MainForm.PRG_ERROR, Aokh.F4)]
+	[InlineData("no update", MainForm.PRG_WARNING, Strings.UpToDate)]
+	[InlineData("md5 mismatch", MainForm.PRG_ERROR, Strings.Md5Mismatch)]
+	[InlineData("unreachable", MainForm.PRG_ERROR, ServerUnreachableMessage.Text)]
 	[InlineData("unpack failure", MainForm.PRG_ERROR_SHUTDOWN, null)]
 	public void StopsOn(string fault, int type, string msg)
 	{
@@ -39,7 +39,7 @@ public class UpdateTests
 		Assert.Equal(type, states.Last().Type);
 		Assert.NotEmpty(states.Last().Msg);
 		Assert.Equal(msg ?? states.Last().Msg, states.Last().Msg);
-		Assert.False(File.Exists(Path.Combine(Jxs.Root, entry)));
+		Assert.False(File.Exists(Path.Combine(AppInfo.Root, entry)));
 	}
 
 	[Fact]
@@ -61,7 +61,7 @@ public class UpdateTests
 		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 		try
 		{
-			Assert.False(Irvyj.B($"http://127.0.0.1:{((IPEndPoint)server.LocalEndpoint).Port}/2.0.zip", file, null));
+			Assert.False(FileDownloader.Download($"http://127.0.0.1:{((IPEndPoint)server.LocalEndpoint).Port}/2.0.zip", file, null));
 		}
 		finally
 		{
@@ -84,20 +84,20 @@ public class UpdateTests
 	}
 
 	// Runs MainForm's job against the stand-in serving `package` as `name` (changed by `after` once indexed); returns the reported states.
-	static List<Lrpf> Update(byte[] package, string name, bool serve, Action<string> after)
+	static List<ProgressState> Update(byte[] package, string name, bool serve, Action<string> after)
 	{
 		string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
 		File.WriteAllBytes(Path.Combine(dir, name), package);
-		var states = new List<Lrpf>();
+		var states = new List<ProgressState>();
 		SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 		using (serve ? new UpdateServer.Server(dir, port) : null)
 		{
 			after?.Invoke(Path.Combine(dir, name));
 			bool done = false;
-			using (var form = new MainForm(new Hxnv()))
+			using (var form = new MainForm(new StartArguments()))
 			{
-				form.backgroundWorker.ProgressChanged += (s, e) => states.Add((Lrpf)e.UserState);
+				form.backgroundWorker.ProgressChanged += (s, e) => states.Add((ProgressState)e.UserState);
 				form.backgroundWorker.RunWorkerCompleted += (s, e) => done = true;
 				for (var until = DateTime.Now.AddSeconds(30); !done && DateTime.Now < until; Thread.Sleep(5))
 				{

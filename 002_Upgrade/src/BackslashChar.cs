@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class BackslashChar
+    {
+        internal const char Value = '\\';
+    }
+}

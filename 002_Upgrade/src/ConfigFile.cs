@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class ConfigFile
+    {
+        internal const string Format = "{0}.config";
+    }
+}

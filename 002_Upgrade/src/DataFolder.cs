@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class DataFolder
+    {
+        internal const string Name = "Data";
+    }
+}

@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Gzj
-    {
-        internal const string S = ".zip";
-    }
-}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class HexByteFormat
+    {
+        internal const string Value = "x2";
+    }
+}

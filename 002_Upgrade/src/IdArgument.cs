@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class IdArgument
+    {
+        internal const string Prefix = "-id:";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class InfoArgument
+    {
+        internal const string Prefix = "-in:";
+    }
+}

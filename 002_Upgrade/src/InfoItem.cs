@@ -1,0 +1,9 @@
+namespace Upgrade
+{
+    internal class InfoItem
+    {
+        public string Key { get; set; }
+
+        public string Value { get; set; }
+    }
+}

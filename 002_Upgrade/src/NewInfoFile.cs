@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class NewInfoFile
+    {
+        internal const string Name = "newinfo.json";
+    }
+}

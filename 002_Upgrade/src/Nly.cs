@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Nly
-    {
-        internal const char T = '\\';
-    }
-}

@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Oiy
-    {
-        internal const string Ho = "正在下载 {0}%";
-    }
-}

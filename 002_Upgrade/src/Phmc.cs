@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Phmc
-    {
-        internal const string Pu = "x2";
-    }
-}

@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Pjex
-    {
-        internal const string Vy = "-updated";
-    }
-}

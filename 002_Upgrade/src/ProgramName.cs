@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class ProgramName
+    {
+        internal const string Value = "Tool";
+    }
+}

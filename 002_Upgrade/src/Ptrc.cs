@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Ptrc
-    {
-        internal const string D = "Data";
-    }
-}

@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Pyui
-    {
-        internal const string Y = "-in:";
-    }
-}

@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Ruqo
-    {
-        internal const string G = "newinfo.json";
-    }
-}

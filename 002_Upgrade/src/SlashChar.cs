@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class SlashChar
+    {
+        internal const char Value = '/';
+    }
+}

@@ -1,0 +1,15 @@
+namespace Upgrade
+{
+    internal class StartArguments
+    {
+        public string Info
+        {
+            get; set;
+        }
+
+        public string Id
+        {
+            get; set;
+        }
+    }
+}

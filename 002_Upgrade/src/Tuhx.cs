@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Tuhx
-    {
-        internal const string To = "0";
-    }
-}

@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Uog
-    {
-        internal const string Q = "-id:";
-    }
-}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class UpdateQuery
+    {
+        internal const string Format = "{{0}}/update?ver={0}";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class UpdatedArgument
+    {
+        internal const string Value = "-updated";
+    }
+}

@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Wjxp
-    {
-        internal const string A = "{0}.config";
-    }
-}

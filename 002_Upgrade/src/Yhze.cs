@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Yhze
-    {
-        internal const string A = "Tool";
-    }
-}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class ZeroText
+    {
+        internal const string Value = "0";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Upgrade
+{
+    internal static class ZipExtension
+    {
+        internal const string Value = ".zip";
+    }
+}

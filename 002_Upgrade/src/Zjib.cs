@@ -1,7 +1,0 @@
-namespace Upgrade
-{
-    internal static class Zjib
-    {
-        internal const char L = '/';
-    }
-}
