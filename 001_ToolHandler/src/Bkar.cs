@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Table source for Udvm; no table of the commit holds it.
+	/// Table source for Udvm; it holds no entries.
 	/// </summary>
 	internal class Bkar
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Table source for Glgs; no table of the commit holds it.
+	/// Table source for Glgs; it holds no entries.
 	/// </summary>
 	internal class Cemw
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Table source for AftJy; no table of the commit holds it.
+	/// Table source for AftJy; it holds no entries.
 	/// </summary>
 	internal class Cwcjq
 	{

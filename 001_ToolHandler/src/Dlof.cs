@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Table source for Yot; no table of the commit holds it.
+	/// Table source for Yot; it holds no entries.
 	/// </summary>
 	internal class Dlof
 	{

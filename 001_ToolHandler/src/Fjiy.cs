@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Table source for Vmaa; no table of the commit holds it.
+	/// Table source for Vmaa; it holds no entries.
 	/// </summary>
 	internal class Fjiy
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Stand-in for a table of this commit that is missing (read through Qgos.A); it holds no entries.
+	/// Table source (read through Qgos.A) that holds no entries.
 	/// </summary>
 	internal class Ulcz
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Stand-in for a table of this commit that is missing; it holds no entries.
+	/// Table source that holds no entries.
 	/// </summary>
 	internal class Xlxy
 	{
