@@ -16,7 +16,7 @@ namespace Tool.Common
 		/// <summary>Comparer of addresses and keys that ignores case.</summary>
 		internal static StringComparer Sc { get; } = StringComparer.OrdinalIgnoreCase;
 		internal static StringSplitOptions Ree => StringSplitOptions.RemoveEmptyEntries;
-		internal static RegexOptions Ic => RegexOptions.IgnoreCase;
+		internal static RegexOptions IgnoreCaseRegex => RegexOptions.IgnoreCase;
 		internal static RegexOptions Sic => RegexOptions.Singleline | RegexOptions.IgnoreCase;
 	}
 
@@ -73,7 +73,7 @@ namespace Tool.Common
 		}
 
 		/// <summary>Splits u into the address before '?' (k) and its query (q).</summary>
-		internal static bool B(string u, ref string k, ref string q)
+		internal static bool TrySplitQuery(string u, ref string k, ref string q)
 		{
 			if (!A(u))
 			{
@@ -92,119 +92,119 @@ namespace Tool.Common
 	}
 
 	/// <summary>HTTP status codes: allowed (body read) and failed ones.</summary>
-	internal static class Kpe
+	internal static class StatusCodeRules
 	{
 		/// <summary>Codes besides 2xx whose body is read (error pages that the mirror keeps).</summary>
-		internal static HashSet<int> Ac { get; set; } = new HashSet<int> { 404 };
+		internal static HashSet<int> AllowedCodes { get; set; } = new HashSet<int> { 404 };
 
 		/// <summary>Sets the codes of the task.</summary>
-		internal static void A(Ttdw md)
+		internal static void Init(SiteSettings md)
 		{
-			Ac = new HashSet<int> { 404 };
+			AllowedCodes = new HashSet<int> { 404 };
 		}
 
 		/// <summary>True for a failed request: no answer (0), or 4xx/5xx that is not allowed.</summary>
-		internal static bool B(int c) => c <= 0 || (c >= 400 && !Ac.Contains(c));
+		internal static bool IsFailed(int c) => c <= 0 || (c >= 400 && !AllowedCodes.Contains(c));
 
 		/// <summary>True for an answer whose body is kept: 2xx or an allowed code.</summary>
-		internal static bool C(int c) => (c >= 200 && c < 300) || Ac.Contains(c);
+		internal static bool IsBodyKept(int c) => (c >= 200 && c < 300) || AllowedCodes.Contains(c);
 
-		internal static IEnumerable<int> D() => Ac;
+		internal static IEnumerable<int> GetAllowedCodes() => AllowedCodes;
 	}
 
 	/// <summary>Names of encodings and attributes.</summary>
-	internal static class Go
+	internal static class EncodingAndAttributeNames
 	{
 		/// <summary>Encoding of texts that name none.</summary>
-		internal const string Xy = "utf-8";
-		internal const string Wh = "href";
-		internal const string Gp = "src";
+		internal const string Utf8 = "utf-8";
+		internal const string Href = "href";
+		internal const string Src = "src";
 	}
 
 	/// <summary>Cookies shared by all requests.</summary>
-	internal static class Gjb
+	internal static class SharedCookies
 	{
-		internal static CookieContainer B { get; } = new CookieContainer();
+		internal static CookieContainer Container { get; } = new CookieContainer();
 	}
 
 	/// <summary>Proxy of the requests.</summary>
-	internal static class Btf
+	internal static class RequestProxy
 	{
 		/// <summary>Proxy address ("host:port" or URL); empty: none.</summary>
-		internal static string P { get; set; }
+		internal static string Address { get; set; }
 		/// <summary>Request kinds that go through the proxy (empty: all).</summary>
-		internal static HashSet<int> Ts { get; set; } = new HashSet<int>();
+		internal static HashSet<int> RequestKinds { get; set; } = new HashSet<int>();
 
-		internal static IWebProxy Gwp(int type)
+		internal static IWebProxy GetProxy(int type)
 		{
-			if (string.IsNullOrWhiteSpace(P) || (Ts.Count > 0 && !Ts.Contains(type)))
+			if (string.IsNullOrWhiteSpace(Address) || (RequestKinds.Count > 0 && !RequestKinds.Contains(type)))
 			{
 				return null;
 			}
-			var a = P.Contains("://") ? P : "http://" + P.Trim();
+			var a = Address.Contains("://") ? Address : "http://" + Address.Trim();
 			return Uri.TryCreate(a, UriKind.Absolute, out Uri u) ? new WebProxy(u) : null;
 		}
 	}
 
 	/// <summary>Last time that bytes arrived (watch of stalled downloads).</summary>
-	internal static class Eahv
+	internal static class ByteArrivalWatch
 	{
-		private static long _t;
-		internal static DateTime L => new DateTime(Interlocked.Read(ref _t), DateTimeKind.Utc);
+		private static long _ticks;
+		internal static DateTime LastArrival => new DateTime(Interlocked.Read(ref _ticks), DateTimeKind.Utc);
 
-		internal static void A(long v)
+		internal static void Mark(long v)
 		{
-			Interlocked.Exchange(ref _t, DateTime.UtcNow.Ticks);
+			Interlocked.Exchange(ref _ticks, DateTime.UtcNow.Ticks);
 		}
 	}
 
 	/// <summary>Download progress of the requests.</summary>
-	internal static class Rbo
+	internal static class DownloadProgress
 	{
 		/// <summary>Largest body in bytes; 0: no limit. A larger body ends its request.</summary>
-		internal static long Mx { get; set; }
+		internal static long MaxBodySize { get; set; }
 
 		internal static void Dpm(Action<D22> rep, int pi, string url, long v, long t, CancellationTokenSource ct)
 		{
-			if (Mx > 0 && (v > Mx || t > Mx))
+			if (MaxBodySize > 0 && (v > MaxBodySize || t > MaxBodySize))
 			{
 				ct?.Cancel();
 			}
-			rep?.Invoke(new D22 { M = t > 0 ? string.Format("{0} {1}/{2}", url, v, t) : string.Format("{0} {1}", url, v), I = pi });
+			rep?.Invoke(new D22 { Text = t > 0 ? string.Format("{0} {1}/{2}", url, v, t) : string.Format("{0} {1}", url, v), Index = pi });
 		}
 
 		/// <summary>A request of the slot pi starts.</summary>
 		internal static void Dpm(this Action<D22> rep, int pi, string url, CancellationTokenSource ct)
 		{
-			rep?.Invoke(new D22 { M = url, I = pi });
+			rep?.Invoke(new D22 { Text = url, Index = pi });
 		}
 
 		/// <summary>The request of the slot pi ended.</summary>
 		internal static void Dpm(this Action<D22> rep, int pi, CancellationTokenSource ct)
 		{
-			rep?.Invoke(new D22 { M = string.Empty, I = pi });
+			rep?.Invoke(new D22 { Text = string.Empty, Index = pi });
 		}
 
 		internal static void End(Action<D22> rep, int pi, long l, CancellationTokenSource ct)
 		{
-			rep?.Invoke(new D22 { M = string.Format("{0} bytes", l), I = pi });
+			rep?.Invoke(new D22 { Text = string.Format("{0} bytes", l), Index = pi });
 		}
 	}
 
 	/// <summary>The CSS folder of the task.</summary>
-	internal static class Jireu
+	internal static class CssFolder
 	{
 		/// <summary>Folder of the style sheets; the images' folder when they share it.</summary>
-		internal static string F { get; set; } = "css";
-		internal static string Im { get; set; } = "images";
+		internal static string Folder { get; set; } = "css";
+		internal static string ImageFolder { get; set; } = "images";
 
-		internal static void A(Ttdw md)
+		internal static void Init(SiteSettings md)
 		{
-			F = string.IsNullOrWhiteSpace(F) ? "css" : F.Trim('/', '\\');
+			Folder = string.IsNullOrWhiteSpace(Folder) ? "css" : Folder.Trim('/', '\\');
 		}
 
 		/// <summary>True when style sheets and images share one folder.</summary>
-		internal static bool C() => string.Equals(F, Im, StringComparison.OrdinalIgnoreCase);
+		internal static bool SharesImageFolder() => string.Equals(Folder, ImageFolder, StringComparison.OrdinalIgnoreCase);
 	}
 
 	/// <summary>Key of a task id.</summary>
@@ -221,10 +221,10 @@ namespace Tool.Common
 	}
 
 	/// <summary>Safe names of the output files.</summary>
-	internal static class Syctf
+	internal static class OutputNameSanitizer
 	{
 		/// <summary>A path or name whose characters that Windows forbids become '_' (the separators stay).</summary>
-		internal static string B(string s)
+		internal static string Sanitize(string s)
 		{
 			if (s == null)
 			{
@@ -240,17 +240,17 @@ namespace Tool.Common
 	}
 
 	/// <summary>Output paths that stay within the length that Windows allows.</summary>
-	internal static class Ppswt
+	internal static class LongPathShortener
 	{
 		/// <summary>Longest full path.</summary>
-		internal const int Mx = 259;
+		internal const int MaxPathLength = 259;
 
 		/// <summary>
 		/// Splits the relative file f into folder p ("/dir/") and name n when the name is too long for
 		/// the root r: n is cut and marked with a hash of the whole path. False when f fits (the
 		/// caller keeps its own parts) or nothing is left of the name.
 		/// </summary>
-		internal static bool C(string f, string r, out string p, out string n)
+		internal static bool TryShorten(string f, string r, out string p, out string n)
 		{
 			p = null;
 			n = null;
@@ -262,7 +262,7 @@ namespace Tool.Common
 			int i = f.LastIndexOf('/');
 			p = i < 0 ? string.Empty : f.Substring(0, i);
 			n = f.Substring(i + 1);
-			int over = (r ?? "").Length + 1 + f.Length - Mx;
+			int over = (r ?? "").Length + 1 + f.Length - MaxPathLength;
 			if (over <= 0)
 			{
 				return false;
@@ -283,12 +283,12 @@ namespace Tool.Common
 	}
 
 	/// <summary>
-	/// Options that a translation service (an ITs) adds by deriving from this class: the pause
+	/// Options that a translation service (an ITranslationService) adds by deriving from this class: the pause
 	/// between two requests.
 	/// </summary>
-	internal class Ts
+	internal class TranslationServiceOptions
 	{
 		/// <summary>Milliseconds between two requests of the service.</summary>
-		internal int Ms { get; set; }
+		internal int DelayMs { get; set; }
 	}
 }

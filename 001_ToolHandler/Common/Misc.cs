@@ -37,9 +37,9 @@ namespace Tool.Common
 	}
 
 	/// <summary>Key of an address: without scheme, "www." and end slash, in lower case.</summary>
-	internal static class Koku
+	internal static class UrlKeyBuilder
 	{
-		internal static string A(string u)
+		internal static string GetKey(string u)
 		{
 			if (u == null)
 			{
@@ -60,17 +60,17 @@ namespace Tool.Common
 	}
 
 	/// <summary>Check of the paths of a copy.</summary>
-	internal static class Lyfku
+	internal static class CopyPathCheck
 	{
 		/// <summary>True when p is a usable file path (the source of a copy or its target).</summary>
-		internal static bool A(string p) => !string.IsNullOrWhiteSpace(p) && p.IndexOfAny(Path.GetInvalidPathChars()) < 0;
+		internal static bool IsUsablePath(string p) => !string.IsNullOrWhiteSpace(p) && p.IndexOfAny(Path.GetInvalidPathChars()) < 0;
 	}
 
 	/// <summary>Start of a task's storage.</summary>
-	internal static class Xoss
+	internal static class TaskStorageSetup
 	{
 		/// <summary>Creates the task folder.</summary>
-		internal static void D()
+		internal static void CreateTaskFolder()
 		{
 			if (!string.IsNullOrWhiteSpace(E.D5))
 			{

@@ -26,13 +26,13 @@ namespace Tool.Common
 		internal static void Msg(Action<D22> rep, string m, int s = -1)
 		{
 			Out?.Invoke(m);
-			rep?.Invoke(new D22 { M = m, I = s });
+			rep?.Invoke(new D22 { Text = m, Index = s });
 		}
 
 		internal static void Msg(Action<D22, int> rep, string m, int s)
 		{
 			Out?.Invoke(m);
-			rep?.Invoke(new D22 { M = m, I = s }, s);
+			rep?.Invoke(new D22 { Text = m, Index = s }, s);
 		}
 
 		/// <summary>Hands a ready message to its receiver.</summary>
@@ -183,12 +183,12 @@ namespace Tool.Common
 		/// <summary>True when e may stand as a file extension: a dot and 1 to 10 letters or digits.</summary>
 		internal static bool Ipe(this string e) => e != null && e.Length > 1 && e.Length <= 11 && e[0] == '.' && e.Skip(1).All(char.IsLetterOrDigit);
 
-		/// <summary>LinkFrom of a link found in the content of param: 20 when the content is a saved local copy (Yalc.U, Yalc.In), else n.</summary>
-		internal static int Glf(Chye param, int n) => Glf(param?.St, n);
+		/// <summary>LinkFrom of a link found in the content of param: 20 when the content is a saved local copy (DocumentSource.U, DocumentSource.In), else n.</summary>
+		internal static int Glf(Chye param, int n) => Glf(param?.Source, n);
 
-		internal static int Glf(D5 param, int n) => Glf(param?.St, n);
+		internal static int Glf(StyleSheetToParse param, int n) => Glf(param?.Source, n);
 
-		private static int Glf(Yalc? st, int n) => st == Yalc.U || st == Yalc.In ? 20 : n;
+		private static int Glf(DocumentSource? st, int n) => st == DocumentSource.U || st == DocumentSource.In ? 20 : n;
 		#endregion
 
 		#region Paths

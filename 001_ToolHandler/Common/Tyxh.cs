@@ -7,7 +7,7 @@ namespace Tool.Common
 	/// </summary>
 	internal static class Tyxh
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 		internal static string B(string html) => html;
 	}
 }

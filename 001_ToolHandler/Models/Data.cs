@@ -30,13 +30,13 @@ namespace Tool.Models
 		internal List<Djs> Dfile { get; set; } = new List<Djs>();
 		internal List<Djs> Dcss { get; set; } = new List<Djs>();
 		internal List<Djs> Dpage { get; set; } = new List<Djs>();
-		internal Dict Dict { get; set; }
+		internal SavedObjectLookup Dict { get; set; }
 	}
 
 	/// <summary>
 	/// The saved objects by address and the saved paths by link, for rewriting the pages.
 	/// </summary>
-	internal class Dict
+	internal class SavedObjectLookup
 	{
 		internal Dictionary<string, D6> A8ObjectUrl { get; set; }
 		internal Dictionary<string, D9> A9ObjectUrl { get; set; }
@@ -57,7 +57,7 @@ namespace Tool.Models
 	/// <summary>
 	/// The links of one page to rewrite, by kind.
 	/// </summary>
-	internal class Ml
+	internal class PageLinkSet
 	{
 		internal List<D7> Page { get; set; } = new List<D7>();
 		internal List<D7> Page2 { get; set; } = new List<D7>();
@@ -110,7 +110,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Responses grouped by query and payload.
 	/// </summary>
-	internal class Azdc : IRm
+	internal class QueryPayloadGroup : IRm
 	{
 		public string QueryPayloadMd5 { get; set; }
 		public string Query { get; set; }
@@ -122,7 +122,7 @@ namespace Tool.Models
 	/// <summary>
 	/// The rewrite rules of a site.
 	/// </summary>
-	internal class Wet
+	internal class SiteRewriteRules
 	{
 		internal Dictionary<string, Owq> Ds { get; set; } = new Dictionary<string, Owq>();
 		internal List<List<Kzxo>> Hpl { get; set; } = new List<List<Kzxo>>();

@@ -35,7 +35,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Common stored part of the object records.
 	/// </summary>
-	internal class Ob : IOb, IDu, IVd
+	internal class DownloadObjectRecord : IOb, IDu, IVd
 	{
 		[BsonId]
 		public int _id { get; set; }
@@ -57,12 +57,12 @@ namespace Tool.Models
 		public int HttpStatusCode { get; set; }
 		public int LinkFrom { get; set; }
 		/// <summary>Number of the object's temp file: given on first use, unique in the run, unless set.</summary>
-		public int FileAutoId { get => fa != 0 ? fa : (fa = System.Threading.Interlocked.Increment(ref Fan)); set => fa = value; }
+		public int FileAutoId { get => _fileAutoId != 0 ? _fileAutoId : (_fileAutoId = System.Threading.Interlocked.Increment(ref _lastFileAutoId)); set => _fileAutoId = value; }
 		public bool IsDown { get; set; }
 		public bool Qy { get; set; }
 		public bool AcceptDiff { get; set; }
 
-		private int fa;
-		private static int Fan;
+		private int _fileAutoId;
+		private static int _lastFileAutoId;
 	}
 }

@@ -37,14 +37,14 @@ namespace Tool.Models
 	/// </summary>
 	internal class D22
 	{
-		internal string M { get; set; }
-		internal int I { get; set; }
+		internal string Text { get; set; }
+		internal int Index { get; set; }
 	}
 
 	/// <summary>
 	/// A message box text.
 	/// </summary>
-	internal class D35
+	internal class MessageBoxText
 	{
 		internal string Title { get; set; }
 		internal string Message { get; set; }
@@ -57,22 +57,22 @@ namespace Tool.Models
 	internal class Trww
 	{
 		internal Dictionary<string, Yncho> Us { get; set; }
-		internal string Sd { get; set; }
+		internal string OutputFolder { get; set; }
 		internal Cts Cts { get; set; }
 		internal Imeih Pm { get; set; }
-		internal RunMode Re { get; set; }
+		internal RunMode Result { get; set; }
 		internal Action<D22, int> Rep { get; set; }
 	}
 
 	/// <summary>
 	/// The first request of a job for one start URL.
 	/// </summary>
-	internal class Vpeba
+	internal class StartUrlRequest
 	{
 		internal string A1 { get; set; }
-		internal Action<D22> A2 { get; set; }
-		internal Dictionary<string, Yncho> Us { get; set; }
-		internal string Sd { get; set; }
+		internal Action<D22> Report { get; set; }
+		internal Dictionary<string, Yncho> StartUrls { get; set; }
+		internal string OutputFolder { get; set; }
 		internal Cts Cts { get; set; }
 	}
 
@@ -98,7 +98,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Settings of the file naming stage.
 	/// </summary>
-	internal class Avfy
+	internal class NamingStageSettings
 	{
 		internal Rpt Rpt { get; set; }
 		internal HashSet<string> Rs { get; set; }
@@ -113,7 +113,7 @@ namespace Tool.Models
 		/// <summary>
 		/// Resolves href against the base address into url; pp gets the link's charset.
 		/// </summary>
-		internal delegate bool Fun(Uri b, string href, out string url, out string pp);
+		internal delegate bool LinkResolver(Uri b, string href, out string url, out string pp);
 
 		internal string Html { get; set; }
 		internal string Url { get; set; }
@@ -121,17 +121,17 @@ namespace Tool.Models
 		internal Uri ResUri { get; set; }
 		internal Guid Guid { get; set; }
 		internal int LinkFrom { get; set; }
-		internal Yalc St { get; set; }
+		internal DocumentSource Source { get; set; }
 		internal HtmlDocument Doc { get; set; }
 		internal Dxbo Dxbo { get; set; }
-		internal Fun F1 { get; set; }
-		internal Fun F2 { get; set; }
+		internal LinkResolver F1 { get; set; }
+		internal LinkResolver F2 { get; set; }
 	}
 
 	/// <summary>
 	/// Where a parsed document comes from.
 	/// </summary>
-	internal enum Yalc
+	internal enum DocumentSource
 	{
 		Default,
 		D,
@@ -143,13 +143,13 @@ namespace Tool.Models
 	/// <summary>
 	/// A style sheet to parse.
 	/// </summary>
-	internal class D5
+	internal class StyleSheetToParse
 	{
 		internal Guid Guid { get; set; }
 		internal string Url { get; set; }
 		internal Uri Uri { get; set; }
 		internal string Css { get; set; }
-		internal Yalc St { get; set; }
+		internal DocumentSource Source { get; set; }
 	}
 
 	/// <summary>
@@ -183,7 +183,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Request settings: charset, cookies and user agent.
 	/// </summary>
-	internal class D2
+	internal class RequestSettings
 	{
 		internal string B { get; set; }
 		internal Encoding Be { get; set; }
@@ -197,7 +197,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Site settings.
 	/// </summary>
-	internal class Ttdw
+	internal class SiteSettings
 	{
 		internal int A13 { get; set; }
 		internal int B1 { get; set; }
@@ -211,9 +211,9 @@ namespace Tool.Models
 	/// <summary>
 	/// A request of a page for the download of one queued item.
 	/// </summary>
-	internal class Gwo
+	internal class QueuedPageRequest
 	{
-		internal string A { get; set; }
+		internal string Url { get; set; }
 		internal D60 B { get; set; }
 	}
 

@@ -9,7 +9,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A page of the site.
 	/// </summary>
-	internal class D6 : Ob
+	internal class D6 : DownloadObjectRecord
 	{
 		public int A1 { get; set; }
 		public Guid Guid { get; set; }
@@ -18,7 +18,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A style sheet.
 	/// </summary>
-	internal class D9 : Ob
+	internal class D9 : DownloadObjectRecord
 	{
 		public Guid Guid { get; set; }
 		public Guid LinkUrlGuid { get; set; }
@@ -29,7 +29,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A script.
 	/// </summary>
-	internal class D11 : Ob
+	internal class D11 : DownloadObjectRecord
 	{
 		public Guid PageGuid { get; set; }
 		public Guid ScriptUrlGuid { get; set; }
@@ -41,7 +41,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A background picture.
 	/// </summary>
-	internal class D13 : Ob
+	internal class D13 : DownloadObjectRecord
 	{
 		public Guid BgImgUrlGuid { get; set; }
 	}
@@ -49,7 +49,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A flash object.
 	/// </summary>
-	internal class D15 : Ob
+	internal class D15 : DownloadObjectRecord
 	{
 		public Guid FlashUrlGuid { get; set; }
 	}
@@ -57,7 +57,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A picture.
 	/// </summary>
-	internal class D17 : Ob
+	internal class D17 : DownloadObjectRecord
 	{
 		public int A1 { get; set; }
 		public Guid PictureUrlGuid { get; set; }
@@ -66,7 +66,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A font.
 	/// </summary>
-	internal class D19 : Ob
+	internal class D19 : DownloadObjectRecord
 	{
 		public Guid FontUrlGuid { get; set; }
 	}
@@ -74,7 +74,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Any other file.
 	/// </summary>
-	internal class D20 : Ob
+	internal class D20 : DownloadObjectRecord
 	{
 		public int A1 { get; set; }
 		public Guid FileUrlGuid { get; set; }
@@ -83,7 +83,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A page queued for download, with the links found on it.
 	/// </summary>
-	internal class D60 : Ob
+	internal class D60 : DownloadObjectRecord
 	{
 		public int A1 { get; set; }
 		public Guid PageGuid { get; set; }

@@ -11,24 +11,24 @@ namespace Tool.Models
 	/// </summary>
 	internal static class Loh
 	{
-		static readonly object L = new object();
+		static readonly object SyncRoot = new object();
 
-		internal static List<Exception> Exs { get; set; } = new List<Exception>();
+		internal static List<Exception> Exceptions { get; set; } = new List<Exception>();
 
 		internal static void Log(string m, Exception e = null)
 		{
 			if (e != null)
 			{
-				lock (L)
+				lock (SyncRoot)
 				{
-					Exs?.Add(e);
+					Exceptions?.Add(e);
 				}
 			}
 			try
 			{
 				var dir = Path.Combine(Tool.Common.E.D5 ?? AppContext.BaseDirectory, "log");
 				Directory.CreateDirectory(dir);
-				lock (L)
+				lock (SyncRoot)
 				{
 					File.AppendAllText(Path.Combine(dir, DateTime.Now.ToString("yyyyMMdd") + ".log"), $"{DateTime.Now:HH:mm:ss} {m}{(e == null ? "" : Environment.NewLine + e)}{Environment.NewLine}");
 				}
@@ -162,7 +162,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Full file path: download folder, relative folder and file name.
 	/// </summary>
-	internal static class Znti { internal const string R = "{0}{1}{2}"; }
+	internal static class FullFilePathFormat { internal const string Value = "{0}{1}{2}"; }
 
 	/// <summary>
 	/// Nodes that may take the marker.
@@ -206,7 +206,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Pages whose file name is a hex hash, as Fyaq.C matches style sheets.
 	/// </summary>
-	internal static class Zohq { internal const string G5 = @"^(?:https?://[^/]+)?(/.*?/)([0-9a-f]{8,})\.html?(?:\?.*)?$"; }
+	internal static class HexNamedPagePattern { internal const string Value = @"^(?:https?://[^/]+)?(/.*?/)([0-9a-f]{8,})\.html?(?:\?.*)?$"; }
 
 	/// <summary>
 	/// Checked file: folder name.

@@ -3,28 +3,28 @@ namespace Tool.Models
 	/// <summary>
 	/// A translation service.
 	/// </summary>
-	internal interface ITs
+	internal interface ITranslationService
 	{
 		/// <summary>
-		/// The name of the translation cache (TslDa): the language that the texts are translated to.
+		/// The name of the translation cache (TranslationCacheStore): the language that the texts are translated to.
 		/// </summary>
-		string To();
+		string TargetLanguage();
 
 		/// <summary>
 		/// Translates text; false when it could not.
 		/// </summary>
-		bool G(string text, out string tran, out string err);
+		bool TryTranslate(string text, out string tran, out string err);
 
 		/// <summary>
 		/// The language of the translated page (its lang attribute).
 		/// </summary>
-		string Gl();
+		string PageLanguage();
 	}
 
 	/// <summary>
 	/// A text segment to translate.
 	/// </summary>
-	internal class Tx
+	internal class TranslatableText
 	{
 		internal string OriginalText { get; set; }
 		internal string DealText { get; set; }
@@ -46,25 +46,25 @@ namespace Tool.Models
 	/// <summary>
 	/// A text taken out of a document before translation.
 	/// </summary>
-	internal class Kdm
+	internal class ExtractedText
 	{
-		internal string Cv { get; set; }
-		internal string Tcv { get; set; }
+		internal string Text { get; set; }
+		internal string TranslatedText { get; set; }
 	}
 
 	/// <summary>
 	/// An attribute text taken out of a document before translation.
 	/// </summary>
-	internal class Tat
+	internal class AttributeText
 	{
-		internal string A { get; set; }
-		internal string B { get; set; }
+		internal string Text { get; set; }
+		internal string TranslatedText { get; set; }
 	}
 
 	/// <summary>
 	/// A script that is not translated.
 	/// </summary>
-	internal class Tl
+	internal class ExcludedScript
 	{
 	}
 

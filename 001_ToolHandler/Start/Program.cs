@@ -24,7 +24,7 @@ namespace Tool.Handler
 			Obe.Out += Console.WriteLine;
 			var mp = Piz.B(Setup(args[0], args[1], mode));
 			Report(args[0]);
-			return mp.Re == RunMode.IsWeixin ? 0 : 1;
+			return mp.Result == RunMode.IsWeixin ? 0 : 1;
 		}
 
 		/// <summary>
@@ -46,7 +46,7 @@ namespace Tool.Handler
 			Fogv.C9 = mode == 8;
 			E.D5 = dir + ".data" + Path.DirectorySeparatorChar;
 			E.D4 = null;
-			Ind.C = new Ttdw();
+			Ind.C = new SiteSettings();
 			// The links that the crawl follows (Fph.Ghl, Ghom): anchors and frames.
 			E.B3 = new List<D4A> { new D4A("a", "href"), new D4A(Ss.Xw, "src") };
 			// The pictures of the pages (Lwlt.Gpu): found in the crawl, linked to their local files in the mirror (Txj.A7).
@@ -56,7 +56,7 @@ namespace Tool.Handler
 			return new Trww
 			{
 				Us = new Dictionary<string, Yncho> { [url] = new Yncho(1) },
-				Sd = dir,
+				OutputFolder = dir,
 				Cts = new Cts(),
 				Pm = new Imeih(),
 				Rep = (p, s) => { }

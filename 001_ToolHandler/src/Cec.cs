@@ -27,7 +27,7 @@ namespace Tool.Handler
             }
 
             var name = Obe.Ttn(te);
-            Obe.Msg(rpt, string.Format(Axad.M, Qk.Ug, name));
+            Obe.Msg(rpt, string.Format(StepNameFormat.Value, Qk.Writing, name));
             // The licence result is computed once and cached in Ir. If the check throws, Ir stays
             // false and this call returns without processing. Because Ir is then non-null, later
             // calls never repeat the check and never reach Usem.B.
@@ -81,11 +81,11 @@ namespace Tool.Handler
                         Processed = (item, s, t) =>
                         {
                             // s is the running count shown against lists.Count.
-                            Obe.Msg(rpt, string.Format(Vex.Zv, Vex.So, name, s, lists.Count, item.FilePath, item.FileName));
+                            Obe.Msg(rpt, string.Format(ReportTexts.WriteProgressFormat, ReportTexts.Writing, name, s, lists.Count, item.FilePath, item.FileName));
                         },
                         Start = () =>
                         {
-                            Obe.Msg(rpt, string.Format(Vex.Lo, name));
+                            Obe.Msg(rpt, string.Format(ReportTexts.WritingKindFormat, name));
 
                         }
                     }, cts.M);
@@ -143,7 +143,7 @@ namespace Tool.Handler
                 return urls;
             }
 
-            var items1 = Guf(urls, rpt);
+            var items1 = SkipExistingFiles(urls, rpt);
             var viewHs = new HashSet<string>(Co.Sc);
             if (isc)
             {
@@ -169,7 +169,7 @@ namespace Tool.Handler
         /// When Wzjh.G() is true, drops items whose output file already exists under Ind.Sd, so a
         /// rerun skips finished files.
         /// </summary>
-        static List<T> Guf<T>(List<T> list, Rpt rpt) where T : IOb
+        static List<T> SkipExistingFiles<T>(List<T> list, Rpt rpt) where T : IOb
         {
             if (!Wzjh.G())
             {
@@ -180,9 +180,9 @@ namespace Tool.Handler
             return list.Where(p => !File.Exists(string.Format(Hdnm.Xy, sd, p.FilePath, p.FileName))).ToList();
         }
 
-        internal static async Task A(D1 dataModel, Rpt rpt, Cts cts)
+        internal static async Task WriteStyleSheets(D1 dataModel, Rpt rpt, Cts cts)
         {
-            await Gf(Guf(dataModel.A9, rpt), 2, (item, rp, ct) =>
+            await Gf(SkipExistingFiles(dataModel.A9, rpt), 2, (item, rp, ct) =>
             {
                 if (item.AcceptDiff)
                 {
@@ -192,9 +192,9 @@ namespace Tool.Handler
                 return Task.CompletedTask;
             }, rpt, cts);
         }
-        internal static async Task B(D1 dataModel, Rpt rpt, Cts cts)
+        internal static async Task WriteScripts(D1 dataModel, Rpt rpt, Cts cts)
         {
-            var items = Guf(dataModel.A10, rpt);
+            var items = SkipExistingFiles(dataModel.A10, rpt);
             // Computed once before the parallel run and passed to A2 as sp. When true, A2 skips
             // link rewriting.
             bool st = E.D1 == false && E.D2B == 1;
@@ -211,12 +211,12 @@ namespace Tool.Handler
         }
         internal static async Task C(D1 dataModel, Rpt rpt, Cts cts)
         {
-            var items = Guf(dataModel.A11, rpt);
+            var items = SkipExistingFiles(dataModel.A11, rpt);
             await Gf(items, 4, Tvsl.A3, rpt, cts);
         }
         internal static async Task D(D1 dataModel, Rpt rpt, Cts cts)
         {
-            var items = Guf(dataModel.A12, rpt);
+            var items = SkipExistingFiles(dataModel.A12, rpt);
             // Guf has already run and shown its message before this early return.
             if (Nkvf.H == false)
             {
@@ -226,15 +226,15 @@ namespace Tool.Handler
         }
         internal static async Task H(D1 dataModel, Rpt rpt, Cts cts)
         {
-            await Gf(Guf(dataModel.A13, rpt), 6, Tvsl.A1, rpt, cts);
+            await Gf(SkipExistingFiles(dataModel.A13, rpt), 6, Tvsl.A1, rpt, cts);
         }
-        internal static async Task F(D1 dataModel, Rpt rpt, Cts cts)
+        internal static async Task WriteFlashFiles(D1 dataModel, Rpt rpt, Cts cts)
         {
-            await Gf(Guf(dataModel.A14, rpt), 7, Tvsl.A1, rpt, cts);
+            await Gf(SkipExistingFiles(dataModel.A14, rpt), 7, Tvsl.A1, rpt, cts);
         }
         internal static async Task G(D1 dataModel, Rpt rpt, Cts cts)
         {
-            var items = Guf(dataModel.A15, rpt);
+            var items = SkipExistingFiles(dataModel.A15, rpt);
             var sy = Smit.I;
             var hash = Smktq.C2;
             // Unless both arrays hold the expected matching character, only the first 10 items are
@@ -256,7 +256,7 @@ namespace Tool.Handler
         /// empty file, and a blank FileName writes nothing. A failed write is retried once after
         /// 200 ms, and the second result is ignored.
         /// </summary>
-        internal static void Cfbc<T>(T obj, string content, bool bv) where T : IOb
+        internal static void WriteContent<T>(T obj, string content, bool bv) where T : IOb
         {
             if (string.IsNullOrWhiteSpace(content))
             {

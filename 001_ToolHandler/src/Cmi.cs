@@ -6,15 +6,15 @@ using System.Collections.Generic;
 using DxUtility;
 using Tool.Common;
 
-using Bom = Tool.Models.Dict;
+using Bom = Tool.Models.SavedObjectLookup;
 
-using Mml = Tool.Models.Ml;
+using Mml = Tool.Models.PageLinkSet;
 
 namespace Tool.Handler
 {
     /// <summary>
     /// Builds href-to-local-path replacement pairs for a page. It uses the object lookups of the
-    /// Dict it is constructed with.
+    /// SavedObjectLookup it is constructed with.
     /// </summary>
     internal class Cmi
     {
@@ -70,7 +70,7 @@ namespace Tool.Handler
                 }
             }
 
-            // The Dict's own dictionaries are assigned by reference, not copied, so later changes
+            // The SavedObjectLookup's own dictionaries are assigned by reference, not copied, so later changes
             // to dict are visible here. Null ones keep the empty defaults.
             if (Enabled)
             {
@@ -105,7 +105,7 @@ namespace Tool.Handler
         /// shorter one contained in it. Only URLs found in the matching lookup produce a pair; all
         /// others are left unchanged.
         /// </summary>
-        internal List<KeyValue> Ml(D6 obj, Mml ml)
+        internal List<KeyValue> GetLinkReplacements(D6 obj, Mml ml)
         {
             var kvs = new List<KeyValue>();
             if (!Enabled)
@@ -115,9 +115,9 @@ namespace Tool.Handler
 
             // isHtml reaches Pxfu.A as b. Together with Obe.Irsw, it decides whether a link stays
             // unrelativised.
-            bool isHtml = obj.ContentType.IsContains(So.Wg) || obj.ContentType.IsContains(So.Mw)
-                                                             || obj.ContentType.IsContains(So.Kw)
-                                                             || obj.ContentType.IsContains(So.Gn);
+            bool isHtml = obj.ContentType.IsContains(So.TextHtml) || obj.ContentType.IsContains(So.XhtmlType)
+                                                             || obj.ContentType.IsContains(So.TextXml)
+                                                             || obj.ContentType.IsContains(So.ApplicationXml);
             if (ml.Page.HasRow())
             {
                 var ds = ml.Page.OrderByDescending(p => p.PageHyperLink.Length).ToList();
@@ -191,8 +191,8 @@ namespace Tool.Handler
                     {
                         string target = Pxfu.A(objFile, obj, isHtml, fileTag.PictureHref, 4, false);
                         string last = Gynt.A(fileTag.PictureHref);
-                        // Cqnn.Ru is applied only to the path, before the tail is appended.
-                        kvs.Add(new KeyValue(fileTag.PictureHref, Cqnn.Ru(target) + last));
+                        // LinkPathFormatter.ToLinkPath is applied only to the path, before the tail is appended.
+                        kvs.Add(new KeyValue(fileTag.PictureHref, LinkPathFormatter.ToLinkPath(target) + last));
                     }
                 }
             }
@@ -208,7 +208,7 @@ namespace Tool.Handler
                         string last = Gynt.A(fileTag.PictureHref);
                         // The key is PictureHrefBase, so the whole surrounding text is replaced,
                         // with only its PictureHref part rewritten.
-                        string target = fileTag.PictureHrefBase.Replace(fileTag.PictureHref, Cqnn.Ru(url) + last);
+                        string target = fileTag.PictureHrefBase.Replace(fileTag.PictureHref, LinkPathFormatter.ToLinkPath(url) + last);
                         kvs.Add(new KeyValue(fileTag.PictureHrefBase, target));
                     }
                 }

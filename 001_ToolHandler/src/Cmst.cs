@@ -38,7 +38,7 @@ namespace Tool.Handler
 		}
 
 		/// <summary>Host of u; nw drops a leading "www.".</summary>
-		internal static string Ghs(string u, bool nw)
+		internal static string GetHost(string u, bool nw)
 		{
 			if (!Uri.TryCreate(u, UriKind.Absolute, out var r)) return u;
 			var h = r.Host;
@@ -50,7 +50,7 @@ namespace Tool.Handler
 		/// Gives every content but the first of each clashing name a free name "name_n.ext" in the
 		/// same folder; names holds the names in use and gets the new ones.
 		/// </summary>
-		internal static void Rn<T>(Dictionary<string, Dictionary<string, List<T>>> groups, HashSet<string> names, Rpt rpt, string ten) where T : class, IOb
+		internal static void RenameClashes<T>(Dictionary<string, Dictionary<string, List<T>>> groups, HashSet<string> names, Rpt rpt, string ten) where T : class, IOb
 		{
 			foreach (var g in groups)
 			{

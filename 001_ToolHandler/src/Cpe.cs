@@ -12,8 +12,8 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Cpe
 	{
-		private static readonly Regex Sri = new Regex("\\s(?:integrity|crossorigin)(?:\\s*=\\s*(?:\"[^\"]*\"|'[^']*'|[^\\s>]+))?(?=[\\s/>])", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-		private static readonly Regex Tt = new Regex("<title[^>]*>([\\s\\S]*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		private static readonly Regex IntegrityAttributeRegex = new Regex("\\s(?:integrity|crossorigin)(?:\\s*=\\s*(?:\"[^\"]*\"|'[^']*'|[^\\s>]+))?(?=[\\s/>])", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		private static readonly Regex TitleRegex = new Regex("<title[^>]*>([\\s\\S]*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
 		/// <summary>Progress stage of step n.</summary>
 		internal static int Pc(int n) => n;
@@ -27,20 +27,20 @@ namespace Tool.Handler
 		}
 
 		/// <summary>Drops integrity and crossorigin attributes, which local copies no longer match.</summary>
-		internal static string Rjd(string html)
+		internal static string RemoveIntegrityAttributes(string html)
 		{
 			if (string.IsNullOrEmpty(html)) return html;
-			return Sri.Replace(html, "");
+			return IntegrityAttributeRegex.Replace(html, "");
 		}
 
 		/// <summary>Title of the page at url; null when it cannot be read. th rethrows errors.</summary>
-		internal static string Sd(string url, bool th)
+		internal static string FetchPageTitle(string url, bool th)
 		{
 			try
 			{
 				using var c = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 				var h = c.GetStringAsync(url).GetAwaiter().GetResult();
-				var m = Tt.Match(h);
+				var m = TitleRegex.Match(h);
 				return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value).Trim() : null;
 			}
 			catch (Exception)

@@ -7,7 +7,7 @@ namespace Tool.Handler
     class Crh
     {
         /// <summary>
-        /// Chooses the report by E.G9. Types 5 and 17 share one path. Type 8 runs Psc before Cfb,
+        /// Chooses the report by E.G9. Types 5 and 17 share one path. Type 8 runs Psc before DownloadedFilesReport,
         /// and any other value runs Psc alone.
         /// </summary>
         internal static async Task A(Rpt rpt, Trww mp)
@@ -20,20 +20,20 @@ namespace Tool.Handler
 
             if (E.G9 == 5 || E.G9 == 17)
             {
-                Csu.A(rpt);
+                PageUrlListWriter.Write(rpt);
                 return;
             }
 
             if (E.G9 == 6)
             {
-                Cdl.A(rpt);
+                FailedLinksReport.Write(rpt);
                 return;
             }
 
             if (E.G9 == 8)
             {
                 await Psc.A(rpt, mp);
-                Cfb.A(rpt);
+                DownloadedFilesReport.Write(rpt);
                 return;
             }
 

@@ -18,7 +18,7 @@ namespace Tool.Handler
         /// <param name="doc"></param>
         /// <param name="param"></param>
         /// <returns></returns>
-        internal static List<D12> GetBackgroundUrl(StyleSheet doc, D5 param)
+        internal static List<D12> GetBackgroundUrl(StyleSheet doc, StyleSheetToParse param)
         {
             // These values are already filtered by Obe.Efd, but the raw-text values are not. That
             // is why Efd is applied again after merging.
@@ -63,7 +63,7 @@ namespace Tool.Handler
         /// <param name="doc"></param>
         /// <param name="param"></param>
         /// <returns></returns>
-        internal static List<D8> GetCssUrl(StyleSheet doc, D5 param)
+        internal static List<D8> GetCssUrl(StyleSheet doc, StyleSheetToParse param)
         {
             List<string> values = GetLink(doc);
             if (Fenj.H.IsContains(Ivqtb.Bn))

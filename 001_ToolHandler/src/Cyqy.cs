@@ -63,7 +63,7 @@ namespace Tool.Handler
         {
             return await Rsp(cts, rep, url, (ct, pi) =>
             {
-                return Gprs(url, 0, rep, pi, ct, ua, cookie, pto);
+                return FetchWithRetry(url, 0, rep, pi, ct, ua, cookie, pto);
             });
         }
 
@@ -71,7 +71,7 @@ namespace Tool.Handler
         /// Failure here returns null, not the failed response. The caller relies on that null
         /// check.
         /// </summary>
-        internal async static Task<RestResponse> Gprs(string url, int times, Action<D22> rep, int pi, CancellationTokenSource ct, string ua, string cookie, bool pto)
+        internal async static Task<RestResponse> FetchWithRetry(string url, int times, Action<D22> rep, int pi, CancellationTokenSource ct, string ua, string cookie, bool pto)
         {
             try
             {
@@ -83,7 +83,7 @@ namespace Tool.Handler
                 // One retry only. The second failure is logged and gives null.
                 if (times < 1)
                 {
-                    return await Gprs(url, times + 1, rep, pi, ct, ua, cookie, pto);
+                    return await FetchWithRetry(url, times + 1, rep, pi, ct, ua, cookie, pto);
                 }
                 Loh.Log(string.Format(Tuak.M, Ea.Nt, url));
                 return null;

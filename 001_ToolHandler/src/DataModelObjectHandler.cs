@@ -83,7 +83,7 @@ namespace Tool.Handler
             if (srcLinks.Count == 0)
             {
                 next = false;
-                Obe.Msg(dym, Bk.Fa);
+                Obe.Msg(dym, Bk.NoNewLinks);
                 return true;
             }
             // Links are marked before downloading, so a link whose download fails is not picked up
@@ -112,14 +112,14 @@ namespace Tool.Handler
              }
            )
            .ToList();
-            // Every D9 is recorded, including those Dazz.Elt later leaves out of the download.
+            // Every D9 is recorded, including those DownloadStateSplitter.SplitByDownloaded later leaves out of the download.
             dataModel.A9.AddRange(linkUrls);
 
             var te = Tem.WrSr;
             var maxThreads = Sdc.A();
             var filePath = Obe.Ttp(te);
 
-            var diffLinkUrls = Dazz.Elt(linkUrls, dym, out _);
+            var diffLinkUrls = DownloadStateSplitter.SplitByDownloaded(linkUrls, dym, out _);
 
             // Links left out of the download count as already done. For example, 12 links with 4
             // to fetch give downTotal 8, and progress reads 8+s of 12.
@@ -135,8 +135,8 @@ namespace Tool.Handler
                     items => cuh.Invoke(items, te),
                     new TaskParallelProcessingMessages<D9>()
                     {
-                        Start = () => Obe.Msg(dym, string.Format(Tw.Ch, downTotal, linkUrls.Count)),
-                        Processed = (item, s, t) => Obe.Msg(dym, string.Format(Nura.Y, Bk.Hi, downTotal + s, downTotal + t, linkUrls.Count, item.ObjectUrl)),
+                        Start = () => Obe.Msg(dym, string.Format(Tw.StyleDownloadFormat, downTotal, linkUrls.Count)),
+                        Processed = (item, s, t) => Obe.Msg(dym, string.Format(Nura.Y, Bk.FetchingLinks, downTotal + s, downTotal + t, linkUrls.Count, item.ObjectUrl)),
                         MethodsWait = d => Obe.Msg(dym, string.Format(Eypk.T, d)),
                     },
                     cts.M).Wait(cts.M.Token);
@@ -160,13 +160,13 @@ namespace Tool.Handler
                       var uri = Obe.ToUr(item.ObjectUrl);
                       if (uri != null && Pen.Ast(css, out var doc))
                       {
-                          D5 pr = new()
+                          StyleSheetToParse pr = new()
                           {
                               Guid = item.LinkUrlGuid,
                               Url = item.ObjectUrl,
                               Uri = uri,
                               Css = css,
-                              St = item.LinkFrom == 20 ? Yalc.In : Yalc.YY,
+                              Source = item.LinkFrom == 20 ? DocumentSource.In : DocumentSource.YY,
                           };
                           Parse(doc, pr, ref dm, Lfgvq.B);
                       }
@@ -175,8 +175,8 @@ namespace Tool.Handler
               },
               new TaskParallelProcessingMessage<D9>()
               {
-                  Processed = (item, s, t) => Obe.Msg(dym, string.Format(Uzx.B, Bk.Sf, s, t, linkUrls.Count, item.FilePath, item.FileName)),
-                  Start = () => Obe.Msg(dym, So.Qx),
+                  Processed = (item, s, t) => Obe.Msg(dym, string.Format(Uzx.B, Bk.NamingLinks, s, t, linkUrls.Count, item.FilePath, item.FileName)),
+                  Start = () => Obe.Msg(dym, So.ReadingStyleSheets),
               },
               cts.M).Wait(cts.M.Token);
 
@@ -193,7 +193,7 @@ namespace Tool.Handler
         /// <param name="param"></param>
         /// <param name="dataModel"></param>
         /// <param name="pm"></param>
-        internal static void Parse(StyleSheet doc, D5 param, ref D1 dataModel, Cdp pm)
+        internal static void Parse(StyleSheet doc, StyleSheetToParse param, ref D1 dataModel, CssReferenceKinds pm)
         {
             // Parse is called from parallel reads into one model, so each append takes the shared
             // lock. No duplicate check is made here.

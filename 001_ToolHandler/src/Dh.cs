@@ -22,7 +22,7 @@ namespace Tool.Handler
         internal static async Task<List<Jdlm>> A(Dym dym, Cts cts)
         {
             // Only Oth is set. In AjaxLoadWebSiteFile mode this runs nothing and returns null.
-            return await Z(new()
+            return await RunByMode(new()
             {
                 Oth = async () => { return await Ds.A(dym, cts); }
             }, dym, cts);
@@ -31,29 +31,29 @@ namespace Tool.Handler
         /// <summary>
         /// 启动下载任务
         /// </summary>
-        internal static async Task B(Dym dym, Cts cts)
+        internal static async Task RunDownloads(Dym dym, Cts cts)
         {
-            await Z(new()
+            await RunByMode(new()
             {
                 Pte = async () =>
                 {
-                    // In this mode Dbi runs only when E.G17 is set, and it runs before Dp. In js
+                    // In this mode BackgroundImageDownloadStep runs only when E.G17 is set, and it runs before Dp. In js
                     // mode it runs after Dp.
-                    if (E.G17) await Dbi.A(dym, cts);
+                    if (E.G17) await BackgroundImageDownloadStep.Run(dym, cts);
                     await Dp.A(dym, cts);
 
-                    await Df.A(dym, cts, false);
+                    await FileDownloadStep.Run(dym, cts, false);
                 },
 
                 // js模式
                 Oth = async () =>
                 {
                     await Dp.A(dym, cts);
-                    await Dbi.A(dym, cts);
-                    await Dft.A(dym, cts);
-                    await Dfh.A(dym, cts);
+                    await BackgroundImageDownloadStep.Run(dym, cts);
+                    await FontDownloadStep.Run(dym, cts);
+                    await FlashDownloadStep.Run(dym, cts);
 
-                    await Df.A(dym, cts, true);
+                    await FileDownloadStep.Run(dym, cts, true);
                     return null;
                 },
             }, dym, cts);
@@ -63,7 +63,7 @@ namespace Tool.Handler
         /// AjaxCrawler_diy, V612 and Ajax_BdapiToolLibOutput run no step and skip Wt.
         /// AjaxLoadWebSiteFile runs Pte, and every other mode runs Oth.
         /// </summary>
-        private static async Task<List<Jdlm>> Z(Dlm p, Dym dym, Cts cts)
+        private static async Task<List<Jdlm>> RunByMode(Dlm p, Dym dym, Cts cts)
         {
             // 下载后处理模式
             if (E.G9 == Fp.AjaxCrawler_diy || E.G9 == Fp.V612)

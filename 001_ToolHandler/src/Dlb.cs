@@ -105,7 +105,7 @@ namespace Tool.Handler
 
 		private static async Task Dd<T>(List<T> lists, int te, int total, Dym dym, Cts cts) where T : class, IOb
 		{
-			var p = Dazz.Elt(lists, dym, out var ls);
+			var p = DownloadStateSplitter.SplitByDownloaded(lists, dym, out var ls);
 			if (p.Count == 0)
 			{
 				return;
@@ -118,25 +118,25 @@ namespace Tool.Handler
 			var downTotal = total - p.Count;
 			var pageSize = Sdc.A();
 
-			// Type 3 fetches through Dep.Grs. Every other type uses Hsv.Grf.
+			// Type 3 fetches through ScriptFetcher.Fetch. Every other type uses Hsv.Grf.
 			Func<T, Dym, Cts, Task<RestResponse>> func = (item, rp, ct) => te == 3
-				? Dep.Grs(item, rp, ct)
+				? ScriptFetcher.Fetch(item, rp, ct)
 				: Hsv.Grf(item, rp, ct);
 
 			Oie das = new();
 			await ObjectExt.RunTaskParallelProcessingAsync(p, pageSize, 100,
 				item => Wdp.Dah(item, filePath, func, dym, cts, te), items =>
 			{
-				Cuh.A(items, dym, te, new Dlx(), das);
+				DownloadResultQueuer.Enqueue(items, dym, te, new Dlx(), das);
 
 				return Task.CompletedTask;
 			}, new TaskParallelProcessingMessages<T>
 			{
-				Start = () => { Obe.Msg(dym, string.Format(Tw.Xx, typeName, downTotal, total)); },
+				Start = () => { Obe.Msg(dym, string.Format(Tw.KindDownloadFormat, typeName, downTotal, total)); },
 				Processed = (item, s, t) =>
 				{
 					Obe.Msg(dym,
-						string.Format(Rwt.T, Bp.Cp, typeName, downTotal + s, downTotal + t, total, item.ObjectUrl));
+						string.Format(Rwt.T, NamingProgressTexts.Downloading, typeName, downTotal + s, downTotal + t, total, item.ObjectUrl));
 				},
 				End = () =>
 				{

@@ -11,7 +11,7 @@ namespace Tool.Handler
     {
         internal static async Task A(Models.Dym dym, Models.Cts cts)
         {
-            Common.Obe.Msg(dym, string.Format(Ius.A, Common.Wa.Vx, Common.Qk.Pa));
+            Common.Obe.Msg(dym, string.Format(Ius.A, Common.Wa.Collecting, Common.Qk.Pictures));
 
             var PicUrl = new DuDa16().GetListD16(); 
 
@@ -37,7 +37,7 @@ namespace Tool.Handler
                 .ToList();
 
 
-            Common.Obe.Msg(dym, string.Format(Ius.A, Common.Wa.Aa, Common.Qk.Pa));
+            Common.Obe.Msg(dym, string.Format(Ius.A, Common.Wa.Saving, Common.Qk.Pictures));
 
             var data = await Start(list, 4, dym, cts);
             if (Common.Ucxt.Cc(cts))
@@ -72,7 +72,7 @@ namespace Tool.Handler
 
         /// <summary>
         /// Adds one generated picture URL per distinct page URL in dym.Us. It does this only when
-        /// Bdyk.C has rows without Ftoe.G4, Jireu.C() is false and E.G9 is in vs, and returns
+        /// Bdyk.C has rows without Ftoe.G4, CssFolder.SharesImageFolder() is false and E.G9 is in vs, and returns
         /// unchanged otherwise.
         /// </summary>
         private static void B(Models.Dym dym, List<Models.D16> list)
@@ -83,7 +83,7 @@ namespace Tool.Handler
                 return;
             }
 
-            if (Common.Jireu.C())
+            if (Common.CssFolder.SharesImageFolder())
             {
                 return;
             }

@@ -10,7 +10,7 @@ namespace Tool.Handler
 		/// <summary>True when the rule is on; set up from the site settings.</summary>
 		internal static bool M { get; set; }
 
-		internal static void Z8(Ttdw md)
+		internal static void Z8(SiteSettings md)
 		{
 			M = false;
 		}

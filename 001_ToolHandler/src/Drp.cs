@@ -12,7 +12,7 @@ namespace Tool.Handler
 		/// <summary>True when the rule is on; set up from the site settings.</summary>
 		internal static bool M { get; set; }
 
-		internal static void A(Ttdw md)
+		internal static void A(SiteSettings md)
 		{
 			M = false;
 		}

@@ -21,7 +21,7 @@ namespace Tool.Handler
     {
         internal static async Task<List<Jdlm>> A(Dym dym, Cts cts)
         {
-            Obe.Msg(dym, string.Format(Ius.A, Wa.Vx, Qk.Fl));
+            Obe.Msg(dym, string.Format(Ius.A, Wa.Collecting, Qk.Scripts));
 
             List<Jdlm> result = [];
             int num = 0;
@@ -42,7 +42,7 @@ namespace Tool.Handler
                 // one download item.
                 List<D11> ResList = Xilh.B(rows, Scof.ScJs);
 
-                Obe.Msg(dym, string.Format(Ius.A, Wa.Aa, Qk.Fl));
+                Obe.Msg(dym, string.Format(Ius.A, Wa.Saving, Qk.Scripts));
 
                 List<D11> resList = await Start(ResList, 3, dym, cts);
 

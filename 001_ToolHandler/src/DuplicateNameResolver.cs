@@ -17,10 +17,10 @@ namespace Tool.Handler
 
             Dictionary<string, Dictionary<string, List<T>>> groups;
             HashSet<string> names;
-            groups = Bzys.Gd<T>(urls, out names);
+            groups = OutputNameClashFinder.FindClashes<T>(urls, out names);
             // Renaming runs only when Gd returns groups.
             if (groups.Count > 0)
-                Cmst.Rn<T>(groups, names, rpt, ten);
+                Cmst.RenameClashes<T>(groups, names, rpt, ten);
 
             // Outside mode 8, a version equal to neither Tz.Sk nor Tz.Ka returns false and skips
             // the final step.

@@ -9,7 +9,7 @@ namespace Tool.Handler
     /// </summary>
     class Ebql
     {
-        internal static bool A(Ttdw md, List<string> urls, string url)
+        internal static bool A(SiteSettings md, List<string> urls, string url)
         {
             Gckq.A(md, urls);
             Thi.A(md, url);

@@ -10,7 +10,7 @@ namespace Tool.Handler
 		/// <summary>True when the rule is on; set up from the site settings.</summary>
 		internal static bool M { get; set; }
 
-		internal static void A(Ttdw md, string url)
+		internal static void A(SiteSettings md, string url)
 		{
 			M = false;
 			U = url;

@@ -13,7 +13,7 @@ namespace Tool.Handler
 		/// <summary>Rules: address part, old text, new text; empty when none.</summary>
 		internal static List<Tuple<string, string, string>> R { get; set; } = new List<Tuple<string, string, string>>();
 
-		internal static void A(Ttdw md)
+		internal static void A(SiteSettings md)
 		{
 			R = new List<Tuple<string, string, string>>();
 		}

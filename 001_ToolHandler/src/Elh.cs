@@ -37,7 +37,7 @@ namespace Tool.Handler
             if (ConfigData.IsNoDown != IsDown.OnlyAnalyzeCreateDown)
             {
                 //检测点
-                Obe.Msg(dym, Tw.Ia);
+                Obe.Msg(dym, Tw.AnalysingDownloaded);
                 // In OnlyAnalyzeCreateDown mode pages are not analysed here; only the file list
                 // below is rebuilt from the stored rows.
                 await Fwcs.B(rows, dym, cts, new Kvln(false));

@@ -14,7 +14,7 @@ internal class Elpo
     {
         await rds.RunTaskParallelProcessingAsync(Gv.G ? 20 : 10, item =>
         {
-            if (Kpe.C(item.HttpStatusCode) && Obe.Ihl(item))
+            if (StatusCodeRules.IsBodyKept(item.HttpStatusCode) && Obe.Ihl(item))
             {
                 Smry.Gphl(ref item, Obe.Rhs(item));
             }
@@ -24,7 +24,7 @@ internal class Elpo
         {
             Start = () =>
             {
-                Obe.Msg(dym, string.Format(Tw.Ql, tt, at));
+                Obe.Msg(dym, string.Format(Tw.ReadingPagesFormat, tt, at));
             },
             Processed = (item, s, t) =>
             {

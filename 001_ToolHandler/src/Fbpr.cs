@@ -7,7 +7,7 @@ namespace Tool.Handler
 {
     internal class Fbpr
     {
-        internal static void A(int lf, out Chye.Fun f1, out Chye.Fun f2)
+        internal static void A(int lf, out Chye.LinkResolver f1, out Chye.LinkResolver f2)
         {
             // For lf values 3, 4, 5 and 6, f1 is Xnvu.A; for all others it is B. f2 is always
             // Xnvu.A.

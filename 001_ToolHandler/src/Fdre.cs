@@ -23,11 +23,11 @@ namespace Tool.Handler
         /// <returns></returns>
         internal static bool A()
         {
-            // Unless Wzjh.G() is true, each name in Pmtgw.Zh, split on Bvbr.Bh, is resolved under
+            // Unless Wzjh.G() is true, each name in Pmtgw.Zh, split on FileNameListSeparator.Value, is resolved under
             // E.D5 and Ind.B and sent to the recycle bin.
             if (!Wzjh.G())
             {
-                FileHelper.DeleteFilesToRecycleBin(Pmtgw.Zh.Split(Bvbr.Bh).Select(p => string.Format(Lgkc.J0, E.D5, Ind.B, p).ToFullPath()).ToArray());
+                FileHelper.DeleteFilesToRecycleBin(Pmtgw.Zh.Split(FileNameListSeparator.Value).Select(p => string.Format(Lgkc.J0, E.D5, Ind.B, p).ToFullPath()).ToArray());
             }
 
             // This path is removed on every call, whatever Wzjh.G() returns.

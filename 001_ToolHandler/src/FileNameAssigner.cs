@@ -8,7 +8,7 @@ namespace Tool.Handler
 {
     internal class FileNameAssigner
     {
-        internal static bool Assign<T>(ref List<T> unlist, Cts cts, Action<T, Avfy> gpn, Avfy pm, int bs, Rpt rpt, string ten)
+        internal static bool Assign<T>(ref List<T> unlist, Cts cts, Action<T, NamingStageSettings> gpn, NamingStageSettings pm, int bs, Rpt rpt, string ten)
             where T : class, IOb, new()
         {
             if (unlist.Count == 0)
@@ -19,7 +19,7 @@ namespace Tool.Handler
             int total = unlist.Count;
             unlist.ForBatch(bs, (rs, start, end) =>
             {
-                Obe.Msg(rpt, string.Format(Ojbo.X, Bp.Ja, ten, Ck.Rd, start, end, total));
+                Obe.Msg(rpt, string.Format(Ojbo.X, NamingProgressTexts.NamingPrefix, ten, NamingTexts.ItemsEnd, start, end, total));
                 foreach (var item in rs)
                 {
                     gpn(item, pm);

@@ -13,7 +13,7 @@ internal class Fjpq
     internal static async Task<bool> A(Dym dym, Cts cts, List<D60> lists, Htzj htzj)
     {
         var tt = dym.Dls.Count(p => p.Value.IsDown);
-        var dls = Dazz.Elt(lists, dym, out var rds);
+        var dls = DownloadStateSplitter.SplitByDownloaded(lists, dym, out var rds);
         var at = dym.Dls.Count;
         await Elpo.A(dym, cts, tt, rds, at);
         if (Ucxt.Cc(cts)) return false;

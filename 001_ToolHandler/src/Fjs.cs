@@ -56,7 +56,7 @@ namespace Tool.Handler
                 // When Sl is above zero, a second pass runs. Its results whose B already appears
                 // among the first pass's A values are removed, so Js1 holds only links that are
                 // new. With no first-pass results, nothing is removed.
-                if (Fwqh.Gb.Sl > 0)
+                if (Fwqh.Gb.SecondPass > 0)
                 {
                     var ss_ = Jlrh.A(content, 3);
                     //DISTINCT
@@ -92,7 +92,7 @@ namespace Tool.Handler
                     ss.Page.AddRange(historyLinks);
                 }
                 // This works like the Js second pass, with Hlrh.A and Page1.
-                if (Fwqh.Ga.Sl > 0)
+                if (Fwqh.Ga.SecondPass > 0)
                 {
                     var ss_ = Hlrh.A(content,1);
                     if (ss_.HasRow())
@@ -116,7 +116,7 @@ namespace Tool.Handler
             if (Njur.P1 != null)
             {
                 string fun = Ind.Hu;
-                Chye.Fun d = null, d1 = null;
+                Chye.LinkResolver d = null, d1 = null;
                 Fbpr.A(5, out d, out d1);
                 Chye hs = Oe.Rd(new Chye { Html = content, Url = fun, BaseUrl = fun.ToUri(), LinkFrom = 5, F1 = d, F2 = d1 });
                 List<D7> datas = new List<D7>();

@@ -57,7 +57,7 @@ internal class Fmmk
         // Progress is reported once per batch of 5000.
         uds.ForBatch<D7A>(5000, (ps, s, t) =>
         {
-            Obe.Msg(dym, string.Format(Hzdc.F, Ce.Mh, s, t, uds.Count));
+            Obe.Msg(dym, string.Format(Hzdc.F, CheckingPagesLabel.Value, s, t, uds.Count));
             foreach (var p in ps)
             {
                 var toUrl = Obe.Tol(p.PageHyperLinkToUrl);
@@ -114,7 +114,7 @@ internal class Fmmk
                     }
                     else if (E.F9.Contains(f))
                     {
-                        item.ContentType = Wa.Rb;
+                        item.ContentType = Wa.OctetStreamType;
                         item.FileCustomType = 2;
                         item.FileExtensionName = f.ToLower();
                     }
@@ -188,7 +188,7 @@ internal class Fmmk
             dm.B = lists;
         }
 
-        Cuh.A<D60>(lists, dym, 1, dm, htzj.Das);
+        DownloadResultQueuer.Enqueue<D60>(lists, dym, 1, dm, htzj.Das);
     }
 
     internal static List<D60> Ads(List<D60> allLists, int d, int n, List<D60> temp)

@@ -5,7 +5,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Fogv
 	{
-		/// <summary>Writes the downloaded-files report of mode 8 (Cfb.A); the start sets it with the mode.</summary>
+		/// <summary>Writes the downloaded-files report of mode 8 (DownloadedFilesReport.Write); the start sets it with the mode.</summary>
 		internal static bool C9 { get; set; }
 	}
 }

@@ -15,7 +15,7 @@ namespace Tool.Handler
 		/// Never returns null. The result is an empty list when no href survives or when Kbic.Q is
 		/// false.
 		/// </summary>
-		internal static List<D18> Gfu(ExCSS.StyleSheet doc, D5 param)
+		internal static List<D18> Gfu(ExCSS.StyleSheet doc, StyleSheetToParse param)
 		{
 			var hrefNbx = Gft(doc);
 			// Font sources from param.Css are added only when Kg contains O.

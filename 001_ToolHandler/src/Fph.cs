@@ -78,36 +78,36 @@ namespace Tool.Handler
         /// <summary>
         /// 提取CSS文件和CSS引入文件中能被识别的CSSURL,并序列化存储，并最终获取到CSS URL中存在的文件链接
         /// </summary>
-        internal static List<string> Gcdu(Chye param,ref D1 dataModel,Cdp pm)
+        internal static List<string> Gcdu(Chye param,ref D1 dataModel,CssReferenceKinds pm)
         {
             List<string> cssCodes = new List<string>();
             List<string> cssLinks = new List<string>();
             //解析CSS代码
             Fhe.Sbf(ref param);
 
-            // Inner text of each Cx.Ey element, deduplicated with Co.Sc, goes into both the
+            // Inner text of each TagPatterns.Style element, deduplicated with Co.Sc, goes into both the
             // returned links and the code to parse.
-            var a = param.Doc.QuerySelectorAll(Cx.Ey);
+            var a = param.Doc.QuerySelectorAll(TagPatterns.Style);
             if (a.HasRow()) { var a1 = a.Select(p => p.InnerText).Where(p => !p.IsWhiteSpace()).Distinct(Co.Sc).ToList(); cssLinks.AddRange(a1); cssCodes.AddRange(a1); }
-            var b = param.Doc.QuerySelectorAll(string.Format(Zxy.D,Cx.Ey));
+            var b = param.Doc.QuerySelectorAll(string.Format(Zxy.D,TagPatterns.Style));
             if (b.HasRow()) {
-                // The values of the attribute named Cx.Ey are collected and deduplicated. Empty
+                // The values of the attribute named TagPatterns.Style are collected and deduplicated. Empty
                 // values are dropped.
-                var b1 = b.Select(p => p.Attributes.FirstOrDefault(g => g.Name == Cx.Ey)?.Value).
+                var b1 = b.Select(p => p.Attributes.FirstOrDefault(g => g.Name == TagPatterns.Style)?.Value).
                     Where(p => !p.IsWhiteSpace()).Distinct(Co.Sc).ToList(); cssLinks.AddRange(b1);
                 //CSS Code@Import 
                 
-                var t1 = string.Join(Avhj.Z, b1);var t2 = string.Format(Twx.P,Cx.Sb) + t1 + Tkqf.L;
+                var t1 = string.Join(CssPartSeparator.Value, b1);var t2 = string.Format(Twx.P,TagPatterns.AllSelector) + t1 + Tkqf.L;
                 // The attribute values are wrapped into one extra code block, so they go through
                 // the same stylesheet parse as the inline code.
                 cssCodes.Add(t2);
             }
-            string css = string.Join(Avhj.Z, cssCodes);
+            string css = string.Join(CssPartSeparator.Value, cssCodes);
             // When parsing fails, nothing is recorded, but cssLinks is still returned.
             if(Pen.Ast(css, out StyleSheet t))
             {
                 // BaseUrl takes precedence, and ResUri is used only when BaseUrl is null.
-                D5 d = new D5 { Guid = param.Guid, Url = param.Url, Uri = param.BaseUrl ?? param.ResUri, Css = css,St=param.St };
+                StyleSheetToParse d = new StyleSheetToParse { Guid = param.Guid, Url = param.Url, Uri = param.BaseUrl ?? param.ResUri, Css = css,Source=param.Source };
                 DataModelObjectHandler.Parse(t, d, ref dataModel,pm);
             }
             return cssLinks;
@@ -133,7 +133,7 @@ namespace Tool.Handler
             }
         }
 
-        private static void Gfqld(Chye param, D4I q, ref D1 dataModel)
+        private static void Gfqld(Chye param, QueryLinkRule q, ref D1 dataModel)
         {
             var ls = param.Doc.QuerySelectorAll(q.Selector);
             if (!ls.HasRow()) { return; }
@@ -148,9 +148,9 @@ namespace Tool.Handler
                         // Each replacement pair is applied separately to the original value and
                         // makes its own record; pairs are not chained. For example, "a-b" with
                         // pairs "-"→"_" and "a"→"x" yields "a_b" and "x-b".
-                        if (q.Rpe.HasRow())
+                        if (q.Replacements.HasRow())
                         {
-                            foreach (var item1 in q.Rpe)
+                            foreach (var item1 in q.Replacements)
                             {
                                 var t1 = t.Replace(item1.Key, item1.Value);
                                 Gldn(param, q, dataModel, t1);
@@ -165,7 +165,7 @@ namespace Tool.Handler
             }
         }
 
-        private static void Gldn(Chye param, D4I q, D1 dataModel,string text)
+        private static void Gldn(Chye param, QueryLinkRule q, D1 dataModel,string text)
         {
             // The final href is q.Pre, the text and q.End, combined through the Hdnm.Xy format.
             string t = string.Format(Hdnm.Xy, q.Pre, text , q.End);

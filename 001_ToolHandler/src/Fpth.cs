@@ -77,7 +77,7 @@ namespace Tool.Handler
             {
                 // Only the first segment containing Uajp.P counts as the type. A record whose
                 // header has no such segment is dropped.
-                var cts = m.ContentType.Split(Aooj.Ax).Select(p => p.Trim()).Where(p => p.IndexOf(Uajp.P) > -1).ToList();
+                var cts = m.ContentType.Split(ContentTypeParamSeparator.Value).Select(p => p.Trim()).Where(p => p.IndexOf(Uajp.P) > -1).ToList();
                 var ct = cts.Count > 0 ? cts[0] : null;
                 if (ct == null)
                 {

@@ -50,7 +50,7 @@ namespace Tool.Handler
         {
             if (s.IsWhiteSpace()) { return new List<string>(); }
             //step 1. 切分JS File 
-            string ss = Dgni.Po;
+            string ss = ScriptStatementSeparator.Value;
             return Njjw.A(s, ss, R1(), Gfln);
         }
         internal static List<string> Gfln(string s)

@@ -18,7 +18,7 @@ namespace Tool.Handler
         /// </summary>
         internal static async Task B(List<D60> rows, Dym dym, Cts cts, Kvln kn)
         {
-            Obe.Msg(dym, Tw.Ak);
+            Obe.Msg(dym, Tw.ReadingAnalysed);
             DuDa da = new DuDa();
             //已经分析过页面的
             var oldPages = da.GetList<D21>().Select(p => p.PageGuid).Distinct().ToList();
@@ -27,7 +27,7 @@ namespace Tool.Handler
             // Only type 1 rows not analysed before and whose saved page file still exists are
             // analysed.
             List<D60> pageLists = newRows.Where(p => p.FileCustomType == 1 && File.Exists(string.Format(Hdnm.Xy, E.D5, p.TempFilePath, p.TempFileName))).ToList();
-            Obe.Msg(dym, Tw.Pm);
+            Obe.Msg(dym, Tw.AnalysingNew);
             var dict = pageLists.ToDict(p => p.ObjectUrl, p => string.Empty, true);
             //大批量数据时，分批处理
             int total = pageLists.Count;
@@ -87,10 +87,10 @@ namespace Tool.Handler
             //分析页面
             DataModelObjectHandler.Get(ref dataModel, Vflsr.Grc, dym, (items, type) =>
             {
-                Cuh.A(items, dym, (int)type, new Dlx(), oie);
+                DownloadResultQueuer.Enqueue(items, dym, (int)type, new Dlx(), oie);
                 return Task.CompletedTask;
             }, dym, cts);
-            // Runs only after Gcl has handed every group to Cuh.A.
+            // Runs only after Gcl has handed every group to DownloadResultQueuer.Enqueue.
             await oie.B(dym);
             // 重新保存需要下载的（使用主对象，确保FileType状态正确）
             da.Updates(noDowns);

@@ -6,14 +6,14 @@ namespace Tool.Handler
 	internal static class Fwqh
 	{
 		/// <summary>Pages.</summary>
-		internal static D4R Ga { get; set; }
+		internal static RegexLinkRule Ga { get; set; }
 		/// <summary>Scripts.</summary>
-		internal static D4R Gb { get; set; }
+		internal static RegexLinkRule Gb { get; set; }
 		/// <summary>Style sheets.</summary>
-		internal static D4R Gc { get; set; }
+		internal static RegexLinkRule Gc { get; set; }
 		/// <summary>Pictures.</summary>
-		internal static D4R Gd { get; set; }
+		internal static RegexLinkRule Gd { get; set; }
 		/// <summary>Files.</summary>
-		internal static D4R Ge { get; set; }
+		internal static RegexLinkRule Ge { get; set; }
 	}
 }

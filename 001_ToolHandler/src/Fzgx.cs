@@ -11,7 +11,7 @@ namespace Tool.Handler
         {
             // Decoding first makes the encoded and decoded forms of an address produce the same
             // key; note that UrlDecode also turns '+' into a space.
-            return Tool.Common.Koku.A(System.Web.HttpUtility.UrlDecode(u));
+            return Tool.Common.UrlKeyBuilder.GetKey(System.Web.HttpUtility.UrlDecode(u));
         }
 
         /// <summary>

@@ -8,6 +8,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Gckq
 	{
-		internal static void A(Ttdw md, List<string> urls) { }
+		internal static void A(SiteSettings md, List<string> urls) { }
 	}
 }

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Gdiip
 	{
-		internal static void C(Ttdw md) { }
+		internal static void C(SiteSettings md) { }
 	}
 }

@@ -11,12 +11,12 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Builds the shared Avfy context and runs the naming steps; which steps run depends on G9.
+        /// Builds the shared NamingStageSettings context and runs the naming steps; which steps run depends on G9.
         /// </summary>
         internal static void GenerateUrlX(Rpt rpt, Cts cts)
         {
             var success = Rpis.A(rpt);
-            var m = new Avfy();
+            var m = new NamingStageSettings();
             m.Rpt = rpt;
             m.Rs = success;
             // Starts empty; Scof.DictSc serves as the comparer, as for the dictionary keys

@@ -6,57 +6,57 @@ namespace Tool.Handler
 {
     internal class UrlNaming
     {
-        internal static void UrlDefault(D6 item, Avfy pm)
+        internal static void UrlDefault(D6 item, NamingStageSettings pm)
         {
             // LinkFrom 20 sets iwv here and in the other methods; only UrlEvent uses 20 or above.
             bool iwv = item.LinkFrom == 20;
             item.UrlOf(Common.E.F1, 1, Fze.F, null, iwv, pm);
 
-            // In mode 13 the computed path is further processed by Dbu.Gp.
+            // In mode 13 the computed path is further processed by FolderPathNormalizer.Normalize.
             if (Common.E.G9 == 13)
             {
-                var filePath = Dbu.Gp(item.FilePath);
+                var filePath = FolderPathNormalizer.Normalize(item.FilePath);
                 item.FilePath = filePath;
             }
         }
 
-        internal static void UrlA(D9 item, Avfy pm)
+        internal static void UrlA(D9 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
             item.UrlOf(Common.E.F3, 2, Fze.F, item.AsValue, iwv, pm);
         }
 
-        internal static void UrlB(D11 item, Avfy pm)
+        internal static void UrlB(D11 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
             item.UrlOf(Common.E.F2, 3, Fze.F, null, iwv, pm);
         }
 
-        internal static void UrlC(D17 item, Avfy pm)
+        internal static void UrlC(D17 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
             item.UrlOf(Common.E.F4, 4, Fze.F, null, iwv, pm);
         }
 
-        internal static void UrlC2(D13 item, Avfy pm)
+        internal static void UrlC2(D13 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
             item.UrlOf(Common.E.F5, 5, Fze.F, null, iwv, pm);
         }
 
-        internal static void UrlFilter(D19 item, Avfy pm)
+        internal static void UrlFilter(D19 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
             item.UrlOf(Common.E.F6, 6, Fze.F, null, iwv, pm);
         }
 
-        internal static void UrlAdvanced(D15 item, Avfy pm)
+        internal static void UrlAdvanced(D15 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
             item.UrlOf(Common.E.F7, 7, Fze.F, null, iwv, pm);
         }
 
-        internal static void UrlEvent(D20 item, Avfy pm)
+        internal static void UrlEvent(D20 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom >= 20;
             // Only LinkFrom 2 selects Fze.J; every other source uses Fze.F.
@@ -75,7 +75,7 @@ namespace Tool.Handler
         /// Shared by all Url methods; te identifies the caller, 1 to 8, each method passing its own
         /// value.
         /// </summary>
-        internal static void UrlOf<T>(this T item, string defaultName, int te, Fze fe, string asValue, bool iwv, Avfy pm)
+        internal static void UrlOf<T>(this T item, string defaultName, int te, Fze fe, string asValue, bool iwv, NamingStageSettings pm)
             where T : IOb
         {
             // ResUrl takes precedence; ObjectUrl is used only when ResUrl is null.
@@ -88,7 +88,7 @@ namespace Tool.Handler
             }
 
             string filePath, fileName;
-            Brr.Gpnbu(url, out filePath, out fileName, defaultName, te, item.FileHeaderName, fe, asValue, iwv, item.Qy, pm);
+            UrlFileNameMapper.MapUrlToFile(url, out filePath, out fileName, defaultName, te, item.FileHeaderName, fe, asValue, iwv, item.Qy, pm);
 
             // For kind 3 with IcJp set, a successful Fduc.A replaces only the path; the file name
             // from Gpnbu is kept.
@@ -102,15 +102,15 @@ namespace Tool.Handler
                 }
             }
 
-            // Both parts pass through Syctf.B before the combined name is checked below.
-            item.FilePath = Common.Syctf.B(filePath);
-            item.FileName = Common.Syctf.B(fileName);
+            // Both parts pass through OutputNameSanitizer.Sanitize before the combined name is checked below.
+            item.FilePath = Common.OutputNameSanitizer.Sanitize(filePath);
+            item.FileName = Common.OutputNameSanitizer.Sanitize(fileName);
 
             var finalSafeName = Common.Ind.Sd;
             string final_filePath, final_fileName;
-            // Path and name are replaced only when Ppswt.C succeeds; otherwise the values from
-            // Syctf.B stay.
-            if (Common.Ppswt.C(string.Format(Lzaek.Yc, item.FilePath, item.FileName, item.FileExtensionName), finalSafeName, out final_filePath, out final_fileName))
+            // Path and name are replaced only when LongPathShortener.TryShorten succeeds; otherwise the values from
+            // OutputNameSanitizer.Sanitize stay.
+            if (Common.LongPathShortener.TryShorten(string.Format(Lzaek.Yc, item.FilePath, item.FileName, item.FileExtensionName), finalSafeName, out final_filePath, out final_fileName))
             {
                 item.FilePath = final_filePath;
                 item.FileName = final_fileName;

@@ -17,7 +17,7 @@ namespace Tool.Handler
             // A null response is reported as a failure, and null is returned to the caller.
             if (null == response)
             {
-                Babv.U?.Invoke(false, item.ObjectUrl);
+                CssFetchReport.OnFetched?.Invoke(false, item.ObjectUrl);
                 return null;
             }
             var fileType = response.GetFileType(item.ObjectUrl, false);
@@ -30,7 +30,7 @@ namespace Tool.Handler
                     ? cssEncoding : Ind.Rm.B;
                 // Content is rebuilt from the raw bytes in the chosen encoding. Empty or null
                 // bytes give empty content.
-                if (encoding.NotEquals(Go.Xy))
+                if (encoding.NotEquals(EncodingAndAttributeNames.Utf8))
                 {
                     var bytes = response.RawBytes;
                     // 如果RawBytes为null或空，保持Content为空字符串
@@ -62,10 +62,10 @@ namespace Tool.Handler
                 }
             }
 
-            // Success requires raw bytes and a status code that Kpe.B rejects.
+            // Success requires raw bytes and a status code that StatusCodeRules.IsFailed rejects.
             bool hasRawBytes = response?.RawBytes != null;
-            Babv.U?.Invoke(hasRawBytes
-                    && !Kpe.B((int)response.StatusCode), item.ObjectUrl);
+            CssFetchReport.OnFetched?.Invoke(hasRawBytes
+                    && !StatusCodeRules.IsFailed((int)response.StatusCode), item.ObjectUrl);
 
             return response;
         }

@@ -63,7 +63,7 @@ namespace Tool.Handler
                         string bfn;
                         if (li.Mathod == 2)
                         {
-                            bfn = string.Format(Ddom.Tu, li.FileName, r.QueryPayloadMd5);
+                            bfn = string.Format(PostResponseNameFormat.Value, li.FileName, r.QueryPayloadMd5);
                         }
                         else
                         {
@@ -90,7 +90,7 @@ namespace Tool.Handler
             return new Ezhb
             {
                 A = fp,
-                B = string.Format(Bqt.Lm, dr.B, nn),
+                B = string.Format(FolderNameFormat.Value, dr.B, nn),
                 C = r.IsTxt,
                 D = rpt,
                 E = r.FileType

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Gtwz
 	{
-		internal static void T5(Ttdw md) { }
+		internal static void T5(SiteSettings md) { }
 	}
 }

@@ -3,9 +3,9 @@ using Tool.Models;
 using DxUtility;
 using Tool.Common;
 
-using Bom = Tool.Models.Dict;
+using Bom = Tool.Models.SavedObjectLookup;
 
-using Mml = Tool.Models.Ml;
+using Mml = Tool.Models.PageLinkSet;
 
 namespace Tool.Handler
 {

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Haiaf
 	{
-		internal static void S(Ttdw md) { }
+		internal static void S(SiteSettings md) { }
 	}
 }

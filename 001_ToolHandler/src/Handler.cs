@@ -21,7 +21,7 @@ namespace Tool.Handler
 		/// </summary>
 		protected static void Spx(Rym param, int type)
 		{
-			var proxy = Common.Btf.Gwp(type);
+			var proxy = Common.RequestProxy.GetProxy(type);
 			if(proxy != null)
 			{
 				param.WebProxy = proxy;
@@ -78,21 +78,21 @@ namespace Tool.Handler
 			// callbacks leaves ct untouched.
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
 
-			var param = new Rym(Common.Gjb.B, Common.Ind.Rm.Cookies, url)
+			var param = new Rym(Common.SharedCookies.Container, Common.Ind.Rm.Cookies, url)
 			{
 				Accept = Prua.C,
 				UserAgent = Common.Ind.Rm.UserAgent,
 				Progress = (v, t) =>
 				{
-					Common.Rbo.Dpm(rep, pi, url, v, t, linkct);
-					Common.Eahv.A(v);
+					Common.DownloadProgress.Dpm(rep, pi, url, v, t, linkct);
+					Common.ByteArrivalWatch.Mark(v);
 				},
-				EndRead = l => { Common.Rbo.End(rep, pi, l, linkct); },
+				EndRead = l => { Common.DownloadProgress.End(rep, pi, l, linkct); },
 				CancellationTokenSource = linkct,
 				SetHostFirst = true,
 				AllowAutoRedirect = true,
 				UseHttp2 = Models.Ykre.M,
-				AllowStatusCode = Common.Kpe.D()
+				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
 			// The referrer comes from the page the model belongs to, not from the requested url.
 			Srg(param, model.PageUrl);
@@ -117,21 +117,21 @@ namespace Tool.Handler
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
 
-			var param = new Rym(Common.Gjb.B, cookie, url)
+			var param = new Rym(Common.SharedCookies.Container, cookie, url)
 			{
 				Accept = Ppaao.E3,
 				UserAgent = ua,
-				ByteEncoding = Common.Go.Xy,
+				ByteEncoding = Common.EncodingAndAttributeNames.Utf8,
 				Progress = (v, t) =>
 				{
-					Common.Rbo.Dpm(rep, pi, url, v, t, linkct);
-					Common.Eahv.A(v);
+					Common.DownloadProgress.Dpm(rep, pi, url, v, t, linkct);
+					Common.ByteArrivalWatch.Mark(v);
 				},
-				EndRead = l => { Common.Rbo.End(rep, pi, l, linkct); },
+				EndRead = l => { Common.DownloadProgress.End(rep, pi, l, linkct); },
 				CancellationTokenSource = linkct,
 				SetHostFirst = true,
 				UseHttp2 = pto,
-				AllowStatusCode = Common.Kpe.D()
+				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
 			Srf(param, url);
 			// G10 is counted in half-seconds with a floor of 5000. For example, 4 gives 2000,
@@ -161,21 +161,21 @@ namespace Tool.Handler
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
 
-			var param = new Rym(Common.Gjb.B, Common.Ind.Rm.Cookies, url)
+			var param = new Rym(Common.SharedCookies.Container, Common.Ind.Rm.Cookies, url)
 			{
 				Accept = Eql.G,
 				UserAgent = Common.Ind.Rm.UserAgent,
 				Progress = (v, t) =>
 				{
-					Common.Rbo.Dpm(rep, pi, url, v, t, linkct);
-					Common.Eahv.A(v);
+					Common.DownloadProgress.Dpm(rep, pi, url, v, t, linkct);
+					Common.ByteArrivalWatch.Mark(v);
 				},
-				EndRead = l => { Common.Rbo.End(rep, pi, l, linkct); },
+				EndRead = l => { Common.DownloadProgress.End(rep, pi, l, linkct); },
 				CancellationTokenSource = linkct,
 				SetHostFirst = true,
 				AllowAutoRedirect = true,
 				UseHttp2 = Models.Ykre.M,
-				AllowStatusCode = Common.Kpe.D()
+				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
 			Srg(param, model.PageUrl);
 			// These requests get twice the shared timeout.
@@ -196,21 +196,21 @@ namespace Tool.Handler
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
 
-			var param = new Rym(Common.Gjb.B, Common.Ind.Rm.Cookies, url)
+			var param = new Rym(Common.SharedCookies.Container, Common.Ind.Rm.Cookies, url)
 			{
 				Accept = Eql.G,
 				UserAgent = Common.Ind.Rm.UserAgent,
 				Progress = (v, t) =>
 				{
-					Common.Rbo.Dpm(rep, pi, url, v, t, linkct);
-					Common.Eahv.A(v);
+					Common.DownloadProgress.Dpm(rep, pi, url, v, t, linkct);
+					Common.ByteArrivalWatch.Mark(v);
 				},
-				EndRead = l => { Common.Rbo.End(rep, pi, l, linkct); },
+				EndRead = l => { Common.DownloadProgress.End(rep, pi, l, linkct); },
 				CancellationTokenSource = linkct,
 				SetHostFirst = true,
 				AllowAutoRedirect = true,
 				UseHttp2 = Models.Ykre.M,
-				AllowStatusCode = Common.Kpe.D()
+				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
 			Srg(param, model.PageUrl);
 			param.DownloadTimeout = Rrgm.A();
@@ -226,24 +226,24 @@ namespace Tool.Handler
 	internal class Mnm : Ryrq
 	{
 		#region Ghttp
-		internal static Rya Ghttp(Models.Gwo md, string url, Rqv rep, int pi, Rqz ct)
+		internal static Rya Ghttp(Models.QueuedPageRequest md, string url, Rqv rep, int pi, Rqz ct)
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
-			var param = new Rym(Common.Gjb.B, Common.Ind.Rm.Cookies, url)
+			var param = new Rym(Common.SharedCookies.Container, Common.Ind.Rm.Cookies, url)
 			{
 				Accept = Ppaao.E3,
 				UserAgent = Common.Ind.Rm.UserAgent,
 				Progress = (v, t) =>
 				{
-					Common.Rbo.Dpm(rep, pi, url, v, t, linkct);
-					Common.Eahv.A(v);
+					Common.DownloadProgress.Dpm(rep, pi, url, v, t, linkct);
+					Common.ByteArrivalWatch.Mark(v);
 				},
-				EndRead = l => { Common.Rbo.End(rep, pi, l, linkct); },
+				EndRead = l => { Common.DownloadProgress.End(rep, pi, l, linkct); },
 				CancellationTokenSource = linkct,
 				SetHostFirst = true,
 				AllowAutoRedirect = md.B.LinkFrom != 20,
 				UseHttp2 = Models.Ykre.M,
-				AllowStatusCode = Common.Kpe.D()
+				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
 			Srf(param, url);
 			param.DownloadTimeout = Rrgm.A();

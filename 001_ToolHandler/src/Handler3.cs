@@ -35,12 +35,12 @@ namespace Tool.Handler
 				{
 					var lists = new List<string>
 					{
-						Common.Vex.Wd,
-						Common.Vex.Yv,
-						Common.Vex.Db,
-						Common.Vex.Uz
+						Common.ReportTexts.GoogleAnalyticsHost,
+						Common.ReportTexts.GoogleTagManagerHost,
+						Common.ReportTexts.BaiduStatsHost,
+						Common.ReportTexts.FacebookConnectHost
 					}.Where(j => !Common.Ind.Ur.Host.IsContains(j)).ToList();
-					Js = lists.ToDict(p => p, p => Common.Vex.Eo, true, null);
+					Js = lists.ToDict(p => p, p => Common.ReportTexts.JavaScriptType, true, null);
 				}
 			}
 			return Js;
@@ -73,13 +73,13 @@ namespace Tool.Handler
 		/// A failed translation is logged and the file is left as it was. The sm pause is 0 unless
 		/// pm is a Common.Ts.
 		/// </summary>
-		internal static void ToNext(List<Models.D6> list, Models.Rpt rpt, Models.ITs pm)
+		internal static void ToNext(List<Models.D6> list, Models.Rpt rpt, Models.ITranslationService pm)
 		{
 			var bz = new Tsh(pm);
 			var sm = 0;
-			if(pm is Common.Ts se)
+			if(pm is Common.TranslationServiceOptions se)
 			{
-				sm = se.Ms;
+				sm = se.DelayMs;
 			}
 
 			for(var i = 0; i < list.Count; i++)
@@ -88,7 +88,7 @@ namespace Tool.Handler
 				var current = i + 1;
 				Common.Obe.Msg(rpt, string.Format(Gmv.F3, list.Count, current, item.FilePath, item.FileName));
 
-				var file = string.Format(Models.Znti.R, Common.Ind.Sd, item.FilePath, item.FileName);
+				var file = string.Format(Models.FullFilePathFormat.Value, Common.Ind.Sd, item.FilePath, item.FileName);
 				if(!File.Exists(file))
 				{
 					continue;
@@ -101,7 +101,7 @@ namespace Tool.Handler
 				string tran;
 				if(!bz.B(text, out tran, sm, k => { Common.Obe.Msg(rpt, string.Format(Xcsp.M, list.Count, current, k, item.FilePath, item.FileName)); }))
 				{
-					Models.Loh.Log(Common.Ro.Bx);
+					Models.Loh.Log(Common.Ro.TranslationFailed);
 					continue;
 				}
 
@@ -111,7 +111,7 @@ namespace Tool.Handler
 				}
 				catch(Exception ex)
 				{
-					Models.Loh.Log(Common.Ro.Nu + "\r\n" + ex.Message);
+					Models.Loh.Log(Common.Ro.TranslatedWriteFailed + "\r\n" + ex.Message);
 				}
 				System.Threading.Thread.Sleep(sm);
 			}
@@ -127,11 +127,11 @@ namespace Tool.Handler
 		/// <summary>
 		/// Static, so each new Tsh replaces the service for every instance.
 		/// </summary>
-		private static Models.ITs Biz { get; set; }
+		private static Models.ITranslationService Biz { get; set; }
 		#endregion
 
 		#region Tsh
-		internal Tsh(Models.ITs biz)
+		internal Tsh(Models.ITranslationService biz)
 		{
 			Biz = biz;
 		}
@@ -150,16 +150,16 @@ namespace Tool.Handler
 				return false;
 			}
 
-			List<Models.Kdm> cis;
-			List<Models.Tat> cts;
+			List<Models.ExtractedText> cis;
+			List<Models.AttributeText> cts;
             // Both calls take text by ref, so Ts works on the text as Kd left it.
-            cis = Common.Tm.Kd(ref text,out cts);
+            cis = Common.PageTextExtractor.ExtractMetaTexts(ref text,out cts);
 
-            List<Models.Tx> texts;
-            List<Models.Tl> excludejss;
-            texts = Common.Tm.Ts(ref text, out excludejss);
+            List<Models.TranslatableText> texts;
+            List<Models.ExcludedScript> excludejss;
+            texts = Common.PageTextExtractor.ExtractTexts(ref text, out excludejss);
 
-            var ntsl = new TslDa<Models.Trs>(Biz.To());
+            var ntsl = new TranslationCacheStore<Models.Trs>(Biz.TargetLanguage());
 			var eoms = ntsl.GetList();
 			if(eoms.Count > 0)
 			{
@@ -173,10 +173,10 @@ namespace Tool.Handler
 				}).ToList();
 			}
 
-			var deals = Common.Tm.Dl(texts);
+			var deals = Common.PageTextExtractor.GetUntranslated(texts);
 
-			var een = new List<Models.Kdm>();
-			List<Models.Tat> ees = new List<Models.Tat>();
+			var een = new List<Models.ExtractedText>();
+			List<Models.AttributeText> ees = new List<Models.AttributeText>();
 			HtmlAgilityPack.HtmlDocument doc;
 			HtmlAgilityPack.HtmlNode node;
 			if(eoms.Count > 0)
@@ -188,9 +188,9 @@ namespace Tool.Handler
 				Models.Trs outts1;
 				foreach(var item in cis)
 				{
-					if(dict.TryGetValue(item.Cv, out outts))
+					if(dict.TryGetValue(item.Text, out outts))
 					{
-						item.Tcv = outts.B;
+						item.TranslatedText = outts.B;
 					}
 					else
 					{
@@ -199,9 +199,9 @@ namespace Tool.Handler
 				}
 				foreach(var item in cts)
 				{
-					if(dict.TryGetValue(item.A, out outts1))
+					if(dict.TryGetValue(item.Text, out outts1))
 					{
-						item.B = outts1.B;
+						item.TranslatedText = outts1.B;
 					}
 					else
 					{
@@ -219,18 +219,18 @@ namespace Tool.Handler
 			{
 				// Uncached segments are queued once per distinct value, with the translation
 				// request using the trimmed text.
-				deals.AddRange(een.ToDist((p, q) => p.Cv.IsEquals(q.Cv)).Select(p => new Models.Tx
+				deals.AddRange(een.ToDist((p, q) => p.Text.IsEquals(q.Text)).Select(p => new Models.TranslatableText
 				{
-					OriginalText = p.Cv,
-					DealText = p.Cv.Trim()
+					OriginalText = p.Text,
+					DealText = p.Text.Trim()
 				}));
 			}
 			if(ees.Count > 0)
 			{
-				deals.AddRange(ees.ToDist((p, q) => p.A.IsEquals(q.A)).Select(p => new Models.Tx
+				deals.AddRange(ees.ToDist((p, q) => p.Text.IsEquals(q.Text)).Select(p => new Models.TranslatableText
 				{
-					OriginalText = p.A,
-					DealText = p.A.Trim()
+					OriginalText = p.Text,
+					DealText = p.Text.Trim()
 				}));
 			}
 
@@ -238,8 +238,8 @@ namespace Tool.Handler
 
 			if(deals.Count > 0)
 			{
-				var nts = new List<Models.Tx>();
-				var nzs = new List<Models.Tx>();
+				var nts = new List<Models.TranslatableText>();
+				var nzs = new List<Models.TranslatableText>();
 				var i = 1;
 				string j = null;
 				string k = null;
@@ -250,7 +250,7 @@ namespace Tool.Handler
 					act?.Invoke(string.Format(Fmt.O9, i++, deals.Count));
 					// Failed segments are collected and get one more attempt in the second loop
 					// below.
-					if(Biz.G(item.DealText, out j, out jj))
+					if(Biz.TryTranslate(item.DealText, out j, out jj))
 					{
 						// Translations are HTML-encoded here, and it is this encoded form that is
 						// written to the cache.
@@ -260,7 +260,7 @@ namespace Tool.Handler
 					}
 					else
 					{
-						act?.Invoke(string.Format(Common.So.Pd, i - 1, deals.Count));
+						act?.Invoke(string.Format(Common.So.NotTranslatedFormat, i - 1, deals.Count));
 						nzs.Add(item);
 					}
 					System.Threading.Thread.Sleep(ms);
@@ -269,8 +269,8 @@ namespace Tool.Handler
 				i = 1;
 				foreach(var item in nzs)
 				{
-					act?.Invoke(string.Format(Uhd.Yt, Common.Ro.Ti, i++, nzs.Count));
-					if(Biz.G(item.DealText, out k, out kk))
+					act?.Invoke(string.Format(Uhd.Yt, Common.Ro.Retry, i++, nzs.Count));
+					if(Biz.TryTranslate(item.DealText, out k, out kk))
 					{
 						item.TranText = System.Web.HttpUtility.HtmlEncode(k);
 						item.IsTran = true;
@@ -295,11 +295,11 @@ namespace Tool.Handler
 				}).ToList();
 			}
 
-			Common.Tm.Rb(ref text, texts, excludejss, q =>
+			Common.PageTextExtractor.ReplaceTexts(ref text, texts, excludejss, q =>
 			{
 				var prespace = q.PreSpace ? " " : "";
 				var endspace = q.EndSpace ? " " : "";
-				return string.Format(Rwl.Di, Common.Ro.Ou, prespace, q.TranText, endspace, Common.Ro.Rp);
+				return string.Format(Rwl.Di, Common.Ro.NoTranslateOpen, prespace, q.TranText, endspace, Common.Ro.NoTranslateClose);
 			});
 
 			var outs = new List<Models.Trs>();
@@ -310,20 +310,20 @@ namespace Tool.Handler
 				B = p.TranText
 			}));
 			// Passes both the cached pairs and the pairs from every queued segment.
-			doc = Common.Tm.Tgv(text, cis, outs);
-			node = doc.QuerySelector(Common.Wa.Ty);
+			doc = Common.PageTextExtractor.ApplyTranslations(text, cis, outs);
+			node = doc.QuerySelector(Common.Wa.HtmlWord);
 			if(node != null)
 			{
 				// Sets the Xl attribute on the matched node, replacing any existing value.
-				var katex = Biz.Gl();
-				var katexcsss = node.Attributes[Common.So.Xl];
+				var katex = Biz.PageLanguage();
+				var katexcsss = node.Attributes[Common.So.LangAttribute];
 				if(katexcsss != null)
 				{
 					katexcsss.Value = katex;
 				}
 				else
 				{
-					node.Attributes.Add(Common.So.Xl, katex);			
+					node.Attributes.Add(Common.So.LangAttribute, katex);			
 				}
 			}
 

@@ -7,7 +7,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Hbk
 	{
-		internal static void A(Ttdw md, string url) { }
+		internal static void A(SiteSettings md, string url) { }
 		internal static string B(string html, bool isHp) => html;
 	}
 }

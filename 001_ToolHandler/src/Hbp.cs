@@ -164,13 +164,13 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Returns URLs with D == 2 that pass all three checks and are not the FromUrl of any VnDa
-        /// record. They keep the VuDa list order.
+        /// Returns URLs with D == 2 that pass all three checks and are not the FromUrl of any EarlierResponseStore
+        /// record. They keep the EarlierStartUrlStore list order.
         /// </summary>
         internal static List<string> D()
         {
-            var us = new VuDa(Gv.Dr).GetList().Where(p => p.D == 2).ToList();
-            var ue = new VnDa(Gv.Dr).GetList().Select(p => p.FromUrl).ToHashSetNew();
+            var us = new EarlierStartUrlStore(Gv.Dr).GetList().Where(p => p.D == 2).ToList();
+            var ue = new EarlierResponseStore(Gv.Dr).GetList().Select(p => p.FromUrl).ToHashSetNew();
             var uc = new List<string>();
             foreach (var item in us)
             {

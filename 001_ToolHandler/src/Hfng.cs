@@ -10,19 +10,19 @@ namespace Tool.Handler
         /// 换行替换，缩进替换，文本替换，js合并，css合并，图片合并
         /// 资源地址替换，劫持替换，工密码不存储，初始化url映射
         /// </summary>
-        internal static bool A(Ttdw md)
+        internal static bool A(SiteSettings md)
         {
             //初始化id
-            Kpe.A(md);
+            StatusCodeRules.Init(md);
 
             Ruso.S(md);
             Gtwz.T5(md);
-            Byow.A(md);
+            IgnoredTextRemover.Init(md);
             Wqps.A(md);
 
             Fwxf.A(md); 
             Tyxh.A(md);
-            Bhij.A(md);
+            PageTextReplacer.Init(md);
             Drp.A(md);
 
             //初始化要移除的Html标签

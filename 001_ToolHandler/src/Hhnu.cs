@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Code in Ynip.Li that turns Aqc.Dpl off.
+	/// Code in Ynip.Li that turns AdBlockRemover.RemoveAds off.
 	/// </summary>
 	internal static class Hhnu
 	{

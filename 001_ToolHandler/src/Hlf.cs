@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Whether Cec.Cfbc runs Svi.A before writing a page.
+	/// Whether Cec.WriteContent runs Svi.A before writing a page.
 	/// </summary>
 	internal static class Hlf
 	{

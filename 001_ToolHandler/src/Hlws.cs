@@ -8,7 +8,7 @@ namespace Tool.Handler
         internal static async System.Threading.Tasks.Task<bool> A(Trww mp)
         {
             // Each run starts with an empty shared exception list.
-            Loh.Exs = new System.Collections.Generic.List<System.Exception>();
+            Loh.Exceptions = new System.Collections.Generic.List<System.Exception>();
             System.GC.Collect();
             return await Uexp.A(mp);
         }

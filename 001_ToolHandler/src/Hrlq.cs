@@ -516,10 +516,10 @@ namespace Tool.Handler
             }
         }
         /// <summary>
-        /// The pattern is built once per type. Gcss returns the Go.Wh attribute of each tag found
-        /// by Cx.Ip.
+        /// The pattern is built once per type. Gcss returns the EncodingAndAttributeNames.Href attribute of each tag found
+        /// by TagPatterns.ScriptTagPattern.
         /// </summary>
-        private static readonly Regex Rs = new Regex(Cx.Ip, Co.Sic);
+        private static readonly Regex Rs = new Regex(TagPatterns.ScriptTagPattern, Co.Sic);
         internal static List<string> Gcss(string text)
         {
             var currentAttributes = new List<string>();
@@ -530,7 +530,7 @@ namespace Tool.Handler
                 // does not end the scan.
                 try
                 {
-                    var attribute = HtmlNode.CreateNode(value)?.Attributes?.FirstOrDefault(attr => attr.Name == Go.Wh);
+                    var attribute = HtmlNode.CreateNode(value)?.Attributes?.FirstOrDefault(attr => attr.Name == EncodingAndAttributeNames.Href);
                     if (attribute == null)
                     {
                         continue;
@@ -542,9 +542,9 @@ namespace Tool.Handler
             return currentAttributes;
         }
         /// <summary>
-        /// Same as Gcss, but with pattern Cx.Bm and attribute Go.Gp.
+        /// Same as Gcss, but with pattern TagPatterns.LinkTagPattern and attribute EncodingAndAttributeNames.Src.
         /// </summary>
-        private static readonly Regex Rl = new Regex(Cx.Bm, Co.Sic);
+        private static readonly Regex Rl = new Regex(TagPatterns.LinkTagPattern, Co.Sic);
         internal static List<string> Gclh(string text)
         {
             var currentAttributes = new List<string>();
@@ -553,7 +553,7 @@ namespace Tool.Handler
                 var value = item.Value.ToString();
                 try
                 {
-                    var attribute = HtmlNode.CreateNode(value)?.Attributes?.FirstOrDefault(attr => attr.Name == Go.Gp);
+                    var attribute = HtmlNode.CreateNode(value)?.Attributes?.FirstOrDefault(attr => attr.Name == EncodingAndAttributeNames.Src);
                     if (attribute == null)
                     {
                         continue;

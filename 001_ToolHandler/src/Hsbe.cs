@@ -112,7 +112,7 @@ internal class Hsbe
             if (res?.Cookies != null && res.Cookies.Count > 0)
             {
                 
-                D2 d2 = Ind.Rm;
+                RequestSettings d2 = Ind.Rm;
                 ConcurrentDictionary<string, KeyValue> dic =d2.Cks;
                 foreach (Cookie p in res.Cookies)
                 {
@@ -132,12 +132,12 @@ internal class Hsbe
     #endregion
 
     /// <summary>
-    /// Returns false only when Cqx.B accepts the URL. Otherwise the caller gets Nf, and true tells
+    /// Returns false only when AbsoluteWebUrlCheck.IsAbsoluteWebUrl accepts the URL. Otherwise the caller gets Nf, and true tells
     /// it to use that.
     /// </summary>
     protected static bool Brd(string url, out RestResponse gpr)
     {
-        if (Cqx.B(url))
+        if (AbsoluteWebUrlCheck.IsAbsoluteWebUrl(url))
         {
             gpr = null;
             return false;
@@ -193,14 +193,14 @@ internal class Hsbe
     }
 
     /// <summary>
-    /// Adds the body length to Cth and to the optional cts.A handler. Responses with no body are
+    /// Adds the body length to ReceivedByteCounter and to the optional cts.A handler. Responses with no body are
     /// not counted.
     /// </summary>
     protected static void Al(RestResponse res, Cts cts)
     {
         if (res?.RawBytes == null) return;
         int len = res.RawBytes.Length;
-        Cth.Ad(len);
+        ReceivedByteCounter.Add(len);
         cts.A?.Jp(len, cts);
     }
 

@@ -78,7 +78,7 @@ namespace Tool.Handler
                     {
                         return await Grfs(model, rep, url, times + 1, dym, cts, ct, pi);
                     }
-                    Loh.Log(string.Format(Bvu.M0, Ea.Nt, model.ObjectUrl));
+                    Loh.Log(string.Format(FetchErrorLogFormat.Value, Ea.Nt, model.ObjectUrl));
                     Am(cts);
                     return res;
                 }

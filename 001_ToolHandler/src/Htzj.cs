@@ -10,7 +10,7 @@ internal class Htzj
     {
         Das = new();
         Cwf = new(30000);
-        Tool.Common.Xoss.D();
+        Tool.Common.TaskStorageSetup.CreateTaskFolder();
     }
 
     public Oie Das { get; set; }

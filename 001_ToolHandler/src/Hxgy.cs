@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Hxgy
 	{
-		internal static void Mp(Ttdw md) { }
+		internal static void Mp(SiteSettings md) { }
 	}
 }

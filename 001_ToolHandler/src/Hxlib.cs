@@ -8,7 +8,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Hxlib
 	{
-		internal static void A(Ttdw md, bool b) { }
+		internal static void A(SiteSettings md, bool b) { }
 		/// <summary>The address without its #fragment: the key of Nqdc.SubKey.</summary>
 		internal static string D(this string u) => Nqdc.SubKey(u);
 		/// <summary>Returns the key of u; when it differs from u, r gets u itself.</summary>

@@ -8,6 +8,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Ikxy
 	{
-		internal static List<D4I> B { get; set; }
+		internal static List<QueryLinkRule> B { get; set; }
 	}
 }

@@ -19,11 +19,11 @@ namespace Tool.Handler
 
         /// <summary>
         /// Always returns true. The collected errors are only reported through Vqhew.K, and only
-        /// when Loh.Exs is non-empty and its joined text is not whitespace.
+        /// when Loh.Exceptions is non-empty and its joined text is not whitespace.
         /// </summary>
         internal static bool Pl(Cfm pm)
         {
-            List<Exception> errors = Loh.Exs;
+            List<Exception> errors = Loh.Exceptions;
             if (errors.Count == 0)
             {
                 return true;
@@ -33,7 +33,7 @@ namespace Tool.Handler
             {
                 return true;
             }
-            Vqhew.K(string.Format(Cop.S, string.Join(Bysc.Lt, pm.A1), pm.A30, errorDetails));
+            Vqhew.K(string.Format(SiteErrorReportFormat.Value, string.Join(Bysc.Lt, pm.A1), pm.A30, errorDetails));
             return true;
         }
     }

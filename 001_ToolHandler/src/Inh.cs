@@ -19,7 +19,7 @@ namespace Tool.Handler
         /// 初始化数据
         /// </summary>
         /// <returns></returns>
-        internal static async Task<bool> A(Vpeba m)
+        internal static async Task<bool> A(StartUrlRequest m)
         {
 
          
@@ -47,7 +47,7 @@ namespace Tool.Handler
 
             var autoSave = Zsyf.Lw(m);
             Ocvw.Sp(m, idx++);
-            Cth.In();
+            ReceivedByteCounter.Reset();
 
             Fdre.A();
 
@@ -94,7 +94,7 @@ namespace Tool.Handler
             // here.
             var ec = System.Text.Encoding.GetEncoding(result);
 
-            Ind.Rm = new D2
+            Ind.Rm = new RequestSettings
             {
                 FileEncoding = fileEncoding,
 
@@ -124,20 +124,20 @@ namespace Tool.Handler
             var biResult = autoSave == 1;
             Hxlib.A(md, biResult);
 
-            Ebql.A(md, m.Us.Select(p => p.Key).ToList(), m.A1);
+            Ebql.A(md, m.StartUrls.Select(p => p.Key).ToList(), m.A1);
 
             Xer.Bq();
 
             Ucpp.Y();
 
-            Asbt.Jv();
+            RunStartReset.ClearErrors();
 
 
             await Jczw.A();
 
             Cwnm.X();
 
-            Obe.Msg(m.A2, Dlybu.Ya);
+            Obe.Msg(m.Report, Dlybu.Ya);
 
             return true;
         }

@@ -13,16 +13,16 @@ namespace Tool.Handler
     {
         /// <summary>
         /// Logs one line per failed request: the URL, server, numeric status, its description, HTTP
-        /// version and body length. Axl.L2 is used when the status code is not in the known list.
+        /// version and body length. UnknownStatusText.Value is used when the status code is not in the known list.
         /// The length part is empty when RawBytes is null.
         /// </summary>
         internal static void A(RestResponse res, string url)
         {
             StringBuilder st = new StringBuilder();
-            string sm = string.Format(So.Nb, url);
+            string sm = string.Format(So.AnswerReportHead, url);
             st.Append(sm);
             bool f = HttpStatusCodeUtility.GetHttpStatusCodeList().TryGetValue(res.StatusCode, out string q);
-            string d= f?q:Axl.L2;
+            string d= f?q:UnknownStatusText.Value;
             string z = string.Format(Pgyj.V0, res.Server, (int) res.StatusCode, d, res.Version,
                                      res.RawBytes?.Length);
                             st.Append(z);
@@ -35,7 +35,7 @@ namespace Tool.Handler
         /// </summary>
         internal static Xid B(RestResponse res, string url)
         {
-            string c = Go.Xy;
+            string c = EncodingAndAttributeNames.Utf8;
             Xid x = new Xid
             {
                 Res = res
@@ -53,7 +53,7 @@ namespace Tool.Handler
                 // Ec is set only when the encoding differs from the default, so a null Ec means
                 // the default was used.
                 if (enCode.NotEquals(Ind.Rm.B)) x.Ec = enCode;
-                // Text not in Go.Xy is decoded with its own encoding and stored as UTF-8 bytes. An
+                // Text not in EncodingAndAttributeNames.Utf8 is decoded with its own encoding and stored as UTF-8 bytes. An
                 // unknown encoding name leaves Content and RawBytes as they were.
                 if (enCode.NotEquals(c))
                 {
@@ -68,7 +68,7 @@ namespace Tool.Handler
                 }
                 else
                 {
-                    // For Go.Xy text, a leading UTF-8 byte order mark is stripped so that Content
+                    // For EncodingAndAttributeNames.Utf8 text, a leading UTF-8 byte order mark is stripped so that Content
                     // does not start with it.
                     if (res.RawBytes.RemoveUtf8Bom(out byte[] btts))
                     {

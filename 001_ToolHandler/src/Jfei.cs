@@ -23,9 +23,9 @@ namespace Tool.Handler
         /// </summary>
         internal static Dictionary<string, Xid> Ds { get; set; }
 
-        internal async static Task<RestResponse> Gpr(Gwo md, Dym dym, Cts cts)
+        internal async static Task<RestResponse> Gpr(QueuedPageRequest md, Dym dym, Cts cts)
         {
-            var url = md.A;
+            var url = md.Url;
             if (!Obe.Ihu(url))
             {
                 return Nf;
@@ -69,7 +69,7 @@ namespace Tool.Handler
             });
         }
 
-        private async static Task<RestResponse> Gprs(string url, Action<D22> rep, int times, Dym dym, Cts cts, CancellationTokenSource ct, int pi, Gwo md)
+        private async static Task<RestResponse> Gprs(string url, Action<D22> rep, int times, Dym dym, Cts cts, CancellationTokenSource ct, int pi, QueuedPageRequest md)
         {
             if (!Gt(times))
             {
@@ -108,7 +108,7 @@ namespace Tool.Handler
                     {
                         return await Gprs(url, rep, times + 1, dym, cts, ct, pi, md);
                     }
-                    Loh.Log(string.Format(Cpmo.B, Ea.Nt, url));
+                    Loh.Log(string.Format(RequestErrorLogFormat.Value, Ea.Nt, url));
                     Am(cts);
                     return res;
                 }

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Jfgs
 	{
-		internal static void I(Ttdw md, Cfm hr) { }
+		internal static void I(SiteSettings md, Cfm hr) { }
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Licence entries read by Cec.A; null until assigned.
+	/// Licence entries read by Cec.WriteStyleSheets; null until assigned.
 	/// </summary>
 	internal static class Jwai
 	{

@@ -10,9 +10,9 @@ namespace Tool.Handler
 {
     internal class Jxfxj
     {
-        internal static void A(ref Wet wet)
+        internal static void A(ref SiteRewriteRules wet)
         {
-            var redirects = B(new VnDa(Gv.Dr).GetList());
+            var redirects = B(new EarlierResponseStore(Gv.Dr).GetList());
             wet.Rw.AddRange(redirects);
         }
 
@@ -26,8 +26,8 @@ namespace Tool.Handler
             {
                 if (p.StatusCode != 301 && p.StatusCode != 302) return false;
                 if (p.ResponseUrl.IsWhiteSpace()) return false;
-                // Redirects from the path equal to Brgh.V are never written.
-                if (p.AbsolutePath.IsEquals(Brgh.V)) return false;
+                // Redirects from the path equal to SiteRootPath.Value are never written.
+                if (p.AbsolutePath.IsEquals(SiteRootPath.Value)) return false;
                 return true;
             }).ToList();
             if (ors.Count == 0) return new List<Fvxk>();
@@ -48,7 +48,7 @@ namespace Tool.Handler
             // the joined redirect lines.
             var lst = Encoding.UTF8.GetString(Tool.Common.Resources.Redirect).Replace(Weulu.Z, val);
 
-            var dfp = string.Format(Dcwtz.Bz, Ind.Sd).CreateDirByFilePath();
+            var dfp = string.Format(RedirectFilePathFormat.Value, Ind.Sd).CreateDirByFilePath();
             // If the directory cannot be created, no file is written and no rules are returned.
             if (dfp == null)
                 return new List<Fvxk>();

@@ -7,15 +7,15 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Kisl
 	{
-		internal static void X(Ttdw md)
+		internal static void X(SiteSettings md)
 		{
 			Lfkt.A(md);
 			Hfng.A(md);
-			Djgy.A(md);
+			OutputFolderOptionsInit.Init(md);
 			Trqz.A(md);
 			Toul.A(md);
-			Dezxd.A(md);
-			Agzw.A(md);
+			IgnoreRulesInit.Init(md);
+			ImageOptionsInit.Init(md);
 			Pmsyj.A(md);
 		}
 	}

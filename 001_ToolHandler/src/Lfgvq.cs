@@ -5,8 +5,8 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Lfgvq
 	{
-		internal static Cdp B { get; } = new Cdp { Link = true, BgImg = true, Font = true };
-		internal static Cdp C { get; } = new Cdp { Link = true, BgImg = true, Font = true };
+		internal static CssReferenceKinds B { get; } = new CssReferenceKinds { Link = true, BgImg = true, Font = true };
+		internal static CssReferenceKinds C { get; } = new CssReferenceKinds { Link = true, BgImg = true, Font = true };
 		internal static Ndsm G { get; } = new Ndsm();
 	}
 }

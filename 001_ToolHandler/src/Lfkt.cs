@@ -8,13 +8,13 @@ namespace Tool.Handler
         /// <summary>
         /// 初始化文本块元素，行内元素，纯文本块元素，绝对定位块元素
         /// </summary>
-        internal static bool A(Ttdw md)
+        internal static bool A(SiteSettings md)
         {
             Ryena.T9(md);
 
             Lfi.A(md);
 
-            Aixi.A(() => new VtDa(Gv.Dr).GetList());
+            StoredPageListCache.SetLoader(() => new EarlierRedirectStore(Gv.Dr).GetList());
             Gdkw.A(md);
 
             Ykkgl.A(md);
@@ -23,8 +23,8 @@ namespace Tool.Handler
             Qplo.A(md);
             Gtnm.A(md);
 
-            Cajb.A(md);
-            Derzh.A(md);
+            PositionedBlockSelectors.Init(md);
+            PlainTextBlockRule.Init(md);
 
             return true;
         }

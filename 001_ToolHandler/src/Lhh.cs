@@ -13,7 +13,7 @@ namespace Tool.Handler
 		/// Res template (the whole match when Res is blank), B the matched text. Empty links are
 		/// dropped.
 		/// </summary>
-		internal static List<Wzkv> A(string s, D4R r, int n)
+		internal static List<Wzkv> A(string s, RegexLinkRule r, int n)
 		{
 			var ls = new List<Wzkv>();
 			if (string.IsNullOrEmpty(s) || r?.Reg == null) return ls;

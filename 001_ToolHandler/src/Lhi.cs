@@ -8,14 +8,14 @@ namespace Tool.Handler
 {
     /// <summary>
     /// Rewrites the references inside one style or HTML file (a D9) to local paths, then saves the
-    /// result through Cec.Cfbc.
+    /// result through Cec.WriteContent.
     /// </summary>
     internal class Lhi
     {
-        internal static void A(Dict dict, D9 obj, Rpt rpt, Cts cts)
+        internal static void A(SavedObjectLookup dict, D9 obj, Rpt rpt, Cts cts)
         {
             // When fc2 has no value, all rewriting is skipped, but the content is still passed to
-            // Cec.Cfbc as returned.
+            // Cec.WriteContent as returned.
             string fc2 = Bvrj.Inc(obj, out var htmlFileTag);
             if (fc2.HasValue())
             {
@@ -123,16 +123,16 @@ namespace Tool.Handler
                     fc2 = fc2.ReplaceNew(true, replaceKv.ToArray());
                 }
 
-                // Kjz.B runs only after the links are rewritten, so it sees the local paths.
-                if (Kjz.D)
+                // MirrorTextRule.B runs only after the links are rewritten, so it sees the local paths.
+                if (MirrorTextRule.Enabled)
                 {
-                    fc2 = Kjz.B(fc2, cts, rpt);
+                    fc2 = MirrorTextRule.B(fc2, cts, rpt);
                 }
 
                 fc2 = Edmv.C(fc2, obj.ObjectUrl);
             }
 
-            Cec.Cfbc(obj, fc2, Ypbbr.M);
+            Cec.WriteContent(obj, fc2, Ypbbr.M);
         }
     }
 }

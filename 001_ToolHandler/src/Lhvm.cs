@@ -3,10 +3,10 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Agzw.A that takes the site settings.
+	/// Step of ImageOptionsInit.Init that takes the site settings.
 	/// </summary>
 	internal static class Lhvm
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 	}
 }

@@ -8,7 +8,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Lqu
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 		internal static bool B(string s, string hu, Dictionary<string, D6> d, out string r) { r = s; return false; }
 		internal static bool C(string s, string hu, Dictionary<string, D17> d, out string r) { r = s; return false; }
 	}

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Switch for the licence check of Cec.A; 1 runs the check.
+	/// Switch for the licence check of Cec.WriteStyleSheets; 1 runs the check.
 	/// </summary>
 	internal static class Ltnwp
 	{

@@ -18,7 +18,7 @@ internal class Mcjqp
         {
             Start = () =>
             {
-                Obe.Msg(dym, string.Format(Tw.Go, rt, at));
+                Obe.Msg(dym, string.Format(Tw.SavingFilesFormat, rt, at));
             },
             Processed = (item, s, t) =>
             {

@@ -11,7 +11,7 @@ namespace Tool.Handler
         /// </summary>
         internal static bool A()
         {
-            Dhvz.A();
+            ServicePointSetup.Configure();
             return true;
         }
     }

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Mqvb
 	{
-		internal static void Er(Ttdw md) { }
+		internal static void Er(SiteSettings md) { }
 	}
 }

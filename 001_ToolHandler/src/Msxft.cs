@@ -68,13 +68,13 @@ namespace Tool.Handler
             {
                 Start = () =>
                 {
-                    Obe.Msg(dym, string.Format(Tw.Li, st, total));
+                    Obe.Msg(dym, string.Format(Tw.AnalysingFromFormat, st, total));
                 },
                 Processed = (item, s, t) =>
                 {
                     // s and t are positions within this batch; adding st gives the overall
                     // position, for example st 500 and s 3 show 503 of total.
-                    Obe.Msg(dym, string.Format(Tw.At, st + s, st + t, total, item.Key.ObjectUrl));
+                    Obe.Msg(dym, string.Format(Tw.AnalysedFormat, st + s, st + t, total, item.Key.ObjectUrl));
                 },
                 MethodsWait = (d) =>
                 {

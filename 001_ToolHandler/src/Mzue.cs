@@ -21,8 +21,8 @@ namespace Tool.Handler
                 return false;
             }
 
-            // Both paths must pass Lyfku.A. A rejected pair is logged and skipped.
-            if (!Tool.Common.Lyfku.A(pm.A) || !Tool.Common.Lyfku.A(pm.B))
+            // Both paths must pass CopyPathCheck.IsUsablePath. A rejected pair is logged and skipped.
+            if (!Tool.Common.CopyPathCheck.IsUsablePath(pm.A) || !Tool.Common.CopyPathCheck.IsUsablePath(pm.B))
             {
                 Tool.Models.Loh.Log(string.Format(Qnoo.Uz, pm.A, pm.B));
                 return false;
@@ -36,7 +36,7 @@ namespace Tool.Handler
             if (pm.C)
             {
                 // The source is always read as UTF-8, whatever encoding it was saved in.
-                var txt = Tool.Common.Kjz.B(Tool.Common.Tyxh.B(System.IO.File.ReadAllText(pm.A, Encoding.UTF8)), cts, pm.D);
+                var txt = Tool.Common.MirrorTextRule.B(Tool.Common.Tyxh.B(System.IO.File.ReadAllText(pm.A, Encoding.UTF8)), cts, pm.D);
                 if (pm.E == 1)
                 {
                     if (Udqcr.A(txt, out var right))
@@ -59,7 +59,7 @@ namespace Tool.Handler
 
                 if (pm.E == 1 || pm.E == 2)
                 {
-                    txt = Tool.Common.Dit.B(txt);
+                    txt = Tool.Common.SavedTextReplacer.ReplaceTexts(txt);
                 }
 
                 try

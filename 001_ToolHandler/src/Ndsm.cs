@@ -5,7 +5,7 @@ namespace Tool.Handler
 {
 	/// <summary>
 	/// Page analysis settings: which analysers run (Phr.B), whether pages are analysed at all
-	/// (IsDf), and the black list of link parts it enumerates (read by Axe.A).
+	/// (IsDf), and the black list of link parts it enumerates (read by LinkBlackList.SetParts).
 	/// </summary>
 	internal class Ndsm : IEnumerable<string>
 	{

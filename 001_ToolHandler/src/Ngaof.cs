@@ -10,7 +10,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Ngaof
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 		internal static List<HtmlNode> B(ref HtmlDocument doc, Uri u) => new List<HtmlNode>();
 		internal static void C(List<string> us) { }
 		internal static string D(string html, string url) => html;

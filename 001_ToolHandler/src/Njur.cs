@@ -7,7 +7,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Njur
 	{
-		internal static List<D4R> P1 { get; set; }
-		internal static List<D4R> P4 { get; set; }
+		internal static List<RegexLinkRule> P1 { get; set; }
+		internal static List<RegexLinkRule> P4 { get; set; }
 	}
 }

@@ -14,10 +14,10 @@ namespace Tool.Handler
         internal static Dqqv GetData(D1 dataModel, Rpt rpt, out D6 hm)
         {
             // The out value is set before any return, so callers get null when the model or its
-            // Dict is missing, or when no A8 entry has A1 equal to 1.
+            // SavedObjectLookup is missing, or when no A8 entry has A1 equal to 1.
             hm = null;
 
-            // All three maps start empty, so a missing Dict still returns a non-null result with
+            // All three maps start empty, so a missing SavedObjectLookup still returns a non-null result with
             // empty collections.
             var finData = new Dqqv
             {

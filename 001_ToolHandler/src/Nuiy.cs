@@ -9,7 +9,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Nuiy
 	{
-		internal static void I(Vpeba m)
+		internal static void I(StartUrlRequest m)
 		{
 			Wiug.A(m);
 			Inx.A();

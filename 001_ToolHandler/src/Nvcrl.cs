@@ -11,7 +11,7 @@ namespace Tool.Handler
         /// <summary>
         /// Builds the status/location lines for one page.
         /// </summary>
-        internal static List<string> A(List<Azdc> list)
+        internal static List<string> A(List<QueryPayloadGroup> list)
         {
             var hds = new List<string>();
             if (!list.HasRow()) return hds;
@@ -28,7 +28,7 @@ namespace Tool.Handler
                 // With differing pairs, each entry gets its own lines, keyed by query/payload
                 // hash. A null hash becomes Grot.M.
                 var dicts = list.ToDict(p => p.QueryPayloadMd5 ?? Grot.M, p => p);
-                foreach (var dict in dicts.Select(p => new Azdc
+                foreach (var dict in dicts.Select(p => new QueryPayloadGroup
                 {
                     Payload = p.Value.Payload,
                     Query = p.Value.Query,
@@ -44,7 +44,7 @@ namespace Tool.Handler
             return hds;
         }
 
-        private static void AddLines(ref List<string> hds, Azdc kv)
+        private static void AddLines(ref List<string> hds, QueryPayloadGroup kv)
         {
             hds.Add(Snmm.Rm(kv));
             hds.Add(string.Format(Ekav.K, kv.QueryPayloadMd5, kv.StatusCode, kv.Location));

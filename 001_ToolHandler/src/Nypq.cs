@@ -8,10 +8,10 @@ namespace Tool.Handler
 {
     class Nypq
     {
-        internal static List<KeyValue> A(Cmi pm1, D6 obj, Ml ml, Dict dict, HtmlDocument doc)
+        internal static List<KeyValue> A(Cmi pm1, D6 obj, PageLinkSet ml, SavedObjectLookup dict, HtmlDocument doc)
         {
             var a = new List<KeyValue>();
-            var index = pm1.Ml(obj, ml);
+            var index = pm1.GetLinkReplacements(obj, ml);
 
             a.AddRange(index);
 

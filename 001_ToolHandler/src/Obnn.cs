@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Obnn
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 	}
 }

@@ -8,26 +8,26 @@ namespace Tool.Handler
 {
     class Ocvw
     {
-        internal static List<string> Gh() => new VhDa(Gv.Dr)
+        internal static List<string> Gh() => new EarlierHostStore(Gv.Dr)
             .GetList()
             .Select(p => p.B)
             .Where(p => p != null)
             .ToList();
 
-        internal static void Sp(Vpeba mv, int i)
+        internal static void Sp(StartUrlRequest mv, int i)
         {
             string index = Obe.Gp(i);
-            Obe.Msg(mv.A2, string.Format(Xdvhs.S, index));
+            Obe.Msg(mv.Report, string.Format(Xdvhs.S, index));
         }
-        internal static void Sp(Vpeba mv, int i, string mg)
+        internal static void Sp(StartUrlRequest mv, int i, string mg)
         {
             string index = Obe.Gp(i);
-            Obe.Msg(mv.A2, string.Format(Ius.A, mg, index));
+            Obe.Msg(mv.Report, string.Format(Ius.A, mg, index));
         }
 
         internal static void Der()
         {
-            DeDa db = new DeDa();
+            FailedRequestStore db = new FailedRequestStore();
             var logs = db.GetList<Eum>();
             if (logs == null)
                 return;
@@ -35,7 +35,7 @@ namespace Tool.Handler
             var ids = new List<int>();
             logs.ForEach(p =>
             {
-                if (Kpe.C(p.HttpStatusCode))
+                if (StatusCodeRules.IsBodyKept(p.HttpStatusCode))
                 {
                     ids.Add(p._id);
                 }

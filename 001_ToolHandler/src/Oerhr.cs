@@ -58,7 +58,7 @@ namespace Tool.Handler
         {
             Regex html = new Regex(Isgv.I, Tool.Common.Co.Sic);
             Regex css = new Regex(Fyaq.C, Tool.Common.Co.Sic);
-            Regex hcMd5 = new Regex(Tool.Models.Zohq.G5, Tool.Common.Co.Sic);
+            Regex hcMd5 = new Regex(Tool.Models.HexNamedPagePattern.Value, Tool.Common.Co.Sic);
             List<KeyValue> hu = new List<KeyValue>();
             List<KeyValue> cu = new List<KeyValue>();
             List<string> hcms = new List<string>();
@@ -66,7 +66,7 @@ namespace Tool.Handler
             #region
             // In debug mode C1 is never called for pages, so hu stays empty and the method returns
             // false.
-            bool b调试 = Tool.Common.Bjuu.C();
+            bool b调试 = Tool.Common.RawHtmlCleaner.IsRecordOnly();
             foreach (Eset p in us)
             {
                 if (p.FileType == 2)
@@ -118,7 +118,7 @@ namespace Tool.Handler
         {
             Match m = reg.Match(u.Url);
             if (!m.Success) { return false; }
-            string url = m.Result(Bfe.Kc);
+            string url = m.Result(FirstGroupSubstitution.Value);
             // Replace removes every occurrence of the captured part, not just the matched one.
             string util = u.Url.Replace(url, Kkvf.Q);
             // The first 23 characters are kept; a shorter capture throws

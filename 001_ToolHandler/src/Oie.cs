@@ -87,14 +87,14 @@ internal class Oie
         var u = new DtDa();
         u.Update(m.B);
         u.InsertBulk(m.A);
-        var b = new DtaDa();
+        var b = new PageLinkStore();
         b.InsertBulk(m.C);
-        var d = new DmDa();
+        var d = new TempFileStore();
         d.InsertBulk(m.D);
         if (m.E.HasRow())
         {
             var vs = m.E.Where(p => p.HttpStatusCode > 0).ToList();
-            var p = new DeDa();
+            var p = new FailedRequestStore();
             p.InsertBulk(vs);
         }
     }
@@ -135,7 +135,7 @@ internal class Oie
                 }
                 // ReSharper disable once InconsistentlySynchronizedField
                 Rn();
-                string ts = new(Awdy.M, i % 10);
+                string ts = new(WaitProgressDot.Value, i % 10);
                 Obe.Msg(dym, string.Format(Xwud.K, ts));
             }
         }

@@ -12,7 +12,7 @@ namespace Tool.Handler
         /// </summary>
         internal static List<Eset> Filter(Dqqv dt, List<Eset> list)
         {
-            var aq = (GetTmp(list)).GroupBy(p => p.M.AbsolutePath, (m, rs) => new { M = m, Rs = rs.ToList() })
+            var aq = (GetTmp(list)).GroupBy(p => p.Response.AbsolutePath, (m, rs) => new { M = m, Rs = rs.ToList() })
                 .ToList();
 
             var temp = new List<Eset>();
@@ -31,7 +31,7 @@ namespace Tool.Handler
             return temp;
         }
 
-        internal static List<Dbvcl> GetTmp(List<Eset> list)
+        internal static List<TrackedResponse> GetTmp(List<Eset> list)
         {
             var scs = Mwkq.Scs();
 
@@ -39,7 +39,7 @@ namespace Tool.Handler
             {
                 // D is true only for Method 1 entries whose status is not listed and that have
                 // IsFound set. All other entries keep their group.
-                var obj = new Dbvcl { M = p, D = false };
+                var obj = new TrackedResponse { Response = p, Found = false };
                 if (p.Method != 1)
                 {
                     return obj;
@@ -48,22 +48,22 @@ namespace Tool.Handler
                 {
                     return obj;
                 }
-                obj.D = p.IsFound;
+                obj.Found = p.IsFound;
                 return obj;
             }).ToList();
         }
 
-        internal static bool TryGetUnfound(List<Dbvcl> gs, out List<Eset> rs)
+        internal static bool TryGetUnfound(List<TrackedResponse> gs, out List<Eset> rs)
         {
             // When every entry is flagged, the group is skipped and the method returns false.
-            var all = gs.All(p => p.D); //全部满足扫描结果，就忽略
+            var all = gs.All(p => p.Found); //全部满足扫描结果，就忽略
             if (all)
             {
                 rs = null;
                 return false;
             }
 
-            rs = gs.Select(p => p.M).ToList();
+            rs = gs.Select(p => p.Response).ToList();
             return true;
         }
     }

@@ -16,7 +16,7 @@ namespace Tool.Handler
     /// </summary>
     class Pajw
     {
-        internal static async Task<Bys> A(Vpeba mv, int i)
+        internal static async Task<Bys> A(StartUrlRequest mv, int i)
         {
             Mpxy.A();
             var ms = await B(mv, i);
@@ -35,7 +35,7 @@ namespace Tool.Handler
             return ms;
         }
 
-        internal static async Task<Bys> B(Vpeba mv, int i)
+        internal static async Task<Bys> B(StartUrlRequest mv, int i)
         {
             if (Vqfh.F3() && Pajw.C(Ghce.F, out var cd))
             {

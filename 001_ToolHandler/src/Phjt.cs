@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Phjt
 	{
-		internal static void J7(Ttdw md) { }
+		internal static void J7(SiteSettings md) { }
 	}
 }

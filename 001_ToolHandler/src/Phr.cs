@@ -20,7 +20,7 @@ namespace Tool.Handler
 
         /// <summary>
         /// Returns an empty D1 when Lfgvq.G.IsDf is off or the file is not custom type 1. Otherwise
-        /// it parses the content as Yalc.D. It then always tries the stored copy through D, even
+        /// it parses the content as DocumentSource.D. It then always tries the stored copy through D, even
         /// when the content itself could not be parsed.
         /// </summary>
         internal static D1 Gpu(D60 model, Dym dym, Kvln kn)
@@ -31,7 +31,7 @@ namespace Tool.Handler
             if (model.FileCustomType != 1) return data;
             string content = model.Rhs();
             // A runs only after a successful parse, because it needs the parsed Url and ResUri.
-            if (C(model, content, out var response, Yalc.D))
+            if (C(model, content, out var response, DocumentSource.D))
             {
                 B(response, kn, ref data);
                 A(dym, response, ref data);
@@ -42,7 +42,7 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Analyses a locally saved copy of the same URL as Yalc.U. If any step is missing (no rows
+        /// Analyses a locally saved copy of the same URL as DocumentSource.U. If any step is missing (no rows
         /// in Pv, no mapping, no file on disk), dataModel is left unchanged.
         /// </summary>
         private static void D(D60 model, Dym dym, Kvln kn, ref D1 dataModel)
@@ -52,7 +52,7 @@ namespace Tool.Handler
             string filePath = string.Format(Nld.C7, Gv.Dr, ph);
             if (!System.IO.File.Exists(filePath)) return;
             string content = System.IO.File.ReadAllText(filePath, Encoding.UTF8);
-            if (C(model, content, out var param, Yalc.U))
+            if (C(model, content, out var param, DocumentSource.U))
             {
                 B(param, kn, ref dataModel);
             }
@@ -62,7 +62,7 @@ namespace Tool.Handler
         /// Blank content, or content that does not become an HtmlDocument, gives false and a null
         /// param. Callers test the result instead of param.
         /// </summary>
-        private static bool C(D60 model, string content, out Chye param, Yalc st)
+        private static bool C(D60 model, string content, out Chye param, DocumentSource st)
         {
             if (content.IsWhiteSpace())
             {
@@ -79,7 +79,7 @@ namespace Tool.Handler
 
             // F1 and F2 are chosen from LinkFrom, so pages reached in different ways get different
             // handler functions.
-            Fbpr.A(model.LinkFrom, out Chye.Fun f, out Chye.Fun f2);
+            Fbpr.A(model.LinkFrom, out Chye.LinkResolver f, out Chye.LinkResolver f2);
             param = new Chye
                     {
                         Doc = doc,
@@ -87,7 +87,7 @@ namespace Tool.Handler
                         Guid = model.PageGuid,
                         Url = model.ObjectUrl,
                         ResUri = Obe.Tbu(model.ResUrl, model.ObjectUrl),
-                        St = st,
+                        Source = st,
                         LinkFrom = model.LinkFrom,
                         F1 = f,
                         F2 = f2
@@ -100,7 +100,7 @@ namespace Tool.Handler
         /// Wraps a bare URL and its content in a throwaway D60 with a fresh PageGuid, so the parsed
         /// Chye is not tied to a stored page.
         /// </summary>
-        internal static bool C1(string url, string content, out Chye param, Yalc st)
+        internal static bool C1(string url, string content, out Chye param, DocumentSource st)
         {
             D60 model = new D60
                         {
@@ -119,8 +119,8 @@ namespace Tool.Handler
         {
             Ndsm n = Lfgvq.G;
             if (n.A2) Pyk.Glu(param, ref dataModel, kn);
-            // Gbdt is skipped whenever Bjuu.C() is true, and A follows the same rule.
-            if (n.A3 && !Bjuu.C()) Gbdt.Gsu(param, ref dataModel, kn);
+            // Gbdt is skipped whenever RawHtmlCleaner.IsRecordOnly() is true, and A follows the same rule.
+            if (n.A3 && !RawHtmlCleaner.IsRecordOnly()) Gbdt.Gsu(param, ref dataModel, kn);
             if (n.IsPi) Lwlt.Gpe(param, ref dataModel);
             // Ir is static, so this block runs at most once per process. Ir is set to true first
             // and becomes false only on a mismatch or an exception.
@@ -197,7 +197,7 @@ namespace Tool.Handler
                 List<Eset> t1 = ps.Where(p => p.IsStaticFile).ToList();
                 if (t1.Count > 0)
                 {
-                    bool isRec = Bjuu.C();
+                    bool isRec = RawHtmlCleaner.IsRecordOnly();
                     Pyk.Gwv(param, ref dataModel, t1);
                     if (!isRec) Gbdt.Gwv(param, ref dataModel, t1);
                     Daht.Gwv(param, ref dataModel, t1);
@@ -240,7 +240,7 @@ namespace Tool.Handler
                 if (cr != null)
                 {
                     HashSet<string> hs = cr.Split(new[] { Sthg.Bw }, Co.Ree).ToHashSetNew();
-                    if (hs.Contains(Bsw.H6))
+                    if (hs.Contains(StylesheetRelValue.Value))
                     {
                         x.Css.Add(s);
                         continue;
@@ -269,7 +269,7 @@ namespace Tool.Handler
                         continue;
                     }
 
-                    if (hs1.Contains(Deth.J2))
+                    if (hs1.Contains(ImageAsValue.Value))
                     {
                         x.Image.Add(s);
                         continue;
@@ -305,16 +305,16 @@ namespace Tool.Handler
         {
             Dictionary<string, List<Taa>> a = new Dictionary<string, List<Taa>>
                                               {
-                                                  {Ciqq.K, md.Css},
-                                                  {Aypo.Z, md.Js},
+                                                  {CssExtension.Value, md.Css},
+                                                  {ScriptExtension.Value, md.Js},
                                                   {Lhng.K, md.Image},
-                                                  {Baxo.Mx, md.Image},
+                                                  {JpegExtension.Value, md.Image},
                                                   {Zzdn.X, md.Image},
                                                   {Ojnr.X, md.Image},
                                                   {Xxbu.P9, md.Image},
                                                   {Httfm.C9, md.Image},
                                                   {Rijg.Di, md.Image},
-                                                  {Autv.O, md.Image},
+                                                  {IconExtension.Value, md.Image},
                                                   {Sqdf.U, md.Image},
                                                   {Uyfd.Ob, md.Font},
                                                   {Qbilb.P, md.Font},

@@ -22,16 +22,16 @@ namespace Tool.Handler
             if (css.IsWhiteSpace()) return css;
             if (!css.Ast(out StyleSheet model)) return css;
             data = new D1();
-            // LinkFrom 20 marks the sheet as Yalc.U; any other value gives Yalc.D.
-            DataModelObjectHandler.Parse(model, new D5
+            // LinkFrom 20 marks the sheet as DocumentSource.U; any other value gives DocumentSource.D.
+            DataModelObjectHandler.Parse(model, new StyleSheetToParse
             {
                 Guid = obj.Guid,
                 Url = obj.ObjectUrl,
                 Uri = obj.ObjectUrl.ToUr(),
                 Css = css,
-                St = obj.LinkFrom == 20
-                    ? Yalc.U
-                    : Yalc.D
+                Source = obj.LinkFrom == 20
+                    ? DocumentSource.U
+                    : DocumentSource.D
             }, ref data, Lfgvq.C);
             return css;
         }
@@ -43,7 +43,7 @@ namespace Tool.Handler
         /// </summary>
         internal static string Csc(string s)
         {
-            return Rc.Replace(s, "").Trim(Osn.Tx, Aypn.J, Nlc.H, Ver.K);
+            return Rc.Replace(s, "").Trim(Osn.Tx, TabTrimChar.Value, Nlc.H, Ver.K);
         }
 
         private static readonly Regex Rc = new Regex(Zz.Uj, Co.Sic);

@@ -12,10 +12,10 @@ namespace Tool.Handler
             // J always runs first, but whenever Ucxt.Cc(mp.Cts) is true the mode ends up Huitian.
             if (Zyyq.A(mp).GetAwaiter().GetResult() && !Ucxt.Cc(mp.Cts))
             {
-                mp.Re = RunMode.IsWeixin;
+                mp.Result = RunMode.IsWeixin;
             }
-            else if (Ucxt.Cc(mp.Cts)) mp.Re = RunMode.Huitian;
-            else { mp.Re = RunMode.None; }
+            else if (Ucxt.Cc(mp.Cts)) mp.Result = RunMode.Huitian;
+            else { mp.Result = RunMode.None; }
             return mp;
         }
     }

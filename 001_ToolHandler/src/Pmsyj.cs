@@ -12,17 +12,17 @@ namespace Tool.Handler
         /// </summary>
         /// <param name="md"></param>
         /// <returns></returns>
-        internal static bool A(Ttdw md)
+        internal static bool A(SiteSettings md)
         {
             Yqe.A(md);
             Smtm.A(md);
-            Dhao.E9(md);
+            LoginCaptchaRule.Init(md);
             Hxgy.Mp(md);
             Ulfd.Q(md);
 
             Phjt.J7(md);
             Lqu.A(md);
-            Dit.A(md);
+            SavedTextReplacer.Init(md);
 
             Obnn.A(md);
             return true;

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Pnkf
 	{
-		internal static void Zb(Ttdw md) { }
+		internal static void Zb(SiteSettings md) { }
 	}
 }

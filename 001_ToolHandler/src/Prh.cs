@@ -6,9 +6,9 @@ using Tool.Models;
 using DxUtility;
 
 using Tool.Common;
-using Bom = Tool.Models.Dict;
+using Bom = Tool.Models.SavedObjectLookup;
 
-using Mml = Tool.Models.Ml;
+using Mml = Tool.Models.PageLinkSet;
 
 using HtmlAgilityPack;
 using DxRestSharp;
@@ -27,7 +27,7 @@ namespace Tool.Handler
         {
             bool isHp = obj == home;
             var html = Obe.Rhs(obj);
-            html = Bjuu.A(html);
+            html = RawHtmlCleaner.Clean(html);
             html = Vxrp.B(html);
             string ec = DxRestSharp.EncodingHtmlExtension.GetHtmlEncoding(html, out string encoding) ? encoding : null;
             // The declared encoding is rewritten whenever it is not found or differs from the
@@ -36,7 +36,7 @@ namespace Tool.Handler
             {
                 html = html.ReplateHtmlEncoding(Ind.Rm.FileEncodingName);
             }
-            html = Dit.B(html);
+            html = SavedTextReplacer.ReplaceTexts(html);
             html = Wvq.Dc(html);
             // Pages that are blank after cleanup are never saved.
             if (html.IsWhiteSpace()) return;
@@ -45,7 +45,7 @@ namespace Tool.Handler
             html = Tyxh.B(html);
             html = Edmv.H(html, obj.ObjectUrl);
             bool isProtoFile = obj.FilePath == Bcg.Cc &&
-                               obj.FileName.IsEquals(Qk.So);
+                               obj.FileName.IsEquals(Qk.IndexFileName);
             var tmpHtml = html;
             bool isProcessAmp = false;
             var kvs = new List<KeyValue>();
@@ -56,13 +56,13 @@ namespace Tool.Handler
             // the text replacements still run.
             if (doc != null)
             {
-                Kjz.C(ref doc);
+                MirrorTextRule.C(ref doc);
                 Drp.B(ref doc);
                 Otio.B(ref doc);
-                Cnuu.Rp(ref doc);
+                InlineScriptMerger.MergeScripts(ref doc);
                 Timd.B(ref doc);
                 Taie.B(ref doc);
-                Aqc.Dpl(ref doc);
+                AdBlockRemover.RemoveAds(ref doc);
                 Ngmbg.Dfa(ref doc);
 
                 Mml mtt = new Mml();
@@ -100,25 +100,25 @@ namespace Tool.Handler
                 Txj.A4(dict, obj, ref doc, mum);
 
                 Txj.A3(dict, obj, ref doc, html, mum, ref mtt);
-                Cvaj.Rbt(ref doc);
-                Cyaa.B(ref doc);
+                BaseHrefRemover.RemoveBaseHrefIfSet(ref doc);
+                IgnoredAttributeRemover.RemoveAttributes(ref doc);
                 Zyhih.B(ref doc);
-                Axe.B(ref doc);
+                LinkBlackList.DisableLinks(ref doc);
                 Rnpz.A(ref doc);
 
                 kvs = Nypq.A(pm1, obj, mtt, dict, doc);
 
                 mul = Gtkq.A1(ref doc, obj);
-                Bhij.B(ref doc);
+                PageTextReplacer.ReplaceTexts(ref doc);
 
-                Ajzcp.B(ref doc, isProtoFile);
+                IgnoredElementRemover.RemoveElements(ref doc, isProtoFile);
 
-                if (Kjz.D) Ylb.A(ref doc, ref mum);
+                if (MirrorTextRule.Enabled) Ylb.A(ref doc, ref mum);
                 tmpHtml = doc.DocumentNode.OuterHtml;
             }
 
             var dws = new List<Func<string, string>>();
-            if (Kjz.D) dws.Add((p) => Kjz.B(p, cts, rpt));
+            if (MirrorTextRule.Enabled) dws.Add((p) => MirrorTextRule.B(p, cts, rpt));
             // When wrappers are present, Eyjq.A appends entries to this same mum list, and Gtkq.B
             // then sees them.
             var tmpHtmlA = Eyjq.A(tmpHtml, mum, kvs, dws);
@@ -134,28 +134,28 @@ namespace Tool.Handler
             tmpHtmlA = Modo.Ar(tmpHtmlA);
             tmpHtmlA = Tws.Rp(tmpHtmlA);
             tmpHtmlA = Stgod.B(tmpHtmlA);
-            tmpHtmlA = Coh.B(tmpHtmlA);
+            tmpHtmlA = PostFormRewriter.RewriteForms(tmpHtmlA);
             tmpHtmlA = Wml.B(tmpHtmlA);
-            tmpHtmlA = Csh.A(tmpHtmlA);
+            tmpHtmlA = HtmlCommentRemover.RemoveComments(tmpHtmlA);
             tmpHtmlA = Nnpy.B(tmpHtmlA);
             if (isProtoFile)
             {
                 tmpHtmlA = Thi.B(tmpHtmlA);
             }
 
-            // Rtd.B is skipped for any file named Qk.So, not only for the file that isProtoFile
+            // Rtd.B is skipped for any file named Qk.IndexFileName, not only for the file that isProtoFile
             // refers to.
-            if (!obj.FileName.IsEquals(Qk.So))
+            if (!obj.FileName.IsEquals(Qk.IndexFileName))
             {
                 tmpHtmlA = Rtd.B(tmpHtmlA);
             }
 
-            tmpHtmlA = Byow.B(tmpHtmlA);
+            tmpHtmlA = IgnoredTextRemover.RemoveTexts(tmpHtmlA);
 
             tmpHtmlA = Hbk.B(tmpHtmlA, isHp);
             tmpHtmlA = Edh.B(tmpHtmlA, string.Format(Ius.A, obj.FilePath, obj.FileName));
             Fvdgl.B(ref tmpHtmlA);
-            tmpHtmlA = Cpe.Rjd(tmpHtmlA);
+            tmpHtmlA = Cpe.RemoveIntegrityAttributes(tmpHtmlA);
             tmpHtmlA = Hbc.B(tmpHtmlA, isHp);
             tmpHtmlA = Xtqz.B(tmpHtmlA, isHp);
             string replaced = default;
@@ -171,7 +171,7 @@ namespace Tool.Handler
 
             if (Wmmi.Wg)
             {
-                Cec.Cfbc(obj, tmpHtmlA, 
+                Cec.WriteContent(obj, tmpHtmlA, 
                     Hlf.S);
             }
         }

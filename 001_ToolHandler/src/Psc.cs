@@ -191,11 +191,11 @@ namespace Tool.Handler
             // result.
             if (cts.Cc()) return;
 
-            Bndf.A(data, rpt, mp);
+            LinkTableBuilder.BuildTables(data, rpt, mp);
             if (cts.Cc()) return;
             // When G9 is 3 the run ends here unless Egbl.A() returns true.
             if (E.G9 == 3 && !Egbl.A()) return;
-            Kjz.A(Ocvw.Gh);
+            MirrorTextRule.A(Ocvw.Gh);
 
             // flag and records are passed on to the final Cec.H call; Wmyo.A runs only when
             // loading reports success.
@@ -207,12 +207,12 @@ namespace Tool.Handler
             }
             // These steps share data and run strictly one after another; reordering changes what
             // each later step sees.
-            await Cec.A(data, rpt, cts);
-            await Cec.B(data, rpt, cts);
+            await Cec.WriteStyleSheets(data, rpt, cts);
+            await Cec.WriteScripts(data, rpt, cts);
             await Cec.C(data, rpt, cts);
             await Cec.D(data, rpt, cts);
             await Cec.H(data, rpt, cts);
-            await Cec.F(data, rpt, cts);
+            await Cec.WriteFlashFiles(data, rpt, cts);
             await Cec.G(data, rpt, cts);
             // A non-null Ayys.R ends the run before the final step.
             if (Ayys.R != null) return;

@@ -39,7 +39,7 @@ namespace Tool.Handler
 				)
 				{
 					string asValue = node.Attributes[Ucr.Hb]?.Value;
-					string rel = node.Attributes[Ajlg.Xc]?.Value;
+					string rel = node.Attributes[RelAttributeName.Value]?.Value;
 					string ec = node.Attributes[Wseob.W]?.Value;
 					var d8 = new D8
 					{

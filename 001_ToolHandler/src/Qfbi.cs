@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Qfbi
 	{
-		internal static void E(Ttdw md) { }
+		internal static void E(SiteSettings md) { }
 	}
 }

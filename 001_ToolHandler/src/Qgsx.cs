@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Qgsx
 	{
-		internal static void D(Ttdw md) { }
+		internal static void D(SiteSettings md) { }
 	}
 }

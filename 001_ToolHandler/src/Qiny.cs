@@ -3,10 +3,10 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Djgy.A that takes the task settings.
+	/// Step of OutputFolderOptionsInit.Init that takes the task settings.
 	/// </summary>
 	internal static class Qiny
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 	}
 }

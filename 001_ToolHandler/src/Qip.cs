@@ -7,7 +7,7 @@ using Tool.Common;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Reads one page of a search listing (on the search site So.Zv).
+	/// Reads one page of a search listing (on the search site So.ListingSite).
 	/// </summary>
 	internal static class Qip
 	{
@@ -26,7 +26,7 @@ namespace Tool.Handler
 			if (string.IsNullOrWhiteSpace(html)) return pages;
 			var doc = new HtmlDocument();
 			doc.LoadHtml(html);
-			var b = new Uri(So.Zv);
+			var b = new Uri(So.ListingSite);
 			var ns = doc.DocumentNode.SelectNodes("//a[@href]");
 			if (ns != null)
 			{

@@ -31,9 +31,9 @@ namespace Tool.Handler
                 if (index % 2000 == 0)
                     Obe.Msg(rpt, string.Format(Kkgpq.J0, ten, index, total));
 
-                // Only items flagged Qy whose URL Kahf.B splits are grouped; key and query are
+                // Only items flagged Qy whose URL Kahf.TrySplitQuery splits are grouped; key and query are
                 // reused between calls.
-                if (item.Qy && Kahf.B(item.ObjectUrl, ref key, ref query))
+                if (item.Qy && Kahf.TrySplitQuery(item.ObjectUrl, ref key, ref query))
                 {
                     List<Wrbo<T>> list;
                     if (groups.TryGetValue(key, out list))

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Qxyt
 	{
-		internal static void I1(Ttdw md) { }
+		internal static void I1(SiteSettings md) { }
 	}
 }

@@ -10,7 +10,7 @@ namespace Tool.Handler
         /// Returns null when no item has a status in Mwkq.Scs, or when no group passes the final
         /// filter.
         /// </summary>
-        internal static List<Azdc> GroupByStatus(List<Owqz> items)
+        internal static List<QueryPayloadGroup> GroupByStatus(List<Owqz> items)
         {
             var scs = Mwkq.Scs();
             if (!items.Exists(k => scs.Contains(k.StatusCode)))
@@ -18,13 +18,13 @@ namespace Tool.Handler
                 return null;
             }
 
-            var temp = new List<Azdc>();
+            var temp = new List<QueryPayloadGroup>();
             // With one distinct status, a single entry is built from the first item, even if
             // Query, Payload or Location differ between items.
             if (items.Select(g => g.StatusCode).Distinct().Count() == 1)
             {
                 var first = items[0];
-                var c = new Azdc
+                var c = new QueryPayloadGroup
                 {
                     StatusCode = first.StatusCode,
                     QueryPayloadMd5 = first.QueryPayloadMd5,
@@ -38,7 +38,7 @@ namespace Tool.Handler
             {
                 // Otherwise one entry is built per distinct combination of the five fields.
                 var grouped = items.GroupBy(p => new { p.StatusCode, p.QueryPayloadMd5, p.Query, p.Payload, p.Location },
-                    (m, rs) => new Azdc
+                    (m, rs) => new QueryPayloadGroup
                     {
                         StatusCode = m.StatusCode,
                         QueryPayloadMd5 = m.QueryPayloadMd5,

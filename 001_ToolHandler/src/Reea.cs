@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// When set, Df.A also updates the stored rows after adding new ones.
+	/// When set, FileDownloadStep.Run also updates the stored rows after adding new ones.
 	/// </summary>
 	internal static class Reea
 	{

@@ -19,7 +19,7 @@ namespace Tool.Handler
 
         /// <summary>
         /// Tests the proxy hp:pt against each URL in us. Returns true on the first 200 response
-        /// whose body contains Ro.Dv. An empty us gives false.
+        /// whose body contains Ro.ProxyTestMark. An empty us gives false.
         /// </summary>
         internal static async Task<bool> Tspx(List<string> us, string hp, int pt, string un, string pd)
         {
@@ -29,9 +29,9 @@ namespace Tool.Handler
             }
             if (!Obe.Ihu(hp))
             {
-                // A host that Obe.Ihu rejects gets Wa.Yk prepended before the proxy address is
+                // A host that Obe.Ihu rejects gets Wa.HttpScheme prepended before the proxy address is
                 // built.
-                hp = Wa.Yk + hp;
+                hp = Wa.HttpScheme + hp;
             }
             var proxy = new WebProxy(string.Format(Ohgq.T, hp, pt));
             // Credentials are set when either value is present, and both values are trimmed.
@@ -51,7 +51,7 @@ namespace Tool.Handler
             {
                 var res = await Grq(http, s, false);
                 if (res.IsSuccessful && res.StatusCode == HttpStatusCode.OK &&
-                    res.Content.IsContains(Ro.Dv))
+                    res.Content.IsContains(Ro.ProxyTestMark))
                 {
                     flag = true;
                     break;

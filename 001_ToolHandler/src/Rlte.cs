@@ -10,7 +10,7 @@ namespace Tool.Handler
 		/// </summary>
 		internal string A { get; set; }
 		/// <summary>
-		/// Local path, set by Bndf when A was downloaded.
+		/// Local path, set by LinkTableBuilder when A was downloaded.
 		/// </summary>
 		internal string B { get; set; }
 		/// <summary>

@@ -3,11 +3,11 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule set up by Dezxd.A and applied by Prh.A to every page but Qk.So.
+	/// Page rule set up by IgnoreRulesInit.Init and applied by Prh.A to every page but Qk.IndexFileName.
 	/// </summary>
 	internal static class Rtd
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 		internal static string B(string html) => html;
 	}
 }

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Ruso
 	{
-		internal static void S(Ttdw md) { }
+		internal static void S(SiteSettings md) { }
 	}
 }

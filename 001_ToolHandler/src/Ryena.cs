@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Ryena
 	{
-		internal static void T9(Ttdw md) { }
+		internal static void T9(SiteSettings md) { }
 	}
 }

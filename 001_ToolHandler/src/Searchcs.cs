@@ -187,7 +187,7 @@ namespace Tool.Handler
             }
         }
 
-        private static bool Gprld(Chye param, D4R q, bool isAllDomain, bool useExclusion, bool userInclude, out List<D7> list, Kvln kn)
+        private static bool Gprld(Chye param, RegexLinkRule q, bool isAllDomain, bool useExclusion, bool userInclude, out List<D7> list, Kvln kn)
         {
             // With no match, the method returns false and a null list, so callers must test the
             // result before using the list.

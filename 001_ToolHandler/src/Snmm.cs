@@ -20,7 +20,7 @@ namespace Tool.Handler
 
             if (r.Payload.HasValue())
             {
-                ca.Add(string.Format(Aniut.C, r.Payload.SubStr(0, 200)));
+                ca.Add(string.Format(PayloadPartFormat.Value, r.Payload.SubStr(0, 200)));
             }
 
             if (ca.Count == 0) ca.Add(Eep.U);

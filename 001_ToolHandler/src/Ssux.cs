@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Ssux
 	{
-		internal static void N(Ttdw md) { }
+		internal static void N(SiteSettings md) { }
 	}
 }

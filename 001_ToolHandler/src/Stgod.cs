@@ -7,7 +7,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Stgod
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 		internal static string B(string html) => html;
 	}
 }

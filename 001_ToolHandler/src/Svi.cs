@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step run by Cec.Cfbc before a marked file is written.
+	/// Step run by Cec.WriteContent before a marked file is written.
 	/// </summary>
 	internal static class Svi
 	{

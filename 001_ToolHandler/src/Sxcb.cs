@@ -17,7 +17,7 @@ namespace Tool.Handler
         /// Always sets gpr to null and returns false, so Jfei.Gpr always moves on to the cache
         /// step.
         /// </summary>
-        internal static bool A(Gwo md, Dym dym, out RestResponse gpr, Cts cts, Action<RestResponse, Cts> dls)
+        internal static bool A(QueuedPageRequest md, Dym dym, out RestResponse gpr, Cts cts, Action<RestResponse, Cts> dls)
         {
             gpr = null;
             return false;

@@ -4,11 +4,11 @@ using HtmlAgilityPack;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Document rule set up by Agzw.A and applied by Prh.A.
+	/// Document rule set up by ImageOptionsInit.Init and applied by Prh.A.
 	/// </summary>
 	internal static class Taie
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 		internal static void B(ref HtmlDocument doc) { }
 	}
 }

@@ -11,11 +11,11 @@ namespace Tool.Handler
     /// </summary>
     internal class Tbz
     {
-        internal static void GetDataByRe(Rpt rpt, Cts cts, Dqqv dt, Nggd dr, ref Wet wet, List<Eset> rds)
+        internal static void GetDataByRe(Rpt rpt, Cts cts, Dqqv dt, Nggd dr, ref SiteRewriteRules wet, List<Eset> rds)
         {
         }
 
-        private static void AddIndexRewrite(Owq r, ref Wet wet)
+        private static void AddIndexRewrite(Owq r, ref SiteRewriteRules wet)
         {
             // Only for the Uvbx.J path with a FilePath other than Ppay.Ga. Items that carry
             // redirects get no rule.

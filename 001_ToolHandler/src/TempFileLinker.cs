@@ -18,8 +18,8 @@ namespace Tool.Handler
             if (Ucxt.Cc(cts))
                 return false;
 
-            List<D33> records = new DmDa().GetListByTypeEnum(te);
-            Obe.Msg(rpt, string.Format(Uipm.Xe, Wa.Xw, ten, Wa.Ec));
+            List<D33> records = new TempFileStore().GetListByTypeEnum(te);
+            Obe.Msg(rpt, string.Format(Uipm.Xe, Wa.LinkingTempFiles, ten, Wa.ToTheirRecords));
 
             // Join runs only for its side effects; the result is discarded, so unlist keeps every
             // item.

@@ -8,6 +8,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Tfpl
 	{
-		internal static Ttdw X => Ind.C;
+		internal static SiteSettings X => Ind.C;
 	}
 }

@@ -50,7 +50,7 @@ namespace Tool.Handler
             var list = new List<string>();
 
             //记录全局状态数据
-            var existslUrlList = new VuDa(Gv.Dr).GetList();
+            var existslUrlList = new EarlierStartUrlStore(Gv.Dr).GetList();
             list.AddRange(existslUrlList.Select(p => p.A));
 
             //记录全局状态数据-已保存到数据库的urls

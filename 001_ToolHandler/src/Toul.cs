@@ -8,12 +8,12 @@ namespace Tool.Handler
     /// </summary>
     class Toul
     {
-        internal static bool A(Ttdw md)
+        internal static bool A(SiteSettings md)
         {
             Qgsx.D(md);
             Tws.A(md);
             Ngaof.A(md);
-            Cnuu.A(md);
+            InlineScriptMerger.Init(md);
             Wvq.A(md);
             Rq.A(md);
 

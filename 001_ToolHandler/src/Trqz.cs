@@ -8,14 +8,14 @@ namespace Tool.Handler
     /// </summary>
     class Trqz
     {
-        internal static bool A(Ttdw md)
+        internal static bool A(SiteSettings md)
         {
             Mqvb.Er(md);
-            Axe.A(Lfgvq.G);
+            LinkBlackList.SetParts(Lfgvq.G);
             Vri.Y(md);
             Modo.A(md);
             Stgod.A(md);
-            Coh.A(md);
+            PostFormRewriter.Init(md);
 
             Qfbi.E(md);
 

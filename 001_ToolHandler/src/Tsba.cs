@@ -23,7 +23,7 @@ namespace Tool.Handler
         /// back and records its folders in pm.Ds. An empty selection returns true without touching
         /// the store.
         /// </summary>
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool A(NamingStageSettings pm, Cts cts)
         {
             var scase = new DuDa();
             var allItems = scase.GetList<D13>().Where(p=> p.FileCustomType == 2).ToList();
@@ -33,7 +33,7 @@ namespace Tool.Handler
             }
 
             // The selector supplies the extension: the one taken from ObjectUrl when Obe.Ipe
-            // accepts it, otherwise Ck.Ey.
+            // accepts it, otherwise NamingTexts.DefaultImageExtension.
             UnitHandler.GenerateFile<D13>(ref allItems, UrlNaming.UrlC2, 5, p=>
             {
                 var s = Obe.Gue(p.ObjectUrl);
@@ -42,7 +42,7 @@ namespace Tool.Handler
                     return s;
                 }
 
-                return Ck.Ey;
+                return NamingTexts.DefaultImageExtension;
             }, pm, cts);
             
             // In mode 4 the folders set by UnitHandler.GenerateFile are replaced. Every item goes
@@ -52,7 +52,7 @@ namespace Tool.Handler
                 Jdwz.A(ref allItems);
             }
 
-            Obe.Msg(pm.Rpt, Czze.C);
+            Obe.Msg(pm.Rpt, SavingBgPictureNamesText.Value);
             // Saving comes after the mode 4 rewrite so the stored rows hold the final folder and
             // name.
             scase.Updates<D13>(allItems);
@@ -73,7 +73,7 @@ namespace Tool.Handler
         /// <summary>
         /// Puts every non-null item in the single folder Bcg.Cc and names it from Md5Value plus
         /// extension, so items with the same Md5Value get the same name. A blank extension falls
-        /// back to Ck.Ey.
+        /// back to NamingTexts.DefaultImageExtension.
         /// </summary>
         internal static void A<T>(ref List<T> items) where T : class, IOb
         {
@@ -85,7 +85,7 @@ namespace Tool.Handler
                 var ff = Obe.Gue(item.ObjectUrl);
                 if (ff.IsWhiteSpace())
                 {
-                    ff = Ck.Ey;
+                    ff = NamingTexts.DefaultImageExtension;
                 }
 
                 item.FileName = string.Format(Ius.A, item.Md5Value,ff);
@@ -103,7 +103,7 @@ namespace Tool.Handler
         /// <summary>
         /// Same flow as the script step, but over every D20 row with no type filter.
         /// </summary>
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool A(NamingStageSettings pm, Cts cts)
         {
             var scase = new DuDa();
             var allItems = scase.GetList<D20>();
@@ -148,7 +148,7 @@ namespace Tool.Handler
                 Jdwz.A(ref allItems);
             }
 
-            Obe.Msg(pm.Rpt, Bp.Dk);
+            Obe.Msg(pm.Rpt, NamingProgressTexts.NamingFiles);
             scase.Updates<D20>(allItems);
 
             foreach (var s in allItems.Select(p=>p.FilePath).Distinct(Scof.DictSc).ToList())
@@ -166,10 +166,10 @@ namespace Tool.Handler
     {
 
         /// <summary>
-        /// Covers every D15 row. The extension comes from ObjectUrl, else Ck.Ce. Mode 4 does not
+        /// Covers every D15 row. The extension comes from ObjectUrl, else NamingTexts.DefaultFlashExtension. Mode 4 does not
         /// flatten folders here.
         /// </summary>
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool A(NamingStageSettings pm, Cts cts)
         {
             var scase = new DuDa();
             var allItems = scase.GetList<D15>();
@@ -186,12 +186,12 @@ namespace Tool.Handler
                 {
                     return mu;
                 }
-                return Ck.Ce;
+                return NamingTexts.DefaultFlashExtension;
 
             }, pm, cts);
    
 
-            Obe.Msg(pm.Rpt, Bp.Qj);
+            Obe.Msg(pm.Rpt, NamingProgressTexts.NamingFlashFiles);
             scase.Updates<D15>(allItems);
 
             foreach (var s in allItems.Select(p => p.FilePath).Distinct(Scof.DictSc).ToList())
@@ -215,7 +215,7 @@ namespace Tool.Handler
         /// Only D19 rows with FileCustomType 8 are handled. A blank extension stays "", and mode 4
         /// does not flatten folders.
         /// </summary>
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool A(NamingStageSettings pm, Cts cts)
         {
             var scase = new DuDa();
             var allItems = scase.GetList<D19>().Where(p=>p.FileCustomType == 8).ToList();
@@ -235,7 +235,7 @@ namespace Tool.Handler
                 return "";
             }, pm, cts);
         
-            Obe.Msg(pm.Rpt, Bp.Ry);
+            Obe.Msg(pm.Rpt, NamingProgressTexts.NamingFonts);
             scase.Updates<D19>(allItems);
 
             foreach (var s in allItems.Select(p => p.FilePath).Distinct(Scof.DictSc).ToList())
@@ -255,7 +255,7 @@ namespace Tool.Handler
     class Xjdw
     {
 
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool A(NamingStageSettings pm, Cts cts)
         {
             var scase = new DuDa6();
             var allItems = scase.GetListD6();
@@ -264,11 +264,11 @@ namespace Tool.Handler
                 return true;
             }
 
-            // D2B is decided once: 1 when the item count reaches Cof.Mv, else 2. A nonzero value
+            // D2B is decided once: 1 when the item count reaches LargeSiteItemCount.Value, else 2. A nonzero value
             // set earlier is kept.
             if (E.D2B == 0)
             {
-                E.D2B = allItems.Count >= Cof.Mv ? 1 : 2;
+                E.D2B = allItems.Count >= LargeSiteItemCount.Value ? 1 : 2;
             }
 
             var d20DAtas = new DuDa();
@@ -310,7 +310,7 @@ namespace Tool.Handler
                 return p;
 
             }).ToList();
-            Obe.Msg(pm.Rpt, Bp.Pa);
+            Obe.Msg(pm.Rpt, NamingProgressTexts.NamingPages);
 
             // In modes 1, 2, 3 and 13 with Ind.C.B3 set, the first item is renamed Fns.Idn if it
             // sits in Bcg.Cc and that name is free there. Every item sharing its Md5Value also
@@ -383,13 +383,13 @@ namespace Tool.Handler
     {
 
         /// <summary>
-        /// Only D17 rows passing Aft.Pic are handled. The extension comes from ObjectUrl when
-        /// Obe.Ipe accepts it, else Ck.Ey. Mode 4 flattens folders.
+        /// Only D17 rows passing PictureRecordFilter.IsPicture are handled. The extension comes from ObjectUrl when
+        /// Obe.Ipe accepts it, else NamingTexts.DefaultImageExtension. Mode 4 flattens folders.
         /// </summary>
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool A(NamingStageSettings pm, Cts cts)
         {
             var scase = new DuDa17();
-            var allItems = scase.GetListD17().Where(Aft.Pic).ToList();
+            var allItems = scase.GetListD17().Where(PictureRecordFilter.IsPicture).ToList();
             if (allItems.Count == 0)
             {
                 return true;
@@ -403,14 +403,14 @@ namespace Tool.Handler
                     return s;
                 }
 
-                return Ck.Ey;
+                return NamingTexts.DefaultImageExtension;
             }, pm, cts);
             if (E.G9 == 4)
             {
                 Jdwz.A(ref allItems);
             }
 
-            Obe.Msg(pm.Rpt, Bp.Ww);
+            Obe.Msg(pm.Rpt, NamingProgressTexts.NamingPictures);
             scase.UpdatesD17(allItems);
 
             foreach (var s in allItems.Select(p => p.FilePath).Distinct(Scof.DictSc).ToList())
@@ -430,7 +430,7 @@ namespace Tool.Handler
     class Nftl
     {
 
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool A(NamingStageSettings pm, Cts cts)
         {
             var scase = new DuDa();
             var allItems = scase.GetList<D11>().Where(p=> Ufyr.Ict(p)).ToList();
@@ -458,7 +458,7 @@ namespace Tool.Handler
             // their FromJsUrl among them.
             UnitHandler.GenerateFile<D11>(ref nicjps, UrlNaming.UrlB, 3, p =>
             {
-                return Ck.Nq;
+                return NamingTexts.DefaultScriptExtension;
             }, pm, cts);
 
             if(icjps.Count>0)
@@ -476,7 +476,7 @@ namespace Tool.Handler
 
                 UnitHandler.GenerateFile<D11>(ref icjps, UrlNaming.UrlB, 3, p =>
                 {
-                    return Ck.Nq;
+                    return NamingTexts.DefaultScriptExtension;
                 }, pm, cts);
             }
 
@@ -510,7 +510,7 @@ namespace Tool.Handler
     class Itq
     {
 
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool A(NamingStageSettings pm, Cts cts)
         {
             var scase = new DuDa();
             var allItems = scase.GetList<D9>().Where(p => Ufyr.Ict(p)).ToList();
@@ -522,11 +522,11 @@ namespace Tool.Handler
             var words = allItems.Where(p => Ufyr.Ict(p)).ToList();
             UnitHandler.GenerateFile<D9>(ref words, UrlNaming.UrlA, 2, p =>
             {
-                return Ck.Uy;
+                return NamingTexts.DefaultStyleExtension;
             }, pm, cts);
 
 
-            Obe.Msg(pm.Rpt, Bp.Gf);
+            Obe.Msg(pm.Rpt, NamingProgressTexts.NamingStyleSheets);
             scase.Upserts(words);
 
             foreach (var s in words.Select(p => p.FilePath).Distinct(Scof.DictSc).ToList())

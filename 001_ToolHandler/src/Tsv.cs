@@ -10,7 +10,7 @@ namespace Tool.Handler
 	/// { q, source, target } to the address U, and the answer { translatedText } is the translation;
 	/// a failed answer tells why in { error }.
 	/// </summary>
-	internal class Tsv : Common.Ts, Models.ITs
+	internal class Tsv : Common.TranslationServiceOptions, Models.ITranslationService
 	{
 		/// <summary>Address of the service (Trh.To: the setting E.H3).</summary>
 		internal string U { get; set; }
@@ -22,9 +22,9 @@ namespace Tool.Handler
 		internal string F { get; set; } = "auto";
 
 		/// <summary>The translation cache is kept per target language.</summary>
-		public string To() => L;
+		public string TargetLanguage() => L;
 
-		public bool G(string text, out string tran, out string err)
+		public bool TryTranslate(string text, out string tran, out string err)
 		{
 			tran = null;
 			err = null;
@@ -46,6 +46,6 @@ namespace Tool.Handler
 		}
 
 		/// <summary>The language of the translated page (its lang attribute).</summary>
-		public string Gl() => L;
+		public string PageLanguage() => L;
 	}
 }

@@ -13,11 +13,11 @@ namespace Tool.Handler
     internal class Tvsl
     {
         /// <summary>
-        /// Copies the downloaded temp file into the output folder. Returns an Anrv with A true and
+        /// Copies the downloaded temp file into the output folder. Returns an FileCopyResult with A true and
         /// B set to the output path. Returns null when the source is missing, FileName is blank,
         /// Wqps.B2 is true, the write fails or any exception occurs.
         /// </summary>
-        internal static async Task<Anrv> A1<T>(T obj, Rpt rpt, Cts cts) where T : IOb
+        internal static async Task<FileCopyResult> A1<T>(T obj, Rpt rpt, Cts cts) where T : IOb
         {
             try
             {
@@ -32,23 +32,23 @@ namespace Tool.Handler
                 }
                 var tempFileDir = string.Format(Ius.A, Ind.Sd, obj.FilePath).CreateDir();
                 var tempFilePath = string.Format(Ius.A, tempFileDir, obj.FileName);
-                // For RDKA sites with Kjz.D set, text files with the four listed extensions are
-                // transformed by Kjz.B and written instead of copied. Whitespace content falls
+                // For RDKA sites with MirrorTextRule.Enabled set, text files with the four listed extensions are
+                // transformed by MirrorTextRule.B and written instead of copied. Whitespace content falls
                 // through to the plain copy.
-                if (Common.E.G9 == E.DownlaodSiteType.RDKA && Kjz.D)
+                if (Common.E.G9 == E.DownlaodSiteType.RDKA && MirrorTextRule.Enabled)
                 {
-                    if (obj.FileExtensionName.IsEquals(Cbkq.R) || obj.FileExtensionName.IsEquals(Hiem.K) || obj.FileExtensionName.IsEquals(Kdpy.N) || obj.FileExtensionName.IsEquals(Rww.Kd))
+                    if (obj.FileExtensionName.IsEquals(HtmlExtension.Value) || obj.FileExtensionName.IsEquals(Hiem.K) || obj.FileExtensionName.IsEquals(Kdpy.N) || obj.FileExtensionName.IsEquals(Rww.Kd))
                     {
                         var content = FileHelper.ReadText(filePath);
                         if (!content.IsWhiteSpace())
                         {
-                            content = Kjz.B(content, cts, rpt);
+                            content = MirrorTextRule.B(content, cts, rpt);
                             if (Wt(tempFilePath, content, obj))
                             {
-                                return new Anrv
+                                return new FileCopyResult
                                 {
-                                    A = true,
-                                    B = tempFilePath
+                                    Written = true,
+                                    OutputPath = tempFilePath
                                 };
                             }
 
@@ -59,10 +59,10 @@ namespace Tool.Handler
                                 return null;
                             }
 
-                            return new Anrv
+                            return new FileCopyResult
                             {
-                                A = true,
-                                B = tempFilePath
+                                Written = true,
+                                OutputPath = tempFilePath
                             };
                         }
                     }
@@ -74,10 +74,10 @@ namespace Tool.Handler
                     System.IO.File.Copy(filePath, tempFilePath, true);
                     if (File.Exists(tempFilePath))
                     {
-                        return new Anrv
+                        return new FileCopyResult
                         {
-                            A = true,
-                            B = tempFilePath
+                            Written = true,
+                            OutputPath = tempFilePath
                         };
                     }
                 }
@@ -94,9 +94,9 @@ namespace Tool.Handler
         internal static async Task A3<T>(T obj, Rpt rpt, Cts cts) where T : IOb
         {
             var an = await A1(obj, rpt, cts);
-            if (an != null && an.A)
+            if (an != null && an.Written)
             {
-                Qkpyn.B(an.B);
+                Qkpyn.B(an.OutputPath);
             }
         }
 
@@ -104,7 +104,7 @@ namespace Tool.Handler
         /// Rewrites a page. Lqu and Eylv edits run before Fjs.Gu, so links are extracted from
         /// already edited content. Every failure is swallowed and the page then has no output.
         /// </summary>
-        internal static void A2<T>(T obj, D1 dataModel, Dict dict, Rpt rpt, Cts cts, bool sp) where T : IOb
+        internal static void A2<T>(T obj, D1 dataModel, SavedObjectLookup dict, Rpt rpt, Cts cts, bool sp) where T : IOb
         {
             try
             {
@@ -254,13 +254,13 @@ namespace Tool.Handler
                 // These steps run even when sp skipped link rewriting.
                 Swz.B(ref stringBuilder);
                 content = stringBuilder.ToString();
-                content = Dit.B(content);
+                content = SavedTextReplacer.ReplaceTexts(content);
                 content = Tyxh.B(content);
-                content = Djc.A(content);
+                content = ScriptTextCleaner.Clean(content);
                 content = Edmv.J(content, obj.ObjectUrl);
-                if (Kjz.D)
+                if (MirrorTextRule.Enabled)
                 {
-                    content = Kjz.B(content, cts, rpt);
+                    content = MirrorTextRule.B(content, cts, rpt);
                 }
                 var tempFilePath = string.Format(Ius.A, tempDirectory, obj.FileName);
                 // One retry after 200 ms. The second result is ignored.

@@ -15,7 +15,7 @@ namespace Tool.Handler
         /// <summary>
         /// 分析超链接的页面
         /// </summary>
-        internal static void A2(Dict dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref Ml ml, HashSet<string> viewHs)
+        internal static void A2(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml, HashSet<string> viewHs)
         {
             // IsR is null only before the first call, so this block runs once per process. Every
             // later call sees true or false and skips it.
@@ -39,7 +39,7 @@ namespace Tool.Handler
 
             // Every method in this class derives fun1 and fun2 from obj.LinkFrom before building
             // the Chye it hands to its collector.
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             var l = Fph.Ghl(true, Oe.Rd(new Chye()
             {
@@ -60,7 +60,7 @@ namespace Tool.Handler
             foreach (var item in l.Where(p => p.LinkFrom == 2).ToList())
             {
                 var v = item.PageHyperLinkToUrl;
-                if (!Cqx.B(v) || Zqpm.A(item, Ind.Hts)) continue;
+                if (!AbsoluteWebUrlCheck.IsAbsoluteWebUrl(v) || Zqpm.A(item, Ind.Hts)) continue;
 
                 if (Ngmbg.B1(ref j))
                 {
@@ -143,10 +143,10 @@ namespace Tool.Handler
         /// <param name="obj"></param>
         /// <param name="doc"></param>
         /// <param name="html"></param>
-        internal static bool A5(Dict dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref Ml ml)
+        internal static bool A5(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
         {
             var l = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Pyk.Glu(Oe.Rd(new Chye()
             {
@@ -155,7 +155,7 @@ namespace Tool.Handler
                 Guid = obj.Guid,
                 Url = obj.ObjectUrl,
                 ResUri = Obe.Tbu(obj.ResUrl, obj.ObjectUrl),
-                St = Yalc.Default,
+                Source = DocumentSource.Default,
                 LinkFrom = obj.LinkFrom,
                 F1 = fun1,
                 F2 = fun2,
@@ -266,10 +266,10 @@ namespace Tool.Handler
         /// <summary>
         ///  分析超链接
         /// </summary>
-        internal static bool A8(Dict dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref Ml ml)
+        internal static bool A8(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
         {
             var l = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
             Gbdt.Gsu(Oe.Rd(new Chye()
             {
                 Doc = doc,
@@ -277,7 +277,7 @@ namespace Tool.Handler
                 Guid = obj.Guid,
                 Url = obj.ObjectUrl,
                 ResUri = Obe.Tbu(obj.ResUrl, obj.ObjectUrl),
-                St = Yalc.Default,
+                Source = DocumentSource.Default,
                 LinkFrom = obj.LinkFrom,
                 F1 = fun1,
                 F2 = fun2,
@@ -353,10 +353,10 @@ namespace Tool.Handler
             return isExist;
         }
 
-        internal static void A7(Dict dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref Ml ml)
+        internal static void A7(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
         {
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Lwlt.Gpu(Oe.Rd(new Chye()
             {
@@ -365,7 +365,7 @@ namespace Tool.Handler
                 Guid = obj.Guid,
                 Url = obj.ObjectUrl,
                 ResUri = Obe.Tbu(obj.ResUrl, obj.ObjectUrl),
-                St = Yalc.Default,
+                Source = DocumentSource.Default,
                 LinkFrom = obj.LinkFrom,
                 F1 = fun1,
                 F2 = fun2,
@@ -381,7 +381,7 @@ namespace Tool.Handler
                         string zz = null;
                         // When B supplies a replacement, it is used instead of the relative path
                         // to the local file.
-                        if (Cggea.B(Ia.FilePath, Ia.FileName, ref zz))
+                        if (ImageReplacementMap.TryGetReplacement(Ia.FilePath, Ia.FileName, ref zz))
                         {
                             item.HtmlAttribute.Value = Obe.Amp(zz, mum);
                             continue;
@@ -418,12 +418,12 @@ namespace Tool.Handler
             ml.Picture2.AddRange(n2);
         }
 
-        internal static void A6(Dict dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
+        internal static void A6(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
         {
             // Does nothing when Qap.E has no row.
             if (!Qap.E.HasRow()) return;
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Zqsh.Gpus(Oe.Rd(new Chye()
             {
@@ -444,7 +444,7 @@ namespace Tool.Handler
                     if (dict.A11ObjectUrl.TryGetValue(v, out D17 Ia) && null != Ia?.FilePath && null != Ia.FileName)
                     {
                         string zz = null;
-                        if (Cggea.B(Ia.FilePath, Ia.FileName, ref zz))
+                        if (ImageReplacementMap.TryGetReplacement(Ia.FilePath, Ia.FileName, ref zz))
                         {
                             item.HtmlAttribute.Value = Obe.Amp(zz, mum);
                             continue;
@@ -491,7 +491,7 @@ namespace Tool.Handler
                         if (dict.A11ObjectUrl.TryGetValue(v, out D17 Ia) && null != Ia?.FilePath && null != Ia.FileName)
                         {
                             string f = null;
-                            if (Cggea.B(Ia.FilePath, Ia.FileName, ref f))
+                            if (ImageReplacementMap.TryGetReplacement(Ia.FilePath, Ia.FileName, ref f))
                             {
                                 nn.Replace(new KeyValuePair<string, string>(baby.PictureHref, f));
                                 continue;
@@ -500,7 +500,7 @@ namespace Tool.Handler
                             var r = Obe.Trp(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, Ia.FilePath, Ia.FileName), 4);
                             // Only paths placed into a multi-link value go through Ru. Single
                             // attribute values at 405 do not.
-                            r = Cqnn.Ru(r);
+                            r = LinkPathFormatter.ToLinkPath(r);
                             nn.Replace(new KeyValuePair<string, string>(baby.PictureHref, r));
                         }
                         else
@@ -523,10 +523,10 @@ namespace Tool.Handler
             }
         }
 
-        internal static void A9(Dict dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
+        internal static void A9(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
         {
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Uer.A(Oe.Rd(new Chye()
             {
@@ -570,10 +570,10 @@ namespace Tool.Handler
             }
         }
 
-        internal static void A4(Dict dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
+        internal static void A4(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
         {
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Wjjfs.Gfu(Oe.Rd(new Chye()
             {
@@ -617,10 +617,10 @@ namespace Tool.Handler
             }
         }
 
-        internal static void A3(Dict dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref Ml ml)
+        internal static void A3(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
         {
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
             Pjp.Gfe(Oe.Rd(new Chye()
             {
                 Doc = doc,
@@ -668,11 +668,11 @@ namespace Tool.Handler
         /// caller to apply. Background images come first, then fonts, then stylesheet links. An
         /// href with no local copy and no fallback gets no pair.
         /// </summary>
-        internal static List<KeyValue> A1(Dict dict, D6 obj, HtmlDocument doc)
+        internal static List<KeyValue> A1(SavedObjectLookup dict, D6 obj, HtmlDocument doc)
         {
             var rw = new List<KeyValue>();
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.Fun fun1, out Chye.Fun fun2);
+            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Fph.Gcdu(Oe.Rd(new Chye()
             {
@@ -680,7 +680,7 @@ namespace Tool.Handler
                 Guid = obj.Guid,
                 Url = obj.ObjectUrl,
                 ResUri = Obe.Tbu(obj.ResUrl, obj.ObjectUrl),
-                St = Yalc.Default,
+                Source = DocumentSource.Default,
                 LinkFrom = obj.LinkFrom,
                 F1 = fun1,
                 F2 = fun2,

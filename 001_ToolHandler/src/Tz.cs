@@ -6,7 +6,7 @@ namespace Tool.Handler
 	internal static class Tz
 	{
 		/// <summary>
-		/// Progress of Bndf.A.
+		/// Progress of LinkTableBuilder.BuildTables.
 		/// </summary>
 		internal const string Vk = "Linking start addresses";
 		/// <summary>

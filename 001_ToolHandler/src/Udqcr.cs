@@ -27,7 +27,7 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Removes the text matched after each Bjbg.J or Uquq.J marker. Returns false with ns null
+        /// Removes the text matched after each SourceMapMarker.Value or Uquq.J marker. Returns false with ns null
         /// when ct is null, when neither marker occurs, or when no regex matches.
         /// </summary>
         internal static bool A(string ct, out string ns)
@@ -38,7 +38,7 @@ namespace Tool.Handler
                 return false;
             }
 
-            var i1 = ct.IndexOf(Bjbg.J, System.StringComparison.OrdinalIgnoreCase);
+            var i1 = ct.IndexOf(SourceMapMarker.Value, System.StringComparison.OrdinalIgnoreCase);
             var i2 = ct.IndexOf(Uquq.J, System.StringComparison.OrdinalIgnoreCase);
 
             if (i1 == -1 && i2 == -1)
@@ -55,8 +55,8 @@ namespace Tool.Handler
                     R1 = Gr1();
                 }
                 // Each match is sought only in a window after the marker: 200 characters for
-                // Bjbg.J and 100 for Uquq.J.
-                B(ct, R1, Bjbg.J, i1, 200, ref directory);
+                // SourceMapMarker.Value and 100 for Uquq.J.
+                B(ct, R1, SourceMapMarker.Value, i1, 200, ref directory);
             }
             if (i2 > -1)
             {

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Ulfd
 	{
-		internal static void Q(Ttdw md) { }
+		internal static void Q(SiteSettings md) { }
 	}
 }

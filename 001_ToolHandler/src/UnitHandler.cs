@@ -13,7 +13,7 @@ namespace Tool.Handler
         /// Runs the pipeline, then, when D1 is set, prefixes each path set in this run with its Pp,
         /// trailing slash trimmed.
         /// </summary>
-        internal static void GenerateFile<T>(ref List<T> urls, Action<T, Avfy> gpn, int te, Func<T, string> sne, Avfy pm, Cts cts)
+        internal static void GenerateFile<T>(ref List<T> urls, Action<T, NamingStageSettings> gpn, int te, Func<T, string> sne, NamingStageSettings pm, Cts cts)
             where T : class, IOb, new()
         {
             var paths = urls.Select(p => p.FilePath).ToList();
@@ -33,7 +33,7 @@ namespace Tool.Handler
             }
         }
 
-        internal static void GenerateCore<T>(ref List<T> urls, Action<T, Avfy> gpn, int te, Func<T, string> sne, Avfy pm, Cts cts)
+        internal static void GenerateCore<T>(ref List<T> urls, Action<T, NamingStageSettings> gpn, int te, Func<T, string> sne, NamingStageSettings pm, Cts cts)
             where T : class, IOb, new()
         {
             // Only items missing a hash, name or path, and having a TempFileName, are processed.

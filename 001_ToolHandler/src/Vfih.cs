@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Progress text of Df.A.
+	/// Progress text of FileDownloadStep.Run.
 	/// </summary>
 	internal static class Vfih
 	{

@@ -105,13 +105,13 @@ namespace Tool.Handler
                         // The fallback is not stored, so model.Ec stays null and the next call
                         // runs detection again instead of reusing a guess.
                         model.Ec = encode.NotEquals(Ind.Rm.B) ? encode : null;
-                        if (!encode.IsEquals(Go.Xy))
+                        if (!encode.IsEquals(EncodingAndAttributeNames.Utf8))
                         {
                             res.Content = Encoding.GetEncoding(encode).GetString(res.RawBytes ?? []);
                         }
                         else
                         {
-                            // For Go.Xy, the BOM is stripped and the bytes are decoded as UTF-8.
+                            // For EncodingAndAttributeNames.Utf8, the BOM is stripped and the bytes are decoded as UTF-8.
                             // Without a BOM, Bzzy.Rsd handles the response.
                             if (res.RawBytes.RemoveUtf8Bom(out var bt))
                             {

@@ -13,7 +13,7 @@ namespace Tool.Handler
         /// Rules come from records first, then pages, and are appended to wet.Rw only after both
         /// loops. Unless E.G21 is set, a record whose key is also a unique download gets no rule.
         /// </summary>
-        internal static void GetPageList(Dqqv dt, ref Wet wet)
+        internal static void GetPageList(Dqqv dt, ref SiteRewriteRules wet)
         {
             var temp = new List<Fvxk>();
 
@@ -36,7 +36,7 @@ namespace Tool.Handler
 
             wet.Rw.AddRange(temp);
         }
-        internal static void AddRewrite(string u, IVd item, ref List<Fvxk> rw, Wet wet)
+        internal static void AddRewrite(string u, IVd item, ref List<Fvxk> rw, SiteRewriteRules wet)
         {
             // Keys that do not parse as a URI produce no rule.
             var p = u.ToUri()?.AbsolutePath;

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Vri
 	{
-		internal static void Y(Ttdw md) { }
+		internal static void Y(SiteSettings md) { }
 	}
 }

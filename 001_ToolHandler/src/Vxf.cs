@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// When set, Cec.Cfbc writes the file.
+	/// When set, Cec.WriteContent writes the file.
 	/// </summary>
 	internal static class Vxf
 	{

@@ -146,7 +146,7 @@ internal class Wdp
             {
                 if (Ind.C.J1 == 0)
                 {
-                    item.TempFilePath = filePath.Dse(te + Da.E);
+                    item.TempFilePath = filePath.Dse(te + TaskDatabase.TempKindOffset);
                 }
                 else
                 {

@@ -14,11 +14,11 @@ namespace Tool.Handler
         /// Returns without work when there is no download history, when Colx.K has no rows, or when
         /// it contains Lzal.Pr.
         /// </summary>
-        internal static void GetDataByUrl(Rpt rpt, Cts cts, Nggd dr, ref Wet wet)
+        internal static void GetDataByUrl(Rpt rpt, Cts cts, Nggd dr, ref SiteRewriteRules wet)
         {
             Obe.Msg(rpt, Ggtl.V);
 
-            var collection = new VnvDa(Gv.Dr);
+            var collection = new EarlierFileRecordStore(Gv.Dr);
             var downloadHistoryList = collection.GetList();
             if (downloadHistoryList.Count == 0)
             {
@@ -38,7 +38,7 @@ namespace Tool.Handler
             var mkIndex = 1;
             foreach (var bo in downloadHistoryList)
             {
-                Obe.Msg(rpt, string.Format(Ddml.Jy, mkIndex++, downloadHistoryList.Count, bo.FilePath));
+                Obe.Msg(rpt, string.Format(CopyingProgressFormat.Value, mkIndex++, downloadHistoryList.Count, bo.FilePath));
                 if (!(bo.FilePath.IsWhiteSpace()) &&
                     requestMethodHandleDict.TryGetValue(bo.Mathod, out var c))
                 {

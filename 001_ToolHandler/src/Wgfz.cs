@@ -61,7 +61,7 @@ namespace Tool.Handler
             if (dym.Mps == null)
             {
                 Obe.Msg(dym, Tz.Zt, step++);
-                var d33s = new DmDa().GetList<D33>();
+                var d33s = new TempFileStore().GetList<D33>();
                 if (d33s.Count > 0)
                 {
                     // Drops are collected and removed after ForBatch finishes, so the list is not
@@ -69,7 +69,7 @@ namespace Tool.Handler
                     var removed = new List<D33>();
                     d33s.ForBatch(2000, (items, s, e) =>
                     {
-                        Obe.Msg(dym, string.Format(Tw.Ps, s, e, d33s.Count));
+                        Obe.Msg(dym, string.Format(Tw.CopyingCachedFormat, s, e, d33s.Count));
                         foreach (var item in items)
                         {
                             // Entries with status 0, or whose temp file is gone, are not cached.
@@ -105,10 +105,10 @@ namespace Tool.Handler
                         var key = Fzgx.A(item.Value.Url);
                         if (dym.Pv.TryGetValue(key, out var val))
                         {
-                            var path2 = string.Format(Dfvv.A, Gv.Dr, val);
+                            var path2 = string.Format(DataFilePathFormat.Value, Gv.Dr, val);
                             if (File.Exists(path2))
                             {
-                                var path = string.Format(Ccavu.V7, E.D5, item.Value.TempPathName, item.Value.TempFileName).CreateDirByFilePath();
+                                var path = string.Format(TempFilePathFormat.Value, E.D5, item.Value.TempPathName, item.Value.TempFileName).CreateDirByFilePath();
                                 File.Copy(path2, path, true);
                             }
                         }
@@ -120,12 +120,12 @@ namespace Tool.Handler
             if (dym.Ers == null)
             {
                 Obe.Msg(dym, Tz.Zt, step++);
-                var errors = new DeDa().GetList<Eum>();
+                var errors = new FailedRequestStore().GetList<Eum>();
 
 
                 Obe.Msg(dym, Tz.Zt, step++);
-                // Only errors whose HttpStatusCode passes Kpe.B are cached.
-                var errorDict = errors.Where(p => Kpe.B(p.HttpStatusCode)).ToDict(p => Hxlib.D(Obe.Tol(p.Url)), p => p);
+                // Only errors whose HttpStatusCode passes StatusCodeRules.IsFailed are cached.
+                var errorDict = errors.Where(p => StatusCodeRules.IsFailed(p.HttpStatusCode)).ToDict(p => Hxlib.D(Obe.Tol(p.Url)), p => p);
                 dym.Ers = new ConcurrentDictionary<string, Eum>(Co.Sc);
                 foreach (var item in errorDict)
                 {

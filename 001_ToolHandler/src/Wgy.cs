@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule set up by Agzw.A; B reports whether it replaced anything.
+	/// Page rule set up by ImageOptionsInit.Init; B reports whether it replaced anything.
 	/// </summary>
 	internal static class Wgy
 	{

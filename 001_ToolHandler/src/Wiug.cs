@@ -16,10 +16,10 @@ namespace Tool.Handler
         /// <summary>
         /// 1:成功，0：失败
         /// </summary>
-        internal static int A(Vpeba m)
+        internal static int A(StartUrlRequest m)
         {
             string url = m.A1;
-            string dir = m.Sd;
+            string dir = m.OutputFolder;
 
             if (Vrhie.Fa is { } arr1 && Jxgs.Z is { } arr2 &&
                 arr1.Length > 5 &&
@@ -30,7 +30,7 @@ namespace Tool.Handler
             {
                 if (E.G9 == 3 || E.G9 == 1)
                 {
-                    if (Cus.Gn(url, out string redirect))
+                    if (RedirectLookup.TryGetRedirect(url, out string redirect))
                     {
                         var host = Obe.ToUr(redirect).Host;
                         Sv(dir, host);
@@ -81,13 +81,13 @@ namespace Tool.Handler
         {
             if (E.G9 == 13)
             {
-                var title = Cpe.Sd(url, false);
+                var title = Cpe.FetchPageTitle(url, false);
                 if (title.HasValue())
                 {
-                    title = title.Replace(Bcg.Cc, Apig.Y).Trim(Fqyc.A, Osn.Tx);
+                    title = title.Replace(Bcg.Cc, TitleSlashReplacement.Value).Trim(Fqyc.A, Osn.Tx);
                     if (title.HasValue())
                     {
-                        title = string.Format(Byh.K1, title);
+                        title = string.Format(TitleFolderFormat.Value, title);
                     }
                 }
                 return title;

@@ -11,14 +11,14 @@ namespace Tool.Handler
 	{
 		#region Flash
 		/// <summary>
-		/// Takes the first Go.Wh attribute of each Cx.Md match and resolves it against BaseUrl, or
+		/// Takes the first EncodingAndAttributeNames.Href attribute of each TagPatterns.Embed match and resolves it against BaseUrl, or
 		/// ResUri when BaseUrl is null. Repeated hrefs are added each time.
 		/// </summary>
 		internal static void Gfu(Chye param, ref D1 dataModel)
 		{
 			Fhe.Sbf(ref param);
 
-			var nodeArr = param.Doc.QuerySelectorAll(Cx.Md);
+			var nodeArr = param.Doc.QuerySelectorAll(TagPatterns.Embed);
 			if (!nodeArr.HasRow())
 			{
 				return;
@@ -28,7 +28,7 @@ namespace Tool.Handler
 			foreach (var item in nodeArr)
 			{
 				// The name test uses ordinal ==, unlike the IsEquals checks in the other handlers.
-				var hrefAttr = item.Attributes.FirstOrDefault(attr => attr.Name == Go.Wh);
+				var hrefAttr = item.Attributes.FirstOrDefault(attr => attr.Name == EncodingAndAttributeNames.Href);
 				if (hrefAttr != null)
 				{
 					var flashHref = hrefAttr.Value;

@@ -3,11 +3,11 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule set up by Djgy.A and applied by Prh.A.
+	/// Page rule set up by OutputFolderOptionsInit.Init and applied by Prh.A.
 	/// </summary>
 	internal static class Wml
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 		internal static string B(string html) => html;
 	}
 }

@@ -13,7 +13,7 @@ namespace Tool.Handler
 		/// found under the final address to the requested address. Only the first table that holds
 		/// it gets a copy.
 		/// </summary>
-		internal static void A(Dict dict, List<Eset> rds)
+		internal static void A(SavedObjectLookup dict, List<Eset> rds)
 		{
 			// Keyed by ResponseUrl, with Url as the value. Entries without a ResponseUrl, or where
 			// it equals Url, need no copy.

@@ -7,7 +7,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Wqps
 	{
-		internal static void A(Ttdw md) { }
+		internal static void A(SiteSettings md) { }
 		/// <summary>
 		/// Text written to an output file.
 		/// </summary>

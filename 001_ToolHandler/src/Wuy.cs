@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Wuy
 	{
-		internal static void B9(Ttdw md) { }
+		internal static void B9(SiteSettings md) { }
 	}
 }

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Wvla
 	{
-		internal static void B(Ttdw md) { }
+		internal static void B(SiteSettings md) { }
 	}
 }

@@ -15,7 +15,7 @@ namespace Tool.Handler
         /// <summary>
         /// 初始化白名单
         /// </summary>
-        internal static void Hs(Ttdw md, string u, List<string> ipt, Action<D22> rpt = null)
+        internal static void Hs(SiteSettings md, string u, List<string> ipt, Action<D22> rpt = null)
         {
             Obe.Msg(rpt, Mwk.M);
             Ind.Hts = E.A5.HasRow() ?
@@ -23,7 +23,7 @@ namespace Tool.Handler
                 A(md, u);
         }
 
-        internal static List<string> A(Ttdw md, string u)
+        internal static List<string> A(SiteSettings md, string u)
         {
             List<string> ls = new List<string>();
             switch (md.A13)
@@ -37,7 +37,7 @@ namespace Tool.Handler
                     ls.AddRange(list);
                     break;
                 default:
-                    var url = Cmst.Ghs(u, true);
+                    var url = Cmst.GetHost(u, true);
                     ls.Add(url);
                     break;
             }

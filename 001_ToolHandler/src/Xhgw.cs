@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Xhgw
 	{
-		internal static void Nr(Ttdw md) { }
+		internal static void Nr(SiteSettings md) { }
 	}
 }

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step run by Bndf after the start addresses get their file paths.
+	/// Step run by LinkTableBuilder after the start addresses get their file paths.
 	/// </summary>
 	internal static class Xjds
 	{

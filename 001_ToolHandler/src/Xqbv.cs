@@ -5,10 +5,10 @@ namespace Tool.Handler
 {
 	internal class Xqbv
 	{
-		internal static void A(Rpt rpt, Cts cts, Nggd dr, ref Wet wet)
+		internal static void A(Rpt rpt, Cts cts, Nggd dr, ref SiteRewriteRules wet)
 		{
 			Obe.Msg(rpt, Ggtl.V);
-			var nm = new VnwDa(Gv.Dr);
+			var nm = new EarlierPageRequestStore(Gv.Dr);
 			var bs = nm.GetList().Count;
 		}
 	}

@@ -22,7 +22,7 @@ namespace Tool.Handler
         /// Builds the lookup tables on dym from the stored records in list and points dym.Ud at da,
         /// so later updates go through dym without holding da.
         /// </summary>
-        private static void InitializeState(Dym dym, List<Eset> list, VnDa da)
+        private static void InitializeState(Dym dym, List<Eset> list, EarlierResponseStore da)
         {
             //初始化Wvs
             List<Eset> wvss = list.OrderBy(p => p.StatusCode == 200 ? 0 : 1).ThenByDescending(p => p.IsStaticFile).ToList();
@@ -41,7 +41,7 @@ namespace Tool.Handler
             }
             //初始化Dict
             dym.Dict = new ConcurrentDictionary<string, List<Eset>>(Co.Sc);
-            // Each FromUrl maps to all static files found from it. Dict is always replaced, and
+            // Each FromUrl maps to all static files found from it. SavedObjectLookup is always replaced, and
             // stays empty when list has no static files.
             foreach (var item in (from p in list.Where(p => p.IsStaticFile).ToList()
                                   group p by p.FromUrl into fs
@@ -53,7 +53,7 @@ namespace Tool.Handler
             {
                 dym.Dict.TryAdd(item.Key, item.Value);
             }
-            var pscs = new VvDa(Gv.Dr).GetList();
+            var pscs = new EarlierShortUrlStore(Gv.Dr).GetList();
             dym.Pv = new ConcurrentDictionary<string, string>(Co.Sc);
             foreach (var item in pscs)
             {
@@ -126,7 +126,7 @@ namespace Tool.Handler
         /// </summary>
         private static void ImportDirectFiles(ref Dictionary<string, Yncho> urls)
         {
-            List<Kppf> directFileUrls = new VfDa(Gv.Dr).GetList();
+            List<Kppf> directFileUrls = new EarlierRequestedFileStore(Gv.Dr).GetList();
             if(directFileUrls.Count==0)
             {
                 return;
@@ -141,9 +141,9 @@ namespace Tool.Handler
             }
             //cssurl
 
-            if (!Bjuu.C())
+            if (!RawHtmlCleaner.IsRecordOnly())
             {
-                // Ft 2 and 7 rows are imported only when Bjuu.C() returns false.
+                // Ft 2 and 7 rows are imported only when RawHtmlCleaner.IsRecordOnly() returns false.
                 var cssUrls = directFileUrls.Where(p => p.Ft == 2 || p.Ft == 7).ToList();
                 if (cssUrls.Count > 0)
                 {
@@ -207,7 +207,7 @@ namespace Tool.Handler
         /// </summary>
         private static void ImportWorkerFiles(Dym dym)
         {
-            List<Wnew> workerFilesFromCsv = new VnfDa(Gv.Dr).GetList();
+            List<Wnew> workerFilesFromCsv = new EarlierWorkerFileStore(Gv.Dr).GetList();
             if (workerFilesFromCsv.Count == 0)
             {
                 return;

@@ -32,9 +32,9 @@ namespace Tool.Handler
             // Later progress moves to stage 5, and this callback, unlike the first, tolerates a
             // null mp.Rep.
             rpt.Rep = new Action<D22>((D22 p) => { mp.Rep?.Invoke(p, Cpe.Pc(5)); });
-            await Dh.B(rpt, cts);
+            await Dh.RunDownloads(rpt, cts);
 
-            // Checked after Dh.B so the final message is skipped when Ucxt.Cc is true.
+            // Checked after Dh.RunDownloads so the final message is skipped when Ucxt.Cc is true.
             if (Ucxt.Cc(cts)) return false;
             Obe.Msg(rpt, Lv.Hv);
             return true;

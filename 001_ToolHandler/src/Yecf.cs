@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Touched by Bndf.A before it builds its map.
+	/// Touched by LinkTableBuilder.BuildTables before it builds its map.
 	/// </summary>
 	internal static class Yecf
 	{

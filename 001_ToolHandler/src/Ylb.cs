@@ -5,7 +5,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Document rule applied by Prh.A when Kjz.D is set.
+	/// Document rule applied by Prh.A when MirrorTextRule.Enabled is set.
 	/// </summary>
 	internal static class Ylb
 	{

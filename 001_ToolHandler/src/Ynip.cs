@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Codes read by Aqc.Dpl; empty or null skips it.
+	/// Codes read by AdBlockRemover.RemoveAds; empty or null skips it.
 	/// </summary>
 	internal static class Ynip
 	{

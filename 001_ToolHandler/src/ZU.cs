@@ -38,7 +38,7 @@ namespace Tool.Handler
 		/// </summary>
 		internal List<D60> B( Dym dym )
 		{
-			Obe.Msg( dym, Bqyd.An );
+			Obe.Msg( dym, ReadingStoredPagesText.Value );
 
 			if( E.G9 == 2 )
 			{
@@ -147,9 +147,9 @@ namespace Tool.Handler
 
 			string url = item.ObjectUrl.Bn(item.ObjectUrlReal);
 
-			var r = await Jfei.Gpr( new Gwo {A = url, B = item }, dym, cts );
+			var r = await Jfei.Gpr( new QueuedPageRequest {Url = url, B = item }, dym, cts );
 
-			if( Kpe.C( (int)r.StatusCode ) )
+			if( StatusCodeRules.IsBodyKept( (int)r.StatusCode ) )
 			{
 				var ft = r.GetFileType( url, true );
 
@@ -157,7 +157,7 @@ namespace Tool.Handler
 
 				if( n == 1 )
 				{
-					item.ContentType	= Qk.Jg;
+					item.ContentType	= Qk.TextHtml;
 					item.FileCustomType	= 1;
 					// Set before Gphl because Gphl reads ResUrl to build ResUri.
 					item.ResUrl			= r.ResponseUri?.ToString();
@@ -166,12 +166,12 @@ namespace Tool.Handler
 				}
 				else if( n == 4 )
 				{
-					item.ContentType		= Wa.Rb;
+					item.ContentType		= Wa.OctetStreamType;
 					item.FileCustomType		= 2;
 				}
 				else
 				{
-					if( r.ContentType.IsContains( Wa.Ty ) || r.ContentType.IsContains( Wa.Pq ) )
+					if( r.ContentType.IsContains( Wa.HtmlWord ) || r.ContentType.IsContains( Wa.XmlWord ) )
 						item.ContentType	= Fj.Kl;
 					else
 						item.ContentType	= r.ContentType;
@@ -213,7 +213,7 @@ namespace Tool.Handler
 			if( item.ObjectUrl.ToUr() == null )
 				return;
 
-			ct					= Bjuu.A( ct );
+			ct					= RawHtmlCleaner.Clean( ct );
 
 			var doc				= ct.AsHtmlDocument();
 
@@ -302,9 +302,9 @@ namespace Tool.Handler
 	/// </summary>
 	internal class Qih
 	{
-		private Action<D35>		Rp			{ get; }
-		private QiDa<Iqm>		Da			{ get; }
-		private QiDa<Ilm>		DaPage		{ get; }
+		private Action<MessageBoxText>		Rp			{ get; }
+		private CrawlerRecordStore<Iqm>		Da			{ get; }
+		private CrawlerRecordStore<Ilm>		DaPage		{ get; }
 		private Zim				M			{ get; }
 		private	HttpRequestParam Pam		{ get; }
 		private	Regex			Reg			{ get; }
@@ -313,20 +313,20 @@ namespace Tool.Handler
 		private Random			Rd			{ get; }
 
 
-		internal Qih( Zim pm, Action<D35> rp )
+		internal Qih( Zim pm, Action<MessageBoxText> rp )
 		{
-			Ind.B			= string.Format( So.Hv, pm.A );
+			Ind.B			= string.Format( So.SearchFolderFormat, pm.A );
 			Path			= string.Format( Uqln.Xc, E.D5, Ind.B );
 			Path.CreateDir();
 
-			Da				= new QiDa<Iqm>();
-			DaPage			= new QiDa<Ilm>();
+			Da				= new CrawlerRecordStore<Iqm>();
+			DaPage			= new CrawlerRecordStore<Ilm>();
 			Rp				= rp;
 			M				= pm;
-			// Redirects are not followed, so the target can be read from the So.Lo header.
+			// Redirects are not followed, so the target can be read from the So.LocationHeader header.
 			Pam				= new HttpRequestParam { AllowAutoRedirect = false, DownloadTimeout = 10000 };
-			Reg				= new Regex(So.Ws, Co.Sic);
-			Reg2			= new Regex(So.Su, Co.Sic);
+			Reg				= new Regex(So.RedirectPattern, Co.Sic);
+			Reg2			= new Regex(So.UrlPattern, Co.Sic);
 
 			Rd				= new Random();
 		}
@@ -350,7 +350,7 @@ namespace Tool.Handler
 			{
 				pn++;
 
-				string file	= string.Format( So.Za, Path, pn );
+				string file	= string.Format( So.PageFileFormat, Path, pn );
 
 				if ( !File.Exists( file ) )
 				{
@@ -360,7 +360,7 @@ namespace Tool.Handler
 					{
 						if( pn == 1 )
 						{
-							cu	= string.Format( So.Qc, M.A, 0, size );
+							cu	= string.Format( So.FirstListingPage, M.A, 0, size );
 						}
 						else
 						{
@@ -372,7 +372,7 @@ namespace Tool.Handler
 							}
 							else
 							{
-								cu			= string.Format( So.Dy, M.A, ( pn - 1 ) * size, size );
+								cu			= string.Format( So.NextListingPage, M.A, ( pn - 1 ) * size, size );
 							}
 						}
 					}
@@ -381,9 +381,9 @@ namespace Tool.Handler
 					if ( !D( cu, pn, out var s ) )
 						break;
 
-					// A response containing So.Wi or So.Ci ends paging and is reported as the
+					// A response containing So.NoResultsText or So.RobotCheckHost ends paging and is reported as the
 					// error body.
-					if( s.IsContains( So.Wi ) || s.IsContains( So.Ci ) )
+					if( s.IsContains( So.NoResultsText ) || s.IsContains( So.RobotCheckHost ) )
 					{
 						xml				= s;
 						b				= true;
@@ -403,7 +403,7 @@ namespace Tool.Handler
 
 					if( !target.IsWhiteSpace() )
 					{
-						np				= new Uri(So.Zv).RelativePathToUrl(target);
+						np				= new Uri(So.ListingSite).RelativePathToUrl(target);
 						DaPage.Add(new Ilm { A = pn + 1, B = np });
 					}
 
@@ -466,11 +466,11 @@ namespace Tool.Handler
 					var oo			= oos.Where( p => !p.B.IsWhiteSpace() ).Select( p => p.B ).Distinct().ToList();
 					var ns			= oos.Where( p => p.B.IsWhiteSpace() ).Select( p => p.A ).Distinct().ToList();
 
-					Obe.Msg( Rp, new D35 { Title = string.Format( So.Eh, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ), Error = string.Format( So.Yh, pn ) } );
+					Obe.Msg( Rp, new MessageBoxText { Title = string.Format( So.Eh, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ), Error = string.Format( So.Yh, pn ) } );
 				}
 				else
 				{
-					Obe.Msg( Rp, new D35 { Title = Bzkg.J, Message = xml, Error = string.Format( So.Yh, pn ) } );
+					Obe.Msg( Rp, new MessageBoxText { Title = SiteMapMessageTitle.Value, Message = xml, Error = string.Format( So.Yh, pn ) } );
 				}
 			}
 			else
@@ -478,7 +478,7 @@ namespace Tool.Handler
 				var oo			= oos.Where( p => !p.B.IsWhiteSpace() ).Select( p => p.B ).Distinct().ToList();
 				var ns			= oos.Where( p => p.B.IsWhiteSpace() ).Select( p => p.A ).Distinct().ToList();
 
-				Obe.Msg( Rp, new D35 { Title = string.Format( So.Jp, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ) } );
+				Obe.Msg( Rp, new MessageBoxText { Title = string.Format( So.Jp, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ) } );
 			}
 		}
 
@@ -501,9 +501,9 @@ namespace Tool.Handler
 						
 				msg.Value	= r.Content;
 
-				// The So.Lo header wins when more than one header is present. Otherwise the target
+				// The So.LocationHeader header wins when more than one header is present. Otherwise the target
 				// is the first Reg match narrowed by Reg2, and it must parse as a URI.
-				if( r.Headers != null && r.Headers.Count > 1 && r.Headers.TryGetValue( So.Lo, out string rs ) )
+				if( r.Headers != null && r.Headers.Count > 1 && r.Headers.TryGetValue( So.LocationHeader, out string rs ) )
 					return rs;
 
 				if( r.Content.IsWhiteSpace() )
@@ -559,7 +559,7 @@ namespace Tool.Handler
 					return false;
 			}
 
-			Msg( string.Format( So.Th, pn ) );
+			Msg( string.Format( So.PageFormat, pn ) );
 
 			return Gc( url, out c );
 		}
@@ -599,7 +599,7 @@ namespace Tool.Handler
 
 		private void Msg( string msg )
 		{
-			Obe.Msg( Rp, new D35 { Title = So.Ls, Message = msg } );
+			Obe.Msg( Rp, new MessageBoxText { Title = So.Done, Message = msg } );
 		}
 	}
 }

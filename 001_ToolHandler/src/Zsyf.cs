@@ -7,6 +7,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Zsyf
 	{
-		internal static int Lw(Vpeba m) => 0;
+		internal static int Lw(StartUrlRequest m) => 0;
 	}
 }

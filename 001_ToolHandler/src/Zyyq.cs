@@ -10,9 +10,9 @@ namespace Tool.Handler
         internal static async Task<bool> A(Trww mp)
         {
             // Builds a fresh request per URL key, sharing the job's URL map, token and Sd.
-            Func<string, Vpeba> pv = new Func<string, Vpeba>((string t)=> {
-                var s= new Vpeba() { Us = mp.Us,Cts=mp.Cts,Sd=mp.Sd,A1=t };
-                s.A2 = new Action<D22>((D22 p) =>
+            Func<string, StartUrlRequest> pv = new Func<string, StartUrlRequest>((string t)=> {
+                var s= new StartUrlRequest() { StartUrls = mp.Us,Cts=mp.Cts,OutputFolder=mp.OutputFolder,A1=t };
+                s.Report = new Action<D22>((D22 p) =>
                 {
                     mp.Rep(p, Cpe.Pc(0));
                 });

@@ -44,8 +44,8 @@ namespace Handler.Tests
 				foreach (var p in ls)
 				{
 					var i = p;
-					await Wdp.Dah(i, Obe.Ttp(Tem.Da), (q, d, c) => Jfei.Gpr(new Gwo { A = q.ObjectUrl, B = q }, d, c), dym, mp.Cts, 1);
-					if (Kpe.C(i.HttpStatusCode) && Obe.Ihl(i)) Smry.Gphl(ref i, Obe.Rhs(i));
+					await Wdp.Dah(i, Obe.Ttp(Tem.Da), (q, d, c) => Jfei.Gpr(new QueuedPageRequest { Url = q.ObjectUrl, B = q }, d, c), dym, mp.Cts, 1);
+					if (StatusCodeRules.IsBodyKept(i.HttpStatusCode) && Obe.Ihl(i)) Smry.Gphl(ref i, Obe.Rhs(i));
 				}
 				Fmmk.Sd(ls, dym, Z1.Gd(Efpi.Ey), Z1.Gn(Uhcu.M), h);
 			}
@@ -76,7 +76,7 @@ namespace Handler.Tests
 			var r = Assert.Single(await Crawl(s.Url, s.Url + "missing.html"));
 			Assert.Equal(404, r.HttpStatusCode);
 			Assert.True(r.IsDown);
-			Assert.Equal(404, Assert.Single(new DeDa().GetList<Eum>(), p => p.Url == r.ObjectUrl).HttpStatusCode);
+			Assert.Equal(404, Assert.Single(new FailedRequestStore().GetList<Eum>(), p => p.Url == r.ObjectUrl).HttpStatusCode);
 		}
 
 		[Fact]
@@ -114,7 +114,7 @@ namespace Handler.Tests
 		public void New_links_keep_the_depth_and_page_limits(int depth, int pages, int known, string picked)
 		{
 			E.G9 = Fp.Is;
-			Ind.C = new Ttdw();
+			Ind.C = new SiteSettings();
 			var all = Enumerable.Range(0, known).Select(i => new D60 { ObjectUrl = "k" + i }).ToList();
 			var c = new List<D60>
 			{

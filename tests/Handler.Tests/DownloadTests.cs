@@ -15,10 +15,10 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 5: the download step that Ydw.Dl runs after the crawl (Dh.B → Dp, Dbi, Dft, Dfh, Df) fetches
+	/// Job 5: the download step that Ydw.Dl runs after the crawl (Dh.RunDownloads → Dp, BackgroundImageDownloadStep, FontDownloadStep, FlashDownloadStep, Df) fetches
 	/// the pictures, background images, fonts, flash files and other files whose links the crawl
 	/// stored, through the request layer (Hsv.Grf, Twxc, Hsbe), into the task's temp folders
-	/// (Wdp.Dah), and records them (Cuh → Oie: D33, Eum; Df: D20).
+	/// (Wdp.Dah), and records them (DownloadResultQueuer → Oie: D33, Eum; Df: D20).
 	/// </summary>
 	public class DownloadTests : IAsyncLifetime
 	{
@@ -32,7 +32,7 @@ namespace Handler.Tests
 		/// </summary>
 		public async Task InitializeAsync()
 		{
-			Btf.P = null;
+			RequestProxy.Address = null;
 			Kdry.O.Clear();
 			Assert.False(await Zyyq.A(Program.Setup(site.Url, Path.Combine(dir, "out"), Fp.Is)));
 		}
@@ -44,7 +44,7 @@ namespace Handler.Tests
 			return Task.CompletedTask;
 		}
 
-		Dym Dym() => new Dym { Rep = p => { lock (msgs) msgs.Add(p.M); }, Us = new Dictionary<string, Yncho> { [site.Url] = new Yncho(1) } };
+		Dym Dym() => new Dym { Rep = p => { lock (msgs) msgs.Add(p.Text); }, Us = new Dictionary<string, Yncho> { [site.Url] = new Yncho(1) } };
 
 		int Requests(string path) => msgs.Count(m => m == site.Url + path);
 
@@ -80,9 +80,9 @@ namespace Handler.Tests
 			da.InsertBulk(new List<D18> { new D18 { FontGuid = Guid.NewGuid(), PageUrl = u + "style.css", FontUrl = u + "font/f.woff" } });
 			da.InsertBulk(new List<D14> { new D14 { FlashGuid = Guid.NewGuid(), PageUrl = u, FlashUrl = u + "movie.swf" } });
 
-			await Dh.B(Dym(), new Cts());
+			await Dh.RunDownloads(Dym(), new Cts());
 
-			var rs = new DmDa().GetList<D33>();
+			var rs = new TempFileStore().GetList<D33>();
 			var task = Path.GetFullPath(Path.Combine(E.D5, Ind.B)).TrimEnd('/', '\\') + Path.DirectorySeparatorChar;
 			foreach (var f in new[] { "img/logo.png", "img/bg.png", "img/bg2.png", "font/f.woff", "movie.swf", "docs/guide.pdf" })
 			{
@@ -101,13 +101,13 @@ namespace Handler.Tests
 		{
 			Seed(false, "missing.pdf");
 
-			await Df.A(Dym(), new Cts(), true);
+			await FileDownloadStep.Run(Dym(), new Cts(), true);
 			await Dlb.Wt(Dym(), new Cts());
 
 			var d20 = Assert.Single(new DuDa().GetList<D20>());
 			Assert.False(d20.IsDown);
 			Assert.Equal(404, d20.HttpStatusCode);
-			var e = Assert.Single(new DeDa().GetList<Eum>());
+			var e = Assert.Single(new FailedRequestStore().GetList<Eum>());
 			Assert.Equal((site.Url + "missing.pdf", 404), (e.Url, e.HttpStatusCode));
 			Assert.False(File.Exists(Path.Combine(E.D5, d20.TempFilePath ?? "", d20.TempFileName)));
 		}
@@ -118,12 +118,12 @@ namespace Handler.Tests
 			Seed(true, "docs/guide.pdf");
 
 			await Dp.A(Dym(), new Cts());
-			await Df.A(Dym(), new Cts(), true);
+			await FileDownloadStep.Run(Dym(), new Cts(), true);
 			await Dlb.Wt(Dym(), new Cts());
-			await Df.A(Dym(), new Cts(), true);
+			await FileDownloadStep.Run(Dym(), new Cts(), true);
 
 			Assert.Equal(1, Requests("img/logo.png"));
-			Assert.Single(new DmDa().GetList<D33>(), p => p.Url == site.Url + "img/logo.png");
+			Assert.Single(new TempFileStore().GetList<D33>(), p => p.Url == site.Url + "img/logo.png");
 			Assert.Equal(1, Requests("docs/guide.pdf"));
 		}
 
@@ -177,10 +177,10 @@ namespace Handler.Tests
 			var cts = new Cts();
 			cts.M.Cancel();
 
-			await Dh.B(Dym(), cts);
+			await Dh.RunDownloads(Dym(), cts);
 
 			Assert.Equal(0, Requests("img/logo.png") + Requests("docs/guide.pdf"));
-			Assert.Empty(new DmDa().GetList<D33>());
+			Assert.Empty(new TempFileStore().GetList<D33>());
 			Assert.False(Assert.Single(new DuDa().GetList<D20>()).IsDown);
 			Assert.False(Directory.Exists(Path.Combine(E.D5, Ind.B, "t4")));
 		}

@@ -13,7 +13,7 @@ namespace Handler.Tests
 	/// <summary>
 	/// Job 12: a failed request is written to the error log (Hsbe.It → Jao.A → Loh.Log, the file
 	/// log/yyyyMMdd.log of the data folder E.D5), and at the end of a task the start reports the
-	/// exceptions collected in Loh.Exs with the site and depth (Program.Report → Imss.Pl).
+	/// exceptions collected in Loh.Exceptions with the site and depth (Program.Report → Imss.Pl).
 	/// </summary>
 	public class ErrorLogTests : IDisposable
 	{
@@ -22,7 +22,7 @@ namespace Handler.Tests
 		public ErrorLogTests()
 		{
 			E.D5 = dir;
-			Loh.Exs = new System.Collections.Generic.List<Exception>();
+			Loh.Exceptions = new System.Collections.Generic.List<Exception>();
 		}
 
 		public void Dispose()
@@ -47,7 +47,7 @@ namespace Handler.Tests
 
 			// A file that the site lacks (file stage), and a saved file gone when the mirror is written.
 			var res = await Hsv.Grf(new D9 { ObjectUrl = s.Url + "missing.html" }, dym, mp.Cts);
-			Assert.False(Mzue.A(new Ezhb { A = E.D5 + "gone.png", B = Path.Combine(mp.Sd, "logo.png") }, mp.Cts));
+			Assert.False(Mzue.A(new Ezhb { A = E.D5 + "gone.png", B = Path.Combine(mp.OutputFolder, "logo.png") }, mp.Cts));
 			// The start's report once the stages return.
 			Program.Report(s.Url);
 

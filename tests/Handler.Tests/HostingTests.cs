@@ -33,14 +33,14 @@ namespace Handler.Tests
 				// The responses of an earlier download of the site, as its folder holds them.
 				var u = site.Url;
 				Gv.Dr = d + "/old/";
-				new VnDa(Gv.Dr).InsertBulk(new List<Eset>
+				new EarlierResponseStore(Gv.Dr).InsertBulk(new List<Eset>
 				{
 					new Eset { Url = u + "old.html", AbsolutePath = "/old.html", StatusCode = 301, ResponseUrl = u + "a.html" },
 					new Eset { Url = u + "a.html", AbsolutePath = "/a.html", StatusCode = 200 },
 					new Eset { Url = u, AbsolutePath = "/", StatusCode = 302, ResponseUrl = u + "a.html" },
 					new Eset { Url = u + "gone", AbsolutePath = "/gone", StatusCode = 302, ResponseUrl = u + "missing.html" },
 				});
-				var wet = new Wet();
+				var wet = new SiteRewriteRules();
 				Jxfxj.A(ref wet);
 
 				var r = Assert.Single(wet.Rw);
@@ -76,11 +76,11 @@ namespace Handler.Tests
 				foreach (var o in new[] { css, page, old })
 				{
 					var li = o;
-					Adph.PathRm(ref li, dr);
+					RecordedPathMapper.PathRm(ref li, dr);
 				}
-				new VnvDa(Gv.Dr).InsertBulk(new[] { css, page, old });
+				new EarlierFileRecordStore(Gv.Dr).InsertBulk(new[] { css, page, old });
 
-				var wet = new Wet();
+				var wet = new SiteRewriteRules();
 				Weeor.GetDataByUrl(Rpt(), new Cts(), dr, ref wet);
 
 				Assert.Equal("body{}", File.ReadAllText(d + "/site/css/main.css"));
@@ -109,7 +109,7 @@ namespace Handler.Tests
 		[InlineData("http://h/list?p=2", "/", "list_p2.html", "list>list_p2.html")]
 		public void RewriteRuleOnlyWhereTheSavedPathDiffers(string u, string fp, string fn, string rule)
 		{
-			var wet = new Wet();
+			var wet = new SiteRewriteRules();
 			var rw = new List<Fvxk>();
 			Vkrt.AddRewrite(u, new D6 { FilePath = fp, FileName = fn }, ref rw, wet);
 			Assert.Equal(rule, rw.Select(p => p.RwA + ">" + p.RwB).SingleOrDefault());
@@ -129,7 +129,7 @@ namespace Handler.Tests
 				B = new Dictionary<string, IVd> { ["http://h/a"] = V("a"), ["http://h/b"] = V("b") },
 				C = new Dictionary<string, IVd> { ["http://h/c"] = V("c") },
 			};
-			var wet = new Wet();
+			var wet = new SiteRewriteRules();
 			Vkrt.GetPageList(dt, ref wet);
 			E.G21 = false;
 			Assert.Equal(rules, wet.Rw.Select(p => p.RwA + ">" + p.RwB));
@@ -138,7 +138,7 @@ namespace Handler.Tests
 		[Fact]
 		public void RewriteRuleOfARedirectedAddressStartsAtTheRedirect()
 		{
-			var wet = new Wet();
+			var wet = new SiteRewriteRules();
 			wet.Ds["http://h/list?p=2"] = new Owq { AbsolutePath = "/old-list" };
 			var rw = new List<Fvxk>();
 			Vkrt.AddRewrite("http://h/list?p=2", new D6 { FilePath = "/", FileName = "list_p2.html" }, ref rw, wet);
@@ -182,7 +182,7 @@ namespace Handler.Tests
 		public void PathAndRewriteOfARecord(string ap, string fn, string ext, bool php, int[] codes, string rwA, string rwB, string filePath)
 		{
 			var li = new Owq { AbsolutePath = ap, FileName = fn, Ext = ext, IsPhp = php, Mathod = 1, Rs = codes.Select(c => R("", c)).ToList() };
-			Adph.PathRm(ref li, new Nggd { B = "/tmp/x/data/", C = "/tmp/x/site" });
+			RecordedPathMapper.PathRm(ref li, new Nggd { B = "/tmp/x/data/", C = "/tmp/x/site" });
 			Assert.Equal((rwA, rwB, filePath), (li.RwA, li.RwB, li.FilePath));
 			Assert.Equal(codes.All(c => c == 301), li.UrlRedirect?.Single().B == filePath.TrimStart('/'));
 		}

@@ -15,7 +15,7 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 7: the links of the saved pages and style sheets point at the local files, and the mirror
-	/// is written (Crh.A → Psc.A → Bndf, Cec → Prh/Txj/Eyjq, Lhi, Tvsl).
+	/// is written (Crh.A → Psc.A → LinkTableBuilder, Cec → Prh/Txj/Eyjq, Lhi, Tvsl).
 	/// </summary>
 	public class MirrorTests
 	{
@@ -51,7 +51,7 @@ namespace Handler.Tests
 				// the steps that Cec hands each item to.
 				var da = new DuDa();
 				var data = new D1 { A8 = new DuDa6().GetListD6(), A9 = da.GetList<D9>(), A10 = da.GetList<D11>(), A11 = new DuDa17().GetListD17(), A12 = da.GetList<D13>(), A13 = da.GetList<D19>(), A14 = da.GetList<D15>(), A15 = da.GetList<D20>() };
-				Bndf.A(data, rpt, mp);
+				LinkTableBuilder.BuildTables(data, rpt, mp);
 				Assert.Equal("/index", mp.Pm.R1.B);
 				var more = Path.Combine(Ind.Sd, "more");
 				Again(() => File.Exists(more) && File.ReadAllText(more).Contains("url(\"img/bg2\")"), () => data.A9.ForEach(p => Lhi.A(data.Dict, p, rpt, mp.Cts)));
@@ -99,7 +99,7 @@ namespace Handler.Tests
 				Directory.CreateDirectory(E.D5);
 				File.WriteAllText(E.D5 + "s", "a { background: url(../img/bg.png); } b { background: url(../img/none.png); }");
 				var css = new D9 { ObjectUrl = "http://h/css/s.css", TempFilePath = "", TempFileName = "s", FilePath = "/css/", FileName = "s.css", Ec = "utf-8" };
-				var dict = new Dict
+				var dict = new SavedObjectLookup
 				{
 					A12ObjectUrl = new Dictionary<string, D13> { ["http://h/img/bg.png"] = new D13 { FilePath = "/pics/", FileName = "b.png" } },
 					A13ObjectUrl = new Dictionary<string, D19>(),

@@ -16,7 +16,7 @@ namespace Handler.Tests
 	/// </summary>
 	public class NamingTests
 	{
-		static Avfy Pm() => new Avfy { Rpt = new Rpt(), Ds = new HashSet<string>(StringComparer.OrdinalIgnoreCase) };
+		static NamingStageSettings Pm() => new NamingStageSettings { Rpt = new Rpt(), Ds = new HashSet<string>(StringComparer.OrdinalIgnoreCase) };
 
 		[Fact]
 		public async Task GenerateUrlX_GivesEachDownloadItsLocalFile()
@@ -69,7 +69,7 @@ namespace Handler.Tests
 			UrlNaming.UrlDefault(d, Pm());
 			Assert.Equal("/d/", d.FilePath);
 			Assert.Matches("^x+_[0-9a-f]{8}", d.FileName);
-			Assert.True((Ind.Sd + d.FilePath + d.FileName).Length <= Ppswt.Mx);
+			Assert.True((Ind.Sd + d.FilePath + d.FileName).Length <= LongPathShortener.MaxPathLength);
 		}
 
 		/// <summary>A name taken by a folder gets a number; characters a file can't hold go; nothing left: a new name.</summary>
@@ -171,7 +171,7 @@ namespace Handler.Tests
 			// Stops at Dhvs' licence check; the task's folders, database and hosts are set by then.
 			await Zyyq.A(mp);
 			var rs = new List<D33>();
-			T R<T>(string file, int te, int ct, string ext, string url = null) where T : Ob, new()
+			T R<T>(string file, int te, int ct, string ext, string url = null) where T : DownloadObjectRecord, new()
 			{
 				var t = Obe.Ttp(te);
 				var n = Guid.NewGuid().ToString("N");
@@ -198,7 +198,7 @@ namespace Handler.Tests
 			da.Upserts(new[] { R<D19>("font/f.woff", 6, 8, ".woff") });
 			da.Upserts(new[] { R<D15>("movie.swf", 7, 4, ".swf") });
 			da.Upserts(new[] { R<D20>("docs/guide.pdf", 8, 4, ".pdf") });
-			new DmDa().Upserts(rs);
+			new TempFileStore().Upserts(rs);
 			return mp;
 		}
 

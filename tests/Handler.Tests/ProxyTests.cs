@@ -14,7 +14,7 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 13: Rjgm.Tspx tests a proxy: a page fetched through it must come back 200 and hold Ro.Dv.
+	/// Job 13: Rjgm.Tspx tests a proxy: a page fetched through it must come back 200 and hold Ro.ProxyTestMark.
 	/// The proxy is a small forwarding HTTP proxy on 127.0.0.1 that stops by itself.
 	/// </summary>
 	public class ProxyTests
@@ -25,7 +25,7 @@ namespace Handler.Tests
 			using var s = new Site();
 			using var p = new Proxy();
 
-			// The host without scheme gets Wa.Yk in front; style.css holds no Ro.Dv, so the next address is tried.
+			// The host without scheme gets Wa.HttpScheme in front; style.css holds no Ro.ProxyTestMark, so the next address is tried.
 			bool ok = await Rjgm.Tspx(new List<string> { s.Url + "style.css", s.Url }, "127.0.0.1", p.Port, null, null);
 
 			Assert.True(ok);

@@ -26,7 +26,7 @@ namespace Handler.Tests
 			E.D5 = d + "/";
 			Ind.B = "task";
 			Ind.Sd = d + "/out";
-			Ind.C = new Ttdw();
+			Ind.C = new SiteSettings();
 			var p = Guid.NewGuid();
 			new DtDa().InsertBulk(new List<D60>
 			{
@@ -35,7 +35,7 @@ namespace Handler.Tests
 				new D60 { PageGuid = Guid.NewGuid(), ObjectUrl = H + "a b.html", IsDown = true, HttpStatusCode = 200, FileCustomType = 1, FilePath = "/", FileName = "a b.html" },
 				new D60 { PageGuid = Guid.NewGuid(), ObjectUrl = H + "missing.html", IsDown = true, HttpStatusCode = 404, FileCustomType = 1 },
 			});
-			new DtaDa().InsertBulk(new List<D60A>
+			new PageLinkStore().InsertBulk(new List<D60A>
 			{
 				new D60A { PageGuid = p, HyperLink = "missing.html", ToUrl = H + "missing.html" },
 				new D60A { PageGuid = p, HyperLink = "a.html", ToUrl = H + "a%20b.html" },
@@ -60,14 +60,14 @@ namespace Handler.Tests
 					HttpStatusCode = File.Exists(Path.Combine(Site.Root, p == "" ? "index.html" : p)) ? 200 : 404,
 				}).ToList();
 				new DtDa().InsertBulk(pages);
-				new DtaDa().InsertBulk(new[] { "a.html", "b/c.html", "missing.html" }.Select(l => new D60A { PageGuid = pages[0].PageGuid, HyperLink = l, ToUrl = u + l }).ToList());
+				new PageLinkStore().InsertBulk(new[] { "a.html", "b/c.html", "missing.html" }.Select(l => new D60A { PageGuid = pages[0].PageGuid, HyperLink = l, ToUrl = u + l }).ToList());
 
 				// Hcyiv's own check stays in force and chooses nothing; behind it Crh.A chooses by the mode.
 				Assert.False(await Hcyiv.A(mp));
 				Assert.False(Directory.Exists(Ind.Sd) && Directory.GetFiles(Ind.Sd).Length > 0);
 				await Crh.A(Rpt(), mp);
 
-				var h = File.ReadAllText(Path.Combine(d, "out", Qk.So));
+				var h = File.ReadAllText(Path.Combine(d, "out", Qk.IndexFileName));
 				Assert.Contains(string.Format(Nz.Pg, 1), h);
 				// Only the failed link is listed, not those that answered 200.
 				Assert.Contains(string.Format(Nz.Yr, 1, u, u) + string.Format(Nz.Ag, "missing.html") + Nz.Cx, h);
@@ -142,8 +142,8 @@ namespace Handler.Tests
 				var r = new DtDa().GetList().Single(p => p.HttpStatusCode == 404);
 				r.HttpStatusCode = 200;
 				new DtDa().Update(r);
-				Cdl.A(Rpt());
-				Assert.Contains(Nz.Dq, File.ReadAllText(Path.Combine(Ind.Sd, Qk.So)));
+				FailedLinksReport.Write(Rpt());
+				Assert.Contains(Nz.Dq, File.ReadAllText(Path.Combine(Ind.Sd, Qk.IndexFileName)));
 			}
 			finally { Directory.Delete(d, true); }
 		}
@@ -160,7 +160,7 @@ namespace Handler.Tests
 			{
 				new DtDa().InsertBulk(Enumerable.Range(0, more).Select(i => new D60 { ObjectUrl = H + "p" + i, FileCustomType = 1 }));
 				new DtDa().Insert(new D60 { ObjectUrl = H + "style.css", FileCustomType = 3 });
-				Csu.A(Rpt());
+				PageUrlListWriter.Write(Rpt());
 				Assert.Equal(files, Directory.GetFiles(Ind.Sd).Select(Path.GetFileName).OrderBy(p => p));
 				var lines = files.Select(f => File.ReadAllText(Path.Combine(Ind.Sd, f)).Split("\r\n")).ToList();
 				Assert.Equal(more == 0 ? new[] { 3 } : new[] { 5000, 4 }, lines.Select(p => p.Length));
@@ -185,8 +185,8 @@ namespace Handler.Tests
 				});
 				// Mode 8 keeps the files found on the pages among its records too.
 				new DtDa().Insert(new D60 { ObjectUrl = H + "docs/guide.pdf", FileCustomType = 4 });
-				Cfb.A(Rpt());
-				var h = File.ReadAllText(Path.Combine(Ind.Sd, Qk.So));
+				DownloadedFilesReport.Write(Rpt());
+				var h = File.ReadAllText(Path.Combine(Ind.Sd, Qk.IndexFileName));
 				Assert.Contains(string.Format(Nz.Dz, 2, 4, Ind.Sd), h);
 				Assert.Contains(string.Format(Nz.Kc, 1, H + "docs/guide.pdf", "guide.pdf", "2 KB"), h);
 				Assert.Contains(string.Format(Nz.Kc, 2, H + "movie.swf", "movie.swf", Hzay.Uo), h);

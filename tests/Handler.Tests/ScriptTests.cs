@@ -127,7 +127,7 @@ namespace Handler.Tests
 		[Fact]
 		public void The_scan_finds_nothing_while_its_check_data_is_missing()
 		{
-			Fwqh.Ga = new D4R { Reg = new System.Text.RegularExpressions.Regex("\"[^\"]+\\.html\""), Sl = 1 };
+			Fwqh.Ga = new RegexLinkRule { Reg = new System.Text.RegularExpressions.Regex("\"[^\"]+\\.html\""), SecondPass = 1 };
 			try
 			{
 				var j = Fjs.Gu(File.ReadAllText(Path.Combine(Site.Root, "script.js")));

@@ -13,11 +13,11 @@ using Xunit;
 
 namespace Handler.Tests
 {
-	/// <summary>Job 10: the search crawler Qih pages through a listing of the search site So.Zv, served here on 127.0.0.1.</summary>
+	/// <summary>Job 10: the search crawler Qih pages through a listing of the search site So.ListingSite, served here on 127.0.0.1.</summary>
 	public class SearchTests : IDisposable
 	{
 		readonly string dir = Path.Combine(Path.GetTempPath(), "search_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-		readonly List<D35> msgs = new List<D35>();
+		readonly List<MessageBoxText> msgs = new List<MessageBoxText>();
 
 		public SearchTests()
 		{
@@ -32,9 +32,9 @@ namespace Handler.Tests
 
 		List<Iqm> Run(Listing s, string words, int last, int size)
 		{
-			So.Zv = s.Url;
+			So.ListingSite = s.Url;
 			new Qih(new Zim { A = words, B = last }, msgs.Add).C(size);
-			return new QiDa<Iqm>().GetList();
+			return new CrawlerRecordStore<Iqm>().GetList();
 		}
 
 		[Fact]
@@ -61,7 +61,7 @@ namespace Handler.Tests
 			Assert.Empty(Run(s, "none", 5, 10));
 
 			Assert.Single(s.Pages);
-			Assert.Contains(So.Wi, msgs.Last().Message);
+			Assert.Contains(So.NoResultsText, msgs.Last().Message);
 			Assert.Equal(string.Format(So.Yh, 1), msgs.Last().Error);
 			Assert.False(File.Exists(Path.Combine(dir, "search_none", "page_1.html")));
 		}
@@ -122,7 +122,7 @@ namespace Handler.Tests
 					{
 						lock (Pages) Pages.Add(c.Request.Url.PathAndQuery);
 						int pn = int.Parse(q["pn"]), rn = int.Parse(q["rn"]);
-						body = pn >= n ? "<html><body>" + So.Wi + " " + q["wd"] + "</body></html>"
+						body = pn >= n ? "<html><body>" + So.NoResultsText + " " + q["wd"] + "</body></html>"
 							: "<html><body>" + string.Concat(Enumerable.Range(pn, Math.Min(rn, n - pn)).Select(k => $"<h3><a href=\"/url?wd={q["wd"]}&amp;id={k}\">Result {k}</a></h3>"))
 							+ string.Concat(Enumerable.Range(0, (n + rn - 1) / rn).Where(p => p * rn != pn).Select(p => $"<a href=\"/s?wd={q["wd"]}&amp;pn={p * rn}&amp;rn={rn}\">{p + 1}</a>")) + "</body></html>";
 					}

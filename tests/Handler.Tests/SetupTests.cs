@@ -45,7 +45,7 @@ namespace Handler.Tests
 			using var s = new Site();
 			E.B2 = "a=1; b = 2;bad; A=3";
 			var mp = Program.Setup(s.Url, Path.Combine(dir, "out"), Fp.Is);
-			Assert.Equal(RunMode.None, Piz.B(mp).Re);
+			Assert.Equal(RunMode.None, Piz.B(mp).Result);
 
 			Assert.Equal(Path.Combine(dir, "out"), Ind.Sd);
 			Assert.Equal(Ind.Sd, mp.Pm.B);
@@ -94,7 +94,7 @@ namespace Handler.Tests
 		[InlineData(2, "http://sub.example.com/", "sub.example.com")]
 		public void The_white_list_of_hosts_follows_the_host_option(int a13, string url, string hosts)
 		{
-			Assert.Equal(hosts.Split(','), Xawh.A(new Ttdw { A13 = a13 }, url));
+			Assert.Equal(hosts.Split(','), Xawh.A(new SiteSettings { A13 = a13 }, url));
 		}
 	}
 }

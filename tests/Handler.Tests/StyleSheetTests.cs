@@ -42,10 +42,10 @@ namespace Handler.Tests
 		/// <summary>True when the trial's random skip of a style rule (CssObjectHandler.SelectBgImgUrl) was logged.</summary>
 		bool Skipped() => Directory.GetFiles(Path.Combine(E.D5, "log")).Any(f => File.ReadAllText(f).Contains(string.Format(Tw.Jf, string.Format(Xyux.A4, Ns.I, Ns.I))));
 
-		static D5 Sheet(string url, string css, out ExCSS.StyleSheet doc)
+		static StyleSheetToParse Sheet(string url, string css, out ExCSS.StyleSheet doc)
 		{
 			Assert.True(css.Ast(out doc));
-			return new D5 { Guid = Guid.NewGuid(), Url = url, Uri = new Uri(url), Css = css };
+			return new StyleSheetToParse { Guid = Guid.NewGuid(), Url = url, Uri = new Uri(url), Css = css };
 		}
 
 		[Fact]
@@ -81,13 +81,13 @@ namespace Handler.Tests
 			await Task("missing.css");
 			var da = new DuDa();
 			var told = new List<(bool, string)>();
-			Babv.U = (ok, url) => { lock (told) told.Add((ok, url)); };
+			CssFetchReport.OnFetched = (ok, url) => { lock (told) told.Add((ok, url)); };
 			try
 			{
 				await Fwcs.Grl(dym, mp.Cts);
 				await Fwcs.Grl(dym, mp.Cts);
 			}
-			finally { Babv.U = null; }
+			finally { CssFetchReport.OnFetched = null; }
 
 			Assert.Equal(new[] { (false, site.Url + "missing.css") }, told);
 			Assert.True(Assert.Single(da.GetList<D8>()).IsDownload);

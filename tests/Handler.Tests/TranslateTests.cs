@@ -49,7 +49,7 @@ namespace Handler.Tests
 		{
 			E.H3 = url;
 			E.H4 = lang;
-			Trh.To(pages, new Rpt { Rt = m => msgs.Add(m.M) });
+			Trh.To(pages, new Rpt { Rt = m => msgs.Add(m.Text) });
 		}
 
 		[Fact]
@@ -65,10 +65,10 @@ namespace Handler.Tests
 			var doc = Page(0).AsHtmlDocument();
 			Assert.Equal("de", doc.DocumentNode.SelectSingleNode("//html").GetAttributeValue("lang", ""));
 			Assert.Equal("Startseite", doc.DocumentNode.SelectSingleNode("//title").InnerHtml);
-			Assert.Equal(Ro.Ou + "Startseite" + Ro.Rp, doc.DocumentNode.SelectSingleNode("//h1").InnerHtml);
-			Assert.Equal(Ro.Ou + "Seite A" + Ro.Rp, doc.DocumentNode.SelectSingleNode("//a[@href='a.html']").InnerHtml);
+			Assert.Equal(Ro.NoTranslateOpen + "Startseite" + Ro.NoTranslateClose, doc.DocumentNode.SelectSingleNode("//h1").InnerHtml);
+			Assert.Equal(Ro.NoTranslateOpen + "Seite A" + Ro.NoTranslateClose, doc.DocumentNode.SelectSingleNode("//a[@href='a.html']").InnerHtml);
 			Assert.Equal("Logo", doc.DocumentNode.SelectSingleNode("//img").GetAttributeValue("alt", ""));
-			Assert.Contains(Ro.Ou + "Seite C" + Ro.Rp, Page(1));
+			Assert.Contains(Ro.NoTranslateOpen + "Seite C" + Ro.NoTranslateClose, Page(1));
 			Assert.True(Directory.Exists(Path.Combine(E.D5, "tsl", "de")));
 		}
 
@@ -85,9 +85,9 @@ namespace Handler.Tests
 			msgs.Clear();
 			Run(Closed(), "de");
 
-			Assert.Contains(Ro.Ou + "Startseite" + Ro.Rp, Page(0));
+			Assert.Contains(Ro.NoTranslateOpen + "Startseite" + Ro.NoTranslateClose, Page(0));
 			Assert.Contains("<title>Seite A</title>", Page(0));
-			Assert.DoesNotContain(msgs, m => m.Contains(Ro.Ti));
+			Assert.DoesNotContain(msgs, m => m.Contains(Ro.Retry));
 		}
 
 		[Theory]
@@ -99,10 +99,10 @@ namespace Handler.Tests
 			using var s = up ? Service() : null;
 			Run(s?.Url ?? Closed(), lang);
 
-			Assert.DoesNotContain(Ro.Ou, Page(0));
+			Assert.DoesNotContain(Ro.NoTranslateOpen, Page(0));
 			Assert.Contains("<h1>Home</h1>", Page(0));
-			Assert.Contains(msgs, m => m.Contains(string.Format(So.Pd, 1, 7)));
-			Assert.Contains(msgs, m => m.Contains(string.Format(Uhd.Yt, Ro.Ti, 7, 7)));
+			Assert.Contains(msgs, m => m.Contains(string.Format(So.NotTranslatedFormat, 1, 7)));
+			Assert.Contains(msgs, m => m.Contains(string.Format(Uhd.Yt, Ro.Retry, 7, 7)));
 		}
 
 		[Fact]

@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using DxUtility;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    class DownloadedFilesReport
+    {
+        static readonly DtDa DaDt = new DtDa();
+        static readonly DuDa Da = new DuDa();
+
+        /// <summary>
+        /// Does nothing unless Fogv.C9 is set.
+        /// </summary>
+        internal static void Write(Rpt rpt)
+        {
+            if (!Fogv.C9) return;
+
+            Obe.Msg(rpt, Nz.Cd);
+            string favFolder = Ind.Sd;
+
+            var list = DaDt.GetList();
+            var ls = Da.GetList<D20>().Where(p => p.IsDown && p.HttpStatusCode == 200).ToList(); ;
+
+            // Records whose ObjectUrl never had a successful download are reported as pages still
+            // missing.
+            var toUrls = list.Except(ls, p => p.ObjectUrl, p => p.ObjectUrl).ToList();
+
+            // 获取输出地址
+
+
+            string exportPath = string.Format(Fmt.O9, favFolder, Qk.IndexFileName);
+            exportPath.CreateDirByFilePath();
+
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine(Nz.Qy);
+            sb.AppendLine(string.Format(Nz.Dz, ls.Count, toUrls.Count, favFolder));
+
+            sb.AppendLine(Nz.Jy);
+            int num = 0;
+            foreach (var item in ls)
+            {
+                num++;
+                string path = string.Format(Hdnm.Xy, favFolder, item.FilePath, item.FileName);
+                // A file recorded as downloaded but absent on disk still gets a row, with Hzay.Uo
+                // in place of a size.
+                string size = File.Exists(path)
+                    ? DirectoryHelper.HumanFilesize(FileHelper.GetFileSize(path), 1)
+                    : Hzay.Uo;
+                sb.Append(string.Format(Nz.Kc, num, item.ObjectUrl, item.FileName, size));
+            }
+
+            sb.AppendLine(Nz.Yo);
+
+
+            // The missing-pages section is left out entirely when every record was downloaded.
+            if (toUrls.Count > 0)
+            {
+                sb.AppendLine(Nz.Yd);
+                foreach (var item in toUrls)
+                {
+                    sb.AppendLine(string.Format(Nz.Bb, item.ObjectUrl));
+                }
+            }
+
+            WriteHtml(exportPath, sb);
+        }
+
+        private static void WriteHtml(string path, StringBuilder sb)
+        {
+            string strHtml = string.Format(ReportTexts.ReportPage, ReportTexts.DownloadedFilesTitle, sb);
+            System.IO.File.WriteAllText(path, strHtml, new UTF8Encoding(false));
+        }
+    }
+}
