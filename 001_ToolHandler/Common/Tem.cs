@@ -1,7 +1,7 @@
 namespace Tool.Common
 {
 	/// <summary>
-	/// Kind of temporary files, read by Obe.Ttp; Dlb casts its te value (3 to 8) to it.
+	/// Kind of temporary files, read by Obe.Ttp; DownloadPassBase casts its te value (3 to 8) to it.
 	/// </summary>
 	internal enum Tem
 	{

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Common
 {
 	/// <summary>
-	/// Text rule set up by Hfng.A and applied to pages and saved text files.
+	/// Text rule set up by SiteRuleInitializer.InitializeAll and applied to pages and saved text files.
 	/// </summary>
 	internal static class Tyxh
 	{

@@ -126,6 +126,6 @@ namespace Tool.Models
 	{
 		internal Dictionary<string, Owq> Ds { get; set; } = new Dictionary<string, Owq>();
 		internal List<List<Kzxo>> Hpl { get; set; } = new List<List<Kzxo>>();
-		internal List<Fvxk> Rw { get; set; } = new List<Fvxk>();
+		internal List<RewriteRule> Rw { get; set; } = new List<RewriteRule>();
 	}
 }

@@ -204,7 +204,7 @@ namespace Tool.Models
 	internal static class Rnrm { internal const char Xf = ','; }
 
 	/// <summary>
-	/// Pages whose file name is a hex hash, as Fyaq.C matches style sheets.
+	/// Pages whose file name is a hex hash, as StyleSheetAddressPattern.Value matches style sheets.
 	/// </summary>
 	internal static class HexNamedPagePattern { internal const string Value = @"^(?:https?://[^/]+)?(/.*?/)([0-9a-f]{8,})\.html?(?:\?.*)?$"; }
 

@@ -34,7 +34,7 @@ namespace Tool.Handler
 		internal static void Report(string url) => Imss.Pl(Gram.A(new Pv { A2 = url }, L1.A(Lkrw.W)));
 
 		/// <summary>
-		/// Sets the task's settings (mode E.G9 and the report of mode 8 Fogv.C9, data folder E.D5 =
+		/// Sets the task's settings (mode E.G9 and the report of mode 8 ReportSwitches.WriteDownloadedFilesReport, data folder E.D5 =
 		/// OUTDIR.data beside the output, options Ind.C, link, picture and script selectors E.B3, E.B4,
 		/// E.C1) and returns the task of the start address url with the output folder dir, as Piz.B
 		/// takes it; its folders and database follow in Inh.A.
@@ -43,13 +43,13 @@ namespace Tool.Handler
 		{
 			dir = Path.GetFullPath(dir).TrimEnd('/', '\\');
 			E.G9 = mode;
-			Fogv.C9 = mode == 8;
+			ReportSwitches.WriteDownloadedFilesReport = mode == 8;
 			E.D5 = dir + ".data" + Path.DirectorySeparatorChar;
 			E.D4 = null;
 			Ind.C = new SiteSettings();
 			// The links that the crawl follows (Fph.Ghl, Ghom): anchors and frames.
 			E.B3 = new List<D4A> { new D4A("a", "href"), new D4A(Ss.Xw, "src") };
-			// The pictures of the pages (Lwlt.Gpu): found in the crawl, linked to their local files in the mirror (Txj.A7).
+			// The pictures of the pages (PictureLinkCollector.CollectFromPage): found in the crawl, linked to their local files in the mirror (Txj.A7).
 			E.B4 = new List<D4A> { new D4A("img", "src") };
 			// The scripts of the pages (Gbdt.Gsu): found in the crawl, linked to their local files in the mirror (Txj.A8).
 			E.C1 = new List<D4A> { new D4A("script", "src") };

@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Handler
 {
-	internal class BackgroundImageDownloadStep : Dlb
+	internal class BackgroundImageDownloadStep : DownloadPassBase
 	{
 		internal static async Task Run(Dym dym, Cts cts)
 		{

@@ -5,7 +5,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Cdsx
 	{
-		/// <summary>Edition name: the one that the licence check (Fwcs.Gur) writes; null until it passes.</summary>
+		/// <summary>Edition name: the one that the licence check (PageAnalysisStep.Gur) writes; null until it passes.</summary>
 		internal static string Q => Lang.S由;
 	}
 }

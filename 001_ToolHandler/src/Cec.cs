@@ -53,7 +53,7 @@ namespace Tool.Handler
             }
             // Only items with both FilePath and FileName set are processed.
             var lists = Obe.Tl(list.Where(obj => obj.FilePath != null && obj.FileName != null).ToList());
-            Obe.Msg(rpt, Ea.Jr);
+            Obe.Msg(rpt, FileWriteTexts.WritingFilesMessage);
             // The check below also returns silently, after the message above.
             if (Srimi.Nc < Begq.G)
             {

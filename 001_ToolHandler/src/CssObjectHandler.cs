@@ -25,7 +25,7 @@ namespace Tool.Handler
             var values = SelectBgImgUrl(doc);
             if (Fenj.H.IsContains(Ivqtb.Bn))
             {
-                var bgValues = Frb.Gbl(param.Css);
+                var bgValues = RawCssBackgroundScanner.Scan(param.Css);
                 values.AddRange(bgValues);
             }
 
@@ -68,7 +68,7 @@ namespace Tool.Handler
             List<string> values = GetLink(doc);
             if (Fenj.H.IsContains(Ivqtb.Bn))
             {
-                var cssLinkValues = Fri.Gil(param.Css);
+                var cssLinkValues = RawCssLinkScanner.Scan(param.Css);
                 values.AddRange(cssLinkValues);
             }
             // 不管是否为空数据model，都要返回

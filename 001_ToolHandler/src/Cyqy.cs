@@ -75,7 +75,7 @@ namespace Tool.Handler
         {
             try
             {
-                var res = await Grq(Rmerm.Ghttp(url, rep, pi, ct, ua, cookie, pto), url, false);
+                var res = await Grq(CustomPageRequestBuilder.CreateRequest(url, rep, pi, ct, ua, cookie, pto), url, false);
                 if (It(res, url))
                 {
                     return res;
@@ -85,7 +85,7 @@ namespace Tool.Handler
                 {
                     return await FetchWithRetry(url, times + 1, rep, pi, ct, ua, cookie, pto);
                 }
-                Loh.Log(string.Format(Tuak.M, Ea.Nt, url));
+                Loh.Log(string.Format(Tuak.M, FileWriteTexts.RequestFailedLabel, url));
                 return null;
             }
             catch (Exception)

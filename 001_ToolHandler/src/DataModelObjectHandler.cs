@@ -140,7 +140,7 @@ namespace Tool.Handler
                         MethodsWait = d => Obe.Msg(dym, string.Format(Eypk.T, d)),
                     },
                     cts.M).Wait(cts.M.Token);
-            Obe.Msg(dym, Ea.Jr);
+            Obe.Msg(dym, FileWriteTexts.WritingFilesMessage);
 
 
             // Parse results collect in a separate model first, so that AddUrl adds only entries
@@ -215,7 +215,7 @@ namespace Tool.Handler
             }
             if (pm.Font)
             {
-                var d18s = Daht.Gfu(doc, param);
+                var d18s = FontLinkCollector.Gfu(doc, param);
                 lock (Obj)
                 {
                     dataModel.A5.AddRange(d18s);

@@ -24,7 +24,7 @@ namespace Tool.Handler
             // Only Oth is set. In AjaxLoadWebSiteFile mode this runs nothing and returns null.
             return await RunByMode(new()
             {
-                Oth = async () => { return await Ds.A(dym, cts); }
+                OtherModeStep = async () => { return await ScriptParsePass.Run(dym, cts); }
             }, dym, cts);
         }
 
@@ -35,20 +35,20 @@ namespace Tool.Handler
         {
             await RunByMode(new()
             {
-                Pte = async () =>
+                ReplaceModeStep = async () =>
                 {
                     // In this mode BackgroundImageDownloadStep runs only when E.G17 is set, and it runs before Dp. In js
                     // mode it runs after Dp.
                     if (E.G17) await BackgroundImageDownloadStep.Run(dym, cts);
-                    await Dp.A(dym, cts);
+                    await PictureDownloadPass.A(dym, cts);
 
                     await FileDownloadStep.Run(dym, cts, false);
                 },
 
                 // js模式
-                Oth = async () =>
+                OtherModeStep = async () =>
                 {
-                    await Dp.A(dym, cts);
+                    await PictureDownloadPass.A(dym, cts);
                     await BackgroundImageDownloadStep.Run(dym, cts);
                     await FontDownloadStep.Run(dym, cts);
                     await FlashDownloadStep.Run(dym, cts);
@@ -63,7 +63,7 @@ namespace Tool.Handler
         /// AjaxCrawler_diy, V612 and Ajax_BdapiToolLibOutput run no step and skip Wt.
         /// AjaxLoadWebSiteFile runs Pte, and every other mode runs Oth.
         /// </summary>
-        private static async Task<List<Jdlm>> RunByMode(Dlm p, Dym dym, Cts cts)
+        private static async Task<List<Jdlm>> RunByMode(ModeStepSet p, Dym dym, Cts cts)
         {
             // 下载后处理模式
             if (E.G9 == Fp.AjaxCrawler_diy || E.G9 == Fp.V612)
@@ -80,15 +80,15 @@ namespace Tool.Handler
             // 下载后替换模式
             if (E.G9 == Fp.AjaxLoadWebSiteFile)
             {
-                if (p.Pte != null) await p.Pte();
+                if (p.ReplaceModeStep != null) await p.ReplaceModeStep();
             }
             // js解析模式
             else
             {
-                if (p.Oth != null) result = await p.Oth();
+                if (p.OtherModeStep != null) result = await p.OtherModeStep();
             }
 
-            await Dlb.Wt(dym, cts);
+            await DownloadPassBase.WaitForPendingWrite(dym, cts);
 
             return result;
         }

@@ -8,18 +8,18 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Dms
 	{
-		private static readonly char[] Bad = Path.GetInvalidFileNameChars();
+		private static readonly char[] InvalidChars = Path.GetInvalidFileNameChars();
 
-		private static string S(string s) => new string((s ?? "").Select(c => Bad.Contains(c) ? '_' : c).ToArray()).Trim();
+		private static string Sanitize(string s) => new string((s ?? "").Select(c => InvalidChars.Contains(c) ? '_' : c).ToArray()).Trim();
 
 		/// <summary>Folder named after the host.</summary>
-		internal static string Gdn(string host) => S(host);
+		internal static string GetHostFolderName(string host) => Sanitize(host);
 
 		/// <summary>Temp folder of dir, ending with a separator.</summary>
-		internal static string Gtd(string dir) => string.Join(Path.DirectorySeparatorChar.ToString(), (dir ?? "").Split('/', '\\').Where(p => p.Length > 0).Select(S)) + Path.DirectorySeparatorChar;
+		internal static string GetTempFolder(string dir) => string.Join(Path.DirectorySeparatorChar.ToString(), (dir ?? "").Split('/', '\\').Where(p => p.Length > 0).Select(Sanitize)) + Path.DirectorySeparatorChar;
 
 		/// <summary>Output folder of dir.</summary>
-		internal static string Gsd(string dir) => string.Join(Path.DirectorySeparatorChar.ToString(), (dir ?? "").Split('/', '\\').Where(p => p.Length > 0).Select(S));
+		internal static string GetOutputFolder(string dir) => string.Join(Path.DirectorySeparatorChar.ToString(), (dir ?? "").Split('/', '\\').Where(p => p.Length > 0).Select(Sanitize));
 
 		/// <summary>Css text without byte order mark.</summary>
 		internal static string Rcc(string css) => (css ?? "").TrimStart('\uFEFF');

@@ -14,11 +14,11 @@ namespace Tool.Handler
 		/// item with an error status (each once per address known to dym), and for pages (te 1)
 		/// the page itself to the changed rows; then queues dm on das.
 		/// </summary>
-		internal static void Enqueue<T>(List<T> items, Dym dym, int te, Dlx dm, Oie das) where T : class, IOb
+		internal static void Enqueue<T>(List<T> items, Dym dym, int te, WriteBatch dm, Oie das) where T : class, IOb
 		{
 			if (items == null || dm == null) return;
-			dm.D ??= new List<D33>();
-			dm.E ??= new List<Eum>();
+			dm.StoredResponses ??= new List<D33>();
+			dm.FailedRequests ??= new List<Eum>();
 			foreach (var p in items.Where(p => p != null))
 			{
 				if (p.HttpStatusCode > 0 && !string.IsNullOrEmpty(p.TempFileName))
@@ -37,17 +37,17 @@ namespace Tool.Handler
 						LinkFrom = p.LinkFrom,
 						StatusCode = p.HttpStatusCode
 					};
-					if (p.ObjectUrl == null || dym?.Mps == null || dym.Mps.TryAdd(p.ObjectUrl, r)) dm.D.Add(r);
+					if (p.ObjectUrl == null || dym?.Mps == null || dym.Mps.TryAdd(p.ObjectUrl, r)) dm.StoredResponses.Add(r);
 				}
 				if (p.HttpStatusCode >= 400)
 				{
 					var e = new Eum { Url = p.ObjectUrl, HttpStatusCode = p.HttpStatusCode };
-					if (p.ObjectUrl == null || dym?.Ers == null || dym.Ers.TryAdd(p.ObjectUrl, e)) dm.E.Add(e);
+					if (p.ObjectUrl == null || dym?.Ers == null || dym.Ers.TryAdd(p.ObjectUrl, e)) dm.FailedRequests.Add(e);
 				}
 				if (te == 1 && p is D60 d)
 				{
-					dm.B ??= new List<D60>();
-					if (!dm.B.Contains(d)) dm.B.Add(d);
+					dm.ChangedPages ??= new List<D60>();
+					if (!dm.ChangedPages.Contains(d)) dm.ChangedPages.Add(d);
 				}
 			}
 			das?.St(dm);

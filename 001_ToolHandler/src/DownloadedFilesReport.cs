@@ -14,11 +14,11 @@ namespace Tool.Handler
         static readonly DuDa Da = new DuDa();
 
         /// <summary>
-        /// Does nothing unless Fogv.C9 is set.
+        /// Does nothing unless ReportSwitches.WriteDownloadedFilesReport is set.
         /// </summary>
         internal static void Write(Rpt rpt)
         {
-            if (!Fogv.C9) return;
+            if (!ReportSwitches.WriteDownloadedFilesReport) return;
 
             Obe.Msg(rpt, Nz.Cd);
             string favFolder = Ind.Sd;
@@ -33,7 +33,7 @@ namespace Tool.Handler
             // 获取输出地址
 
 
-            string exportPath = string.Format(Fmt.O9, favFolder, Qk.IndexFileName);
+            string exportPath = string.Format(SlashPairFormat.Value, favFolder, Qk.IndexFileName);
             exportPath.CreateDirByFilePath();
 
             StringBuilder sb = new StringBuilder();

@@ -25,7 +25,7 @@ namespace Tool.Handler
             // for kind 4.
             urls.Where(p =>
                 {
-                    if (p.FileName.IsStartsWith(Dozj.X1) && reg.IsMatch(p.FileName))
+                    if (p.FileName.IsStartsWith(GeneratedNamePrefix.Value) && reg.IsMatch(p.FileName))
                         return false;
                     if (p.LinkFrom == 20)
                         return false;

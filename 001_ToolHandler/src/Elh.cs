@@ -40,18 +40,18 @@ namespace Tool.Handler
                 Obe.Msg(dym, Tw.AnalysingDownloaded);
                 // In OnlyAnalyzeCreateDown mode pages are not analysed here; only the file list
                 // below is rebuilt from the stored rows.
-                await Fwcs.B(rows, dym, cts, new Kvln(false));
+                await PageAnalysisStep.AnalysePages(rows, dym, cts, new Kvln(false));
             }
             //检测点
             if (cts.IsCc()) return;
             //保存文件列表
-            FileUrl(rows);
+            SaveFileList(rows);
         }
 
         /// <summary>
         /// 保存文件列表
         /// </summary>
-        private static void FileUrl(List<D60> rows)
+        private static void SaveFileList(List<D60> rows)
         {
             //一般文件
             List<D20> lists1 = rows

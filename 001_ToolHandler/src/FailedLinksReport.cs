@@ -27,7 +27,7 @@ namespace Tool.Handler
                 .Distinct().OrderBy(p => p).ToList();
 
             // 获取输出地址
-            string exportPath = string.Format(Fmt.O9, Ind.Sd, Qk.IndexFileName);
+            string exportPath = string.Format(SlashPairFormat.Value, Ind.Sd, Qk.IndexFileName);
             exportPath.CreateDirByFilePath();
 
             StringBuilder sb = new StringBuilder();

@@ -6,7 +6,7 @@ using DxUtility.Https;
 
 namespace Tool.Handler
 {
-    internal class FileDownloadStep : Dlb
+    internal class FileDownloadStep : DownloadPassBase
     {
         /// <summary>
         /// Handles collected file links. When al is false, only links whose extension resolves to a
@@ -69,7 +69,7 @@ namespace Tool.Handler
             // carry their stored results.
             var row = ff.ToList();
 
-            Common.Obe.Msg(dym, Grp.S7);
+            Common.Obe.Msg(dym, DownloadingFilesMessage.Value);
 
             var list = await Start(FileGrabDetailList, 8, dym, cts);
             // A cancelled run returns before anything is written.

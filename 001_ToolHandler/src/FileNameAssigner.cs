@@ -33,7 +33,7 @@ namespace Tool.Handler
                     int suffix = 1;
                     // Suffixes count up from the base name: a taken "page" becomes "page1", then
                     // "page2", until a free name is found.
-                    while (pm.Ds.Contains(string.Format(Gfo.I9, item.FilePath, item.FileName, item.FileExtensionName)))
+                    while (pm.Ds.Contains(string.Format(RelativeFilePathFormat.Value, item.FilePath, item.FileName, item.FileExtensionName)))
                     {
                         item.FileName = baseName + suffix.ToString();
                         suffix++;

@@ -36,8 +36,8 @@ namespace Tool.Handler
                         if (parts != null && parts.Length >= 15 && (item.FilePath + item.FileName + item.FileExtensionName).Length + nph > 247)
                             item.FileName = Guid.NewGuid().ToString(Nbwb.Jz);
 
-                        // When Dyzx.A holds, the extension is folded into FileName through Ius.A.
-                        if (Dyzx.A())
+                        // When NamingSwitches.FoldExtensionIntoName holds, the extension is folded into FileName through Ius.A.
+                        if (NamingSwitches.FoldExtensionIntoName())
                             item.FileName = string.Format(Ius.A, item.FileName, item.FileExtensionName);
                     }
                 }

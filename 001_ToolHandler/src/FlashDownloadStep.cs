@@ -5,7 +5,7 @@ using DxUtility;
 
 namespace Tool.Handler
 {
-    internal class FlashDownloadStep : Dlb
+    internal class FlashDownloadStep : DownloadPassBase
     {
         internal static async Task Run(Models.Dym dym, Models.Cts cts)
         {

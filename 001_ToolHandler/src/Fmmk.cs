@@ -141,12 +141,12 @@ internal class Fmmk
         var step = 1;
         Obe.Msg(dym, string.Format(Ius.A, Sn.Hw, dym.Dls.Count), step++);
         // Every row in Dls, downloaded or not, counts against the limit n.
-        var lst = Zziv.B(Ads(dym.Dls.Select(p => p.Value).ToList(), d, n, ts));
-        var dm = new Dlx();
+        var lst = Zziv.B(SelectRowsToFetch(dym.Dls.Select(p => p.Value).ToList(), d, n, ts));
+        var dm = new WriteBatch();
         if (lst.Count > 0)
         {
             Obe.Msg(dym, string.Format(Ius.A, Sn.Hw, dym.Dls.Count), step++);
-            dm.A = lst;
+            dm.NewPages = lst;
             Obe.Msg(dym, string.Format(Ius.A, Sn.Hw, dym.Dls.Count), step++);
             foreach (var p in lst)
             {
@@ -176,7 +176,7 @@ internal class Fmmk
                 }
             });
             Obe.Msg(dym, string.Format(Ius.A, Sn.Hw, dym.Dls.Count), step++);
-            dm.C = dls;
+            dm.PageLinks = dls;
         }
 
         if (lists.Count > 0)
@@ -185,13 +185,13 @@ internal class Fmmk
             // Links are cleared so the stored pages do not carry them.
             lists.ForEach(p => { p.PageHyperLinks = null; });
             Obe.Msg(dym, string.Format(Ius.A, Sn.Hw, dym.Dls.Count), step);
-            dm.B = lists;
+            dm.ChangedPages = lists;
         }
 
         DownloadResultQueuer.Enqueue<D60>(lists, dym, 1, dm, htzj.Das);
     }
 
-    internal static List<D60> Ads(List<D60> allLists, int d, int n, List<D60> temp)
+    internal static List<D60> SelectRowsToFetch(List<D60> allLists, int d, int n, List<D60> temp)
     {
         // p is the remaining budget: n 100 with 95 known leaves 5. Once past the limit nothing is
         // returned, assets included.

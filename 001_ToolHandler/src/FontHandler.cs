@@ -8,7 +8,7 @@ using DxUtility;
 namespace Tool.Handler
 {
 	// Font
-	internal class Daht
+	internal class FontLinkCollector
 	{
 		#region Font
 		/// <summary>
@@ -17,7 +17,7 @@ namespace Tool.Handler
 		/// </summary>
 		internal static List<D18> Gfu(ExCSS.StyleSheet doc, StyleSheetToParse param)
 		{
-			var hrefNbx = Gft(doc);
+			var hrefNbx = GetFontFaceUrls(doc);
 			// Font sources from param.Css are added only when Kg contains O.
 			if (Kazxu.Kg.IsContains((int)Aylc.O))
 			{
@@ -73,7 +73,7 @@ namespace Tool.Handler
 				.Where(p => p != null)
 				.ToList();
 		}
-		internal static List<string> Gft(ExCSS.StyleSheet doc)
+		internal static List<string> GetFontFaceUrls(ExCSS.StyleSheet doc)
 		{
 			var ctnx = new List<string>();
 
@@ -122,7 +122,7 @@ namespace Tool.Handler
 		/// Only FileType 6 entries are considered. They are matched against the FontUrls in A5 with
 		/// the ScFont comparer, and unmatched ones are added with LinkFrom 20.
 		/// </summary>
-		internal static void Gwv(Chye param, ref D1 dataModel, List<Eset> wvs)
+		internal static void AddBrowserFonts(Chye param, ref D1 dataModel, List<Eset> wvs)
 		{
 			var a6Nbx = wvs.Where(p => p.FileType == 6).ToList();
 			if (a6Nbx.Count == 0)

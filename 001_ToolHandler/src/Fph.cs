@@ -120,7 +120,7 @@ namespace Tool.Handler
         /// <summary>
         /// GetFromQuery
         /// </summary>
-        internal static void Gfql(Chye param, ref D1 dataModel)
+        internal static void CollectFromQueryRules(Chye param, ref D1 dataModel)
         {
             var c = Ikxy.B;
             // With no query rules this returns before Sbf runs.
@@ -129,11 +129,11 @@ namespace Tool.Handler
 
             foreach (var item in c)
             {
-                Gfqld(param, item, ref dataModel);
+                CollectFromQueryRule(param, item, ref dataModel);
             }
         }
 
-        private static void Gfqld(Chye param, QueryLinkRule q, ref D1 dataModel)
+        private static void CollectFromQueryRule(Chye param, QueryLinkRule q, ref D1 dataModel)
         {
             var ls = param.Doc.QuerySelectorAll(q.Selector);
             if (!ls.HasRow()) { return; }
@@ -153,19 +153,19 @@ namespace Tool.Handler
                             foreach (var item1 in q.Replacements)
                             {
                                 var t1 = t.Replace(item1.Key, item1.Value);
-                                Gldn(param, q, dataModel, t1);
+                                AddFileLink(param, q, dataModel, t1);
                             }
                         }
                         else
                         {
-                            Gldn(param, q,dataModel, t);
+                            AddFileLink(param, q,dataModel, t);
                         }
                     }
                 }
             }
         }
 
-        private static void Gldn(Chye param, QueryLinkRule q, D1 dataModel,string text)
+        private static void AddFileLink(Chye param, QueryLinkRule q, D1 dataModel,string text)
         {
             // The final href is q.Pre, the text and q.End, combined through the Hdnm.Xy format.
             string t = string.Format(Hdnm.Xy, q.Pre, text , q.End);

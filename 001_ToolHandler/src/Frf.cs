@@ -21,9 +21,9 @@ namespace Tool.Handler
         /// <summary>
         /// 匹配JS页面内容的正则表达式，用以切分JS File Name
         /// </summary>
-        internal static System.Text.RegularExpressions.Regex R1()
+        internal static System.Text.RegularExpressions.Regex GetSplitRegex()
         {
-            // The pattern is built once and reused, as in Frb.
+            // The pattern is built once and reused, as in RawCssBackgroundScanner.
             if (SplitRegex != null) { return SplitRegex; }
             SplitRegex = new System.Text.RegularExpressions.Regex(Ss.Hm, Co.Sic);
             return SplitRegex;
@@ -33,7 +33,7 @@ namespace Tool.Handler
         /// <summary>
         /// 词法解析JS代码的正则表达式,此操作可以获得JS基础的共建组件和加载组件
         /// </summary>
-        internal static System.Text.RegularExpressions.Regex R2()
+        internal static System.Text.RegularExpressions.Regex GetCodeRegex()
         {
             if (CodeRegex != null) { return CodeRegex; }
             CodeRegex = new System.Text.RegularExpressions.Regex(Ss.Mz, Co.Sic);
@@ -43,7 +43,7 @@ namespace Tool.Handler
 
         #endregion
         /// <summary>
-        /// Unlike Frb.Gbl, this returns the Njjw.A result with no further filtering. Gfln is passed
+        /// Unlike RawCssBackgroundScanner.Scan, this returns the Njjw.A result with no further filtering. Gfln is passed
         /// in as the per-piece handler.
         /// </summary>
         internal static List<string> Gfl(string s)
@@ -51,14 +51,14 @@ namespace Tool.Handler
             if (s.IsWhiteSpace()) { return new List<string>(); }
             //step 1. 切分JS File 
             string ss = ScriptStatementSeparator.Value;
-            return Njjw.A(s, ss, R1(), Gfln);
+            return Njjw.A(s, ss, GetSplitRegex(), ScanPiece);
         }
-        internal static List<string> Gfln(string s)
+        internal static List<string> ScanPiece(string s)
         {
             List<string> ls = new List<string>();
             // A null piece yields an empty list.
             if (s == null) { return ls; }
-            var matches = R2().Matches(s);
+            var matches = GetCodeRegex().Matches(s);
             if (matches.Count == 0) { return ls; }
             string t = null;
             foreach (Match match in matches)

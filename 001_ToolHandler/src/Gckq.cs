@@ -4,7 +4,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Ebql.A that takes the site settings and the start URLs.
+	/// Step of StartUrlRuleInitializer.InitializeAll that takes the site settings and the start URLs.
 	/// </summary>
 	internal static class Gckq
 	{

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Fstn.A that takes the task settings.
+	/// Step of TaskSettingsInitializer.InitializeAll that takes the task settings.
 	/// </summary>
 	internal static class Gdiip
 	{

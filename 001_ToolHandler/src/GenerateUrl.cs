@@ -6,11 +6,11 @@ namespace Tool.Handler
 {
     internal class UrlNaming
     {
-        internal static void UrlDefault(D6 item, NamingStageSettings pm)
+        internal static void NamePage(D6 item, NamingStageSettings pm)
         {
             // LinkFrom 20 sets iwv here and in the other methods; only UrlEvent uses 20 or above.
             bool iwv = item.LinkFrom == 20;
-            item.UrlOf(Common.E.F1, 1, Fze.F, null, iwv, pm);
+            item.AssignLocalName(Common.E.F1, 1, QueryNameMode.F, null, iwv, pm);
 
             // In mode 13 the computed path is further processed by FolderPathNormalizer.Normalize.
             if (Common.E.G9 == 13)
@@ -20,48 +20,48 @@ namespace Tool.Handler
             }
         }
 
-        internal static void UrlA(D9 item, NamingStageSettings pm)
+        internal static void NameStyleSheet(D9 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
-            item.UrlOf(Common.E.F3, 2, Fze.F, item.AsValue, iwv, pm);
+            item.AssignLocalName(Common.E.F3, 2, QueryNameMode.F, item.AsValue, iwv, pm);
         }
 
-        internal static void UrlB(D11 item, NamingStageSettings pm)
+        internal static void NameScript(D11 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
-            item.UrlOf(Common.E.F2, 3, Fze.F, null, iwv, pm);
+            item.AssignLocalName(Common.E.F2, 3, QueryNameMode.F, null, iwv, pm);
         }
 
-        internal static void UrlC(D17 item, NamingStageSettings pm)
+        internal static void NamePicture(D17 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
-            item.UrlOf(Common.E.F4, 4, Fze.F, null, iwv, pm);
+            item.AssignLocalName(Common.E.F4, 4, QueryNameMode.F, null, iwv, pm);
         }
 
-        internal static void UrlC2(D13 item, NamingStageSettings pm)
+        internal static void NameBackgroundPicture(D13 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
-            item.UrlOf(Common.E.F5, 5, Fze.F, null, iwv, pm);
+            item.AssignLocalName(Common.E.F5, 5, QueryNameMode.F, null, iwv, pm);
         }
 
-        internal static void UrlFilter(D19 item, NamingStageSettings pm)
+        internal static void NameFont(D19 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
-            item.UrlOf(Common.E.F6, 6, Fze.F, null, iwv, pm);
+            item.AssignLocalName(Common.E.F6, 6, QueryNameMode.F, null, iwv, pm);
         }
 
-        internal static void UrlAdvanced(D15 item, NamingStageSettings pm)
+        internal static void NameFlash(D15 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom == 20;
-            item.UrlOf(Common.E.F7, 7, Fze.F, null, iwv, pm);
+            item.AssignLocalName(Common.E.F7, 7, QueryNameMode.F, null, iwv, pm);
         }
 
-        internal static void UrlEvent(D20 item, NamingStageSettings pm)
+        internal static void NameFile(D20 item, NamingStageSettings pm)
         {
             bool iwv = item.LinkFrom >= 20;
-            // Only LinkFrom 2 selects Fze.J; every other source uses Fze.F.
-            Fze fe = item.LinkFrom == 2 ? Fze.J : Fze.F;
-            item.UrlOf(Common.E.F8, 8, fe, null, iwv, pm);
+            // Only LinkFrom 2 selects QueryNameMode.J; every other source uses QueryNameMode.F.
+            QueryNameMode fe = item.LinkFrom == 2 ? QueryNameMode.J : QueryNameMode.F;
+            item.AssignLocalName(Common.E.F8, 8, fe, null, iwv, pm);
         }
 
         public UrlNaming()
@@ -75,7 +75,7 @@ namespace Tool.Handler
         /// Shared by all Url methods; te identifies the caller, 1 to 8, each method passing its own
         /// value.
         /// </summary>
-        internal static void UrlOf<T>(this T item, string defaultName, int te, Fze fe, string asValue, bool iwv, NamingStageSettings pm)
+        internal static void AssignLocalName<T>(this T item, string defaultName, int te, QueryNameMode fe, string asValue, bool iwv, NamingStageSettings pm)
             where T : IOb
         {
             // ResUrl takes precedence; ObjectUrl is used only when ResUrl is null.
@@ -90,13 +90,13 @@ namespace Tool.Handler
             string filePath, fileName;
             UrlFileNameMapper.MapUrlToFile(url, out filePath, out fileName, defaultName, te, item.FileHeaderName, fe, asValue, iwv, item.Qy, pm);
 
-            // For kind 3 with IcJp set, a successful Fduc.A replaces only the path; the file name
+            // For kind 3 with IcJp set, a successful LoadedScriptPlacer.TryGetPlacement replaces only the path; the file name
             // from Gpnbu is kept.
             if (te == 3)
             {
                 var x = item as D11;
                 string wsu_filePath, wsu_shortPath, wsu_fileName;
-                if (x != null && x.IcJp && Fduc.A(x.FromJsUrl, x.ObjectUrl, x.FromJsUrlPathName, out wsu_filePath, out wsu_shortPath, out wsu_fileName))
+                if (x != null && x.IcJp && LoadedScriptPlacer.TryGetPlacement(x.FromJsUrl, x.ObjectUrl, x.FromJsUrlPathName, out wsu_filePath, out wsu_shortPath, out wsu_fileName))
                 {
                     filePath = wsu_filePath;
                 }

@@ -13,13 +13,13 @@ namespace Tool.Handler
 	/// Shared helpers for the request builders below, applying the proxy and referrer to a
 	/// request's parameters.
 	/// </summary>
-	internal class Ryrq
+	internal class RequestBuilderBase
 	{
 		#region Spx
 		/// <summary>
 		/// When Gwp returns null for this type, WebProxy keeps whatever value it already had.
 		/// </summary>
-		protected static void Spx(Rym param, int type)
+		protected static void SetProxy(Rym param, int type)
 		{
 			var proxy = Common.RequestProxy.GetProxy(type);
 			if(proxy != null)
@@ -34,7 +34,7 @@ namespace Tool.Handler
 		/// The global referrer override wins when its Key is true. Otherwise u is used only if no
 		/// referrer has been set yet.
 		/// </summary>
-		internal static void Srf(Rym param, string u)
+		internal static void SetRefererIfUnset(Rym param, string u)
 		{
 			var tempreferer = Models.Chse.A;
 			if(tempreferer?.Key == true)
@@ -52,7 +52,7 @@ namespace Tool.Handler
 		/// <summary>
 		/// Unlike Srf, this overwrites an existing referrer with u whenever u has a value.
 		/// </summary>
-		protected static void Srg(Rym param, string u)
+		protected static void SetReferer(Rym param, string u)
 		{
 			var tempreferer = Models.Chse.A;
 			if(tempreferer?.Key == true)
@@ -69,10 +69,10 @@ namespace Tool.Handler
 	#endregion
 
 	#region Sdrb
-	internal class Sdrb : Ryrq
+	internal class StyleSheetRequestBuilder : RequestBuilderBase
 	{
 		#region Ghttp
-		internal static Rya Ghttp<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
+		internal static Rya CreateRequest<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
 		{
 			// Cancelling ct also cancels linkct, but cancelling linkct from the progress or end
 			// callbacks leaves ct untouched.
@@ -95,9 +95,9 @@ namespace Tool.Handler
 				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
 			// The referrer comes from the page the model belongs to, not from the requested url.
-			Srg(param, model.PageUrl);
+			SetReferer(param, model.PageUrl);
 			param.DownloadTimeout = Rrgm.A();
-			Spx(param, 2);
+			SetProxy(param, 2);
 
 			return new Rya(param);
 		}
@@ -106,14 +106,14 @@ namespace Tool.Handler
 	#endregion
 
 	#region Rmerm
-	internal class Rmerm : Ryrq
+	internal class CustomPageRequestBuilder : RequestBuilderBase
 	{
 		#region Ghttp
 		/// <summary>
 		/// Uses the caller's user agent, cookie and HTTP/2 choice instead of the shared ones, and
 		/// falls back to the url itself as the referrer.
 		/// </summary>
-		internal static Rya Ghttp(string url, Rqv rep, int pi, Rqz ct, string ua, string cookie, bool pto)
+		internal static Rya CreateRequest(string url, Rqv rep, int pi, Rqz ct, string ua, string cookie, bool pto)
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
 
@@ -133,7 +133,7 @@ namespace Tool.Handler
 				UseHttp2 = pto,
 				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
-			Srf(param, url);
+			SetRefererIfUnset(param, url);
 			// G10 is counted in half-seconds with a floor of 5000. For example, 4 gives 2000,
 			// which is raised to 5000, and 20 gives 10000. At 0 or below, the request's default
 			// timeout is kept.
@@ -146,7 +146,7 @@ namespace Tool.Handler
 				}
 				param.DownloadTimeout = rd;
 			}
-			Spx(param, 1);
+			SetProxy(param, 1);
 			return new Rya(param);
 		}
 		#endregion
@@ -154,10 +154,10 @@ namespace Tool.Handler
 	#endregion
 
 	#region Twxc
-	internal class Twxc : Ryrq
+	internal class ResourceRequestBuilder : RequestBuilderBase
 	{
 		#region Ghttp
-		internal static Rya Ghttp<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
+		internal static Rya CreateRequest<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
 
@@ -177,10 +177,10 @@ namespace Tool.Handler
 				UseHttp2 = Models.Ykre.M,
 				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
-			Srg(param, model.PageUrl);
+			SetReferer(param, model.PageUrl);
 			// These requests get twice the shared timeout.
 			param.DownloadTimeout = Rrgm.A() * 2;
-			Spx(param, 4);
+			SetProxy(param, 4);
 
 			return new Rya(param);
 		}
@@ -189,10 +189,10 @@ namespace Tool.Handler
 	#endregion
 
 	#region Cthz
-	internal class Cthz : Ryrq
+	internal class ScriptRequestBuilder : RequestBuilderBase
 	{
 		#region Ghttp
-		internal static Rya Ghttp<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
+		internal static Rya CreateRequest<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
 
@@ -212,9 +212,9 @@ namespace Tool.Handler
 				UseHttp2 = Models.Ykre.M,
 				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
-			Srg(param, model.PageUrl);
+			SetReferer(param, model.PageUrl);
 			param.DownloadTimeout = Rrgm.A();
-			Spx(param, 3);
+			SetProxy(param, 3);
 
 			return new Rya(param);
 		}
@@ -223,10 +223,10 @@ namespace Tool.Handler
 	#endregion
 
 	#region Mnm
-	internal class Mnm : Ryrq
+	internal class PageRequestBuilder : RequestBuilderBase
 	{
 		#region Ghttp
-		internal static Rya Ghttp(Models.QueuedPageRequest md, string url, Rqv rep, int pi, Rqz ct)
+		internal static Rya CreateRequest(Models.QueuedPageRequest md, string url, Rqv rep, int pi, Rqz ct)
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
 			var param = new Rym(Common.SharedCookies.Container, Common.Ind.Rm.Cookies, url)
@@ -245,9 +245,9 @@ namespace Tool.Handler
 				UseHttp2 = Models.Ykre.M,
 				AllowStatusCode = Common.StatusCodeRules.GetAllowedCodes()
 			};
-			Srf(param, url);
+			SetRefererIfUnset(param, url);
 			param.DownloadTimeout = Rrgm.A();
-			Spx(param, 1);
+			SetProxy(param, 1);
 			return new Rya(param);
 		}
 		#endregion

@@ -41,14 +41,14 @@ namespace Tool.Handler
 	#endregion
 
 	#region Bzzy
-	internal static class Bzzy
+	internal static class RestResponseUtf8Extensions
 	{
 		#region Rsd
 		/// <summary>
 		/// Always decodes the body as UTF-8, whatever charset the response declares. A null body
 		/// becomes an empty string.
 		/// </summary>
-		internal static void Rsd(this RestSharp.RestResponse res)
+		internal static void DecodeContentAsUtf8(this RestSharp.RestResponse res)
 		{
 			if(res.RawBytes == null)
 			{

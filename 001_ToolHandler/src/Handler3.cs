@@ -7,14 +7,14 @@ using DxUtility;
 namespace Tool.Handler
 {
 	#region Ndul
-	internal class Ndul
+	internal class SkippedHostMap
 	{
 		#region Obj
 		private static readonly object Obj = new object();
 		#endregion
 
 		#region Js
-		private static Dictionary<string, string> Js { set; get; }
+		private static Dictionary<string, string> CachedMap { set; get; }
 		#endregion
 
 		#region Sus
@@ -23,15 +23,15 @@ namespace Tool.Handler
 		/// contained in the current host and maps each remaining one to Eo. Later host changes do
 		/// not rebuild it.
 		/// </summary>
-		internal static Dictionary<string, string> Sus()
+		internal static Dictionary<string, string> GetSkippedHosts()
 		{
-			if(Js != null)
+			if(CachedMap != null)
 			{
-				return Js;
+				return CachedMap;
 			}
 			lock(Obj)
 			{
-				if(Js == null)
+				if(CachedMap == null)
 				{
 					var lists = new List<string>
 					{
@@ -40,30 +40,30 @@ namespace Tool.Handler
 						Common.ReportTexts.BaiduStatsHost,
 						Common.ReportTexts.FacebookConnectHost
 					}.Where(j => !Common.Ind.Ur.Host.IsContains(j)).ToList();
-					Js = lists.ToDict(p => p, p => Common.ReportTexts.JavaScriptType, true, null);
+					CachedMap = lists.ToDict(p => p, p => Common.ReportTexts.JavaScriptType, true, null);
 				}
 			}
-			return Js;
+			return CachedMap;
 		}
 		#endregion
 	}
 	#endregion
 
 	#region Trh
-	internal class Trh
+	internal class PageTranslator
 	{
 		#region To
 		/// <summary>
 		/// Translates the written pages with the service of the settings E.H3 and E.H4; nothing
 		/// without a target language.
 		/// </summary>
-		internal static void To(List<Models.D6> list, Models.Rpt rpt)
+		internal static void TranslatePages(List<Models.D6> list, Models.Rpt rpt)
 		{
 			if(Common.E.H4.IsWhiteSpace())
 			{
 				return;
 			}
-			ToNext(list, rpt, new Tsv { U = Common.E.H3, L = Common.E.H4 });
+			TranslateFiles(list, rpt, new Tsv { U = Common.E.H3, L = Common.E.H4 });
 		}
 		#endregion
 
@@ -73,9 +73,9 @@ namespace Tool.Handler
 		/// A failed translation is logged and the file is left as it was. The sm pause is 0 unless
 		/// pm is a Common.Ts.
 		/// </summary>
-		internal static void ToNext(List<Models.D6> list, Models.Rpt rpt, Models.ITranslationService pm)
+		internal static void TranslateFiles(List<Models.D6> list, Models.Rpt rpt, Models.ITranslationService pm)
 		{
-			var bz = new Tsh(pm);
+			var bz = new HtmlTextTranslator(pm);
 			var sm = 0;
 			if(pm is Common.TranslationServiceOptions se)
 			{
@@ -86,7 +86,7 @@ namespace Tool.Handler
 			{
 				var item = list[i];
 				var current = i + 1;
-				Common.Obe.Msg(rpt, string.Format(Gmv.F3, list.Count, current, item.FilePath, item.FileName));
+				Common.Obe.Msg(rpt, string.Format(FileProgressFormat.Value, list.Count, current, item.FilePath, item.FileName));
 
 				var file = string.Format(Models.FullFilePathFormat.Value, Common.Ind.Sd, item.FilePath, item.FileName);
 				if(!File.Exists(file))
@@ -99,7 +99,7 @@ namespace Tool.Handler
 					continue;
 				}
 				string tran;
-				if(!bz.B(text, out tran, sm, k => { Common.Obe.Msg(rpt, string.Format(Xcsp.M, list.Count, current, k, item.FilePath, item.FileName)); }))
+				if(!bz.TryTranslate(text, out tran, sm, k => { Common.Obe.Msg(rpt, string.Format(Xcsp.M, list.Count, current, k, item.FilePath, item.FileName)); }))
 				{
 					Models.Loh.Log(Common.Ro.TranslationFailed);
 					continue;
@@ -121,19 +121,19 @@ namespace Tool.Handler
 	#endregion
 
 	#region Tsh
-	internal class Tsh
+	internal class HtmlTextTranslator
 	{
 		#region Biz
 		/// <summary>
-		/// Static, so each new Tsh replaces the service for every instance.
+		/// Static, so each new HtmlTextTranslator replaces the service for every instance.
 		/// </summary>
-		private static Models.ITranslationService Biz { get; set; }
+		private static Models.ITranslationService Service { get; set; }
 		#endregion
 
 		#region Tsh
-		internal Tsh(Models.ITranslationService biz)
+		internal HtmlTextTranslator(Models.ITranslationService biz)
 		{
-			Biz = biz;
+			Service = biz;
 		}
 		#endregion
 
@@ -142,10 +142,10 @@ namespace Tool.Handler
 		/// Returns false only when there is no service. Otherwise it returns true even when some
 		/// segments stay untranslated.
 		/// </summary>
-		internal bool B(string text, out string tran, int ms, Action<string> act = null)
+		internal bool TryTranslate(string text, out string tran, int ms, Action<string> act = null)
 		{
 			tran = null;
-			if(Biz == null)
+			if(Service == null)
 			{
 				return false;
 			}
@@ -159,7 +159,7 @@ namespace Tool.Handler
             List<Models.ExcludedScript> excludejss;
             texts = Common.PageTextExtractor.ExtractTexts(ref text, out excludejss);
 
-            var ntsl = new TranslationCacheStore<Models.Trs>(Biz.TargetLanguage());
+            var ntsl = new TranslationCacheStore<Models.Trs>(Service.TargetLanguage());
 			var eoms = ntsl.GetList();
 			if(eoms.Count > 0)
 			{
@@ -247,10 +247,10 @@ namespace Tool.Handler
 				string kk = null;
 				foreach(var item in deals)
 				{
-					act?.Invoke(string.Format(Fmt.O9, i++, deals.Count));
+					act?.Invoke(string.Format(SlashPairFormat.Value, i++, deals.Count));
 					// Failed segments are collected and get one more attempt in the second loop
 					// below.
-					if(Biz.TryTranslate(item.DealText, out j, out jj))
+					if(Service.TryTranslate(item.DealText, out j, out jj))
 					{
 						// Translations are HTML-encoded here, and it is this encoded form that is
 						// written to the cache.
@@ -270,7 +270,7 @@ namespace Tool.Handler
 				foreach(var item in nzs)
 				{
 					act?.Invoke(string.Format(Uhd.Yt, Common.Ro.Retry, i++, nzs.Count));
-					if(Biz.TryTranslate(item.DealText, out k, out kk))
+					if(Service.TryTranslate(item.DealText, out k, out kk))
 					{
 						item.TranText = System.Web.HttpUtility.HtmlEncode(k);
 						item.IsTran = true;
@@ -315,7 +315,7 @@ namespace Tool.Handler
 			if(node != null)
 			{
 				// Sets the Xl attribute on the matched node, replacing any existing value.
-				var katex = Biz.PageLanguage();
+				var katex = Service.PageLanguage();
 				var katexcsss = node.Attributes[Common.So.LangAttribute];
 				if(katexcsss != null)
 				{

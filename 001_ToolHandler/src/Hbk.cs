@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule set up by Ebql.A and applied by Prh.A.
+	/// Page rule set up by StartUrlRuleInitializer.InitializeAll and applied by Prh.A.
 	/// </summary>
 	internal static class Hbk
 	{

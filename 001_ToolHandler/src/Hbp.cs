@@ -111,7 +111,7 @@ namespace Tool.Handler
                 {
                     linkFrom = 4;
                 }
-                var record = NewD60(url2, realUrl, d, linkFrom);
+                var record = CreatePageRecord(url2, realUrl, d, linkFrom);
                 records.Add(record);
             }
 
@@ -121,7 +121,7 @@ namespace Tool.Handler
             {
                 foreach (var item in D())
                 {
-                    var record = NewD60(item, null, 1, 21);
+                    var record = CreatePageRecord(item, null, 1, 21);
                     records.Add(record);
                 }
             }
@@ -186,7 +186,7 @@ namespace Tool.Handler
         /// Stores a new undownloaded page record right away. Its fresh guid is also the temp file
         /// name.
         /// </summary>
-        private static D60 NewD60(string url, string realUrl, int d, int lf)
+        private static D60 CreatePageRecord(string url, string realUrl, int d, int lf)
         {
             // Mode 8 gives FileCustomType 4 with an empty extension; other modes give type 1 with
             // Ku.Uk.

@@ -12,16 +12,16 @@ namespace Tool.Handler
     /// <summary>
     /// 获取图片地址
     /// </summary>
-    internal class Lwlt
+    internal class PictureLinkCollector
     {
         /// <summary>
         /// 获取图片地址
         /// </summary>
-        internal static void Gpe(Chye param, ref D1 dataModel)
+        internal static void CollectAll(Chye param, ref D1 dataModel)
         {
             // Selector, Tlad, list, regex and script sources always run. The extra E.B5 selector
             // pass runs only when Dgv.Te contains Dab.U, and it adds to the same A4 list.
-            Gpu(param, ref dataModel);
+            CollectFromPage(param, ref dataModel);
             if (Dgv.Te.IsContains(Dab.U))
             {
                 Zqsh.Gpus(param, ref dataModel);
@@ -31,7 +31,7 @@ namespace Tool.Handler
         /// 获取图片地址
         /// </summary>
         /// <param name="dataModel">页面数据</param>
-        internal static void Gpu(Chye param, ref D1 dataModel)
+        internal static void CollectFromPage(Chye param, ref D1 dataModel)
         {
             // Sets param.BaseUrl from the page's base element before anything is resolved. Every
             // resolver below uses BaseUrl ?? ResUri, so without this step relative links resolve
@@ -43,20 +43,20 @@ namespace Tool.Handler
             {
                 foreach (var querySelector in E.B4)
                 {
-                    Gpud(param, querySelector, ref dataModel);
+                    CollectFromSelector(param, querySelector, ref dataModel);
                 }
             }
             // The order of these calls sets the order of entries in A4: selector attributes, Tlad,
             // the Lhh list, regex rules, then script variables.
             Tlad.A(param, ref dataModel);
-            Gpml(param, ref dataModel);
-            Gprl(param, ref dataModel);
-            Axim.A(param, ref dataModel);
+            CollectFromLinkRules(param, ref dataModel);
+            CollectFromRegexRules(param, ref dataModel);
+            PictureScriptVarCollector.Collect(param, ref dataModel);
         }
         /// <summary>
         /// 正则表达式截取
         /// </summary>
-        private static void Gprl(Chye param, ref D1 dataModel)
+        private static void CollectFromRegexRules(Chye param, ref D1 dataModel)
         {
             // Regex rules apply only when Dgv.Te contains Dab.U, the same condition that enables
             // the extra pass in Gpe.
@@ -112,17 +112,17 @@ namespace Tool.Handler
         /// <summary>
         /// 正则表达式截取
         /// </summary>
-        private static void Gpml(Chye param, ref D1 dataModel)
+        private static void CollectFromLinkRules(Chye param, ref D1 dataModel)
         {
             var method = Qjpy.B7;
             // This source is skipped when B7 has no rows or contains Ayxf.L3.
             if (!method.HasRow() || method.IsContains(Ayxf.L3)) { return; }
-            if (Fwqh.Gd == null)
+            if (LinkRegexRules.Pictures == null)
             {
                 return;
             }
-            // Called with Fwqh.Gd and 6 here. Lsmy uses Fwqh.Ga and 5 for hyperlinks.
-            var list = Lhh.A(param.Html, Fwqh.Gd, 6);
+            // Called with LinkRegexRules.Pictures and 6 here. Lsmy uses LinkRegexRules.Pages and 5 for hyperlinks.
+            var list = Lhh.A(param.Html, LinkRegexRules.Pictures, 6);
             if (list == null || list.Count == 0)
             {
                 return;
@@ -156,7 +156,7 @@ namespace Tool.Handler
         /// <summary>
         /// 获取链接地址
         /// </summary>
-        private static void Gpud(Chye param, D4A qs, ref D1 dataModel)
+        private static void CollectFromSelector(Chye param, D4A qs, ref D1 dataModel)
         {
             // A null page, null document, null selector or blank selector yields nothing instead
             // of throwing.
@@ -189,7 +189,7 @@ namespace Tool.Handler
         internal static void B(Chye param, D1 dataModel, HtmlAttribute hrefAttr)
         {
             // Rejections return early in this order: IsMl, Efd, resolution through F1, the A3
-            // exclusion, Ioi, then Gel.Cp on the raw link. Selector sources resolve with F1, while
+            // exclusion, Ioi, then HrefValidator.IsUsableHref on the raw link. Selector sources resolve with F1, while
             // regex and script sources use F2.
             string link = hrefAttr.Value;
             if (link.IsMl())
@@ -212,7 +212,7 @@ namespace Tool.Handler
             {
                 return;
             }
-            if (!Gel.Cp(link))
+            if (!HrefValidator.IsUsableHref(link))
             {
                 return;
             }
@@ -260,19 +260,19 @@ namespace Tool.Handler
     /// <summary>
     /// 获取图片地址
     /// </summary>
-    internal class Axim
+    internal class PictureScriptVarCollector
     {
         /// <summary>
         /// 获取图片地址
         /// </summary>
-        internal static void A(Chye param, ref D1 dataModel)
+        internal static void Collect(Chye param, ref D1 dataModel)
         {
             if (param?.Doc == null)
             {
                 return;
             }
             // A false result means there are no script variables to read.
-            if (!Hkoq.B(param.Doc, out List<Xrgl> jsVariables))
+            if (!ScriptImageVariables.TryFindImageVariables(param.Doc, out List<Xrgl> jsVariables))
             {
                 return;
             }
@@ -497,14 +497,14 @@ namespace Tool.Handler
         /// Collects every comment node depth first, in document order, including comments nested
         /// inside other nodes.
         /// </summary>
-        internal static List<HtmlNode> Gcs(HtmlDocument doc)
+        internal static List<HtmlNode> GetComments(HtmlDocument doc)
         {
             var comments = new List<HtmlNode>();
-            Gccs(doc.DocumentNode, ref comments);
+            CollectComments(doc.DocumentNode, ref comments);
             return comments;
         }
 
-        private static void Gccs(HtmlNode node, ref List<HtmlNode> comments)
+        private static void CollectComments(HtmlNode node, ref List<HtmlNode> comments)
         {
             if (node.NodeType == HtmlNodeType.Comment)
             {
@@ -512,18 +512,18 @@ namespace Tool.Handler
             }
             foreach (var childNode in node.ChildNodes)
             {
-                Gccs(childNode, ref comments);
+                CollectComments(childNode, ref comments);
             }
         }
         /// <summary>
         /// The pattern is built once per type. Gcss returns the EncodingAndAttributeNames.Href attribute of each tag found
         /// by TagPatterns.ScriptTagPattern.
         /// </summary>
-        private static readonly Regex Rs = new Regex(TagPatterns.ScriptTagPattern, Co.Sic);
-        internal static List<string> Gcss(string text)
+        private static readonly Regex ScriptTagRegex = new Regex(TagPatterns.ScriptTagPattern, Co.Sic);
+        internal static List<string> GetScriptSources(string text)
         {
             var currentAttributes = new List<string>();
-            foreach (Match item in Rs.Matches(text))
+            foreach (Match item in ScriptTagRegex.Matches(text))
             {
                 var value = item.Value.ToString();
                 // A fragment that fails to parse is skipped by the empty catch, so one bad match
@@ -544,11 +544,11 @@ namespace Tool.Handler
         /// <summary>
         /// Same as Gcss, but with pattern TagPatterns.LinkTagPattern and attribute EncodingAndAttributeNames.Src.
         /// </summary>
-        private static readonly Regex Rl = new Regex(TagPatterns.LinkTagPattern, Co.Sic);
-        internal static List<string> Gclh(string text)
+        private static readonly Regex LinkTagRegex = new Regex(TagPatterns.LinkTagPattern, Co.Sic);
+        internal static List<string> GetLinkHrefs(string text)
         {
             var currentAttributes = new List<string>();
-            foreach (Match item in Rl.Matches(text))
+            foreach (Match item in LinkTagRegex.Matches(text))
             {
                 var value = item.Value.ToString();
                 try

@@ -43,7 +43,7 @@ internal class Hsbe
 
 
     /// <summary>
-    /// True means no real request is made. An unparsable URL gets Nf. A host listed in Ndul.Sus()
+    /// True means no real request is made. An unparsable URL gets Nf. A host listed in SkippedHostMap.GetSkippedHosts()
     /// gets an empty 200 response with the listed content type. An exact host match is tried first;
     /// otherwise the first key found inside the host wins, so dictionary order decides between
     /// overlapping keys.
@@ -57,7 +57,7 @@ internal class Hsbe
             return true;
         }
 
-        Dictionary<string, string> X = Ndul.Sus();
+        Dictionary<string, string> X = SkippedHostMap.GetSkippedHosts();
         if (X.TryGetValue(u.Host, out string ct))
         {
             res = new RestResponse

@@ -64,7 +64,7 @@ namespace Tool.Handler
             }
             try
             {
-                var res = await Grq(Twxc.Ghttp(model, url, rep, pi, ct), model.ObjectUrl, false);
+                var res = await Grq(ResourceRequestBuilder.CreateRequest(model, url, rep, pi, ct), model.ObjectUrl, false);
                 if (It(res, url))
                 {
                     Al(res, cts);
@@ -78,7 +78,7 @@ namespace Tool.Handler
                     {
                         return await Grfs(model, rep, url, times + 1, dym, cts, ct, pi);
                     }
-                    Loh.Log(string.Format(FetchErrorLogFormat.Value, Ea.Nt, model.ObjectUrl));
+                    Loh.Log(string.Format(FetchErrorLogFormat.Value, FileWriteTexts.RequestFailedLabel, model.ObjectUrl));
                     Am(cts);
                     return res;
                 }

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// A record that Dlb can store and update.
+	/// A record that DownloadPassBase can store and update.
 	/// </summary>
 	internal interface IDu
 	{

@@ -20,7 +20,7 @@ namespace Tool.Handler
     {
         /// <summary>
         /// One round. With nothing pending it runs Das.B, reports, and returns false to end the
-        /// loop; otherwise Fjpq.A decides whether to continue.
+        /// loop; otherwise CrawlRoundSteps.Run decides whether to continue.
         /// </summary>
         internal static async Task<bool> A(Dym dym, Cts cts, Htzj htzj)
         {
@@ -31,7 +31,7 @@ namespace Tool.Handler
                 Obe.Msg(dym, Fj.Ib);
                 return false;
             }
-            return await Fjpq.A(dym, cts, pending, htzj);
+            return await CrawlRoundSteps.Run(dym, cts, pending, htzj);
         }
     }
 }

@@ -4,7 +4,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Query rules read by Fph.Gfql; null when there are none.
+	/// Query rules read by Fph.CollectFromQueryRules; null when there are none.
 	/// </summary>
 	internal static class Ikxy
 	{

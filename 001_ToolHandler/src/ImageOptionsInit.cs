@@ -10,8 +10,8 @@ namespace Tool.Handler
         /// </summary>
         internal static bool Init(SiteSettings md)
         {
-            Edmv.A(md);
-            Fvdgl.A(md);
+            TextReplacementRules.Reset(md);
+            ImageSizeAttributeRule.Reset(md);
 
             Timd.A(md);
             Taie.A(md);

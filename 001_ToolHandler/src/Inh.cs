@@ -49,7 +49,7 @@ namespace Tool.Handler
             Ocvw.Sp(m, idx++);
             ReceivedByteCounter.Reset();
 
-            Fdre.A();
+            TempFileCleaner.DeleteTempFiles();
 
             Ocvw.Sp(m, idx++);
 
@@ -124,7 +124,7 @@ namespace Tool.Handler
             var biResult = autoSave == 1;
             Hxlib.A(md, biResult);
 
-            Ebql.A(md, m.StartUrls.Select(p => p.Key).ToList(), m.A1);
+            StartUrlRuleInitializer.InitializeAll(md, m.StartUrls.Select(p => p.Key).ToList(), m.A1);
 
             Xer.Bq();
 
@@ -137,7 +137,7 @@ namespace Tool.Handler
 
             Cwnm.X();
 
-            Obe.Msg(m.Report, Dlybu.Ya);
+            Obe.Msg(m.Report, ReadyMessage.Value);
 
             return true;
         }

@@ -78,7 +78,7 @@ namespace Tool.Handler
                     }
                     else
                     {
-                        Bzzy.Rsd(res);
+                        RestResponseUtf8Extensions.DecodeContentAsUtf8(res);
                     }
                 }
 

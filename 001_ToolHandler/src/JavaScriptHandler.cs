@@ -48,13 +48,13 @@ namespace Tool.Handler
 				return;
 			}
 
-			if (Fwqh.Gb == null)
+			if (LinkRegexRules.Scripts == null)
 			{
 				return;
 			}
 
 
-			var list = Lhh.A(param.Html, Fwqh.Gb, 7);
+			var list = Lhh.A(param.Html, LinkRegexRules.Scripts, 7);
 			if (list == null || list.Count == 0)
 			{
 				return;
@@ -105,11 +105,11 @@ namespace Tool.Handler
 		}
 		private static void AddEmbeddedScripts(Chye param, ref D1 dataModel, Kvln kn)
 		{
-			foreach (var item in Fhe.Gcs(param.Doc))
+			foreach (var item in Fhe.GetComments(param.Doc))
 			{
 				// Script URLs inside embedded code are found with Gcss, where the stylesheet
 				// handler uses Gclh.
-				var urlArr = Fhe.Gcss(item.InnerHtml);
+				var urlArr = Fhe.GetScriptSources(item.InnerHtml);
 				foreach (var it in urlArr)
 				{
 					if (param.F2(param.BaseUrl ?? param.ResUri, it, out var linkUrl, out var pp)

@@ -8,11 +8,11 @@ namespace Tool.Handler
 	internal class Jdl
 	{
 		internal List<Wzkv> Js { get; set; } = new List<Wzkv>();
-		internal List<Hlm> Js1 { get; set; } = new List<Hlm>();
+		internal List<TextLink> Js1 { get; set; } = new List<TextLink>();
 		internal List<Wzkv> Css { get; set; } = new List<Wzkv>();
 		internal List<Wzkv> Picture { get; set; } = new List<Wzkv>();
 		internal List<Wzkv> Page { get; set; } = new List<Wzkv>();
-		internal List<Hlm> Page1 { get; set; } = new List<Hlm>();
+		internal List<TextLink> Page1 { get; set; } = new List<TextLink>();
 		internal List<Wzkv> File { get; set; } = new List<Wzkv>();
 	}
 }

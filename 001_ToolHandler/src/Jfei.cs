@@ -82,7 +82,7 @@ namespace Tool.Handler
             try
             {
                 // Grq gets true here, unlike the other handlers.
-                var res = await Grq(Mnm.Ghttp(md, url, rep, pi, ct), url, true);
+                var res = await Grq(PageRequestBuilder.CreateRequest(md, url, rep, pi, ct), url, true);
                 if (It(res, url))
                 {
                     // Jao.B supplies the encoding and the content check. The response returned and
@@ -108,7 +108,7 @@ namespace Tool.Handler
                     {
                         return await Gprs(url, rep, times + 1, dym, cts, ct, pi, md);
                     }
-                    Loh.Log(string.Format(RequestErrorLogFormat.Value, Ea.Nt, url));
+                    Loh.Log(string.Format(RequestErrorLogFormat.Value, FileWriteTexts.RequestFailedLabel, url));
                     Am(cts);
                     return res;
                 }

@@ -11,13 +11,13 @@ namespace Tool.Handler
 		private static readonly Regex Js = new Regex(@"[""']([^""'\s<>()]+?\.js(?:\?[^""'\s<>]*)?)[""']", RegexOptions.IgnoreCase);
 		private static readonly Regex Pg = new Regex(@"[""']([^""'\s<>()]+?\.(?:html?|shtml|php|aspx?|jsp)(?:\?[^""'\s<>]*)?)[""']", RegexOptions.IgnoreCase);
 		/// <summary>C is the address, B the quoted text it was found in.</summary>
-		internal static List<Hlm> A(string s, int n)
+		internal static List<TextLink> A(string s, int n)
 		{
-			var ls = new List<Hlm>();
+			var ls = new List<TextLink>();
 			if (string.IsNullOrEmpty(s)) return ls;
 			foreach (Match m in (n == 3 ? Js : Pg).Matches(s))
 			{
-				ls.Add(new Hlm { A = m.Groups[1].Value, B = m.Groups[1].Value, C = m.Groups[1].Value });
+				ls.Add(new TextLink { A = m.Groups[1].Value, B = m.Groups[1].Value, C = m.Groups[1].Value });
 			}
 			return ls;
 		}

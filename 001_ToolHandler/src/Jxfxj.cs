@@ -20,7 +20,7 @@ namespace Tool.Handler
         /// Writes the redirect file for 301/302 responses and returns a matching rewrite rule for
         /// each redirected path.
         /// </summary>
-        internal static List<Fvxk> B(List<Eset> lis)
+        internal static List<RewriteRule> B(List<Eset> lis)
         {
             var ors = lis.Where(p =>
             {
@@ -30,7 +30,7 @@ namespace Tool.Handler
                 if (p.AbsolutePath.IsEquals(SiteRootPath.Value)) return false;
                 return true;
             }).ToList();
-            if (ors.Count == 0) return new List<Fvxk>();
+            if (ors.Count == 0) return new List<RewriteRule>();
 
             
             // The target is resolved by matching ResponseUrl to a crawled record's Url. Targets
@@ -40,7 +40,7 @@ namespace Tool.Handler
                 m,
                 n
             }).ToList().Select(p=>new DxUtility.KeyValue(p.m.AbsolutePath, p.n.AbsolutePath)).Where(p => p.Key.NotEquals(p.Value)).ToDict(p => p.Key, p => p.Value);
-            if (ds.Count == 0) return new List<Fvxk>();
+            if (ds.Count == 0) return new List<RewriteRule>();
 
             var val = ds.Select(p => string.Format(Zgfy.Pk, p.Key, p.Value)).ToStr(Mnyg.P);
 
@@ -51,15 +51,15 @@ namespace Tool.Handler
             var dfp = string.Format(RedirectFilePathFormat.Value, Ind.Sd).CreateDirByFilePath();
             // If the directory cannot be created, no file is written and no rules are returned.
             if (dfp == null)
-                return new List<Fvxk>();
+                return new List<RewriteRule>();
             File.WriteAllText(dfp, lst, Encoding.UTF8);
 
 
-            return ds.Select(p => new Fvxk
+            return ds.Select(p => new RewriteRule
             {
                 RwA = p.Key.TrimStartSlash(),
                 RwB = Lszw.Rg,
-                A = false
+                IsRewrite = false
             }).ToList();
         }
     }

@@ -10,7 +10,7 @@ namespace Tool.Handler
 		internal static void X(SiteSettings md)
 		{
 			Lfkt.A(md);
-			Hfng.A(md);
+			SiteRuleInitializer.InitializeAll(md);
 			OutputFolderOptionsInit.Init(md);
 			Trqz.A(md);
 			Toul.A(md);

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Licence state written by Fwcs.Gur.
+	/// Licence state written by PageAnalysisStep.Gur.
 	/// </summary>
 	internal static class Lang
 	{

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Reads links out of a text with a user link rule (Fwqh); n tells the kind of link wanted.
+	/// Reads links out of a text with a user link rule (LinkRegexRules); n tells the kind of link wanted.
 	/// </summary>
 	internal static class Lhh
 	{

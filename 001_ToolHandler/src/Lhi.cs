@@ -40,8 +40,8 @@ namespace Tool.Handler
                             }
                             else
                             {
-                                // Hrefs that Gel.Hp rejects are left exactly as written.
-                                if (!Gel.Hp(fileTag.BgImgHref))
+                                // Hrefs that HrefValidator.Hp rejects are left exactly as written.
+                                if (!HrefValidator.Hp(fileTag.BgImgHref))
                                 {
                                     continue;
                                 }
@@ -72,7 +72,7 @@ namespace Tool.Handler
                             }
                             else
                             {
-                                if (!Gel.Hp(fileTag.FontHref))
+                                if (!HrefValidator.Hp(fileTag.FontHref))
                                 {
                                     continue;
                                 }
@@ -102,7 +102,7 @@ namespace Tool.Handler
                             }
                             else
                             {
-                                if (!Gel.Hp(fileTag.LinkHref))
+                                if (!HrefValidator.Hp(fileTag.LinkHref))
                                 {
                                     continue;
                                 }
@@ -129,7 +129,7 @@ namespace Tool.Handler
                     fc2 = MirrorTextRule.B(fc2, cts, rpt);
                 }
 
-                fc2 = Edmv.C(fc2, obj.ObjectUrl);
+                fc2 = TextReplacementRules.ApplyToStyleSheet(fc2, obj.ObjectUrl);
             }
 
             Cec.WriteContent(obj, fc2, Ypbbr.M);

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Run by Dlb when a parallel download batch ends.
+	/// Run by DownloadPassBase when a parallel download batch ends.
 	/// </summary>
 	internal static class Mpull
 	{

@@ -59,7 +59,7 @@ namespace Tool.Handler
             Func<List<KeyValue<D60, D1>>, Task> transOut = items =>
             {
                 // Results are merged using the page-address dictionary shared across all batches.
-                Hoil.C(items, dict);
+                PageResultMerger.MergeAndStore(items, dict);
                 return Task.CompletedTask;
             };
 

@@ -14,7 +14,7 @@ namespace Tool.Handler
         /// Writes one saved response to its output path. Text files are transformed first, and
         /// other files are copied byte for byte.
         /// </summary>
-        internal static bool A(Ezhb pm, Cts cts)
+        internal static bool A(DataFileCopy pm, Cts cts)
         {
             if (pm == null)
             {
@@ -22,22 +22,22 @@ namespace Tool.Handler
             }
 
             // Both paths must pass CopyPathCheck.IsUsablePath. A rejected pair is logged and skipped.
-            if (!Tool.Common.CopyPathCheck.IsUsablePath(pm.A) || !Tool.Common.CopyPathCheck.IsUsablePath(pm.B))
+            if (!Tool.Common.CopyPathCheck.IsUsablePath(pm.SourcePath) || !Tool.Common.CopyPathCheck.IsUsablePath(pm.TargetPath))
             {
-                Tool.Models.Loh.Log(string.Format(Qnoo.Uz, pm.A, pm.B));
+                Tool.Models.Loh.Log(string.Format(Qnoo.Uz, pm.SourcePath, pm.TargetPath));
                 return false;
             }
 
-            if (pm.B.CreateDirByFilePath() == null)
+            if (pm.TargetPath.CreateDirByFilePath() == null)
             {
                 return false;
             }
 
-            if (pm.C)
+            if (pm.IsText)
             {
                 // The source is always read as UTF-8, whatever encoding it was saved in.
-                var txt = Tool.Common.MirrorTextRule.B(Tool.Common.Tyxh.B(System.IO.File.ReadAllText(pm.A, Encoding.UTF8)), cts, pm.D);
-                if (pm.E == 1)
+                var txt = Tool.Common.MirrorTextRule.B(Tool.Common.Tyxh.B(System.IO.File.ReadAllText(pm.SourcePath, Encoding.UTF8)), cts, pm.Reporter);
+                if (pm.FileType == 1)
                 {
                     if (Udqcr.A(txt, out var right))
                     {
@@ -57,15 +57,15 @@ namespace Tool.Handler
                     txt = Tool.Common.Qfeh.B(txt);
                 }
 
-                if (pm.E == 1 || pm.E == 2)
+                if (pm.FileType == 1 || pm.FileType == 2)
                 {
                     txt = Tool.Common.SavedTextReplacer.ReplaceTexts(txt);
                 }
 
                 try
                 {
-                    System.IO.File.WriteAllText(pm.B, txt, Tool.Common.Ind.Rm.FileEncoding);
-                    return System.IO.File.Exists(pm.B);
+                    System.IO.File.WriteAllText(pm.TargetPath, txt, Tool.Common.Ind.Rm.FileEncoding);
+                    return System.IO.File.Exists(pm.TargetPath);
                 }
                 catch (Exception e)
                 {
@@ -79,8 +79,8 @@ namespace Tool.Handler
             {
                 try
                 {
-                    System.IO.File.Copy(pm.A, pm.B, true);
-                    return System.IO.File.Exists(pm.B);
+                    System.IO.File.Copy(pm.SourcePath, pm.TargetPath, true);
+                    return System.IO.File.Exists(pm.TargetPath);
                 }
                 catch (Exception e)
                 {
@@ -88,7 +88,7 @@ namespace Tool.Handler
                     // Errors from the fallback copy are ignored.
                     try
                     {
-                        System.IO.File.Copy(pm.A, np, true);
+                        System.IO.File.Copy(pm.SourcePath, np, true);
                     }
                     catch (Exception)
                     {
@@ -100,12 +100,12 @@ namespace Tool.Handler
             return false;
         }
 
-        private static string LogAndGetFallbackPath(Ezhb pm, Exception e)
+        private static string LogAndGetFallbackPath(DataFileCopy pm, Exception e)
         {
             // The GUID is logged together with the intended path, so the fallback file can be
             // matched to its log entry.
             var gd = Guid.NewGuid();
-            Tool.Models.Loh.Log(string.Format(Zpmg.N, pm.B, gd), e);
+            Tool.Models.Loh.Log(string.Format(Zpmg.N, pm.TargetPath, gd), e);
             return string.Format(Qdiu.R, Tool.Common.E.D5, gd);
         }
     }

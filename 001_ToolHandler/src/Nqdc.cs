@@ -11,7 +11,7 @@ namespace Tool.Handler
         /// <summary>
         /// 进入分拣
         /// </summary>
-        internal static Dqqv GetData(D1 dataModel, Rpt rpt, out D6 hm)
+        internal static SortedItemSet GetData(D1 dataModel, Rpt rpt, out D6 hm)
         {
             // The out value is set before any return, so callers get null when the model or its
             // SavedObjectLookup is missing, or when no A8 entry has A1 equal to 1.
@@ -19,11 +19,11 @@ namespace Tool.Handler
 
             // All three maps start empty, so a missing SavedObjectLookup still returns a non-null result with
             // empty collections.
-            var finData = new Dqqv
+            var finData = new SortedItemSet
             {
-                A = new Dictionary<string, IVd>(),
-                B = new Dictionary<string, IVd>(),
-                C = new Dictionary<string, IVd>(),
+                ToDownload = new Dictionary<string, IVd>(),
+                Pages = new Dictionary<string, IVd>(),
+                Records = new Dictionary<string, IVd>(),
             };
 
             var dct = dataModel?.Dict;
@@ -73,7 +73,7 @@ namespace Tool.Handler
                 }
             }
 
-            Obe.Msg(rpt, string.Format(Hre.Pf, mkIndex++));
+            Obe.Msg(rpt, string.Format(StyleSheetSortProgressFormat.Value, mkIndex++));
             if (dct.A9ObjectUrl != null)
             {
                 foreach (var kv in dct.A9ObjectUrl)
@@ -235,9 +235,9 @@ namespace Tool.Handler
             Obe.Msg(rpt, Lxeei.Y);
 
             // A holds unique downloads, B holds records and C holds pages.
-            finData.A = dctDownUnique;
-            finData.B = dctDownRecord;
-            finData.C = dctPageUnique;
+            finData.ToDownload = dctDownUnique;
+            finData.Pages = dctDownRecord;
+            finData.Records = dctPageUnique;
 
             return finData;
         }

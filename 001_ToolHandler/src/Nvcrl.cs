@@ -47,7 +47,7 @@ namespace Tool.Handler
         private static void AddLines(ref List<string> hds, QueryPayloadGroup kv)
         {
             hds.Add(Snmm.Rm(kv));
-            hds.Add(string.Format(Ekav.K, kv.QueryPayloadMd5, kv.StatusCode, kv.Location));
+            hds.Add(string.Format(StatusHeaderLineFormat.Value, kv.QueryPayloadMd5, kv.StatusCode, kv.Location));
         }
     }
 }

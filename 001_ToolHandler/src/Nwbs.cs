@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Run by Hoil.C once pages and their resources are stored.
+	/// Run by PageResultMerger.MergeAndStore once pages and their resources are stored.
 	/// </summary>
 	internal static class Nwbs
 	{

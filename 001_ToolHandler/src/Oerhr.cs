@@ -17,7 +17,7 @@ namespace Tool.Handler
         /// <summary>
         /// Returns null for null or whitespace input, and also when any key matched only once.
         /// </summary>
-        internal static List<Eqrz> A(string s)
+        internal static List<KeyFirstLastValue> A(string s)
         {
             if (s.IsWhiteSpace()) return null;
             Regex reg = new Regex(Nyb.V1, Tool.Common.Co.Sic);
@@ -27,25 +27,25 @@ namespace Tool.Handler
                 KeyValue k = new KeyValue(match.Result(Zevp.Q), match.Result(Vrs.P));
                 kvs.Add(k);
             }
-            Dictionary<string, Eqrz> dc = new Dictionary<string, Eqrz>();
+            Dictionary<string, KeyFirstLastValue> dc = new Dictionary<string, KeyFirstLastValue>();
             foreach (KeyValue kv in kvs)
             {
 
-                Eqrz ok;
+                KeyFirstLastValue ok;
                 // The first match for a key fills B and later ones overwrite C, so with x=1, x=2,
                 // x=3 the result is B=1, C=3.
                 if (dc.TryGetValue(kv.Key, out ok))
                 {
-                    ok.C = kv.Value;
+                    ok.LastValue = kv.Value;
                 }
                 else
                 {
-                    dc.Add(kv.Key, new Eqrz() { A = kv.Key, B = kv.Value });
+                    dc.Add(kv.Key, new KeyFirstLastValue() { Key = kv.Key, FirstValue = kv.Value });
                 }
             }
-            List<Eqrz> df = dc.Select(p => p.Value).ToList();
+            List<KeyFirstLastValue> df = dc.Select(p => p.Value).ToList();
             // One unpaired key rejects the whole input rather than being dropped.
-            if (df.Exists(p => p.C == null)) return null;
+            if (df.Exists(p => p.LastValue == null)) return null;
             return df;
         }
         internal static bool B(string s)
@@ -57,7 +57,7 @@ namespace Tool.Handler
         internal static bool C(List<Eset> us, out List<Sfomd> fs, out List<string> fn)
         {
             Regex html = new Regex(Isgv.I, Tool.Common.Co.Sic);
-            Regex css = new Regex(Fyaq.C, Tool.Common.Co.Sic);
+            Regex css = new Regex(StyleSheetAddressPattern.Value, Tool.Common.Co.Sic);
             Regex hcMd5 = new Regex(Tool.Models.HexNamedPagePattern.Value, Tool.Common.Co.Sic);
             List<KeyValue> hu = new List<KeyValue>();
             List<KeyValue> cu = new List<KeyValue>();
@@ -142,11 +142,11 @@ namespace Tool.Handler
                 // Missing files are skipped without error.
                 if (File.Exists(filePath))
                 {
-                    List<Eqrz> es = Oerhr.A(File.ReadAllText(filePath));
+                    List<KeyFirstLastValue> es = Oerhr.A(File.ReadAllText(filePath));
                     if (es.HasRow())
                     {
-                        List<string> lh = es.Select(p => string.Format(Dyt.D, p.A, p.B)).ToList();
-                        List<string> lc = es.Select(p => string.Format(Dyt.D, p.A, p.C)).ToList();
+                        List<string> lh = es.Select(p => string.Format(KeyValueFormat.Value, p.Key, p.FirstValue)).ToList();
+                        List<string> lc = es.Select(p => string.Format(KeyValueFormat.Value, p.Key, p.LastValue)).ToList();
                         foreach (Sfomd o in fs)
                         {
                             List<string> ds;

@@ -12,7 +12,7 @@ internal class Oie
 {
     private object _lck;
     // ReSharper disable once InconsistentNaming
-    private Dlx? _dm;
+    private WriteBatch? _dm;
     private bool _isRun;
     internal Oie()
     {
@@ -21,7 +21,7 @@ internal class Oie
         _isRun = false;
     }
 
-    internal void St(Dlx m)
+    internal void St(WriteBatch m)
     {
         lock (_lck)
         {
@@ -53,7 +53,7 @@ internal class Oie
         // queued during a write waits for the next Rn call.
         Task.Run(() =>
         {
-            Dlx? m;
+            WriteBatch? m;
             lock (_lck)
             {
                 m = _dm;
@@ -82,30 +82,30 @@ internal class Oie
     /// <summary>
     /// Page updates in B are applied before inserts. E rows with status 0 or less are skipped.
     /// </summary>
-    private void Wd(Dlx m)
+    private void Wd(WriteBatch m)
     {
         var u = new DtDa();
-        u.Update(m.B);
-        u.InsertBulk(m.A);
+        u.Update(m.ChangedPages);
+        u.InsertBulk(m.NewPages);
         var b = new PageLinkStore();
-        b.InsertBulk(m.C);
+        b.InsertBulk(m.PageLinks);
         var d = new TempFileStore();
-        d.InsertBulk(m.D);
-        if (m.E.HasRow())
+        d.InsertBulk(m.StoredResponses);
+        if (m.FailedRequests.HasRow())
         {
-            var vs = m.E.Where(p => p.HttpStatusCode > 0).ToList();
+            var vs = m.FailedRequests.Where(p => p.HttpStatusCode > 0).ToList();
             var p = new FailedRequestStore();
             p.InsertBulk(vs);
         }
     }
 
-    private void Mg(Dlx a, Dlx b)
+    private void Mg(WriteBatch a, WriteBatch b)
     {
-        if (b.A is not null) a.A = a.A?.Concat(b.A).ToList() ?? b.A.ToList();
-        if (b.B is not null) a.B = a.B?.Concat(b.B).ToList() ?? b.B.ToList();
-        if (b.C is not null) a.C = a.C?.Concat(b.C).ToList() ?? b.C.ToList();
-        if (b.D is not null) a.D = a.D?.Concat(b.D).ToList() ?? b.D.ToList();
-        if (b.E is not null) a.E = a.E?.Concat(b.E).ToList() ?? b.E.ToList();
+        if (b.NewPages is not null) a.NewPages = a.NewPages?.Concat(b.NewPages).ToList() ?? b.NewPages.ToList();
+        if (b.ChangedPages is not null) a.ChangedPages = a.ChangedPages?.Concat(b.ChangedPages).ToList() ?? b.ChangedPages.ToList();
+        if (b.PageLinks is not null) a.PageLinks = a.PageLinks?.Concat(b.PageLinks).ToList() ?? b.PageLinks.ToList();
+        if (b.StoredResponses is not null) a.StoredResponses = a.StoredResponses?.Concat(b.StoredResponses).ToList() ?? b.StoredResponses.ToList();
+        if (b.FailedRequests is not null) a.FailedRequests = a.FailedRequests?.Concat(b.FailedRequests).ToList() ?? b.FailedRequests.ToList();
     }
 
     /// <summary>

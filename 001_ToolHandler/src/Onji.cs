@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Last step of Fstn.A.
+	/// Last step of TaskSettingsInitializer.InitializeAll.
 	/// </summary>
 	internal static class Onji
 	{

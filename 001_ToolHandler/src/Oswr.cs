@@ -10,7 +10,7 @@ namespace Tool.Handler
         /// Entries are grouped by AbsolutePath. A whole group is kept unless every entry in it is
         /// flagged D.
         /// </summary>
-        internal static List<Eset> Filter(Dqqv dt, List<Eset> list)
+        internal static List<Eset> Filter(SortedItemSet dt, List<Eset> list)
         {
             var aq = (GetTmp(list)).GroupBy(p => p.Response.AbsolutePath, (m, rs) => new { M = m, Rs = rs.ToList() })
                 .ToList();

@@ -9,7 +9,7 @@ namespace Tool.Handler
         internal static bool Init(SiteSettings md)
         {
             //初始化图片文件夹
-            Emw.F(md);
+            ImagesFolderRule.Reset(md);
 
             //初始化css文件夹
             CssFolder.Init(md);

@@ -37,7 +37,7 @@ namespace Tool.Handler
 
         internal static async Task<Bys> B(StartUrlRequest mv, int i)
         {
-            if (Vqfh.F3() && Pajw.C(Ghce.F, out var cd))
+            if (Vqfh.F3() && Pajw.C(SiteCacheFileName.Value, out var cd))
             {
                 return new Bys()
                 {
@@ -66,7 +66,7 @@ namespace Tool.Handler
                     };
                 }
             }
-            Mds.Msg(Ba.J, string.Format(Fc.S, a.ResponseUri));
+            Mds.Msg(Ba.J, string.Format(NoEncodingFoundMessage.Value, a.ResponseUri));
             return new Bys()
             {
                 A = false,
@@ -80,7 +80,7 @@ namespace Tool.Handler
             {
                 if (File.Exists(ph))
                 {
-                    if (File.ReadAllText(ph, Encoding.UTF8).Tod<Ggni>() is { } m)
+                    if (File.ReadAllText(ph, Encoding.UTF8).Tod<SiteCacheContent>() is { } m)
                     {
                         var dv = Encoding.GetEncoding(m.Encoding);
                         cd = m.Encoding?.ToLower();

@@ -48,7 +48,7 @@ namespace Tool.Handler
         private static void D(D60 model, Dym dym, Kvln kn, ref D1 dataModel)
         {
             if (!dym.Pv.HasRow()) return;
-            if (!Fzgx.B(dym, model.ObjectUrl, out string ph)) return;
+            if (!UrlKeyLookup.TryGetFullUrl(dym, model.ObjectUrl, out string ph)) return;
             string filePath = string.Format(Nld.C7, Gv.Dr, ph);
             if (!System.IO.File.Exists(filePath)) return;
             string content = System.IO.File.ReadAllText(filePath, Encoding.UTF8);
@@ -79,7 +79,7 @@ namespace Tool.Handler
 
             // F1 and F2 are chosen from LinkFrom, so pages reached in different ways get different
             // handler functions.
-            Fbpr.A(model.LinkFrom, out Chye.LinkResolver f, out Chye.LinkResolver f2);
+            LinkResolverSelector.GetResolvers(model.LinkFrom, out Chye.LinkResolver f, out Chye.LinkResolver f2);
             param = new Chye
                     {
                         Doc = doc,
@@ -121,7 +121,7 @@ namespace Tool.Handler
             if (n.A2) Pyk.Glu(param, ref dataModel, kn);
             // Gbdt is skipped whenever RawHtmlCleaner.IsRecordOnly() is true, and A follows the same rule.
             if (n.A3 && !RawHtmlCleaner.IsRecordOnly()) Gbdt.Gsu(param, ref dataModel, kn);
-            if (n.IsPi) Lwlt.Gpe(param, ref dataModel);
+            if (n.IsPi) PictureLinkCollector.CollectAll(param, ref dataModel);
             // Ir is static, so this block runs at most once per process. Ir is set to true first
             // and becomes false only on a mismatch or an exception.
             if (!Ir.HasValue)
@@ -165,7 +165,7 @@ namespace Tool.Handler
             if (n.A6) Pjp.Gfe(param, ref dataModel, false);
             // The Fph steps always run last, once the check block has been passed.
             Fph.Gcdu(param, ref dataModel, Lfgvq.B);
-            Fph.Gfql(param, ref dataModel);
+            Fph.CollectFromQueryRules(param, ref dataModel);
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace Tool.Handler
                     bool isRec = RawHtmlCleaner.IsRecordOnly();
                     Pyk.Gwv(param, ref dataModel, t1);
                     if (!isRec) Gbdt.Gwv(param, ref dataModel, t1);
-                    Daht.Gwv(param, ref dataModel, t1);
+                    FontLinkCollector.AddBrowserFonts(param, ref dataModel, t1);
                     Pjp.Gwv(param, ref dataModel, t1);
                     List<Eset> ls = t1.Where(p => p.IsFound).ToList();
                     dym.Ud(ls);
@@ -216,7 +216,7 @@ namespace Tool.Handler
     internal class Oun
     {
         /// <summary>
-        /// Nodes without the Doyk.Z2 attribute are ignored. Attribute markers are checked before
+        /// Nodes without the HrefAttributeName.Value attribute are ignored. Attribute markers are checked before
         /// the file extension, and the first marker that matches decides the bucket, so a node
         /// lands in at most one list.
         /// </summary>
@@ -228,7 +228,7 @@ namespace Tool.Handler
             Dictionary<string, List<Taa>> d = null;
             foreach (HtmlNode sn in nodes)
             {
-                HtmlAttribute a = sn.Attributes[Doyk.Z2];
+                HtmlAttribute a = sn.Attributes[HrefAttributeName.Value];
                 string h = a?.Value;
                 if (h == null) continue;
                 Taa s = new Taa()
@@ -247,13 +247,13 @@ namespace Tool.Handler
                     }
                 }
 
-                if (sn.Attributes[Gecc.Ky]?.Value.IsEquals(Euf.T6) == true)
+                if (sn.Attributes[StyleSheetTypeAttribute.Value]?.Value.IsEquals(CssContentType.Value) == true)
                 {
                     x.Css.Add(s);
                     continue;
                 }
 
-                string rr = sn.Attributes[Fikq.L]?.Value;
+                string rr = sn.Attributes[PreloadAsAttributeName.Value]?.Value;
                 if (rr != null)
                 {
                     HashSet<string> hs1 = rr.Split(new[] { Sthg.Bw }, Co.Ree).ToHashSetNew();
@@ -320,7 +320,7 @@ namespace Tool.Handler
                                                   {Qbilb.P, md.Font},
                                                   {Mfupp.V, md.Font},
                                                   {Sxt.Sl, md.Font},
-                                                  {Hbx.T, md.Font}
+                                                  {EotFontExtension.Value, md.Font}
                                               };
             foreach (string p in Tool.Models.Fins.E.Split(Tool.Models.Rnrm.Xf).Where(p => p.HasValue()).ToList())
             {

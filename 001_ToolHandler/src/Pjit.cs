@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Stamp that Dlb compares with Stamp2 before storing rows; unset, so nothing passes.
+	/// Stamp that DownloadPassBase compares with Stamp2 before storing rows; unset, so nothing passes.
 	/// </summary>
 	internal static class Pjit
 	{

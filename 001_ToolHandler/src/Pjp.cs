@@ -59,12 +59,12 @@ namespace Tool.Handler
 		#region from ICrawlPoint
 		private static void AddCrawlPointFiles(Chye param, ref D1 dataModel)
 		{
-			if (Fwqh.Ge == null)
+			if (LinkRegexRules.Files == null)
 			{
 				return;
 			}
 
-			var list = Lhh.A(param.Html, Fwqh.Ge, 9);
+			var list = Lhh.A(param.Html, LinkRegexRules.Files, 9);
 			if (list == null || list.Count == 0)
 			{
 				return;

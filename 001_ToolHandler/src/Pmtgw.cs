@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Process files removed by Fdre.A, separated by commas.
+	/// Process files removed by TempFileCleaner.DeleteTempFiles, separated by commas.
 	/// </summary>
 	internal static class Pmtgw
 	{

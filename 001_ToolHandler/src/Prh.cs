@@ -43,7 +43,7 @@ namespace Tool.Handler
             var uri = Obe.Tbu(obj.ResUrl, obj.ObjectUrl);
             html = Qfeh.B(html);
             html = Tyxh.B(html);
-            html = Edmv.H(html, obj.ObjectUrl);
+            html = TextReplacementRules.ApplyToPage(html, obj.ObjectUrl);
             bool isProtoFile = obj.FilePath == Bcg.Cc &&
                                obj.FileName.IsEquals(Qk.IndexFileName);
             var tmpHtml = html;
@@ -57,7 +57,7 @@ namespace Tool.Handler
             if (doc != null)
             {
                 MirrorTextRule.C(ref doc);
-                Drp.B(ref doc);
+                ScriptMergeRule.MoveScriptsToBody(ref doc);
                 Otio.B(ref doc);
                 InlineScriptMerger.MergeScripts(ref doc);
                 Timd.B(ref doc);
@@ -66,7 +66,7 @@ namespace Tool.Handler
                 Ngmbg.Dfa(ref doc);
 
                 Mml mtt = new Mml();
-                // The Txj steps fill mum and mtt, which Nypq.A and Eyjq.A use later, so they must
+                // The Txj steps fill mum and mtt, which Nypq.A and PageLinkReplacer.ReplaceLinks use later, so they must
                 // run before those calls.
                 Txj.A2(dict, obj, ref doc, html, mum, ref mtt, viewHs);
 
@@ -84,7 +84,7 @@ namespace Tool.Handler
 
                 // Only image URLs found in A11ObjectUrl are mapped to a local path; unknown ones
                 // are dropped from the returned list.
-                Hkoq.C(ref doc, rs =>
+                ScriptImageVariables.ReplaceImageVariables(ref doc, rs =>
                 {
                     var ars = new List<string>();
                     foreach (var item in rs)
@@ -119,9 +119,9 @@ namespace Tool.Handler
 
             var dws = new List<Func<string, string>>();
             if (MirrorTextRule.Enabled) dws.Add((p) => MirrorTextRule.B(p, cts, rpt));
-            // When wrappers are present, Eyjq.A appends entries to this same mum list, and Gtkq.B
+            // When wrappers are present, PageLinkReplacer.ReplaceLinks appends entries to this same mum list, and Gtkq.B
             // then sees them.
-            var tmpHtmlA = Eyjq.A(tmpHtml, mum, kvs, dws);
+            var tmpHtmlA = PageLinkReplacer.ReplaceLinks(tmpHtml, mum, kvs, dws);
             Gtkq.B(mul, obj, mum, kvs, dws);
             if (isProcessAmp)
             {
@@ -153,8 +153,8 @@ namespace Tool.Handler
             tmpHtmlA = IgnoredTextRemover.RemoveTexts(tmpHtmlA);
 
             tmpHtmlA = Hbk.B(tmpHtmlA, isHp);
-            tmpHtmlA = Edh.B(tmpHtmlA, string.Format(Ius.A, obj.FilePath, obj.FileName));
-            Fvdgl.B(ref tmpHtmlA);
+            tmpHtmlA = SavedFromMarkRule.AddMark(tmpHtmlA, string.Format(Ius.A, obj.FilePath, obj.FileName));
+            ImageSizeAttributeRule.RemoveImageSizes(ref tmpHtmlA);
             tmpHtmlA = Cpe.RemoveIntegrityAttributes(tmpHtmlA);
             tmpHtmlA = Hbc.B(tmpHtmlA, isHp);
             tmpHtmlA = Xtqz.B(tmpHtmlA, isHp);
@@ -165,7 +165,7 @@ namespace Tool.Handler
             if (Zjrl.B(tmpHtmlA, obj, ref outdoc))
                 tmpHtmlA = outdoc.DocumentNode.OuterHtml;
             HtmlDocument outdoc2 = default;
-            if (Fgpkc.B(tmpHtmlA, obj, ref outdoc2))
+            if (InlineStyleMerger.TryMerge(tmpHtmlA, obj, ref outdoc2))
                 tmpHtmlA = outdoc2.DocumentNode.OuterHtml;
             tmpHtmlA = Gfxq.B(tmpHtmlA);
 

@@ -24,9 +24,9 @@ namespace Tool.Handler
             D1 data = Ugwc.A(rpt);
 
             var AdownUrl = data.A8;
-            // Merging happens only when A8 has entries and Facx.Jw is zero; otherwise A8 is used
+            // Merging happens only when A8 has entries and ExtraPageListMergeSwitch.Value is zero; otherwise A8 is used
             // as loaded.
-            if (AdownUrl.Count > 0 && Facx.Jw == 0)
+            if (AdownUrl.Count > 0 && ExtraPageListMergeSwitch.Value == 0)
             {
                 // css资源
                 if (data.A11 != null && data.A11.Count > 0)
@@ -221,7 +221,7 @@ namespace Tool.Handler
             if (cts.Cc()) return;
             if (!Kub.C) return;
             Ldgjj.A();
-            Trh.To(result, rpt);
+            PageTranslator.TranslatePages(result, rpt);
             if (cts.Cc()) return;
             Lfi.B();
         }

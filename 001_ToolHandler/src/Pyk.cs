@@ -88,12 +88,12 @@ namespace Tool.Handler
 				return;
 			}
 
-			if (Fwqh.Gc == null)
+			if (LinkRegexRules.StyleSheets == null)
 			{
 				return;
 			}
 
-			var list = Lhh.A(param.Html, Fwqh.Gc, 8);
+			var list = Lhh.A(param.Html, LinkRegexRules.StyleSheets, 8);
 			if (list == null || list.Count == 0)
 			{
 				return;
@@ -125,9 +125,9 @@ namespace Tool.Handler
 		}
 		private static void AddEmbeddedLinks(Chye param, D1 dataModel, Kvln kn)
 		{
-			foreach (var item in Fhe.Gcs(param.Doc))
+			foreach (var item in Fhe.GetComments(param.Doc))
 			{
-				var urlArr = Fhe.Gclh(item.InnerHtml);
+				var urlArr = Fhe.GetLinkHrefs(item.InnerHtml);
 				foreach (var it in urlArr)
 				{
 					if (param.F2(param.BaseUrl ?? param.ResUri, it, out var linkUrl, out var pp)

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Output step set up by Hfng.A; B receives the path of each written file.
+	/// Output step set up by SiteRuleInitializer.InitializeAll; B receives the path of each written file.
 	/// </summary>
 	internal static class Qkpyn
 	{

@@ -15,7 +15,7 @@ namespace Tool.Handler
 		/// <summary>
 		/// Path of a saved response: dir the data folder, n its hash and length.
 		/// </summary>
-		internal string F5(string dir, string n) => string.Format(Fhrv.V9, dir, n);
+		internal string F5(string dir, string n) => string.Format(DatFilePathFormat.Value, dir, n);
 
 		/// <summary>
 		/// Content-type line: {0} the type.

@@ -68,7 +68,7 @@ namespace Tool.Handler
                 rwA = li.FileName;
             }
 
-            var rwB = string.Format(Ewgw.M2, fileNameHandled, li.Ext);
+            var rwB = string.Format(NameWithExtensionFormat.Value, fileNameHandled, li.Ext);
             li.RwA = rwA;
             li.RwB = rwB;
 
@@ -105,7 +105,7 @@ namespace Tool.Handler
             }
             else if (li.Ext.IsEquals(Tfwo.U))
             {
-                filePath1 = string.Format(Hmva.O, li.FileName, li.Ext);
+                filePath1 = string.Format(FileNameFormat.Value, li.FileName, li.Ext);
             }
             else
             {

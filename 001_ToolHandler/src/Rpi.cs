@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Marker of an absolute or protocol-relative href, looked for by Gel.Hp.
+	/// Marker of an absolute or protocol-relative href, looked for by HrefValidator.Hp.
 	/// </summary>
 	internal static class Rpi
 	{

@@ -148,6 +148,6 @@ namespace Tool.Handler
             return ds.ContainsKey(u2);
         }
 
-        private static void C(Rpt rpt, ref int i) { Obe.Msg(rpt, Gzzb.Pb + new string(Vvgwb.Iw, i++)); }
+        private static void C(Rpt rpt, ref int i) { Obe.Msg(rpt, ReadingRecordsMessage.Value + new string(Vvgwb.Iw, i++)); }
     }
 }

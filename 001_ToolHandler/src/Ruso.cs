@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Hfng.A that takes the task settings.
+	/// Step of SiteRuleInitializer.InitializeAll that takes the task settings.
 	/// </summary>
 	internal static class Ruso
 	{

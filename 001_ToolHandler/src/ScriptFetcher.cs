@@ -69,7 +69,7 @@ namespace Tool.Handler
             }
             try
             {
-                var res = await Grq(Cthz.Ghttp(model, url, rep, pi, ct), url, false);
+                var res = await Grq(ScriptRequestBuilder.CreateRequest(model, url, rep, pi, ct), url, false);
                 if (It(res, url))
                 {
                     // GetFileType gets false here, where the style sheet path passes true.
@@ -111,7 +111,7 @@ namespace Tool.Handler
                         else
                         {
                             // With EncodingAndAttributeNames.Utf8, a present BOM is stripped and the bytes are decoded as
-                            // UTF-8. Otherwise Bzzy.Rsd handles the response.
+                            // UTF-8. Otherwise RestResponseUtf8Extensions.DecodeContentAsUtf8 handles the response.
                             if (res.RawBytes.RemoveUtf8Bom(out var bt))
                             {
                                 res.RawBytes = bt;
@@ -119,7 +119,7 @@ namespace Tool.Handler
                             }
                             else
                             {
-                                Bzzy.Rsd(res);
+                                RestResponseUtf8Extensions.DecodeContentAsUtf8(res);
                             }
                         }
                     }
@@ -132,7 +132,7 @@ namespace Tool.Handler
                 {
                     return await FetchWithRetry(model, rep, url, times + 1, dym, cts, ct, pi);
                 }
-                Loh.Log(string.Format(Nva.Zi, Ea.Nt, url));
+                Loh.Log(string.Format(Nva.Zi, FileWriteTexts.RequestFailedLabel, url));
                 Am(cts);
                 return res;
             }

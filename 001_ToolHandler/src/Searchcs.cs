@@ -40,11 +40,11 @@ namespace Tool.Handler
                     if (param.F1(param.BaseUrl ?? param.ResUri, link, out var new_href, out string pageCharset))
                     {
                         bool allowed = Aqtq.Gtu(isAllDomain, param, useExclusion, userInclude, new_href, out string qbp, iframe);
-                        // When kn.A is false, every resolved frame address goes to Guht.B, whether
+                        // When kn.A is false, every resolved frame address goes to WhiteListFrameRegistry.AddFrame, whether
                         // or not Gtu allowed it.
                         if (iframe && kn.A == false)
                         {
-                            Guht.B(new_href);
+                            WhiteListFrameRegistry.AddFrame(new_href);
                         }
                         if (allowed)
                         {
@@ -97,11 +97,11 @@ namespace Tool.Handler
             int index = Gvac.Zs;
             // Returns unless Nlcf.Ix has a non-null entry at Gvac.Zs that is longer than Gjto.Lz.
             if (settings == null || settings.Count <= index || settings[index] == null || settings[index].Length <= Gjto.Lz) { return; }
-            if (Fwqh.Ga == null)
+            if (LinkRegexRules.Pages == null)
             {
                 return;
             }
-            var list = Lhh.A(param.Html, Fwqh.Ga, 5);
+            var list = Lhh.A(param.Html, LinkRegexRules.Pages, 5);
             if (list == null || list.Count == 0)
             {
                 return;

@@ -7,7 +7,7 @@ namespace Tool.Handler
     internal class Snmm
     {
         /// <summary>
-        /// Query and payload are each cut to 200 characters. When neither is present, Eep.U stands
+        /// Query and payload are each cut to 200 characters. When neither is present, NoQueryPayloadMark.Value stands
         /// in so the line is never empty.
         /// </summary>
         internal static string Rm(IRm r)
@@ -23,7 +23,7 @@ namespace Tool.Handler
                 ca.Add(string.Format(PayloadPartFormat.Value, r.Payload.SubStr(0, 200)));
             }
 
-            if (ca.Count == 0) ca.Add(Eep.U);
+            if (ca.Count == 0) ca.Add(NoQueryPayloadMark.Value);
             return string.Format(Qrfj.L, ca.ToStr(Vswv.H));
         }
 

@@ -11,7 +11,7 @@ namespace Tool.Handler
     /// </summary>
     internal class Tbz
     {
-        internal static void GetDataByRe(Rpt rpt, Cts cts, Dqqv dt, Nggd dr, ref SiteRewriteRules wet, List<Eset> rds)
+        internal static void GetDataByRe(Rpt rpt, Cts cts, SortedItemSet dt, Nggd dr, ref SiteRewriteRules wet, List<Eset> rds)
         {
         }
 
@@ -30,7 +30,7 @@ namespace Tool.Handler
                 r.RwA = string.Empty;
                 r.RwB = r.FilePath.TrimStartSlash();
 
-                wet.Rw.Add(new Fvxk
+                wet.Rw.Add(new RewriteRule
                 {
                     RwA = r.RwA,
                     RwB = r.RwB

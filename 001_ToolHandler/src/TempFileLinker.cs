@@ -26,7 +26,7 @@ namespace Tool.Handler
             unlist.Join(records, p => p.ObjectUrl, q => q.Url, (p, q) =>
             {
                 // A record whose temp file no longer exists leaves the item unchanged.
-                if (!File.Exists(string.Format(Fmqd.Hv, Common.E.D5, q.TempPathName, q.TempFileName)))
+                if (!File.Exists(string.Format(TempFileFullPathFormat.Value, Common.E.D5, q.TempPathName, q.TempFileName)))
                     return default(T);
 
                 p.TempFilePath = q.TempPathName;

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// When off, Fpth.A writes no content-type lines.
+	/// When off, ContentTypeLineBuilder.BuildLines writes no content-type lines.
 	/// </summary>
 	internal static class Tkslq
 	{

@@ -38,8 +38,8 @@ namespace Tool.Handler
         /// </summary>
         internal static List<string> A()
         {
-            var list = Fxww.B(Ind.Ur.Host.Gp());
-            return !list.Any() ? new List<string>() : (list.Select(p => p.U)).ToList();
+            var list = FirstLevelPageLinks.GetByHost(Ind.Ur.Host.Gp());
+            return !list.Any() ? new List<string>() : (list.Select(p => p.Url)).ToList();
         }
     }
 

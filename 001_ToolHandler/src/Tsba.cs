@@ -34,7 +34,7 @@ namespace Tool.Handler
 
             // The selector supplies the extension: the one taken from ObjectUrl when Obe.Ipe
             // accepts it, otherwise NamingTexts.DefaultImageExtension.
-            UnitHandler.GenerateFile<D13>(ref allItems, UrlNaming.UrlC2, 5, p=>
+            UnitHandler.GenerateFile<D13>(ref allItems, UrlNaming.NameBackgroundPicture, 5, p=>
             {
                 var s = Obe.Gue(p.ObjectUrl);
                 if(Obe.Ipe(s))
@@ -113,7 +113,7 @@ namespace Tool.Handler
             }
 
             //路径修改
-            UnitHandler.GenerateFile<D20>(ref allItems, UrlNaming.UrlEvent, 8, p => {
+            UnitHandler.GenerateFile<D20>(ref allItems, UrlNaming.NameFile, 8, p => {
                 // Extension precedence depends on mode. Mode 8 prefers the one taken from
                 // ObjectUrl, and other modes prefer the stored FileExtensionName. Each falls back
                 // to the other, and a blank result comes back as "".
@@ -179,7 +179,7 @@ namespace Tool.Handler
             }
 
 
-            UnitHandler.GenerateFile<D15>(ref allItems, UrlNaming.UrlAdvanced, 7, p =>
+            UnitHandler.GenerateFile<D15>(ref allItems, UrlNaming.NameFlash, 7, p =>
             {
                 var mu = Obe.Gue(p.ObjectUrl);
                 if (!string.IsNullOrWhiteSpace(mu))
@@ -224,7 +224,7 @@ namespace Tool.Handler
                 return true;
             }
 
-            UnitHandler.GenerateFile<D19>(ref allItems, UrlNaming.UrlFilter, 6, p =>
+            UnitHandler.GenerateFile<D19>(ref allItems, UrlNaming.NameFont, 6, p =>
             {
                 var s = Obe.Gue(p.ObjectUrl);
                 if (!string.IsNullOrWhiteSpace(s))
@@ -292,7 +292,7 @@ namespace Tool.Handler
 
 
             // Every D6 item gets E.C5 as its extension.
-            UnitHandler.GenerateFile<D6>(ref allItems, UrlNaming.UrlDefault, 1, p => {
+            UnitHandler.GenerateFile<D6>(ref allItems, UrlNaming.NamePage, 1, p => {
                 return E.C5;
             }, pm, cts);
 
@@ -395,7 +395,7 @@ namespace Tool.Handler
                 return true;
             }
 
-            UnitHandler.GenerateFile<D17>(ref allItems, UrlNaming.UrlC, 4, p =>
+            UnitHandler.GenerateFile<D17>(ref allItems, UrlNaming.NamePicture, 4, p =>
             {
                 var s = Obe.Gue(p.ObjectUrl);
                 if (Obe.Ipe(s))
@@ -456,7 +456,7 @@ namespace Tool.Handler
 
             // Non-IcJp items must get their paths first, because IcJp items look up the path of
             // their FromJsUrl among them.
-            UnitHandler.GenerateFile<D11>(ref nicjps, UrlNaming.UrlB, 3, p =>
+            UnitHandler.GenerateFile<D11>(ref nicjps, UrlNaming.NameScript, 3, p =>
             {
                 return NamingTexts.DefaultScriptExtension;
             }, pm, cts);
@@ -474,7 +474,7 @@ namespace Tool.Handler
                     }
                 }
 
-                UnitHandler.GenerateFile<D11>(ref icjps, UrlNaming.UrlB, 3, p =>
+                UnitHandler.GenerateFile<D11>(ref icjps, UrlNaming.NameScript, 3, p =>
                 {
                     return NamingTexts.DefaultScriptExtension;
                 }, pm, cts);
@@ -520,7 +520,7 @@ namespace Tool.Handler
             }
 
             var words = allItems.Where(p => Ufyr.Ict(p)).ToList();
-            UnitHandler.GenerateFile<D9>(ref words, UrlNaming.UrlA, 2, p =>
+            UnitHandler.GenerateFile<D9>(ref words, UrlNaming.NameStyleSheet, 2, p =>
             {
                 return NamingTexts.DefaultStyleExtension;
             }, pm, cts);

@@ -6,16 +6,16 @@ using Newtonsoft.Json.Linq;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// The translation service that Trh.ToNext and Tsh call: each text is posted as JSON
+	/// The translation service that PageTranslator.TranslateFiles and HtmlTextTranslator call: each text is posted as JSON
 	/// { q, source, target } to the address U, and the answer { translatedText } is the translation;
 	/// a failed answer tells why in { error }.
 	/// </summary>
 	internal class Tsv : Common.TranslationServiceOptions, Models.ITranslationService
 	{
-		/// <summary>Address of the service (Trh.To: the setting E.H3).</summary>
+		/// <summary>Address of the service (PageTranslator.TranslatePages: the setting E.H3).</summary>
 		internal string U { get; set; }
 
-		/// <summary>Language the texts are translated to (Trh.To: the setting E.H4).</summary>
+		/// <summary>Language the texts are translated to (PageTranslator.TranslatePages: the setting E.H4).</summary>
 		internal string L { get; set; }
 
 		/// <summary>Language the texts are in; "auto": the service finds it.</summary>

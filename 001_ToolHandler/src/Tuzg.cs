@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Index of the entry of Ckqc.U that Fjs checks.
+	/// Index of the entry of Ckqc.U that ScriptLinkExtractor checks.
 	/// </summary>
 	internal static class Tuzg
 	{

@@ -37,7 +37,7 @@ namespace Tool.Handler
                 // through to the plain copy.
                 if (Common.E.G9 == E.DownlaodSiteType.RDKA && MirrorTextRule.Enabled)
                 {
-                    if (obj.FileExtensionName.IsEquals(HtmlExtension.Value) || obj.FileExtensionName.IsEquals(Hiem.K) || obj.FileExtensionName.IsEquals(Kdpy.N) || obj.FileExtensionName.IsEquals(Rww.Kd))
+                    if (obj.FileExtensionName.IsEquals(HtmlExtension.Value) || obj.FileExtensionName.IsEquals(HtmExtension.Value) || obj.FileExtensionName.IsEquals(Kdpy.N) || obj.FileExtensionName.IsEquals(Rww.Kd))
                     {
                         var content = FileHelper.ReadText(filePath);
                         if (!content.IsWhiteSpace())
@@ -101,7 +101,7 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Rewrites a page. Lqu and Eylv edits run before Fjs.Gu, so links are extracted from
+        /// Rewrites a page. Lqu and Eylv edits run before ScriptLinkExtractor.Gu, so links are extracted from
         /// already edited content. Every failure is swallowed and the page then has no output.
         /// </summary>
         internal static void A2<T>(T obj, D1 dataModel, SavedObjectLookup dict, Rpt rpt, Cts cts, bool sp) where T : IOb
@@ -120,7 +120,7 @@ namespace Tool.Handler
 
                 var tempDirectory = string.Format(Ius.A, Ind.Sd, obj.FilePath);
                 tempDirectory.CreateDir();
-                var content = Fih.Racs(filePath, Encoding.UTF8);
+                var content = TextFileReader.ReadAllTextOrEmpty(filePath, Encoding.UTF8);
                 if (string.IsNullOrWhiteSpace(content))
                 {
                     content = "";
@@ -138,7 +138,7 @@ namespace Tool.Handler
                 Eylv.B(obj.FileName, ref content);
                 var list = new List<Mum>();
 
-                var link = Fjs.Gu(content);
+                var link = ScriptLinkExtractor.Gu(content);
 
                 var stringBuilder = new StringBuilder(content);
                 if (!sp)
@@ -165,7 +165,7 @@ namespace Tool.Handler
                                 // Every group feeds list through Obe.Amp. The swap at the end must
                                 // stay after all groups.
                                 var newUrl = Obe.Amp(href, list);
-                                // Only the part before the first Gocz.O is replaced; a link that
+                                // Only the part before the first LinkCutChar.Value is replaced; a link that
                                 // starts with it has no such part and is left as it is.
                                 var oldUrl = Aqba.A(item.B);
                                 if (oldUrl.Length > 0)
@@ -257,7 +257,7 @@ namespace Tool.Handler
                 content = SavedTextReplacer.ReplaceTexts(content);
                 content = Tyxh.B(content);
                 content = ScriptTextCleaner.Clean(content);
-                content = Edmv.J(content, obj.ObjectUrl);
+                content = TextReplacementRules.ApplyToTextFile(content, obj.ObjectUrl);
                 if (MirrorTextRule.Enabled)
                 {
                     content = MirrorTextRule.B(content, cts, rpt);
@@ -292,7 +292,7 @@ namespace Tool.Handler
                 }
                 catch (Exception)
                 {
-                    Loh.Log(string.Format(Dmy.Q, p), null);
+                    Loh.Log(string.Format(LogTextFormat.Value, p), null);
                     return false;
                 }
             }
@@ -338,12 +338,12 @@ namespace Tool.Handler
     internal class Aqba
     {
         /// <summary>
-        /// Returns the text before the first Gocz.O, or the whole string if it is absent. A leading
-        /// Gocz.O yields an empty string.
+        /// Returns the text before the first LinkCutChar.Value, or the whole string if it is absent. A leading
+        /// LinkCutChar.Value yields an empty string.
         /// </summary>
         internal static string A(string a)
         {
-            var i1 = a.IndexOf(Gocz.O);
+            var i1 = a.IndexOf(LinkCutChar.Value);
             if (i1 != -1)
             {
                 return a.SubStr(0, i1);

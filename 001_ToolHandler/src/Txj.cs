@@ -39,7 +39,7 @@ namespace Tool.Handler
 
             // Every method in this class derives fun1 and fun2 from obj.LinkFrom before building
             // the Chye it hands to its collector.
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             var l = Fph.Ghl(true, Oe.Rd(new Chye()
             {
@@ -146,7 +146,7 @@ namespace Tool.Handler
         internal static bool A5(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
         {
             var l = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Pyk.Glu(Oe.Rd(new Chye()
             {
@@ -269,7 +269,7 @@ namespace Tool.Handler
         internal static bool A8(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
         {
             var l = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
             Gbdt.Gsu(Oe.Rd(new Chye()
             {
                 Doc = doc,
@@ -356,9 +356,9 @@ namespace Tool.Handler
         internal static void A7(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
         {
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
-            Lwlt.Gpu(Oe.Rd(new Chye()
+            PictureLinkCollector.CollectFromPage(Oe.Rd(new Chye()
             {
                 Doc = doc,
                 Html = html,
@@ -423,7 +423,7 @@ namespace Tool.Handler
             // Does nothing when Qap.E has no row.
             if (!Qap.E.HasRow()) return;
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Zqsh.Gpus(Oe.Rd(new Chye()
             {
@@ -526,7 +526,7 @@ namespace Tool.Handler
         internal static void A9(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
         {
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Uer.A(Oe.Rd(new Chye()
             {
@@ -573,7 +573,7 @@ namespace Tool.Handler
         internal static void A4(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
         {
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Wjjfs.Gfu(Oe.Rd(new Chye()
             {
@@ -620,7 +620,7 @@ namespace Tool.Handler
         internal static void A3(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
         {
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
             Pjp.Gfe(Oe.Rd(new Chye()
             {
                 Doc = doc,
@@ -672,7 +672,7 @@ namespace Tool.Handler
         {
             var rw = new List<KeyValue>();
             var rv2 = new D1();
-            Fbpr.A(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
+            LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
             Fph.Gcdu(Oe.Rd(new Chye()
             {

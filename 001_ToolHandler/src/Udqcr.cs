@@ -23,7 +23,7 @@ namespace Tool.Handler
 
         internal static Regex Gr2()
         {
-            return new Regex(Gzudq.Zh, Co.Sic);
+            return new Regex(SourceUrlAddressPattern.Value, Co.Sic);
         }
 
         /// <summary>

@@ -20,8 +20,8 @@ namespace Tool.Handler
 		{
 			if (bo?.Rs == null || tr == null || dir == null || Ucxt.Cc(cts)) return;
 			var hds = new List<string> { Snmm.Tt(bo) };
-			hds.AddRange(Gpao.A(bo, rpt, dr, out _, out _, out var fileDat, out _));
-			hds.AddRange(Fpth.A(Fpth.Gct(bo)));
+			hds.AddRange(ResponseFileSplitter.Split(bo, rpt, dr, out _, out _, out var fileDat, out _));
+			hds.AddRange(ContentTypeLineBuilder.BuildLines(ContentTypeLineBuilder.CollectContentTypes(bo)));
 			hds.AddRange(Iye.A(Iye.B(bo.Rs)));
 			hds.AddRange(Nvcrl.A(Qzsb.GroupByStatus(bo.Rs)));
 			foreach (var d in fileDat)

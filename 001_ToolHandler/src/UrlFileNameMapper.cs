@@ -14,9 +14,9 @@ namespace Tool.Handler
 		/// <summary>
 		/// filePath is the address folder with leading and trailing slash; fileName the name without
 		/// extension: the header name when given, else the last segment, else defaultName. A query is
-		/// folded in as "_" plus 8 hex digits of its MD5 when qy is set or fe is Fze.J.
+		/// folded in as "_" plus 8 hex digits of its MD5 when qy is set or fe is QueryNameMode.J.
 		/// </summary>
-		internal static void MapUrlToFile(string url, out string filePath, out string fileName, string defaultName, int te, string fileHeaderName, Fze fe, string asValue, bool iwv, bool qy, NamingStageSettings pm)
+		internal static void MapUrlToFile(string url, out string filePath, out string fileName, string defaultName, int te, string fileHeaderName, QueryNameMode fe, string asValue, bool iwv, bool qy, NamingStageSettings pm)
 		{
 			filePath = Bcg.Cc;
 			fileName = defaultName;
@@ -28,7 +28,7 @@ namespace Tool.Handler
 			if (!string.IsNullOrWhiteSpace(fileHeaderName)) name = fileHeaderName.Trim().Trim('"');
 			var stem = Path.GetFileNameWithoutExtension(name);
 			if (string.IsNullOrEmpty(stem)) stem = Path.GetFileNameWithoutExtension(defaultName ?? "");
-			if (u.Query.Length > 1 && (qy || fe == Fze.J))
+			if (u.Query.Length > 1 && (qy || fe == QueryNameMode.J))
 			{
 				using var md5 = MD5.Create();
 				var h = md5.ComputeHash(Encoding.UTF8.GetBytes(u.Query));

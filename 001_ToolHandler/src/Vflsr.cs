@@ -68,7 +68,7 @@ namespace Tool.Handler
             }
             try
             {
-                var res = await Grq(Sdrb.Ghttp(model, url, rep, pi, ct), model.ObjectUrl, false);
+                var res = await Grq(StyleSheetRequestBuilder.CreateRequest(model, url, rep, pi, ct), model.ObjectUrl, false);
 
                 model.HttpStatusCode = (int)res.StatusCode;
                 model.ContentType = res.ContentType?.ToLower();
@@ -112,7 +112,7 @@ namespace Tool.Handler
                         else
                         {
                             // For EncodingAndAttributeNames.Utf8, the BOM is stripped and the bytes are decoded as UTF-8.
-                            // Without a BOM, Bzzy.Rsd handles the response.
+                            // Without a BOM, RestResponseUtf8Extensions.DecodeContentAsUtf8 handles the response.
                             if (res.RawBytes.RemoveUtf8Bom(out var bt))
                             {
                                 res.RawBytes = bt;
@@ -120,7 +120,7 @@ namespace Tool.Handler
                             }
                             else
                             {
-                                Bzzy.Rsd(res);
+                                RestResponseUtf8Extensions.DecodeContentAsUtf8(res);
                             }
                         }
                         // The charset rule is removed because the bytes below are always UTF-8,
@@ -137,7 +137,7 @@ namespace Tool.Handler
                 {
                     return await Grc(model, rep, url, times + 1, dym, cts, ct, pi);
                 }
-                Loh.Log(string.Format(Nnm.Mc, Ea.Nt, model.ObjectUrl));
+                Loh.Log(string.Format(Nnm.Mc, FileWriteTexts.RequestFailedLabel, model.ObjectUrl));
                 Am(cts);
                 return res;
             }

@@ -13,15 +13,15 @@ namespace Tool.Handler
         /// Rules come from records first, then pages, and are appended to wet.Rw only after both
         /// loops. Unless E.G21 is set, a record whose key is also a unique download gets no rule.
         /// </summary>
-        internal static void GetPageList(Dqqv dt, ref SiteRewriteRules wet)
+        internal static void GetPageList(SortedItemSet dt, ref SiteRewriteRules wet)
         {
-            var temp = new List<Fvxk>();
+            var temp = new List<RewriteRule>();
 
-            foreach (var kv in dt.B)
+            foreach (var kv in dt.Pages)
             {
                 if (!E.G21)
                 {
-                    if (dt.A.ContainsKey(kv.Key))
+                    if (dt.ToDownload.ContainsKey(kv.Key))
                     {
                         continue;
                     }
@@ -29,14 +29,14 @@ namespace Tool.Handler
                 AddRewrite(kv.Key, kv.Value, ref temp, wet);
             }
 
-            foreach (var kv in dt.C)
+            foreach (var kv in dt.Records)
             {
                 AddRewrite(kv.Key, kv.Value, ref temp, wet);
             }
 
             wet.Rw.AddRange(temp);
         }
-        internal static void AddRewrite(string u, IVd item, ref List<Fvxk> rw, SiteRewriteRules wet)
+        internal static void AddRewrite(string u, IVd item, ref List<RewriteRule> rw, SiteRewriteRules wet)
         {
             // Keys that do not parse as a URI produce no rule.
             var p = u.ToUri()?.AbsolutePath;
@@ -63,7 +63,7 @@ namespace Tool.Handler
             }
 
 
-            var temp = new Fvxk
+            var temp = new RewriteRule
             {
                 RwA = absolutePathHandled.TrimStartSlash(),
                 RwB = savePath.TrimStartSlash()

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Replacement of Epj.Zx.
+	/// Replacement of NoBreakSpaceText.Value.
 	/// </summary>
 	internal static class Vsev
 	{

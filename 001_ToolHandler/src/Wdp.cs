@@ -136,8 +136,8 @@ internal class Wdp
 
             // Names come from FileAutoId and filePath.Dse(te). FileHeaderName is replaced by
             // filePath here, so the name taken from the response is not kept.
-            var fe = filePath.Dse(te);
-            item.FileName = $"{item.FileAutoId.C10sc()}{Rvcp.Tpuh}{fe}";
+            var fe = filePath.ToFolderTag(te);
+            item.FileName = $"{item.FileAutoId.ToTenDigits()}{Rvcp.Tpuh}{fe}";
             item.FileHeaderName = filePath;
             var fn = Obe.Jbb($"{fe}{Rvcp.Tpuh}{item.FileName}");
             item.TempFileName = fn!;
@@ -146,7 +146,7 @@ internal class Wdp
             {
                 if (Ind.C.J1 == 0)
                 {
-                    item.TempFilePath = filePath.Dse(te + TaskDatabase.TempKindOffset);
+                    item.TempFilePath = filePath.ToFolderTag(te + TaskDatabase.TempKindOffset);
                 }
                 else
                 {

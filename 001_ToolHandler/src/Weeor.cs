@@ -56,7 +56,7 @@ namespace Tool.Handler
             var rwList = downloadHistoryList.Where(p => p.RwA != null && p.RwB != null)
                 .OrderBy(p => p.Mathod)
                 .ThenBy(p => p.Ext == Knpch.B ? 1: 0)
-                .Select(p => new Fvxk
+                .Select(p => new RewriteRule
                 {
                     RwA = p.RwA,
                     RwB = p.RwB
@@ -111,13 +111,13 @@ namespace Tool.Handler
                 return;
             }
 
-            Mzue.A(new Ezhb
+            Mzue.A(new DataFileCopy
             {
-                A = filename,
-                B = dir,
-                C = item.IsTxt,
-                D = rpt,
-                E = item.FileType
+                SourcePath = filename,
+                TargetPath = dir,
+                IsText = item.IsTxt,
+                Reporter = rpt,
+                FileType = item.FileType
             }, cts);
         }
     }

@@ -102,7 +102,7 @@ namespace Tool.Handler
                 {
                     if (copyCached && item.Value.FileCustomType == 1)
                     {
-                        var key = Fzgx.A(item.Value.Url);
+                        var key = UrlKeyLookup.MakeKey(item.Value.Url);
                         if (dym.Pv.TryGetValue(key, out var val))
                         {
                             var path2 = string.Format(DataFilePathFormat.Value, Gv.Dr, val);

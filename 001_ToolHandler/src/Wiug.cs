@@ -38,7 +38,7 @@ namespace Tool.Handler
                     }
                 }
             }
-            var parentDir = Dms.Gdn(url.ToUri().Host);
+            var parentDir = Dms.GetHostFolderName(url.ToUri().Host);
             var twoDir = Gpd(url);
             var d = string.Format(Ius.A, parentDir, twoDir);
             Sv(dir, d);
@@ -47,8 +47,8 @@ namespace Tool.Handler
 
         private static void Sv(string a, string dir)
         {
-            Ind.B = Dms.Gtd(dir); ;
-            Ind.A = a.HasValue() ? a : Dms.Gsd(dir); ;
+            Ind.B = Dms.GetTempFolder(dir); ;
+            Ind.A = a.HasValue() ? a : Dms.GetOutputFolder(dir); ;
             C();
             B();
 
@@ -58,7 +58,7 @@ namespace Tool.Handler
             }
 
             string.Format(Ius.A, E.D5, Ind.B).CreateDir();
-            Emat.A();
+            OutputFolderCreator.CreateOutputFolder();
         }
 
         private static void B()
@@ -84,7 +84,7 @@ namespace Tool.Handler
                 var title = Cpe.FetchPageTitle(url, false);
                 if (title.HasValue())
                 {
-                    title = title.Replace(Bcg.Cc, TitleSlashReplacement.Value).Trim(Fqyc.A, Osn.Tx);
+                    title = title.Replace(Bcg.Cc, TitleSlashReplacement.Value).Trim(DotTrimChar.Value, Osn.Tx);
                     if (title.HasValue())
                     {
                         title = string.Format(TitleFolderFormat.Value, title);

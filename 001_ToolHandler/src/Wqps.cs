@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Output rule set up by Hfng.A for saved text and copied files.
+	/// Output rule set up by SiteRuleInitializer.InitializeAll for saved text and copied files.
 	/// </summary>
 	internal static class Wqps
 	{

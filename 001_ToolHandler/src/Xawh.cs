@@ -48,7 +48,7 @@ namespace Tool.Handler
             string host = u.ToUri().Host;
 
             var url = new List<string> { host };
-            if (host.IsStartsWith(Fkjf.Bh))
+            if (host.IsStartsWith(WwwHostPrefix.Value))
             {
                 url.Add(host.SubStr(4, host.Length - 4));
             }

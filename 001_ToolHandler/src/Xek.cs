@@ -56,7 +56,7 @@ namespace Tool.Handler
 
 			foreach (var f in fs)
 			{
-				string ct = Edmv.C(Eyjq.A(f.B, b, c, dws), f.A);
+				string ct = TextReplacementRules.ApplyToStyleSheet(PageLinkReplacer.ReplaceLinks(f.B, b, c, dws), f.A);
 				B(f.A, ct);
 			}
 		}

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Cache file removed by Fdre.A: {0} data root, {1} site folder.
+	/// Cache file removed by TempFileCleaner.DeleteTempFiles: {0} data root, {1} site folder.
 	/// </summary>
 	internal static class Xnwrk
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Shortest length of the entry of Ckqc.U that Fjs accepts.
+	/// Shortest length of the entry of Ckqc.U that ScriptLinkExtractor accepts.
 	/// </summary>
 	internal static class Ygk
 	{

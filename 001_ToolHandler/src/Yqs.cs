@@ -9,7 +9,7 @@ namespace Tool.Handler
 	{
 		internal string FileMd5Len { get; set; }
 		internal string QueryPayloadMd5 { get; set; }
-		internal Ezhb DatPm { get; set; }
-		internal Etbq DatFileName { get; set; }
+		internal DataFileCopy DatPm { get; set; }
+		internal DataFileName DatFileName { get; set; }
 	}
 }

@@ -206,7 +206,7 @@ namespace Tool.Handler
 
 		/// <summary>
 		/// Extracts the page's links and sets their depth. It returns early, leaving PageHyperLinks
-		/// untouched, if ToUr gives null, the HTML does not parse, or Fvuyc.R3() is true.
+		/// untouched, if ToUr gives null, the HTML does not parse, or PageRewriteSwitches.LeavePageUntouched() is true.
 		/// </summary>
 		internal static void Gphl( ref D60 item, string ct )
 		{
@@ -220,10 +220,10 @@ namespace Tool.Handler
 			if( doc == null )
 				return;
 
-			if( Fvuyc.R3() )
+			if( PageRewriteSwitches.LeavePageUntouched() )
 				return;
 
-			Fbpr.A(item.LinkFrom, out var rs, out var rso );
+			LinkResolverSelector.GetResolvers(item.LinkFrom, out var rs, out var rso );
 
 			item.PageHyperLinks			= Fph.Ghl( false, new Chye
 			{

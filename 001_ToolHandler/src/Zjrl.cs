@@ -4,7 +4,7 @@ using HtmlAgilityPack;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Document rule set up by Hfng.A; B reports whether it built outdoc.
+	/// Document rule set up by SiteRuleInitializer.InitializeAll; B reports whether it built outdoc.
 	/// </summary>
 	internal static class Zjrl
 	{

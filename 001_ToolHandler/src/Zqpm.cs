@@ -10,7 +10,7 @@ namespace Tool.Handler
     {
         /// <summary>
         /// Only iframe records are checked; any other record always returns false, and the out
-        /// value from Guht.D is discarded.
+        /// value from WhiteListFrameRegistry.IsFrameOffWhiteList is discarded.
         /// </summary>
         internal static bool A(D7 d, List<string> ds)
         {
@@ -18,7 +18,7 @@ namespace Tool.Handler
             {
                 return false;
             }
-            return Guht.D(d.PageHyperLinkToUrl, ds, out var _);
+            return WhiteListFrameRegistry.IsFrameOffWhiteList(d.PageHyperLinkToUrl, ds, out var _);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Tool.Handler
             }
             mp.Pm.B = Ind.Sd;
             mp.Pm.C = E.G21;
-            return await Hlws.A(mp);
+            return await ErrorListResetStage.Run(mp);
         }
     }
 }

@@ -12,7 +12,7 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 2: the crawl of Dhvs Step 2 (Ydw.Dl → Ddm.B2 → Hbp.A, rounds Ieia.A / Fjpq.A, link finding
+	/// Job 2: the crawl of Dhvs Step 2 (Ydw.Dl → Ddm.B2 → Hbp.A, rounds Ieia.A / CrawlRoundSteps.Run, link finding
 	/// Fph, Searchcs, and Fmmk's depth and page limits). Hbp.A waits for good at its stamp check and
 	/// Smry.Gp asks for no page past its expiry stamp; both stay in force, so the rounds here begin
 	/// behind them: the start page seeded as Hbp.A seeds it, each page fetched by the request that
@@ -124,7 +124,7 @@ namespace Handler.Tests
 				new D60 { ObjectUrl = "f3", A1 = 3, FileCustomType = 1, IsIframe = true },
 				new D60 { ObjectUrl = "d2", A1 = 2, FileCustomType = 2 },
 			};
-			var r = Fmmk.Ads(all, depth, pages, c).Select(p => p.ObjectUrl);
+			var r = Fmmk.SelectRowsToFetch(all, depth, pages, c).Select(p => p.ObjectUrl);
 			Assert.Equal(picked.Split(',', StringSplitOptions.RemoveEmptyEntries).OrderBy(p => p), r.OrderBy(p => p));
 		}
 

@@ -17,7 +17,7 @@ namespace Handler.Tests
 	/// <summary>
 	/// Job 5: the download step that Ydw.Dl runs after the crawl (Dh.RunDownloads → Dp, BackgroundImageDownloadStep, FontDownloadStep, FlashDownloadStep, Df) fetches
 	/// the pictures, background images, fonts, flash files and other files whose links the crawl
-	/// stored, through the request layer (Hsv.Grf, Twxc, Hsbe), into the task's temp folders
+	/// stored, through the request layer (Hsv.Grf, ResourceRequestBuilder, Hsbe), into the task's temp folders
 	/// (Wdp.Dah), and records them (DownloadResultQueuer → Oie: D33, Eum; Df: D20).
 	/// </summary>
 	public class DownloadTests : IAsyncLifetime
@@ -102,7 +102,7 @@ namespace Handler.Tests
 			Seed(false, "missing.pdf");
 
 			await FileDownloadStep.Run(Dym(), new Cts(), true);
-			await Dlb.Wt(Dym(), new Cts());
+			await DownloadPassBase.WaitForPendingWrite(Dym(), new Cts());
 
 			var d20 = Assert.Single(new DuDa().GetList<D20>());
 			Assert.False(d20.IsDown);
@@ -117,9 +117,9 @@ namespace Handler.Tests
 		{
 			Seed(true, "docs/guide.pdf");
 
-			await Dp.A(Dym(), new Cts());
+			await PictureDownloadPass.A(Dym(), new Cts());
 			await FileDownloadStep.Run(Dym(), new Cts(), true);
-			await Dlb.Wt(Dym(), new Cts());
+			await DownloadPassBase.WaitForPendingWrite(Dym(), new Cts());
 			await FileDownloadStep.Run(Dym(), new Cts(), true);
 
 			Assert.Equal(1, Requests("img/logo.png"));
@@ -145,7 +145,7 @@ namespace Handler.Tests
 				c.Response.Close();
 			});
 
-			var r = await Hsbe.Grq(Twxc.Ghttp(new D20 { ObjectUrl = url }, url, null, 0, new CancellationTokenSource()), url, false);
+			var r = await Hsbe.Grq(ResourceRequestBuilder.CreateRequest(new D20 { ObjectUrl = url }, url, null, 0, new CancellationTokenSource()), url, false);
 			await serve;
 
 			Assert.Equal(code, (int)r.StatusCode);
@@ -161,7 +161,7 @@ namespace Handler.Tests
 			try
 			{
 				var das = new Oie();
-				das.St(new Dlx { E = new List<Eum> { new Eum { Url = site.Url, HttpStatusCode = 404 } } });
+				das.St(new WriteBatch { FailedRequests = new List<Eum> { new Eum { Url = site.Url, HttpStatusCode = 404 } } });
 				Assert.True(das.B(Dym()).Wait(TimeSpan.FromSeconds(10)));
 			}
 			finally

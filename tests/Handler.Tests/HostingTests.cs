@@ -44,7 +44,7 @@ namespace Handler.Tests
 				Jxfxj.A(ref wet);
 
 				var r = Assert.Single(wet.Rw);
-				Assert.Equal(("old.html", Lszw.Rg, false), (r.RwA, r.RwB, r.A));
+				Assert.Equal(("old.html", Lszw.Rg, false), (r.RwA, r.RwB, r.IsRewrite));
 				var php = File.ReadAllText(Path.Combine(d, "out", Lszw.Rg));
 				Assert.Contains(string.Format(Zgfy.Pk, "/old.html", "/a.html"), php);
 				Assert.DoesNotContain("/gone", php);
@@ -86,7 +86,7 @@ namespace Handler.Tests
 				Assert.Equal("body{}", File.ReadAllText(d + "/site/css/main.css"));
 				Assert.Equal("<p>a</p>", File.ReadAllText(d + "/site/data/list_get_q1"));
 				// The handler's default file is the saved response.
-				Gpao.A(page, Rpt(), dr, out _, out var dfp, out _, out _);
+				ResponseFileSplitter.Split(page, Rpt(), dr, out _, out var dfp, out _, out _);
 				Assert.True(File.Exists(dr.B + dfp));
 				var h = File.ReadAllText(d + "/site/list.php");
 				foreach (var l in new[] { "# GET /list.php", "Content-Type\ttext/html", "q9\tapplication/json", "q9\t404" })
@@ -110,7 +110,7 @@ namespace Handler.Tests
 		public void RewriteRuleOnlyWhereTheSavedPathDiffers(string u, string fp, string fn, string rule)
 		{
 			var wet = new SiteRewriteRules();
-			var rw = new List<Fvxk>();
+			var rw = new List<RewriteRule>();
 			Vkrt.AddRewrite(u, new D6 { FilePath = fp, FileName = fn }, ref rw, wet);
 			Assert.Equal(rule, rw.Select(p => p.RwA + ">" + p.RwB).SingleOrDefault());
 		}
@@ -123,11 +123,11 @@ namespace Handler.Tests
 		{
 			E.G21 = g21;
 			IVd V(string n) => new D6 { FilePath = "/", FileName = n + ".html" };
-			var dt = new Dqqv
+			var dt = new SortedItemSet
 			{
-				A = new Dictionary<string, IVd> { ["http://h/a"] = V("a") },
-				B = new Dictionary<string, IVd> { ["http://h/a"] = V("a"), ["http://h/b"] = V("b") },
-				C = new Dictionary<string, IVd> { ["http://h/c"] = V("c") },
+				ToDownload = new Dictionary<string, IVd> { ["http://h/a"] = V("a") },
+				Pages = new Dictionary<string, IVd> { ["http://h/a"] = V("a"), ["http://h/b"] = V("b") },
+				Records = new Dictionary<string, IVd> { ["http://h/c"] = V("c") },
 			};
 			var wet = new SiteRewriteRules();
 			Vkrt.GetPageList(dt, ref wet);
@@ -140,7 +140,7 @@ namespace Handler.Tests
 		{
 			var wet = new SiteRewriteRules();
 			wet.Ds["http://h/list?p=2"] = new Owq { AbsolutePath = "/old-list" };
-			var rw = new List<Fvxk>();
+			var rw = new List<RewriteRule>();
 			Vkrt.AddRewrite("http://h/list?p=2", new D6 { FilePath = "/", FileName = "list_p2.html" }, ref rw, wet);
 			Assert.Equal("old-list>list_p2.html", rw.Select(p => p.RwA + ">" + p.RwB).Single());
 		}
@@ -155,7 +155,7 @@ namespace Handler.Tests
 		public void ContentTypeLines(string[] types, string[] lines)
 		{
 			var rs = types.Select((t, i) => R(((char)('a' + i)).ToString(), 200, t)).ToList();
-			Assert.Equal(lines, Fpth.A(Fpth.Gct(new Owq { Rs = rs })));
+			Assert.Equal(lines, ContentTypeLineBuilder.BuildLines(ContentTypeLineBuilder.CollectContentTypes(new Owq { Rs = rs })));
 		}
 
 		[Theory]

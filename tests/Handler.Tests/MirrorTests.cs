@@ -15,7 +15,7 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 7: the links of the saved pages and style sheets point at the local files, and the mirror
-	/// is written (Crh.A → Psc.A → LinkTableBuilder, Cec → Prh/Txj/Eyjq, Lhi, Tvsl).
+	/// is written (Crh.A → Psc.A → LinkTableBuilder, Cec → Prh/Txj/PageLinkReplacer, Lhi, Tvsl).
 	/// </summary>
 	public class MirrorTests
 	{
@@ -83,7 +83,7 @@ namespace Handler.Tests
 			var dws = new List<Func<string, string>>();
 			if (wrap) dws.Add(p => p.ToUpperInvariant());
 			var kvs = new List<KeyValue> { new KeyValue("b/c.html", "b/c") };
-			Assert.Equal(html, Eyjq.A("<p><a href=\"b/c.html\">x</a></p>", new List<Mum>(), kvs, dws));
+			Assert.Equal(html, PageLinkReplacer.ReplaceLinks("<p><a href=\"b/c.html\">x</a></p>", new List<Mum>(), kvs, dws));
 		}
 
 		/// <summary>A style sheet links a downloaded picture relative to its own folder and keeps the address of one that wasn't.</summary>
@@ -125,9 +125,9 @@ namespace Handler.Tests
 			{
 				Directory.CreateDirectory(root);
 				File.WriteAllText(root + "/in", content);
-				Assert.True(Mzue.A(new Ezhb { A = root + "/in", B = root + "/o/p.html", C = text, D = new Rpt(), E = 1 }, new Cts()));
+				Assert.True(Mzue.A(new DataFileCopy { SourcePath = root + "/in", TargetPath = root + "/o/p.html", IsText = text, Reporter = new Rpt(), FileType = 1 }, new Cts()));
 				Assert.Contains("charset=\"" + charset + "\"", File.ReadAllText(root + "/o/p.html"));
-				Assert.False(Mzue.A(new Ezhb { A = root + "/in", B = "", C = text, D = new Rpt(), E = 1 }, new Cts()));
+				Assert.False(Mzue.A(new DataFileCopy { SourcePath = root + "/in", TargetPath = "", IsText = text, Reporter = new Rpt(), FileType = 1 }, new Cts()));
 			}
 			finally
 			{

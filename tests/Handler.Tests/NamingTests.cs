@@ -56,7 +56,7 @@ namespace Handler.Tests
 			E.G9 = Fp.Is;
 			Ind.Sd = "/tmp/out";
 			var d = new D6 { ObjectUrl = url, Qy = qy, FileExtensionName = ".html" };
-			UrlNaming.UrlDefault(d, Pm());
+			UrlNaming.NamePage(d, Pm());
 			Assert.Equal((path, name), (d.FilePath, d.FileName));
 		}
 
@@ -66,7 +66,7 @@ namespace Handler.Tests
 			E.G9 = Fp.Is;
 			Ind.Sd = "/tmp/out";
 			var d = new D6 { ObjectUrl = "http://h/d/" + new string('x', 300) + ".html", FileExtensionName = ".html" };
-			UrlNaming.UrlDefault(d, Pm());
+			UrlNaming.NamePage(d, Pm());
 			Assert.Equal("/d/", d.FilePath);
 			Assert.Matches("^x+_[0-9a-f]{8}", d.FileName);
 			Assert.True((Ind.Sd + d.FilePath + d.FileName).Length <= LongPathShortener.MaxPathLength);
@@ -82,7 +82,7 @@ namespace Handler.Tests
 			var pm = Pm();
 			pm.Ds.Add("/b");
 			var l = new List<D6> { new D6 { ObjectUrl = url } };
-			Assert.True(FileNameAssigner.Assign(ref l, new Cts(), UrlNaming.UrlDefault, pm, 10, pm.Rpt, "pages"));
+			Assert.True(FileNameAssigner.Assign(ref l, new Cts(), UrlNaming.NamePage, pm, 10, pm.Rpt, "pages"));
 			Assert.Matches(name, l[0].FileName);
 		}
 
@@ -93,7 +93,7 @@ namespace Handler.Tests
 			var l = new List<D6> { new D6 { FilePath = "/pp/x/", FileName = "a", Md5Value = "m", TempFileName = "t", Pp = "/pp/" } };
 			try
 			{
-				UnitHandler.GenerateFile(ref l, UrlNaming.UrlDefault, 1, p => ".html", Pm(), new Cts());
+				UnitHandler.GenerateFile(ref l, UrlNaming.NamePage, 1, p => ".html", Pm(), new Cts());
 			}
 			finally
 			{

@@ -12,9 +12,9 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 4: the script link pass (Dh.A → Ds.A; the scan Fjs) on the task the start sets up (behind
+	/// Job 4: the script link pass (Dh.A → ScriptParsePass.Run; the scan ScriptLinkExtractor) on the task the start sets up (behind
 	/// Dhvs's licence check and Ddm's checks, where Ddm.B2 runs Dh.A). Ds's store (Koccm) and its scan
-	/// (Ds.Ej's key check, Fjs.Gu's check data) stay refused; tests of the scan begin behind them.
+	/// (Ds.Ej's key check, ScriptLinkExtractor.Gu's check data) stay refused; tests of the scan begin behind them.
 	/// </summary>
 	public class ScriptTests : IDisposable
 	{
@@ -65,7 +65,7 @@ namespace Handler.Tests
 			// Behind the checks: the page rule's second pass over the script's text, joined as Ds.Ej joins it.
 			var item = Xilh.B(da.GetList<D10>(), Scof.ScJs).Single();
 			var data = new Jds();
-			Fjs.D(item, Hlrh.A(File.ReadAllText(Path.Combine(Site.Root, "script.js")), 1).Select(p => new Wzkv { A = p.C, B = p.B }).ToList(), ref data, new Kvln(false));
+			ScriptLinkExtractor.AddPageLinks(item, PageAddressSecondPass.Find(File.ReadAllText(Path.Combine(Site.Root, "script.js")), 1).Select(p => new Wzkv { A = p.C, B = p.B }).ToList(), ref data, new Kvln(false));
 			var l = Assert.Single(data.Page);
 			Assert.Equal((u + "js.html", "js.html", u + "script.js", u), (l.ToUrl, l.Link, l.FromJsUrl, l.PageUrl));
 		}
@@ -107,7 +107,7 @@ namespace Handler.Tests
 		{
 			Ind.Hts = new List<string> { "h" };
 			var data = new Jds();
-			Fjs.A(Item("http://h/index.html", "http://h/b/s.js"), new List<Wzkv> { new Wzkv { A = link, B = link } }, ref data, new Kvln(any));
+			ScriptLinkExtractor.AddScriptLinks(Item("http://h/index.html", "http://h/b/s.js"), new List<Wzkv> { new Wzkv { A = link, B = link } }, ref data, new Kvln(any));
 			Assert.Equal(url == null ? new string[0] : new[] { url }, data.Js.Select(p => p.ToUrl));
 		}
 
@@ -118,8 +118,8 @@ namespace Handler.Tests
 			var data = new Jds();
 			var links = new List<Wzkv> { new Wzkv { A = "http://other/f.zip", B = "http://other/f.zip" } };
 			var item = Item("http://h/index.html", "http://h/s.js");
-			Fjs.E(item, links, ref data, new Kvln(false));
-			Fjs.D(item, links, ref data, new Kvln(false));
+			ScriptLinkExtractor.AddFileLinks(item, links, ref data, new Kvln(false));
+			ScriptLinkExtractor.AddPageLinks(item, links, ref data, new Kvln(false));
 			Assert.Equal(new[] { "http://other/f.zip" }, data.File.Select(p => p.ToUrl));
 			Assert.Empty(data.Page);
 		}
@@ -127,14 +127,14 @@ namespace Handler.Tests
 		[Fact]
 		public void The_scan_finds_nothing_while_its_check_data_is_missing()
 		{
-			Fwqh.Ga = new RegexLinkRule { Reg = new System.Text.RegularExpressions.Regex("\"[^\"]+\\.html\""), SecondPass = 1 };
+			LinkRegexRules.Pages = new RegexLinkRule { Reg = new System.Text.RegularExpressions.Regex("\"[^\"]+\\.html\""), SecondPass = 1 };
 			try
 			{
-				var j = Fjs.Gu(File.ReadAllText(Path.Combine(Site.Root, "script.js")));
+				var j = ScriptLinkExtractor.Gu(File.ReadAllText(Path.Combine(Site.Root, "script.js")));
 				Assert.Empty(j.Page);
 				Assert.Empty(j.Page1);
 			}
-			finally { Fwqh.Ga = null; }
+			finally { LinkRegexRules.Pages = null; }
 		}
 	}
 }

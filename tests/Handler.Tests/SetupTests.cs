@@ -12,7 +12,7 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 1: the start sets a task up from its settings (Program.Setup), and the engine's chain
-	/// (Piz.B → Zyyq.A → Inh.A → Hlws.A → Uexp.A) makes its folders (Wiug), its database (Inx), its
+	/// (Piz.B → Zyyq.A → Inh.A → ErrorListResetStage.Run → Uexp.A) makes its folders (Wiug), its database (Inx), its
 	/// filters and hosts (Kisl → Trqz, Toul; Xawh, Llkg) and probes the site (Pajw); it stops at the
 	/// licence check of Dhvs.A.
 	/// </summary>

@@ -12,9 +12,9 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 3: the style sheet pass (Fwcs.Grl → DataModelObjectHandler.Get → GetExternalStyleCalHandler
-	/// through Vflsr.Grc, Wdp.Dah; parsing: CssObjectHandler, Daht in FontHandler.cs) on the task the
-	/// start sets up (behind Dhvs's licence check and Ddm's token check, where Elh.A → Fwcs.B runs it).
+	/// Job 3: the style sheet pass (PageAnalysisStep.SaveLinkData → DataModelObjectHandler.Get → GetExternalStyleCalHandler
+	/// through Vflsr.Grc, Wdp.Dah; parsing: CssObjectHandler, FontLinkCollector in FontHandler.cs) on the task the
+	/// start sets up (behind Dhvs's licence check and Ddm's token check, where Elh.A → PageAnalysisStep.AnalysePages runs it).
 	/// </summary>
 	public class StyleSheetTests : IDisposable
 	{
@@ -55,7 +55,7 @@ namespace Handler.Tests
 			var u = site.Url;
 			var da = new DuDa();
 
-			await Fwcs.Grl(dym, mp.Cts);
+			await PageAnalysisStep.SaveLinkData(dym, mp.Cts);
 
 			var style = Assert.Single(da.GetList<D9>());
 			Assert.Equal((u + "style.css", 200), (style.ObjectUrl, style.HttpStatusCode));
@@ -68,7 +68,7 @@ namespace Handler.Tests
 			Assert.Empty(da.GetList<D18>());
 
 			// Behind the check: the next round runs the same pass on the pending import.
-			await Fwcs.Grl(dym, mp.Cts);
+			await PageAnalysisStep.SaveLinkData(dym, mp.Cts);
 
 			Assert.Equal(new[] { u + "more.css", u + "style.css" }, da.GetList<D9>().Select(p => p.ObjectUrl).OrderBy(p => p));
 			Assert.True(da.GetList<D8>().All(p => p.IsDownload));
@@ -84,8 +84,8 @@ namespace Handler.Tests
 			CssFetchReport.OnFetched = (ok, url) => { lock (told) told.Add((ok, url)); };
 			try
 			{
-				await Fwcs.Grl(dym, mp.Cts);
-				await Fwcs.Grl(dym, mp.Cts);
+				await PageAnalysisStep.SaveLinkData(dym, mp.Cts);
+				await PageAnalysisStep.SaveLinkData(dym, mp.Cts);
 			}
 			finally { CssFetchReport.OnFetched = null; }
 
@@ -130,8 +130,8 @@ namespace Handler.Tests
 		public void Every_url_in_a_font_src_list_is_found_but_kept_only_while_the_date_check_passes()
 		{
 			var d = Sheet("http://h/css/s.css", "@font-face { font-family: F; src: url(f.eot); src: url(\"f.woff2\") format(\"woff2\"), url('../f.woff') format(\"woff\"), local(F); }", out var doc);
-			Assert.Equal(new[] { "f.eot", "f.woff2", "../f.woff" }, Daht.Gft(doc));
-			Assert.Empty(Daht.Gfu(doc, d));
+			Assert.Equal(new[] { "f.eot", "f.woff2", "../f.woff" }, FontLinkCollector.GetFontFaceUrls(doc));
+			Assert.Empty(FontLinkCollector.Gfu(doc, d));
 		}
 	}
 }

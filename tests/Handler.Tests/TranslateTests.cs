@@ -11,7 +11,7 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 11: once the site is written, Trh.To translates its pages (Trh.ToNext, Tsh) with the
+	/// Job 11: once the site is written, PageTranslator.TranslatePages translates its pages (PageTranslator.TranslateFiles, HtmlTextTranslator) with the
 	/// service Tsv of the settings E.H3 and E.H4, here the stand-in stubs/TranslateServer.
 	/// </summary>
 	public class TranslateTests : IDisposable
@@ -49,7 +49,7 @@ namespace Handler.Tests
 		{
 			E.H3 = url;
 			E.H4 = lang;
-			Trh.To(pages, new Rpt { Rt = m => msgs.Add(m.Text) });
+			PageTranslator.TranslatePages(pages, new Rpt { Rt = m => msgs.Add(m.Text) });
 		}
 
 		[Fact]

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Second pass over a page text for page addresses; the same search as Jlrh.A.
+	/// </summary>
+	internal static class PageAddressSecondPass
+	{
+		internal static List<TextLink> Find(string s, int n) => Jlrh.A(s, n);
+	}
+}

@@ -1,0 +1,11 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Attribute names.
+	/// </summary>
+	internal static class PreloadAsAttributeName
+	{
+		/// <summary>Kind of a preloaded resource.</summary>
+		internal const string Value = "as";
+	}
+}

@@ -1,0 +1,11 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Content of the site cache file read by Pajw.
+	/// </summary>
+	internal class SiteCacheContent
+	{
+		public string Encoding { get; set; }
+		public bool Http2 { get; set; }
+	}
+}
