@@ -104,13 +104,13 @@ namespace Tool.Models
 		public string RwA { get; set; }
 		public string RwB { get; set; }
 		public List<Owqz> Rs { get; set; }
-		public List<Kzxo> UrlRedirect { get; set; }
+		public List<RedirectEntry> UrlRedirect { get; set; }
 	}
 
 	/// <summary>
 	/// Responses grouped by query and payload.
 	/// </summary>
-	internal class QueryPayloadGroup : IRm
+	internal class QueryPayloadGroup : IQueryPayload
 	{
 		public string QueryPayloadMd5 { get; set; }
 		public string Query { get; set; }
@@ -125,7 +125,7 @@ namespace Tool.Models
 	internal class SiteRewriteRules
 	{
 		internal Dictionary<string, Owq> Ds { get; set; } = new Dictionary<string, Owq>();
-		internal List<List<Kzxo>> Hpl { get; set; } = new List<List<Kzxo>>();
+		internal List<List<RedirectEntry>> Hpl { get; set; } = new List<List<RedirectEntry>>();
 		internal List<RewriteRule> Rw { get; set; } = new List<RewriteRule>();
 	}
 }

@@ -35,7 +35,7 @@ namespace Tool.Models
 	/// <summary>
 	/// Common stored part of the object records.
 	/// </summary>
-	internal class DownloadObjectRecord : IOb, IDu, IVd
+	internal class DownloadObjectRecord : IOb, IStorableRecord, ISavedFileLocation
 	{
 		[BsonId]
 		public int _id { get; set; }

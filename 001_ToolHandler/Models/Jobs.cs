@@ -59,7 +59,7 @@ namespace Tool.Models
 		internal Dictionary<string, Yncho> Us { get; set; }
 		internal string OutputFolder { get; set; }
 		internal Cts Cts { get; set; }
-		internal Imeih Pm { get; set; }
+		internal EntryPageSaveInfo Pm { get; set; }
 		internal RunMode Result { get; set; }
 		internal Action<D22, int> Rep { get; set; }
 	}

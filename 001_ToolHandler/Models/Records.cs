@@ -142,7 +142,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A style link of a page.
 	/// </summary>
-	internal class D8 : IDu
+	internal class D8 : IStorableRecord
 	{
 		[BsonId]
 		public int _id { get; set; }
@@ -168,7 +168,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A script link of a page.
 	/// </summary>
-	internal class D10 : IDu
+	internal class D10 : IStorableRecord
 	{
 		[BsonId]
 		public int _id { get; set; }
@@ -193,7 +193,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A background picture link.
 	/// </summary>
-	internal class D12 : IDu
+	internal class D12 : IStorableRecord
 	{
 		public int LinkFrom { get; set; }
 		public Guid BgImgGuid { get; set; }
@@ -255,7 +255,7 @@ namespace Tool.Models
 	/// <summary>
 	/// A file link.
 	/// </summary>
-	internal class D20A : IDu
+	internal class D20A : IStorableRecord
 	{
 		public int LinkFrom { get; set; }
 		public Guid FileGuid { get; set; }

@@ -37,7 +37,7 @@ namespace Tool.Handler
 		/// Sets the task's settings (mode E.G9 and the report of mode 8 ReportSwitches.WriteDownloadedFilesReport, data folder E.D5 =
 		/// OUTDIR.data beside the output, options Ind.C, link, picture and script selectors E.B3, E.B4,
 		/// E.C1) and returns the task of the start address url with the output folder dir, as Piz.B
-		/// takes it; its folders and database follow in Inh.A.
+		/// takes it; its folders and database follow in JobInitializer.Initialize.
 		/// </summary>
 		internal static Trww Setup(string url, string dir, int mode)
 		{
@@ -51,14 +51,14 @@ namespace Tool.Handler
 			E.B3 = new List<D4A> { new D4A("a", "href"), new D4A(Ss.Xw, "src") };
 			// The pictures of the pages (PictureLinkCollector.CollectFromPage): found in the crawl, linked to their local files in the mirror (Txj.A7).
 			E.B4 = new List<D4A> { new D4A("img", "src") };
-			// The scripts of the pages (Gbdt.Gsu): found in the crawl, linked to their local files in the mirror (Txj.A8).
+			// The scripts of the pages (ScriptLinkCollector.CollectScripts): found in the crawl, linked to their local files in the mirror (Txj.A8).
 			E.C1 = new List<D4A> { new D4A("script", "src") };
 			return new Trww
 			{
 				Us = new Dictionary<string, Yncho> { [url] = new Yncho(1) },
 				OutputFolder = dir,
 				Cts = new Cts(),
-				Pm = new Imeih(),
+				Pm = new EntryPageSaveInfo(),
 				Rep = (p, s) => { }
 			};
 		}

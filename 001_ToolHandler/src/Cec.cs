@@ -188,7 +188,7 @@ namespace Tool.Handler
                 {
                     return Tvsl.A1(item, rp, ct);
                 }
-                Lhi.A(dataModel.Dict, item, rp, ct);
+                StyleSheetLinkRewriter.RewriteAndSave(dataModel.Dict, item, rp, ct);
                 return Task.CompletedTask;
             }, rpt, cts);
         }

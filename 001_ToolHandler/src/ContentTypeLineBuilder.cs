@@ -12,7 +12,7 @@ namespace Tool.Handler
         /// Builds the content-type lines for one page. Returns no lines when the list is empty or
         /// when Tkslq.J is off.
         /// </summary>
-        internal static List<string> BuildLines(List<Lvfq> list)
+        internal static List<string> BuildLines(List<QueryContentType> list)
         {
             var hds = new List<string>();
             if (!list.HasRow())
@@ -38,14 +38,14 @@ namespace Tool.Handler
                 // The most frequent type becomes the default. The sort is stable, so a tie goes to
                 // the type seen first. For entries typed a, b, a, type a is the default and only
                 // the b entry gets its own lines.
-                var gs = list.GroupBy(p => p.ContentType, (m, ks) => new KeyValuePair<string, IEnumerable<Lvfq>>(m, ks)).OrderByDescending(p => p.Value.Count()).ToList();
+                var gs = list.GroupBy(p => p.ContentType, (m, ks) => new KeyValuePair<string, IEnumerable<QueryContentType>>(m, ks)).OrderByDescending(p => p.Value.Count()).ToList();
                 var ct = gs.First().Key;
                 var mdsum = string.Format(md, ct);
                 hds.Add(mdsum);
                 // Only entries that differ from the default get per-query lines. A null hash is
                 // keyed as Grot.M.
                 var dicts = list.Where(p => p.ContentType != ct).ToDict(p => p.QueryPayloadMd5 ?? Grot.M, p => p);
-                foreach (var dict in dicts.Select(p => new Lvfq
+                foreach (var dict in dicts.Select(p => new QueryContentType
                 {
                     Payload = p.Value.Payload,
                     Query = p.Value.Query,
@@ -65,12 +65,12 @@ namespace Tool.Handler
         /// Collects one content type per distinct query and payload. Records without a content type
         /// are dropped.
         /// </summary>
-        internal static List<Lvfq> CollectContentTypes(Owq md)
+        internal static List<QueryContentType> CollectContentTypes(Owq md)
         {
             var contenttypes = md.Rs.Where(p => p.ContentType.HasValue()).ToList();
             if (contenttypes.Count == 0)
             {
-                return new List<Lvfq>();
+                return new List<QueryContentType>();
             }
 
             var newCts = contenttypes.Select(m =>
@@ -84,14 +84,14 @@ namespace Tool.Handler
                     return null;
                 }
 
-                return new Lvfq
+                return new QueryContentType
                 {
                     ContentType = ct,
                     QueryPayloadMd5 = m.QueryPayloadMd5,
                     Query = m.Query,
                     Payload = m.Payload
                 };
-            }).Where(p => p != null).GroupBy(p => new { ContentType = p.ContentType.ToLower(), p.QueryPayloadMd5, p.Query, p.Payload }, (p, rs) => new Lvfq
+            }).Where(p => p != null).GroupBy(p => new { ContentType = p.ContentType.ToLower(), p.QueryPayloadMd5, p.Query, p.Payload }, (p, rs) => new QueryContentType
             {
                 ContentType = p.ContentType,
                 QueryPayloadMd5 = p.QueryPayloadMd5,

@@ -168,7 +168,7 @@ namespace Tool.Handler
                               Css = css,
                               Source = item.LinkFrom == 20 ? DocumentSource.In : DocumentSource.YY,
                           };
-                          Parse(doc, pr, ref dm, Lfgvq.B);
+                          Parse(doc, pr, ref dm, AnalysisOptions.PageCssKinds);
                       }
                   }
                   return Task.CompletedTask;

@@ -31,7 +31,7 @@ namespace Tool.Handler
 			await ObjectExt.TaskStatusAsync(PendingWrite, 1000, num => Obe.Msg(dym, string.Format(Tqzw.K, num)), cts.M);
 		}
 
-		protected static async Task InsertData<T>(List<T> list, Dym dym, Cts cts) where T : IDu, new()
+		protected static async Task InsertData<T>(List<T> list, Dym dym, Cts cts) where T : IStorableRecord, new()
 		{
 			if (list.Count == 0)
 			{
@@ -72,7 +72,7 @@ namespace Tool.Handler
 		/// <summary>
 		/// Unlike the inserts, an empty list still starts a write.
 		/// </summary>
-		protected static async Task UpdateData<T>(List<T> list, Dym dym, Cts cts) where T : IDu, new()
+		protected static async Task UpdateData<T>(List<T> list, Dym dym, Cts cts) where T : IStorableRecord, new()
 		{
 			await WaitForPendingWrite(dym, cts);
 			PendingWrite = Task.Run(() => { DaUrl.Updates(list); });
@@ -118,10 +118,10 @@ namespace Tool.Handler
 			var downTotal = total - p.Count;
 			var pageSize = Sdc.A();
 
-			// Type 3 fetches through ScriptFetcher.Fetch. Every other type uses Hsv.Grf.
+			// Type 3 fetches through ScriptFetcher.Fetch. Every other type uses FileFetcher.FetchFile.
 			Func<T, Dym, Cts, Task<RestResponse>> func = (item, rp, ct) => te == 3
 				? ScriptFetcher.Fetch(item, rp, ct)
-				: Hsv.Grf(item, rp, ct);
+				: FileFetcher.FetchFile(item, rp, ct);
 
 			Oie das = new();
 			await ObjectExt.RunTaskParallelProcessingAsync(p, pageSize, 100,

@@ -46,11 +46,11 @@ namespace Tool.Handler
             {
                 num++;
                 string path = string.Format(Hdnm.Xy, favFolder, item.FilePath, item.FileName);
-                // A file recorded as downloaded but absent on disk still gets a row, with Hzay.Uo
+                // A file recorded as downloaded but absent on disk still gets a row, with MissingFileSizeText.Value
                 // in place of a size.
                 string size = File.Exists(path)
                     ? DirectoryHelper.HumanFilesize(FileHelper.GetFileSize(path), 1)
-                    : Hzay.Uo;
+                    : MissingFileSizeText.Value;
                 sb.Append(string.Format(Nz.Kc, num, item.ObjectUrl, item.FileName, size));
             }
 

@@ -14,7 +14,7 @@ namespace Tool.Handler
         /// </summary>
         internal static async Task Run(Models.Dym dym, Models.Cts cts, bool al)
         {
-            Common.Obe.Msg(dym, Ltv.Ei);
+            Common.Obe.Msg(dym, HandlingFileLinksMessage.Value);
 
             var FileGrabDetailList = DaUrl.GetList<Models.D20>();
             if (al == false)

@@ -11,7 +11,7 @@ internal class Fmmk
     /// Turns the links found on the pages in lists into new rows, picks which ones to fetch,
     /// records them in Dls and hands one combined batch to the background writer.
     /// </summary>
-    internal static void Sd(List<D60> lists, Dym dym, int d, int n, Htzj htzj)
+    internal static void Sd(List<D60> lists, Dym dym, int d, int n, CrawlRoundState htzj)
     {
         Obe.Msg(dym, Fj.Pk);
         var pageHyperLinks = new List<D7>();
@@ -48,7 +48,7 @@ internal class Fmmk
             // Targets already in Dls or Ers are dropped, so a URL is not queued again in a later
             // round.
             var clkURkfd = p.PageHyperLinkToUrl;
-            clkURkfd = Hxlib.D(clkURkfd);
+            clkURkfd = AddressKeys.ToAddressKey(clkURkfd);
             if (dym.Dls.ContainsKey(clkURkfd!)) return false;
             if (dym.Ers.ContainsKey(clkURkfd!)) return false;
             return true;
@@ -57,7 +57,7 @@ internal class Fmmk
         // Progress is reported once per batch of 5000.
         uds.ForBatch<D7A>(5000, (ps, s, t) =>
         {
-            Obe.Msg(dym, string.Format(Hzdc.F, CheckingPagesLabel.Value, s, t, uds.Count));
+            Obe.Msg(dym, string.Format(ProgressRangeFormat.Value, CheckingPagesLabel.Value, s, t, uds.Count));
             foreach (var p in ps)
             {
                 var toUrl = Obe.Tol(p.PageHyperLinkToUrl);
@@ -78,7 +78,7 @@ internal class Fmmk
                     PageUrl = p.PageUrl,
                 };
                 var clkURk = toUrl;
-                clkURk = Hxlib.D(clkURk);
+                clkURk = AddressKeys.ToAddressKey(clkURk);
                 // Metadata already known in Mps wins over guessing from the extension, and that
                 // includes LinkFrom.
                 if (dym.Mps.TryGetValue(clkURk!, out var md))
@@ -151,7 +151,7 @@ internal class Fmmk
             foreach (var p in lst)
             {
                 var clkURkf = p.ObjectUrl;
-                clkURkf = Hxlib.D(clkURkf);
+                clkURkf = AddressKeys.ToAddressKey(clkURkf);
                 // Registering the picks here is what makes the filter above skip them next round.
                 if (!dym.Dls.ContainsKey(clkURkf!)) dym.Dls.TryAdd(clkURkf!, p);
             }
@@ -188,7 +188,7 @@ internal class Fmmk
             dm.ChangedPages = lists;
         }
 
-        DownloadResultQueuer.Enqueue<D60>(lists, dym, 1, dm, htzj.Das);
+        DownloadResultQueuer.Enqueue<D60>(lists, dym, 1, dm, htzj.RecordWriter);
     }
 
     internal static List<D60> SelectRowsToFetch(List<D60> allLists, int d, int n, List<D60> temp)

@@ -64,7 +64,7 @@ namespace Tool.Handler
             foreach (Match match in matches)
             {
                 // Only values that Crq accepts and writes into t are kept.
-                if (match.Value.Crq(ref t)) { ls.Add(t); }
+                if (match.Value.TryUnquote(ref t)) { ls.Add(t); }
             }
             return ls;
         }

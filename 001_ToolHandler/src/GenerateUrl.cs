@@ -110,7 +110,7 @@ namespace Tool.Handler
             string final_filePath, final_fileName;
             // Path and name are replaced only when LongPathShortener.TryShorten succeeds; otherwise the values from
             // OutputNameSanitizer.Sanitize stay.
-            if (Common.LongPathShortener.TryShorten(string.Format(Lzaek.Yc, item.FilePath, item.FileName, item.FileExtensionName), finalSafeName, out final_filePath, out final_fileName))
+            if (Common.LongPathShortener.TryShorten(string.Format(GeneratedFilePathFormat.Value, item.FilePath, item.FileName, item.FileExtensionName), finalSafeName, out final_filePath, out final_fileName))
             {
                 item.FilePath = final_filePath;
                 item.FileName = final_fileName;

@@ -22,7 +22,7 @@ namespace Tool.Handler
             }
             var fileType = response.GetFileType(item.ObjectUrl, false);
             if (!response.Content.IsWhiteSpace() ||
-                Hrxh.Av(fileType) == 3)
+                MediaTypeKind.Av(fileType) == 3)
             {
                 string cssEncoding = null;
                 // Falls back to Ind.Rm.B when the response gives no CSS encoding.

@@ -85,12 +85,12 @@ namespace Tool.Handler
             pending = pending.Except(ms, p => p.ToLower(), p => p.ObjectUrl.ToLower()).ToList();
 
             var records = new List<D60>();
-            // realUrl is shared across iterations and passed by ref, so a value Hxlib.B leaves in
+            // realUrl is shared across iterations and passed by ref, so a value AddressKeys.ToAddressKeyKeepReal leaves in
             // place carries over to the next item.
             string realUrl = null;
             foreach (var item in pending)
             {
-                var url2 = Hxlib.B(item, ref realUrl);
+                var url2 = AddressKeys.ToAddressKeyKeepReal(item, ref realUrl);
                 // LinkFrom is 1 or 6 when dym.Us has the URL with A of 1 or 2, and 4 when gj is
                 // set and the URL is not in Us. Any other case gives 20, including a Us entry with
                 // another A.
@@ -152,11 +152,11 @@ namespace Tool.Handler
                 }
             }
 
-            var htzj = new Htzj();
-            // One Htzj is kept for every round.
+            var htzj = new CrawlRoundState();
+            // One CrawlRoundState is kept for every round.
             while (!Ucxt.Cc(cts))
             {
-                if (!await Ieia.A(dym, cts, htzj))
+                if (!await CrawlRoundRunner.RunRound(dym, cts, htzj))
                 {
                     break;
                 }

@@ -47,7 +47,7 @@ namespace Tool.Handler
                 }
             }
             // The order of these calls sets the order of entries in A4: selector attributes, Tlad,
-            // the Lhh list, regex rules, then script variables.
+            // the RuleLinkExtractor list, regex rules, then script variables.
             Tlad.A(param, ref dataModel);
             CollectFromLinkRules(param, ref dataModel);
             CollectFromRegexRules(param, ref dataModel);
@@ -122,7 +122,7 @@ namespace Tool.Handler
                 return;
             }
             // Called with LinkRegexRules.Pictures and 6 here. Lsmy uses LinkRegexRules.Pages and 5 for hyperlinks.
-            var list = Lhh.A(param.Html, LinkRegexRules.Pictures, 6);
+            var list = RuleLinkExtractor.ExtractLinks(param.Html, LinkRegexRules.Pictures, 6);
             if (list == null || list.Count == 0)
             {
                 return;

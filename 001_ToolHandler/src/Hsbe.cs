@@ -188,7 +188,7 @@ internal class Hsbe
     protected static bool It(RestResponse response, string url)
     {
         if (response.IsSuccessStatusCode) return true;
-        Jao.A(response, url);
+        FetchedResponseProcessor.LogFailedResponse(response, url);
         return false;
     }
 

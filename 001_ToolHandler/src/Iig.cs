@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Prepares the bf database (Inx.A).
+	/// Prepares the bf database (TaskDatabaseSetup.Initialize).
 	/// </summary>
 	internal static class Iig
 	{

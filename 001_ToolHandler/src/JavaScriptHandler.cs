@@ -6,7 +6,7 @@ using DxUtility;
 
 namespace Tool.Handler
 {
-	internal class Gbdt
+	internal class ScriptLinkCollector
 	{
 		#region JavaScript
 		/// <summary>
@@ -14,7 +14,7 @@ namespace Tool.Handler
 		/// raw-html tags, embedded code and crawl points in that order, all appended to A2 with no
 		/// duplicate check between sources.
 		/// </summary>
-		internal static void Gsu(Chye param, ref D1 dataModel, Kvln kn)
+		internal static void CollectScripts(Chye param, ref D1 dataModel, Kvln kn)
 		{
 			Fhe.Sbf(ref param);
 
@@ -54,7 +54,7 @@ namespace Tool.Handler
 			}
 
 
-			var list = Lhh.A(param.Html, LinkRegexRules.Scripts, 7);
+			var list = RuleLinkExtractor.ExtractLinks(param.Html, LinkRegexRules.Scripts, 7);
 			if (list == null || list.Count == 0)
 			{
 				return;
@@ -137,7 +137,7 @@ namespace Tool.Handler
 		#endregion
 
 		#region from Headless Chrome
-		internal static void Gwv(Chye param, ref D1 dataModel, System.Collections.Generic.List<Eset> wvs)
+		internal static void AddBrowserScripts(Chye param, ref D1 dataModel, System.Collections.Generic.List<Eset> wvs)
 		{
 			// Only FileType 2 entries are considered. A URL already in A2 under the ScJs comparer
 			// is flagged IsFound, and the rest are added with LinkFrom 20.

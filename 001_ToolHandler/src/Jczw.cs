@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Last asynchronous setup step of Inh.A.
+	/// Last asynchronous setup step of JobInitializer.Initialize.
 	/// </summary>
 	internal static class Jczw
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Setup step run first by Inh.A.
+	/// Setup step run first by JobInitializer.Initialize.
 	/// </summary>
 	internal static class Jhfw
 	{

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Lfkt.A that takes the site settings.
+	/// Step of TextElementRuleSetup.SetUp that takes the site settings.
 	/// </summary>
 	internal static class Jqaz
 	{

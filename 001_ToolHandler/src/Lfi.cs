@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Rule set up by Lfkt.A; B runs after the site is written out.
+	/// Rule set up by TextElementRuleSetup.SetUp; B runs after the site is written out.
 	/// </summary>
 	internal static class Lfi
 	{

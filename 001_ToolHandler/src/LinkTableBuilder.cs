@@ -13,11 +13,11 @@ namespace Tool.Handler
 			Obe.Msg(rpt, Tz.Vk);
 
 			_ = Yecf.I;
-			// Keyed by Hxlib.D of ObjectUrl. Only entries that have both FilePath and FileName go
+			// Keyed by AddressKeys.ToAddressKey of ObjectUrl. Only entries that have both FilePath and FileName go
 			// in, so every hit can build a local path.
 			var distTable = data.A8
 				.Where(p => p.FilePath != null && p.FileName != null)
-				.ToDict(p => Hxlib.D(p.ObjectUrl!), p => p, true, Scof.DictSc);
+				.ToDict(p => AddressKeys.ToAddressKey(p.ObjectUrl!), p => p, true, Scof.DictSc);
 			// ToList copies the pairs first, because adding keys to distTable while enumerating it
 			// would throw. Each entry also gets its ResUrl as a key, so either address finds the
 			// same entry.
@@ -37,19 +37,19 @@ namespace Tool.Handler
 				A15ObjectUrl = data.A15.ToDict(p => p.ObjectUrl, p => p, true, Scof.DictSc),
 				A14ObjectUrl = data.A14.ToDict(p => p.ObjectUrl, p => p, true, Scof.DictSc),
 
-				DjsLink = data.Djs.Where(p => p.LinkFrom != (int)Jplog.B)
+				DjsLink = data.Djs.Where(p => p.LinkFrom != (int)ExcludedLinkOrigin.B)
 					.ToDict(p => p.Link, p => p, true, Scof.DictSc),
 
-				DpicLink = data.Dpic.Where(p => p.LinkFrom != (int)Jplog.B)
+				DpicLink = data.Dpic.Where(p => p.LinkFrom != (int)ExcludedLinkOrigin.B)
 					.ToDict(p => p.Link, p => p, true, Scof.DictSc),
 
-				DfileLink = data.Dfile.Where(p => p.LinkFrom != (int)Jplog.B)
+				DfileLink = data.Dfile.Where(p => p.LinkFrom != (int)ExcludedLinkOrigin.B)
 					.ToDict(p => p.Link, p => p, true, Scof.DictSc),
 
-				DcssLink = data.Dcss.Where(p => p.LinkFrom != (int)Jplog.B)
+				DcssLink = data.Dcss.Where(p => p.LinkFrom != (int)ExcludedLinkOrigin.B)
 					.ToDict(p => p.Link, p => p, true, Scof.DictSc),
 
-				DpageLink = data.Dpage.Where(p => p.LinkFrom != (int)Jplog.B && p.LinkFrom != (int)Jplog.C)
+				DpageLink = data.Dpage.Where(p => p.LinkFrom != (int)ExcludedLinkOrigin.B && p.LinkFrom != (int)ExcludedLinkOrigin.C)
 					.ToDict(p => p.Link, p => p, true, Scof.DictSc),
 
 				Rw = new Dictionary<string, string>(Scof.DictSc),
@@ -60,9 +60,9 @@ namespace Tool.Handler
 			ResolveStartPaths(dict, mp.Pm);
 		}
 
-		private static void ResolveStartPaths(SavedObjectLookup dict, Imeih m)
+		private static void ResolveStartPaths(SavedObjectLookup dict, EntryPageSaveInfo m)
 		{
-			ResolveStartPath(dict, m.R1);
+			ResolveStartPath(dict, m.StartPage);
 			ResolveStartPath(dict, m.R2);
 
 			Xjds.O();

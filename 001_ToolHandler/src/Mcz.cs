@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Enabled options read by Ds and Jfei (Dun.S).
+	/// Enabled options read by Ds and PageFetcher (Dun.S).
 	/// </summary>
 	internal static class Mcz
 	{

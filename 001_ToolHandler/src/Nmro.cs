@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Prepares a database of Inx.A.
+	/// Prepares a database of TaskDatabaseSetup.Initialize.
 	/// </summary>
 	internal static class Nmro
 	{

@@ -21,9 +21,9 @@ namespace Tool.Handler
             // empty collections.
             var finData = new SortedItemSet
             {
-                ToDownload = new Dictionary<string, IVd>(),
-                Pages = new Dictionary<string, IVd>(),
-                Records = new Dictionary<string, IVd>(),
+                ToDownload = new Dictionary<string, ISavedFileLocation>(),
+                Pages = new Dictionary<string, ISavedFileLocation>(),
+                Records = new Dictionary<string, ISavedFileLocation>(),
             };
 
             var dct = dataModel?.Dict;
@@ -35,10 +35,10 @@ namespace Tool.Handler
 
             // All three maps use the Scof.DictSc comparer on the SubKey result. The first entry
             // for a key wins and later duplicates are dropped, so the loop order below decides
-            // which IVd is kept when collections share a key.
-            var dctDownUnique = new Dictionary<string, IVd>(Scof.DictSc);
-            var dctDownRecord = new Dictionary<string, IVd>(Scof.DictSc);
-            var dctPageUnique = new Dictionary<string, IVd>(Scof.DictSc);
+            // which ISavedFileLocation is kept when collections share a key.
+            var dctDownUnique = new Dictionary<string, ISavedFileLocation>(Scof.DictSc);
+            var dctDownRecord = new Dictionary<string, ISavedFileLocation>(Scof.DictSc);
+            var dctPageUnique = new Dictionary<string, ISavedFileLocation>(Scof.DictSc);
 
             var mkIndex = 1;
             // mkIndex numbers the progress messages in loop order, running from 1 to 8.
@@ -119,7 +119,7 @@ namespace Tool.Handler
                 }
             }
 
-            Obe.Msg(rpt, string.Format(Kntsu.O7, mkIndex++));
+            Obe.Msg(rpt, string.Format(SortBackgroundsStepFormat.Value, mkIndex++));
             if (dct.A12ObjectUrl != null)
             {
                 foreach (var kv in dct.A12ObjectUrl)
@@ -166,7 +166,7 @@ namespace Tool.Handler
                 }
             }
 
-            Obe.Msg(rpt, string.Format(Imgl.Ul, mkIndex++));
+            Obe.Msg(rpt, string.Format(SortFontsStepFormat.Value, mkIndex++));
             if (dct.A13ObjectUrl != null)
             {
                 foreach (var kv in dct.A13ObjectUrl)
@@ -188,7 +188,7 @@ namespace Tool.Handler
                 }
             }
 
-            Obe.Msg(rpt, string.Format(Kjvy.Ri, mkIndex++));
+            Obe.Msg(rpt, string.Format(SortFilesStepFormat.Value, mkIndex++));
             if (dct.A15ObjectUrl != null)
             {
                 foreach (var kv in dct.A15ObjectUrl)
@@ -232,7 +232,7 @@ namespace Tool.Handler
                 }
             }
 
-            Obe.Msg(rpt, Lxeei.Y);
+            Obe.Msg(rpt, SortingFinishedMessage.Value);
 
             // A holds unique downloads, B holds records and C holds pages.
             finData.ToDownload = dctDownUnique;

@@ -3,7 +3,7 @@ using System;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Run when the parallel downloads of Mcjqp end.
+	/// Run when the parallel downloads of PageRowDownloader end.
 	/// </summary>
 	internal static class Nrpk
 	{

@@ -4,7 +4,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Setup step of Inh.A that takes the job: the task's folders (Wiug), its database (Inx) and the
+	/// Setup step of JobInitializer.Initialize that takes the job: the task's folders (Wiug), its database (TaskDatabaseSetup) and the
 	/// address whose answer Pajw reads the site's encoding from.
 	/// </summary>
 	internal static class Nuiy
@@ -12,7 +12,7 @@ namespace Tool.Handler
 		internal static void I(StartUrlRequest m)
 		{
 			Wiug.A(m);
-			Inx.A();
+			TaskDatabaseSetup.Initialize();
 			Dvjaq.Z = new List<string> { m.A1 };
 		}
 	}

@@ -15,7 +15,7 @@ namespace Tool.Handler
         {
             var hds = new List<string>();
             if (!list.HasRow()) return hds;
-            var headers = list.Select(p => string.Format(Itzj.X, p.StatusCode, p.Location)).ToHashSetNew();
+            var headers = list.Select(p => string.Format(StatusLocationKeyFormat.Value, p.StatusCode, p.Location)).ToHashSetNew();
 
             // One distinct status/location pair means a single line set, taken from the first
             // entry.

@@ -56,7 +56,7 @@ namespace Tool.Handler
         }
         internal static bool C(List<Eset> us, out List<Sfomd> fs, out List<string> fn)
         {
-            Regex html = new Regex(Isgv.I, Tool.Common.Co.Sic);
+            Regex html = new Regex(HashedPageUrlPattern.Value, Tool.Common.Co.Sic);
             Regex css = new Regex(StyleSheetAddressPattern.Value, Tool.Common.Co.Sic);
             Regex hcMd5 = new Regex(Tool.Models.HexNamedPagePattern.Value, Tool.Common.Co.Sic);
             List<KeyValue> hu = new List<KeyValue>();
@@ -120,7 +120,7 @@ namespace Tool.Handler
             if (!m.Success) { return false; }
             string url = m.Result(FirstGroupSubstitution.Value);
             // Replace removes every occurrence of the captured part, not just the matched one.
-            string util = u.Url.Replace(url, Kkvf.Q);
+            string util = u.Url.Replace(url, CutHashPlaceholder.Value);
             // The first 23 characters are kept; a shorter capture throws
             // ArgumentOutOfRangeException.
             string md5 = url.Substring(0, 23);
@@ -138,7 +138,7 @@ namespace Tool.Handler
 
             foreach (string f in fn)
             {
-                string filePath = string.Format(Lnut.Gu, Tool.Models.Gv.Dr, f);
+                string filePath = string.Format(RecordedFilePathFormat.Value, Tool.Models.Gv.Dr, f);
                 // Missing files are skipped without error.
                 if (File.Exists(filePath))
                 {

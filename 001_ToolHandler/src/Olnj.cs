@@ -3,7 +3,7 @@ namespace Tool.Handler
 	/// <summary>
 	/// A static file served for one query/payload.
 	/// </summary>
-	internal class Olnj : IRm
+	internal class Olnj : IQueryPayload
 	{
 		public string Path { get; set; }
 		public string Query { get; set; }

@@ -3,7 +3,7 @@ namespace Tool.Handler
 	/// <summary>
 	/// One recorded response of an address.
 	/// </summary>
-	internal class Owqz : IRm
+	internal class Owqz : IQueryPayload
 	{
 		public string Url { get; set; }
 		public string IfPath { get; set; }

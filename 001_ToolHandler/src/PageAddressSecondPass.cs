@@ -3,10 +3,10 @@ using System.Collections.Generic;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Second pass over a page text for page addresses; the same search as Jlrh.A.
+	/// Second pass over a page text for page addresses; the same search as QuotedLinkScanner.FindQuotedLinks.
 	/// </summary>
 	internal static class PageAddressSecondPass
 	{
-		internal static List<TextLink> Find(string s, int n) => Jlrh.A(s, n);
+		internal static List<TextLink> Find(string s, int n) => QuotedLinkScanner.FindQuotedLinks(s, n);
 	}
 }

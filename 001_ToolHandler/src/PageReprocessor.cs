@@ -30,7 +30,7 @@ internal class PageReprocessor
             {
                 if (s % 25 == 0)
                 {
-                    Obe.Msg(dym, string.Format(Hxl.V, Fj.Os, tt + s, tt + t, at, item.ObjectUrl));
+                    Obe.Msg(dym, string.Format(ProgressRangeUrlFormat.Value, Fj.Os, tt + s, tt + t, at, item.ObjectUrl));
                 }
             },
         }, cts.M);

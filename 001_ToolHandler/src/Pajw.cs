@@ -50,7 +50,7 @@ namespace Tool.Handler
 
             await Task.Run(() => Ocvw.Sp(mv, i++, Nz.Cr));
 
-            var a = await RestHelper.Exe(Mcj.T, id, string.Empty);
+            var a = await RestHelper.Exe(EncodingRequestMethod.Value, id, string.Empty);
             if (a.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 if (a.Content.IsEnCoding(out var en))

@@ -19,7 +19,7 @@ namespace Tool.Handler
         private static bool? Ir { get; set; }
 
         /// <summary>
-        /// Returns an empty D1 when Lfgvq.G.IsDf is off or the file is not custom type 1. Otherwise
+        /// Returns an empty D1 when AnalysisOptions.PageAnalysers.IsDf is off or the file is not custom type 1. Otherwise
         /// it parses the content as DocumentSource.D. It then always tries the stored copy through D, even
         /// when the content itself could not be parsed.
         /// </summary>
@@ -27,7 +27,7 @@ namespace Tool.Handler
         {
             D1 data = new D1();
 
-            if (!Lfgvq.G.IsDf) return data;
+            if (!AnalysisOptions.PageAnalysers.IsDf) return data;
             if (model.FileCustomType != 1) return data;
             string content = model.Rhs();
             // A runs only after a successful parse, because it needs the parsed Url and ResUri.
@@ -112,15 +112,15 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Runs the analysers enabled in Lfgvq.G in a fixed order. The three before the check run
+        /// Runs the analysers enabled in AnalysisOptions.PageAnalysers in a fixed order. The three before the check run
         /// whenever they are enabled. The ones after it run only if the check passes.
         /// </summary>
         internal static void B(Chye param, Kvln kn, ref D1 dataModel)
         {
-            Ndsm n = Lfgvq.G;
+            Ndsm n = AnalysisOptions.PageAnalysers;
             if (n.A2) Pyk.Glu(param, ref dataModel, kn);
-            // Gbdt is skipped whenever RawHtmlCleaner.IsRecordOnly() is true, and A follows the same rule.
-            if (n.A3 && !RawHtmlCleaner.IsRecordOnly()) Gbdt.Gsu(param, ref dataModel, kn);
+            // ScriptLinkCollector is skipped whenever RawHtmlCleaner.IsRecordOnly() is true, and A follows the same rule.
+            if (n.A3 && !RawHtmlCleaner.IsRecordOnly()) ScriptLinkCollector.CollectScripts(param, ref dataModel, kn);
             if (n.IsPi) PictureLinkCollector.CollectAll(param, ref dataModel);
             // Ir is static, so this block runs at most once per process. Ir is set to true first
             // and becomes false only on a mismatch or an exception.
@@ -164,7 +164,7 @@ namespace Tool.Handler
             if (n.A4) Uer.A(param, ref dataModel);
             if (n.A6) Pjp.Gfe(param, ref dataModel, false);
             // The Fph steps always run last, once the check block has been passed.
-            Fph.Gcdu(param, ref dataModel, Lfgvq.B);
+            Fph.Gcdu(param, ref dataModel, AnalysisOptions.PageCssKinds);
             Fph.CollectFromQueryRules(param, ref dataModel);
         }
 
@@ -199,7 +199,7 @@ namespace Tool.Handler
                 {
                     bool isRec = RawHtmlCleaner.IsRecordOnly();
                     Pyk.Gwv(param, ref dataModel, t1);
-                    if (!isRec) Gbdt.Gwv(param, ref dataModel, t1);
+                    if (!isRec) ScriptLinkCollector.AddBrowserScripts(param, ref dataModel, t1);
                     FontLinkCollector.AddBrowserFonts(param, ref dataModel, t1);
                     Pjp.Gwv(param, ref dataModel, t1);
                     List<Eset> ls = t1.Where(p => p.IsFound).ToList();
@@ -236,7 +236,7 @@ namespace Tool.Handler
                             A = sn,
                             B = a
                         };
-                string cr = sn.Attributes[Kjq.F]?.Value;
+                string cr = sn.Attributes[RelAttribute.Value]?.Value;
                 if (cr != null)
                 {
                     HashSet<string> hs = cr.Split(new[] { Sthg.Bw }, Co.Ree).ToHashSetNew();
@@ -307,12 +307,12 @@ namespace Tool.Handler
                                               {
                                                   {CssExtension.Value, md.Css},
                                                   {ScriptExtension.Value, md.Js},
-                                                  {Lhng.K, md.Image},
+                                                  {JpgExtension.Value, md.Image},
                                                   {JpegExtension.Value, md.Image},
                                                   {Zzdn.X, md.Image},
                                                   {Ojnr.X, md.Image},
                                                   {Xxbu.P9, md.Image},
-                                                  {Httfm.C9, md.Image},
+                                                  {WebpExtension.Value, md.Image},
                                                   {Rijg.Di, md.Image},
                                                   {IconExtension.Value, md.Image},
                                                   {Sqdf.U, md.Image},

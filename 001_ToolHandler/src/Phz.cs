@@ -32,7 +32,7 @@ namespace Tool.Handler
                 Source = obj.LinkFrom == 20
                     ? DocumentSource.U
                     : DocumentSource.D
-            }, ref data, Lfgvq.C);
+            }, ref data, AnalysisOptions.StyleSheetCssKinds);
             return css;
         }
     }

@@ -64,7 +64,7 @@ namespace Tool.Handler
 				return;
 			}
 
-			var list = Lhh.A(param.Html, LinkRegexRules.Files, 9);
+			var list = RuleLinkExtractor.ExtractLinks(param.Html, LinkRegexRules.Files, 9);
 			if (list == null || list.Count == 0)
 			{
 				return;

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Plain text block elements, set up by Lfkt.A.
+	/// Plain text block elements, set up by TextElementRuleSetup.SetUp.
 	/// </summary>
 	internal static class PlainTextBlockRule
 	{

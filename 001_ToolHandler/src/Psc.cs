@@ -131,7 +131,7 @@ namespace Tool.Handler
                 var fp = E.D2B == 2 && f && !excluded;
                 var fo = E.D2B == 2 && f2 && !excluded;
                 var jsLinks = DaUrl.GetList<D10>().Where(p => p.LinkFrom == 4).ToList();
-                var jsList = Klq.A(jsLinks, data.A10, fo);
+                var jsList = ScriptLinkPathMapper.MapScriptLinks(jsLinks, data.A10, fo);
 
                 data.Djs.AddRange(jsList);
                 var picLinks = DaUrl.GetList<D12>().Where(p => p.LinkFrom == 4).ToList();

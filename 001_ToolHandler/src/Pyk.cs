@@ -93,7 +93,7 @@ namespace Tool.Handler
 				return;
 			}
 
-			var list = Lhh.A(param.Html, LinkRegexRules.StyleSheets, 8);
+			var list = RuleLinkExtractor.ExtractLinks(param.Html, LinkRegexRules.StyleSheets, 8);
 			if (list == null || list.Count == 0)
 			{
 				return;

@@ -33,9 +33,9 @@ namespace Tool.Handler
             }
 
             // R1 takes the first key in the dictionary's enumeration order.
-            mp.Pm.R1 = new Rlte() { A = urls.First().Key };
+            mp.Pm.StartPage = new Rlte() { A = urls.First().Key };
             var cs = urls.Select(p => p.Key).ToList();
-            Llkg.A(cs);
+            StartUrlHostSetter.SetStartUrls(cs);
             return true;
         }
     }

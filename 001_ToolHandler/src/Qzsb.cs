@@ -28,7 +28,7 @@ namespace Tool.Handler
                 {
                     StatusCode = first.StatusCode,
                     QueryPayloadMd5 = first.QueryPayloadMd5,
-                    Location = Kmnw.D(first.Location),
+                    Location = RedirectTargetLocalizer.MakeLocal(first.Location),
                     Query = first.Query,
                     Payload = first.Payload
                 };
@@ -42,7 +42,7 @@ namespace Tool.Handler
                     {
                         StatusCode = m.StatusCode,
                         QueryPayloadMd5 = m.QueryPayloadMd5,
-                        Location = Kmnw.D(m.Location),
+                        Location = RedirectTargetLocalizer.MakeLocal(m.Location),
                         Query = m.Query,
                         Payload = m.Payload
                     }).ToList();

@@ -47,7 +47,7 @@ namespace Tool.Handler
             string ss = new System.Text.RegularExpressions.Regex(Mvw.D, Co.Sic).Replace(s, string.Empty);
             //step 2.split
             //step 3.get valid js link
-            return Njjw.A(ss, Hzkj.Kh, GetLinkRegex(), ScanPiece).Where(p => p.Efd()).ToList();
+            return Njjw.A(ss, ScriptSrcMarker.Value, GetLinkRegex(), ScanPiece).Where(p => p.Efd()).ToList();
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Tool.Handler
             {
                 // Crq writes into t only when it returns true, so only matches it accepts are
                 // added. t is reused across iterations.
-                if (match.Value.Crq(ref t)) { ls.Add(t); }
+                if (match.Value.TryUnquote(ref t)) { ls.Add(t); }
             }
             return ls;
         }

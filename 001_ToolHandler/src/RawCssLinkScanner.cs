@@ -77,7 +77,7 @@ namespace Tool.Handler
             foreach (Match match in matches)
             {
                 // Crq decides what is kept. Rejected matches leave no entry.
-                if (match.Value.Crq(ref t)) { ls.Add(t); }
+                if (match.Value.TryUnquote(ref t)) { ls.Add(t); }
             }
             return ls;
         }
@@ -90,7 +90,7 @@ namespace Tool.Handler
             string t = null;
             foreach (Match match in matches)
             {
-                if (match.Value.Crq(ref t)) { ls.Add(t); }
+                if (match.Value.TryUnquote(ref t)) { ls.Add(t); }
             }
             return ls;
         }

@@ -83,7 +83,7 @@ namespace Tool.Handler
             var newRwKey = (li.FilePath??string.Empty).TrimStartSlash();
             // Each response with a listed status redirects to the new FilePath. When every
             // response redirects, no rewrite target is kept.
-            var urlRedirect = li.Rs.Where(p => sfe.Contains(p.StatusCode)).Select(p => new Kzxo
+            var urlRedirect = li.Rs.Where(p => sfe.Contains(p.StatusCode)).Select(p => new RedirectEntry
             {
                 A = p.Url,
                 B = newRwKey,

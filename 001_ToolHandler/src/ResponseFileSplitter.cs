@@ -20,7 +20,7 @@ namespace Tool.Handler
             var hds = new List<string>();
             fileStatic = new List<Olnj>();
             fileDat = new List<Yqs>();
-            var ks = new List<Jzu>();
+            var ks = new List<ServedPathStatus>();
             foreach (var r in li.Rs)
             {
                 if (r.IfPath.HasValue())
@@ -36,7 +36,7 @@ namespace Tool.Handler
                         Payload = r.Payload
                     });
 
-                    ks.Add(new Jzu { A = r.IfPath, B = r.StatusCode });
+                    ks.Add(new ServedPathStatus { Path = r.IfPath, StatusCode = r.StatusCode });
                 }
                 else
                 {
@@ -69,7 +69,7 @@ namespace Tool.Handler
                         {
                             bfn = string.Format(Tmkr.Na, li.FileName, r.QueryPayloadMd5);
                         }
-                        ks.Add(new Jzu { A = bfn, B = r.StatusCode });
+                        ks.Add(new ServedPathStatus { Path = bfn, StatusCode = r.StatusCode });
                     }
                 }
             }
@@ -77,7 +77,7 @@ namespace Tool.Handler
             // A 200 sorts first (key 0), then the lowest status code wins, and ties keep insertion
             // order. For 302, 200, 404 the 200 is picked. Without a 200, 302 beats 404. dfp is
             // null when nothing was added.
-            dfp = ks.OrderBy(p => p.B == 200 ? 0 : p.B).FirstOrDefault()?.A;
+            dfp = ks.OrderBy(p => p.StatusCode == 200 ? 0 : p.StatusCode).FirstOrDefault()?.Path;
             return hds;
         }
 

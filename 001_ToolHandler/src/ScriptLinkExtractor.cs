@@ -19,9 +19,9 @@ namespace Tool.Handler
         /// <summary>
         /// 获取JS里所有的Link
         /// </summary>
-        internal static Jdl Gu(string content)
+        internal static TextLinksByKind Gu(string content)
         {
-            var ss = new Jdl();
+            var ss = new TextLinksByKind();
             var ls_ = Ckqc.U;
             int pm = Tuzg.T3;
             // An empty result is returned unless Ckqc.U holds a non-null entry at index Tuzg.T3
@@ -36,9 +36,9 @@ namespace Tool.Handler
             //图片
             if (LinkRegexRules.Pictures != null)
             {
-                // Each category runs only when its LinkRegexRules rule is set. The number passed to Lhh.A
+                // Each category runs only when its LinkRegexRules rule is set. The number passed to RuleLinkExtractor.ExtractLinks
                 // differs per category: 2, 3, 4, 1 and 10.
-                var historyLinks = Lhh.A(content, LinkRegexRules.Pictures, 2);//绝对全量URL
+                var historyLinks = RuleLinkExtractor.ExtractLinks(content, LinkRegexRules.Pictures, 2);//绝对全量URL
                 if (historyLinks != null)
                 {
                     ss.Picture.AddRange(historyLinks);
@@ -48,7 +48,7 @@ namespace Tool.Handler
             #region Js - 1s
             if (LinkRegexRules.Scripts!=null)
             {
-                var historyLinks = Lhh.A(content, LinkRegexRules.Scripts, 3);//绝对全量URL
+                var historyLinks = RuleLinkExtractor.ExtractLinks(content, LinkRegexRules.Scripts, 3);//绝对全量URL
                 if (historyLinks != null)
                 {
                     ss.Js.AddRange(historyLinks);
@@ -58,14 +58,14 @@ namespace Tool.Handler
                 // new. With no first-pass results, nothing is removed.
                 if (LinkRegexRules.Scripts.SecondPass > 0)
                 {
-                    var ss_ = Jlrh.A(content, 3);
+                    var ss_ = QuotedLinkScanner.FindQuotedLinks(content, 3);
                     //DISTINCT
                     if (ss_.HasRow())
                     {
                         var sl = historyLinks is null ? new List<string>() : historyLinks.Select(p => p.A).ToList();
                         var lsq = ss_.Except(sl, p => p.B, p => p).ToList();
                         // Js1 is assigned here, replacing any earlier value, not appended to.
-                        ss.Js1 = lsq;
+                        ss.ExtraScripts = lsq;
                     }
                 }
             }
@@ -75,7 +75,7 @@ namespace Tool.Handler
             #region CSS - 3s
             if (LinkRegexRules.StyleSheets != null )
             {
-                var historyLinks = Lhh.A(content, LinkRegexRules.StyleSheets, 4);
+                var historyLinks = RuleLinkExtractor.ExtractLinks(content, LinkRegexRules.StyleSheets, 4);
                 if (historyLinks != null)
                 {
                     ss.Css.AddRange(historyLinks);
@@ -86,7 +86,7 @@ namespace Tool.Handler
             #region HTML - 2s
             if (LinkRegexRules.Pages != null)
             {
-                var historyLinks = Lhh.A(content, LinkRegexRules.Pages, 1);
+                var historyLinks = RuleLinkExtractor.ExtractLinks(content, LinkRegexRules.Pages, 1);
                 if (historyLinks != null)
                 {
                     ss.Page.AddRange(historyLinks);
@@ -101,7 +101,7 @@ namespace Tool.Handler
                         var lsq = ss_.Except(sl, p => p.B, p => p).ToList();
                         // Page1 is assigned before the split results are appended below. Reversing
                         // the order would discard those results.
-                        ss.Page1 = lsq;
+                        ss.ExtraPages = lsq;
                     }
                 }
 
@@ -131,7 +131,7 @@ namespace Tool.Handler
                         A = p.Value.PageHyperLink,
                         B = p.Value.PageHyperLinkDeal
                     }).Select(p => new TextLink { A = p.A, B = p.B });
-                    ss.Page1.AddRange(lss1);
+                    ss.ExtraPages.AddRange(lss1);
                 }
             }
 
@@ -139,7 +139,7 @@ namespace Tool.Handler
             //file
             if (LinkRegexRules.Files != null)
             {
-                var historyLinks = Lhh.A(content, LinkRegexRules.Files, 10);
+                var historyLinks = RuleLinkExtractor.ExtractLinks(content, LinkRegexRules.Files, 10);
                 if (historyLinks != null)
                 {
                     ss.File.AddRange(historyLinks);
@@ -153,24 +153,24 @@ namespace Tool.Handler
         #region LINK 组装
 
         #region COMMON LINK
-        internal static void AddScriptLinks(D11 param, List<Wzkv> links, ref Jds data, Kvln kn)
+        internal static void AddScriptLinks(D11 param, List<Wzkv> links, ref ScriptLinksByKind data, Kvln kn)
         {
             // Null or empty links add nothing.
             if (links == null || links.Count == 0) { return; }
             ResolveLinks(param, data.Js, links, kn);
         }
-        internal static void AddPictureLinks(D11 param, List<Wzkv> links, ref Jds data, Kvln kn)
+        internal static void AddPictureLinks(D11 param, List<Wzkv> links, ref ScriptLinksByKind data, Kvln kn)
         {
             if (links == null || links.Count == 0) { return; }
             ResolveLinks(param, data.Picture, links, kn);
         }
-        internal static void AddStyleSheetLinks(D11 param, List<Wzkv> links, ref Jds data, Kvln kn)
+        internal static void AddStyleSheetLinks(D11 param, List<Wzkv> links, ref ScriptLinksByKind data, Kvln kn)
         {
             if (links == null || links.Count == 0) { return; }
             ResolveLinks(param, data.Css, links, kn);
 
         }
-        internal static void AddPageLinks(D11 param, List<Wzkv> links, ref Jds data, Kvln kn)
+        internal static void AddPageLinks(D11 param, List<Wzkv> links, ref ScriptLinksByKind data, Kvln kn)
         {
             if (links == null || links.Count == 0) { return; }
             ResolveLinks(param, data.Page, links, kn);
@@ -205,7 +205,7 @@ namespace Tool.Handler
         #endregion
 
         #region SPECIAL LINK
-        internal static void AddFileLinks(D11 param, List<Wzkv> links, ref Jds data, Kvln kn)
+        internal static void AddFileLinks(D11 param, List<Wzkv> links, ref ScriptLinksByKind data, Kvln kn)
         {
             if (links == null || links.Count == 0) { return; }
             ResolveFileLinks(param, data.File, links, kn);

@@ -125,19 +125,19 @@ namespace Tool.Handler
 
             Obe.Msg(dym, Tupj.Oi);
 
-            Jds data = new();
+            ScriptLinksByKind data = new();
 
             int index = 1;
             foreach (D11 item in items)
             {
-                Obe.Msg(dym, string.Format(Jokd.Iu, index++, items.Count, item.ObjectUrl));
+                Obe.Msg(dym, string.Format(ScriptScanProgressFormat.Value, index++, items.Count, item.ObjectUrl));
 
                 string html = Obe.Rst(item);
 
                 // Whitespace-only content is skipped rather than parsed.
                 if (html.IsWhiteSpace()) continue;
 
-                Jdl pageSource = ScriptLinkExtractor.Gu(html);
+                TextLinksByKind pageSource = ScriptLinkExtractor.Gu(html);
 
                 // Script links are only gathered in rounds 0 and 1. Later rounds add no new script
                 // rows.
@@ -146,16 +146,16 @@ namespace Tool.Handler
                     ScriptLinkExtractor.AddScriptLinks(item, pageSource.Js, ref data, kn);
                     // Js1 entries are mapped to Wzkv, with C going to A, so the same ScriptLinkExtractor.AddScriptLinks
                     // overload handles both lists.
-                    ScriptLinkExtractor.AddScriptLinks(item, pageSource.Js1.Select(p => new Wzkv { A = p.C, B = p.B }).ToList(), ref data, kn);
+                    ScriptLinkExtractor.AddScriptLinks(item, pageSource.ExtraScripts.Select(p => new Wzkv { A = p.C, B = p.B }).ToList(), ref data, kn);
                 }
                 ScriptLinkExtractor.AddPictureLinks(item, pageSource.Picture, ref data, kn);
                 ScriptLinkExtractor.AddStyleSheetLinks(item, pageSource.Css, ref data, kn);
                 ScriptLinkExtractor.AddPageLinks(item, pageSource.Page, ref data, kn);
-                ScriptLinkExtractor.AddPageLinks(item, pageSource.Page1.Select(p => new Wzkv { A = p.C, B = p.B }).ToList(), ref data, kn);
+                ScriptLinkExtractor.AddPageLinks(item, pageSource.ExtraPages.Select(p => new Wzkv { A = p.C, B = p.B }).ToList(), ref data, kn);
                 ScriptLinkExtractor.AddFileLinks(item, pageSource.File, ref data, kn);
             }
 
-            Obe.Msg(dym, Luaz.J);
+            Obe.Msg(dym, ScriptsScannedMessage.Value);
 
             // Scripts, images and files are queued only when ResourceQueueSwitch.QueueResources is set. Stylesheets and page
             // links are always handled.

@@ -48,7 +48,7 @@ namespace Tool.Handler
                         }
                         if (allowed)
                         {
-                            // Euhr.A receives the address from Hxlib when Gtu set one, otherwise
+                            // Euhr.A receives the address from AddressKeys when Gtu set one, otherwise
                             // the resolved address.
                             if (Euhr.A(qbp ?? new_href, kn))
                             {
@@ -101,7 +101,7 @@ namespace Tool.Handler
             {
                 return;
             }
-            var list = Lhh.A(param.Html, LinkRegexRules.Pages, 5);
+            var list = RuleLinkExtractor.ExtractLinks(param.Html, LinkRegexRules.Pages, 5);
             if (list == null || list.Count == 0)
             {
                 return;
@@ -162,8 +162,8 @@ namespace Tool.Handler
                 return false;
             }
             // The reassigned toUrl stays local. Only toRealUrl reaches the caller, and it is null
-            // unless Hxlib.B sets it.
-            toUrl = Hxlib.B(toUrl, ref toRealUrl);
+            // unless AddressKeys.ToAddressKeyKeepReal sets it.
+            toUrl = AddressKeys.ToAddressKeyKeepReal(toUrl, ref toRealUrl);
             return true;
         }
     }

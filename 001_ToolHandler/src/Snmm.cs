@@ -10,7 +10,7 @@ namespace Tool.Handler
         /// Query and payload are each cut to 200 characters. When neither is present, NoQueryPayloadMark.Value stands
         /// in so the line is never empty.
         /// </summary>
-        internal static string Rm(IRm r)
+        internal static string Rm(IQueryPayload r)
         {
             var ca = new List<string>();
             if (r.Query.HasValue())
@@ -37,7 +37,7 @@ namespace Tool.Handler
             }
             else if (li.Mathod == 2)
             {
-                mds = Jmwn.F;
+                mds = PostMethodLabel.Value;
             }
             return string.Format(Sdsj.X, mds, li.AbsolutePath);
         }

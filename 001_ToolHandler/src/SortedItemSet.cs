@@ -8,10 +8,10 @@ namespace Tool.Handler
 	/// </summary>
 	internal class SortedItemSet
 	{
-		internal Dictionary<string, IVd> ToDownload { get; set; }
+		internal Dictionary<string, ISavedFileLocation> ToDownload { get; set; }
 
-		internal Dictionary<string, IVd> Pages { get; set; }
+		internal Dictionary<string, ISavedFileLocation> Pages { get; set; }
 
-		internal Dictionary<string, IVd> Records { get; set; }
+		internal Dictionary<string, ISavedFileLocation> Records { get; set; }
 	}
 }

@@ -14,7 +14,7 @@ namespace Tool.Handler
     internal class Sxcb : Hsbe
     {
         /// <summary>
-        /// Always sets gpr to null and returns false, so Jfei.Gpr always moves on to the cache
+        /// Always sets gpr to null and returns false, so PageFetcher.FetchPage always moves on to the cache
         /// step.
         /// </summary>
         internal static bool A(QueuedPageRequest md, Dym dym, out RestResponse gpr, Cts cts, Action<RestResponse, Cts> dls)

@@ -27,7 +27,7 @@ namespace Tool.Handler
             // E.D5 and Ind.B and sent to the recycle bin.
             if (!Wzjh.G())
             {
-                FileHelper.DeleteFilesToRecycleBin(Pmtgw.Zh.Split(FileNameListSeparator.Value).Select(p => string.Format(Lgkc.J0, E.D5, Ind.B, p).ToFullPath()).ToArray());
+                FileHelper.DeleteFilesToRecycleBin(Pmtgw.Zh.Split(FileNameListSeparator.Value).Select(p => string.Format(ProcessFilePathFormat.Value, E.D5, Ind.B, p).ToFullPath()).ToArray());
             }
 
             // This path is removed on every call, whatever Wzjh.G() returns.

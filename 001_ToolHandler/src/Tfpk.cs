@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Prepares the task database (Inx.A).
+	/// Prepares the task database (TaskDatabaseSetup.Initialize).
 	/// </summary>
 	internal static class Tfpk
 	{

@@ -4,7 +4,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Task settings used by Inh.A.
+	/// Task settings used by JobInitializer.Initialize.
 	/// </summary>
 	internal static class Tfpl
 	{

@@ -11,7 +11,7 @@ namespace Tool.Handler
         internal static bool A(SiteSettings md)
         {
             Mqvb.Er(md);
-            LinkBlackList.SetParts(Lfgvq.G);
+            LinkBlackList.SetParts(AnalysisOptions.PageAnalysers);
             Vri.Y(md);
             Modo.A(md);
             Stgod.A(md);

@@ -37,7 +37,7 @@ namespace Tool.Handler
                 // through to the plain copy.
                 if (Common.E.G9 == E.DownlaodSiteType.RDKA && MirrorTextRule.Enabled)
                 {
-                    if (obj.FileExtensionName.IsEquals(HtmlExtension.Value) || obj.FileExtensionName.IsEquals(HtmExtension.Value) || obj.FileExtensionName.IsEquals(Kdpy.N) || obj.FileExtensionName.IsEquals(Rww.Kd))
+                    if (obj.FileExtensionName.IsEquals(HtmlExtension.Value) || obj.FileExtensionName.IsEquals(HtmExtension.Value) || obj.FileExtensionName.IsEquals(ScriptFileExtension.Value) || obj.FileExtensionName.IsEquals(Rww.Kd))
                     {
                         var content = FileHelper.ReadText(filePath);
                         if (!content.IsWhiteSpace())
@@ -175,9 +175,9 @@ namespace Tool.Handler
                             }
                         }
                     }
-                    if (link?.Js1 != null && link.Js1.Count > 0)
+                    if (link?.ExtraScripts != null && link.ExtraScripts.Count > 0)
                     {
-                        foreach (var item in link.Js1)
+                        foreach (var item in link.ExtraScripts)
                         {
                             if (dict.DjsLink.TryGetValue(item.B, out var att) && att != null)
                             {
@@ -232,9 +232,9 @@ namespace Tool.Handler
                             }
                         }
                     }
-                    if (link?.Page1 != null && link.Page1.Count > 0)
+                    if (link?.ExtraPages != null && link.ExtraPages.Count > 0)
                     {
-                        foreach (var item in link.Page1)
+                        foreach (var item in link.ExtraPages)
                         {
                             if (dict.DpageLink.TryGetValue(item.B, out var att) && att != null)
                             {
@@ -307,7 +307,7 @@ namespace Tool.Handler
     internal class Urlb
     {
         /// <summary>
-        /// Links starting with Wijc.D or Ipv.V get a path prefixed with Rze.Pb, then go through
+        /// Links starting with Wijc.D or RelativeLinkPrefix.Value get a path prefixed with Rze.Pb, then go through
         /// Obe.Trpn in mode 1 or 2. Any other link returns m.Path unchanged.
         /// </summary>
         internal static string A(Djs m, string a1)
@@ -317,7 +317,7 @@ namespace Tool.Handler
                 var path = B(m.Path);
                 return Obe.Trpn(a1, path, 1);
             }
-            if (m.Link.IsStartsWith(Ipv.V))
+            if (m.Link.IsStartsWith(RelativeLinkPrefix.Value))
             {
                 var path = B(m.Path);
                 return Obe.Trpn(a1, path, 2);

@@ -76,7 +76,7 @@ namespace Tool.Handler
                 {
                     // A8ObjectUrl is looked up with the decoded form of the address, not the raw
                     // one.
-                    v = Hxlib.D(v);
+                    v = AddressKeys.ToAddressKey(v);
                     if (dict.A8ObjectUrl.TryGetValue(v, out D6 Dg))
                     {
                         // tt is read from the attribute before it is overwritten and is appended
@@ -203,7 +203,7 @@ namespace Tool.Handler
                     else
                     {
                         var v1 = v;
-                        v1 = Hxlib.D(v1);
+                        v1 = AddressKeys.ToAddressKey(v1);
 
                         if (dict.A8ObjectUrl.TryGetValue(v1, out D6 I))
                         {
@@ -270,7 +270,7 @@ namespace Tool.Handler
         {
             var l = new D1();
             LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
-            Gbdt.Gsu(Oe.Rd(new Chye()
+            ScriptLinkCollector.CollectScripts(Oe.Rd(new Chye()
             {
                 Doc = doc,
                 Html = html,
@@ -684,7 +684,7 @@ namespace Tool.Handler
                 LinkFrom = obj.LinkFrom,
                 F1 = fun1,
                 F2 = fun2,
-            }), ref rv2, Lfgvq.C);
+            }), ref rv2, AnalysisOptions.StyleSheetCssKinds);
 
             // Hrefs of four characters or fewer are skipped. The rest are taken longest first, so
             // a pair for "img/a.png" precedes one for "a.png".

@@ -22,7 +22,7 @@ namespace Tool.Handler
 			var hds = new List<string> { Snmm.Tt(bo) };
 			hds.AddRange(ResponseFileSplitter.Split(bo, rpt, dr, out _, out _, out var fileDat, out _));
 			hds.AddRange(ContentTypeLineBuilder.BuildLines(ContentTypeLineBuilder.CollectContentTypes(bo)));
-			hds.AddRange(Iye.A(Iye.B(bo.Rs)));
+			hds.AddRange(PageStatusLineBuilder.BuildStatusLines(PageStatusLineBuilder.SelectNonRedirects(bo.Rs)));
 			hds.AddRange(Nvcrl.A(Qzsb.GroupByStatus(bo.Rs)));
 			foreach (var d in fileDat)
 			{

@@ -48,7 +48,7 @@ namespace Tool.Handler
             B();
             var d20List = Yckkj.A();
             var t = new D1() { A8 = d6List, A9 = d9List, A10 = d11List, A11 = d17List, A12 = d13List, A13 = d19List, A14 = d15List, A15 = d20List };
-            Obe.Msg(Rpt, Klfda.Yn);
+            Obe.Msg(Rpt, RecordsLoadedMessage.Value);
             return t;
         }
 
@@ -56,7 +56,7 @@ namespace Tool.Handler
         {
             N++;
             // The message grows by one Vvgwb.Iw character per step; the third call appends three.
-            Obe.Msg(Rpt, Kost.Z + new string(Vvgwb.Iw, N));
+            Obe.Msg(Rpt, LoadingRecordsMessage.Value + new string(Vvgwb.Iw, N));
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Tool.Handler
 
         }
 
-        internal static bool TryGetCopyInfo(Owq item, out Knvc m)
+        internal static bool TryGetCopyInfo(Owq item, out CachedFileCopyInfo m)
         {
             var absolutePath = item.AbsolutePath;
             var ext = PathHelper.GetExtension(absolutePath);
@@ -53,8 +53,8 @@ namespace Tool.Handler
                 savePath += Iizei.C + item.Ext;
             }
 
-            // Names flagged by Iepxm.B, or longer than Wbqv.A, are rejected.
-            Iepxm.B(savePath, out var isFileNameExceptionCharacterCount, 0);
+            // Names flagged by InvalidPathCharFilter.RemoveInvalidChars, or longer than Wbqv.A, are rejected.
+            InvalidPathCharFilter.RemoveInvalidChars(savePath, out var isFileNameExceptionCharacterCount, 0);
             if (isFileNameExceptionCharacterCount)
             {
                 m = null;
@@ -67,7 +67,7 @@ namespace Tool.Handler
             }
             // IsIFile has already required exactly one response.
             var rs = item.Rs.First();
-            m = new Knvc
+            m = new CachedFileCopyInfo
             {
 
                 Url = rs.Url,

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Inh.A before the site host list is built.
+	/// Step of JobInitializer.Initialize before the site host list is built.
 	/// </summary>
 	internal static class Vjkz
 	{

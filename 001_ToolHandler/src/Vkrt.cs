@@ -36,7 +36,7 @@ namespace Tool.Handler
 
             wet.Rw.AddRange(temp);
         }
-        internal static void AddRewrite(string u, IVd item, ref List<RewriteRule> rw, SiteRewriteRules wet)
+        internal static void AddRewrite(string u, ISavedFileLocation item, ref List<RewriteRule> rw, SiteRewriteRules wet)
         {
             // Keys that do not parse as a URI produce no rule.
             var p = u.ToUri()?.AbsolutePath;

@@ -23,7 +23,7 @@ internal class Wdp
         {
             // Cancelled after the response: status stays 0 and the type stays Awd.A().
             if (Ucxt.Cc(cts)) return;
-            item.FinalDataUrl = Hxlib.Son(item.ObjectUrl, rp.ResponseUri);
+            item.FinalDataUrl = AddressKeys.GetFinalAddress(item.ObjectUrl, rp.ResponseUri);
             var st = rp.StatusCode;
             var fp = rp.Rebn();
             if (rp.ResponseStatus == ResponseStatus.Completed)

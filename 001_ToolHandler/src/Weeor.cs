@@ -12,7 +12,7 @@ namespace Tool.Handler
     {
         /// <summary>
         /// Returns without work when there is no download history, when Colx.K has no rows, or when
-        /// it contains Lzal.Pr.
+        /// it contains NoCacheCode.Value.
         /// </summary>
         internal static void GetDataByUrl(Rpt rpt, Cts cts, Nggd dr, ref SiteRewriteRules wet)
         {
@@ -26,7 +26,7 @@ namespace Tool.Handler
             }
 
             var scs = Colx.K;
-            if (!(scs.HasRow() && !scs.IsContains(Lzal.Pr)))
+            if (!(scs.HasRow() && !scs.IsContains(NoCacheCode.Value)))
             {
                 return;
             }
@@ -66,14 +66,14 @@ namespace Tool.Handler
 
         private static void CopyOrHandle(Rpt rpt, Cts cts, Owq bo, Nggd dr, Xjdz tr)
         {
-            // The folder is created before either branch runs. For PHP items, Lxk.Fh is copied
+            // The folder is created before either branch runs. For PHP items, PhpExtension.Value is copied
             // from the cache. For other items, anything except Knpch.B is copied. The rest go to
             // Ufge.A.
             var dir = dr.C + bo.FilePath;
             dir = ObjectExt.CreateDirByFilePath(dir);
             if (bo.IsPhp)
             {
-                if (bo.Ext.IsEquals(Lxk.Fh))
+                if (bo.Ext.IsEquals(PhpExtension.Value))
                 {
                     CopyCached(bo, rpt, cts, dir);
                     return;

@@ -37,8 +37,8 @@ namespace Tool.Handler
 
                 Obe.Msg(dym, Tz.Zt, step++);
 
-                // Keys go through Obe.Tol and then Hxlib.D, and lookups use the Co.Sc comparer.
-                var pageDict = all.ToDict(p => Hxlib.D(Obe.Tol(p.ObjectUrl)), p => p);
+                // Keys go through Obe.Tol and then AddressKeys.ToAddressKey, and lookups use the Co.Sc comparer.
+                var pageDict = all.ToDict(p => AddressKeys.ToAddressKey(Obe.Tol(p.ObjectUrl)), p => p);
                 dym.Dls = new ConcurrentDictionary<string, D60>(Co.Sc);
                 foreach (var item in pageDict)
                 {
@@ -50,7 +50,7 @@ namespace Tool.Handler
                 // Keyed as above; an existing entry for that key is kept rather than replaced.
                 foreach (var item in ms)
                 {
-                    var key = Hxlib.D(Obe.Tol(item.ObjectUrl));
+                    var key = AddressKeys.ToAddressKey(Obe.Tol(item.ObjectUrl));
                     if (!dym.Dls.ContainsKey(key))
                     {
                         dym.Dls.TryAdd(key, item);
@@ -91,7 +91,7 @@ namespace Tool.Handler
                     }
                 }
                 Obe.Msg(dym, Tz.Zt, step++);
-                var fileDict = d33s.ToDict(p => Hxlib.D(Obe.Tol(p.Url)), p => p);
+                var fileDict = d33s.ToDict(p => AddressKeys.ToAddressKey(Obe.Tol(p.Url)), p => p);
                 dym.Mps = new ConcurrentDictionary<string, D33>(Co.Sc);
 
                 // In mode 18, a type 1 entry whose key is in dym.Pv gets that file from Gv.Dr
@@ -125,7 +125,7 @@ namespace Tool.Handler
 
                 Obe.Msg(dym, Tz.Zt, step++);
                 // Only errors whose HttpStatusCode passes StatusCodeRules.IsFailed are cached.
-                var errorDict = errors.Where(p => StatusCodeRules.IsFailed(p.HttpStatusCode)).ToDict(p => Hxlib.D(Obe.Tol(p.Url)), p => p);
+                var errorDict = errors.Where(p => StatusCodeRules.IsFailed(p.HttpStatusCode)).ToDict(p => AddressKeys.ToAddressKey(Obe.Tol(p.Url)), p => p);
                 dym.Ers = new ConcurrentDictionary<string, Eum>(Co.Sc);
                 foreach (var item in errorDict)
                 {

@@ -66,7 +66,7 @@ namespace Tool.Handler
             Ind.Sd = Path.GetFullPath(
                 string.IsNullOrWhiteSpace(E.D4) ?
                 Ind.A :
-                string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.A));
+                string.Format(OutputFolderFormat.Value, Obe.Tes(E.D4), Ind.A));
         }
 
         private static void C()

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Inh.A that takes the task settings.
+	/// Step of JobInitializer.Initialize that takes the task settings.
 	/// </summary>
 	internal static class Wuy
 	{

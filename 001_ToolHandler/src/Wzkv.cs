@@ -7,6 +7,6 @@ namespace Tool.Handler
 	{
 		internal string A { get; set; }
 		internal string B { get; set; }
-		internal Imbht C { get; set; }
+		internal ResolvedAddress C { get; set; }
 	}
 }

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Inh.A after the start addresses are set.
+	/// Step of JobInitializer.Initialize after the start addresses are set.
 	/// </summary>
 	internal static class Xer
 	{

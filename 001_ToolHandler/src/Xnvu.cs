@@ -17,12 +17,12 @@ namespace Tool.Handler
             // A link with C set uses C's A and B as they are, without resolving against ur.
             if(link.C!=null)
             {
-                tu = link.C.A;
+                tu = link.C.Address;
                 pp = link.C.B;
                 return true;
             }
             string href = link.A;
-            string href1 = href.Es();
+            string href1 = href.UnescapeLinkText();
             //url是当前文件的URL，不是DIR
             pp = string.Empty;
             string fullUrl = Obe.Tru(ur, href1);
@@ -34,9 +34,9 @@ namespace Tool.Handler
 
         internal static bool A(Uri ur, string href, out string tu, out string pp)
         {
-            Wzkv li = href.Tr();
-            // When href.C succeeds, the Imbht is attached, so the call below takes the C branch.
-            if(href.C(out Imbht ih))
+            Wzkv li = href.ToLinkItem();
+            // When href.C succeeds, the ResolvedAddress is attached, so the call below takes the C branch.
+            if(href.TryGetAbsoluteHttp(out ResolvedAddress ih))
             {
                 li.C = ih;
             }    
@@ -49,7 +49,7 @@ namespace Tool.Handler
         internal static bool B(Uri ur, string href, out string tu)
         {
 
-            string href1 = href.Es();
+            string href1 = href.UnescapeLinkText();
             //url是当前文件的URL，不是DIR
             string fullUrl = Obe.Tru(ur, href1);
 

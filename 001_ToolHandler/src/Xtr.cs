@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Prepares the id statistics table (Inx.A).
+	/// Prepares the id statistics table (TaskDatabaseSetup.Initialize).
 	/// </summary>
 	internal static class Xtr
 	{

@@ -5,7 +5,7 @@ namespace Tool.Handler
 	/// <summary>
 	/// Status of one query and payload of a page.
 	/// </summary>
-	internal class Xvoci : IRm
+	internal class Xvoci : IQueryPayload
 	{
 		public string Payload { get; set; }
 		public string Query { get; set; }

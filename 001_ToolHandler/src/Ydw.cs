@@ -36,7 +36,7 @@ namespace Tool.Handler
 
             // Checked after Dh.RunDownloads so the final message is skipped when Ucxt.Cc is true.
             if (Ucxt.Cc(cts)) return false;
-            Obe.Msg(rpt, Lv.Hv);
+            Obe.Msg(rpt, DownloadFinishedMessage.Value);
             return true;
         }
     }

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Lfkt.A that takes the task settings.
+	/// Step of TextElementRuleSetup.SetUp that takes the task settings.
 	/// </summary>
 	internal static class Ykkgl
 	{

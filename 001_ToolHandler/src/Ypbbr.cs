@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Whether Lhi marks its written file (Cec.WriteContent runs Svi.A).
+	/// Whether StyleSheetLinkRewriter marks its written file (Cec.WriteContent runs Svi.A).
 	/// </summary>
 	internal static class Ypbbr
 	{

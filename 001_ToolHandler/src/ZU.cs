@@ -108,7 +108,7 @@ namespace Tool.Handler
 					// Candidates whose D() key appears in dym.Mps are preferred; if none match,
 					// the whole sorted list is used. Distinct removes duplicates the join yields
 					// when a key occurs more than once.
-					List<D60> d = _.Join( dym.Mps, p => p.ObjectUrl.D(), p => p.Key, ( p, q ) => p ).Distinct().ToList();
+					List<D60> d = _.Join( dym.Mps, p => p.ObjectUrl.ToAddressKey(), p => p.Key, ( p, q ) => p ).Distinct().ToList();
 
 					Rs.Clear();
 					Rs.AddRange( ( d.Count > 0 ? d : _ ).Take( N ) );
@@ -145,15 +145,15 @@ namespace Tool.Handler
 					return null;
 			}
 
-			string url = item.ObjectUrl.Bn(item.ObjectUrlReal);
+			string url = item.ObjectUrl.PreferRealAddress(item.ObjectUrlReal);
 
-			var r = await Jfei.Gpr( new QueuedPageRequest {Url = url, B = item }, dym, cts );
+			var r = await PageFetcher.FetchPage( new QueuedPageRequest {Url = url, B = item }, dym, cts );
 
 			if( StatusCodeRules.IsBodyKept( (int)r.StatusCode ) )
 			{
 				var ft = r.GetFileType( url, true );
 
-				int n = Hrxh.Av( ft );
+				int n = MediaTypeKind.Av( ft );
 
 				if( n == 1 )
 				{
@@ -270,7 +270,7 @@ namespace Tool.Handler
 
 				foreach (var a in dts)
 				{
-					var h = a.Attributes[Ksau.E]?.Value;
+					var h = a.Attributes[LinkHrefAttribute.Value]?.Value;
 
 					if (h.HasValue() && dt.TryGetValue(h, out var d6))
 					{

@@ -23,7 +23,7 @@ namespace Tool.Handler
             // unchanged.
             foreach (var urlKv in mp.Us)
             {
-                if (await Inh.A(pv(urlKv.Key)))
+                if (await JobInitializer.Initialize(pv(urlKv.Key)))
                 {
                     f = true;
                     break;
@@ -33,7 +33,7 @@ namespace Tool.Handler
             {
                 return false;
             }
-            mp.Pm.B = Ind.Sd;
+            mp.Pm.SiteFolder = Ind.Sd;
             mp.Pm.C = E.G21;
             return await ErrorListResetStage.Run(mp);
         }

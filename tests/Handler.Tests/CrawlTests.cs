@@ -12,11 +12,11 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 2: the crawl of Dhvs Step 2 (Ydw.Dl → Ddm.B2 → Hbp.A, rounds Ieia.A / CrawlRoundSteps.Run, link finding
+	/// Job 2: the crawl of Dhvs Step 2 (Ydw.Dl → Ddm.B2 → Hbp.A, rounds CrawlRoundRunner.RunRound / CrawlRoundSteps.Run, link finding
 	/// Fph, Searchcs, and Fmmk's depth and page limits). Hbp.A waits for good at its stamp check and
 	/// Smry.Gp asks for no page past its expiry stamp; both stay in force, so the rounds here begin
 	/// behind them: the start page seeded as Hbp.A seeds it, each page fetched by the request that
-	/// Smry.Gp makes next (Jfei.Gpr through Wdp.Dah), its links found by Smry.Gphl, the next round
+	/// Smry.Gp makes next (PageFetcher.FetchPage through Wdp.Dah), its links found by Smry.Gphl, the next round
 	/// picked by Fmmk.Sd and Cwf.B.
 	/// </summary>
 	public class CrawlTests : IDisposable
@@ -38,18 +38,18 @@ namespace Handler.Tests
 			var m = new D60 { PageGuid = g, ObjectUrl = url, PageUrl = url, CreateDate = DateTime.Now, TempFilePath = Obe.Ttp(Tem.F), TempFileName = g.ToString(), A1 = 1, FileCustomType = 1, FileExtensionName = Ku.Uk, LinkFrom = 1 };
 			new DtDa().Insert(m);
 			Wgfz.Rd(dym, new List<D60> { m });
-			var h = new Htzj();
-			for (var ls = h.Cwf.B(dym); ls.Count > 0; ls = h.Cwf.B(dym))
+			var h = new CrawlRoundState();
+			for (var ls = h.PendingQueue.B(dym); ls.Count > 0; ls = h.PendingQueue.B(dym))
 			{
 				foreach (var p in ls)
 				{
 					var i = p;
-					await Wdp.Dah(i, Obe.Ttp(Tem.Da), (q, d, c) => Jfei.Gpr(new QueuedPageRequest { Url = q.ObjectUrl, B = q }, d, c), dym, mp.Cts, 1);
+					await Wdp.Dah(i, Obe.Ttp(Tem.Da), (q, d, c) => PageFetcher.FetchPage(new QueuedPageRequest { Url = q.ObjectUrl, B = q }, d, c), dym, mp.Cts, 1);
 					if (StatusCodeRules.IsBodyKept(i.HttpStatusCode) && Obe.Ihl(i)) Smry.Gphl(ref i, Obe.Rhs(i));
 				}
 				Fmmk.Sd(ls, dym, Z1.Gd(Efpi.Ey), Z1.Gn(Uhcu.M), h);
 			}
-			await h.Das.B(dym);
+			await h.RecordWriter.B(dym);
 			return new DtDa().GetList();
 		}
 

@@ -17,7 +17,7 @@ namespace Handler.Tests
 	/// <summary>
 	/// Job 5: the download step that Ydw.Dl runs after the crawl (Dh.RunDownloads → Dp, BackgroundImageDownloadStep, FontDownloadStep, FlashDownloadStep, Df) fetches
 	/// the pictures, background images, fonts, flash files and other files whose links the crawl
-	/// stored, through the request layer (Hsv.Grf, ResourceRequestBuilder, Hsbe), into the task's temp folders
+	/// stored, through the request layer (FileFetcher.FetchFile, ResourceRequestBuilder, Hsbe), into the task's temp folders
 	/// (Wdp.Dah), and records them (DownloadResultQueuer → Oie: D33, Eum; Df: D20).
 	/// </summary>
 	public class DownloadTests : IAsyncLifetime

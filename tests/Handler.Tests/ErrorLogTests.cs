@@ -11,7 +11,7 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 12: a failed request is written to the error log (Hsbe.It → Jao.A → Loh.Log, the file
+	/// Job 12: a failed request is written to the error log (Hsbe.It → FetchedResponseProcessor.LogFailedResponse → Loh.Log, the file
 	/// log/yyyyMMdd.log of the data folder E.D5), and at the end of a task the start reports the
 	/// exceptions collected in Loh.Exceptions with the site and depth (Program.Report → Imss.Pl).
 	/// </summary>
@@ -46,7 +46,7 @@ namespace Handler.Tests
 			var dym = new Dym { Rep = p => { }, Us = mp.Us };
 
 			// A file that the site lacks (file stage), and a saved file gone when the mirror is written.
-			var res = await Hsv.Grf(new D9 { ObjectUrl = s.Url + "missing.html" }, dym, mp.Cts);
+			var res = await FileFetcher.FetchFile(new D9 { ObjectUrl = s.Url + "missing.html" }, dym, mp.Cts);
 			Assert.False(Mzue.A(new DataFileCopy { SourcePath = E.D5 + "gone.png", TargetPath = Path.Combine(mp.OutputFolder, "logo.png") }, mp.Cts));
 			// The start's report once the stages return.
 			Program.Report(s.Url);
@@ -71,7 +71,7 @@ namespace Handler.Tests
 				RawBytes = len < 0 ? null : new byte[len]
 			};
 
-			Jao.A(res, "http://127.0.0.1/x");
+			FetchedResponseProcessor.LogFailedResponse(res, "http://127.0.0.1/x");
 
 			Assert.Contains("Address: http://127.0.0.1/x\r\n server: srv, " + line, Log());
 		}

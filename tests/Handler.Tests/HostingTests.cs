@@ -41,11 +41,11 @@ namespace Handler.Tests
 					new Eset { Url = u + "gone", AbsolutePath = "/gone", StatusCode = 302, ResponseUrl = u + "missing.html" },
 				});
 				var wet = new SiteRewriteRules();
-				Jxfxj.A(ref wet);
+				RedirectFileWriter.AddRedirectRules(ref wet);
 
 				var r = Assert.Single(wet.Rw);
-				Assert.Equal(("old.html", Lszw.Rg, false), (r.RwA, r.RwB, r.IsRewrite));
-				var php = File.ReadAllText(Path.Combine(d, "out", Lszw.Rg));
+				Assert.Equal(("old.html", RedirectScriptName.Value, false), (r.RwA, r.RwB, r.IsRewrite));
+				var php = File.ReadAllText(Path.Combine(d, "out", RedirectScriptName.Value));
 				Assert.Contains(string.Format(Zgfy.Pk, "/old.html", "/a.html"), php);
 				Assert.DoesNotContain("/gone", php);
 				Assert.DoesNotContain(Weulu.Z, php);
@@ -122,12 +122,12 @@ namespace Handler.Tests
 		public void RewriteRulesOfPagesAndRecords(bool g21, string[] rules)
 		{
 			E.G21 = g21;
-			IVd V(string n) => new D6 { FilePath = "/", FileName = n + ".html" };
+			ISavedFileLocation V(string n) => new D6 { FilePath = "/", FileName = n + ".html" };
 			var dt = new SortedItemSet
 			{
-				ToDownload = new Dictionary<string, IVd> { ["http://h/a"] = V("a") },
-				Pages = new Dictionary<string, IVd> { ["http://h/a"] = V("a"), ["http://h/b"] = V("b") },
-				Records = new Dictionary<string, IVd> { ["http://h/c"] = V("c") },
+				ToDownload = new Dictionary<string, ISavedFileLocation> { ["http://h/a"] = V("a") },
+				Pages = new Dictionary<string, ISavedFileLocation> { ["http://h/a"] = V("a"), ["http://h/b"] = V("b") },
+				Records = new Dictionary<string, ISavedFileLocation> { ["http://h/c"] = V("c") },
 			};
 			var wet = new SiteRewriteRules();
 			Vkrt.GetPageList(dt, ref wet);
@@ -166,7 +166,7 @@ namespace Handler.Tests
 		public void StatusLines(int[] codes, string[] lines)
 		{
 			var rs = codes.Select((c, i) => R(((char)('a' + i)).ToString(), c)).ToList();
-			Assert.Equal(lines, Iye.A(Iye.B(rs)));
+			Assert.Equal(lines, PageStatusLineBuilder.BuildStatusLines(PageStatusLineBuilder.SelectNonRedirects(rs)));
 		}
 
 		[Theory]

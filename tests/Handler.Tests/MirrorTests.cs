@@ -15,7 +15,7 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 7: the links of the saved pages and style sheets point at the local files, and the mirror
-	/// is written (Crh.A → Psc.A → LinkTableBuilder, Cec → Prh/Txj/PageLinkReplacer, Lhi, Tvsl).
+	/// is written (Crh.A → Psc.A → LinkTableBuilder, Cec → Prh/Txj/PageLinkReplacer, StyleSheetLinkRewriter, Tvsl).
 	/// </summary>
 	public class MirrorTests
 	{
@@ -52,9 +52,9 @@ namespace Handler.Tests
 				var da = new DuDa();
 				var data = new D1 { A8 = new DuDa6().GetListD6(), A9 = da.GetList<D9>(), A10 = da.GetList<D11>(), A11 = new DuDa17().GetListD17(), A12 = da.GetList<D13>(), A13 = da.GetList<D19>(), A14 = da.GetList<D15>(), A15 = da.GetList<D20>() };
 				LinkTableBuilder.BuildTables(data, rpt, mp);
-				Assert.Equal("/index", mp.Pm.R1.B);
+				Assert.Equal("/index", mp.Pm.StartPage.B);
 				var more = Path.Combine(Ind.Sd, "more");
-				Again(() => File.Exists(more) && File.ReadAllText(more).Contains("url(\"img/bg2\")"), () => data.A9.ForEach(p => Lhi.A(data.Dict, p, rpt, mp.Cts)));
+				Again(() => File.Exists(more) && File.ReadAllText(more).Contains("url(\"img/bg2\")"), () => data.A9.ForEach(p => StyleSheetLinkRewriter.RewriteAndSave(data.Dict, p, rpt, mp.Cts)));
 				foreach (var p in data.A11) await Tvsl.A3(p, rpt, mp.Cts);
 				foreach (var p in data.A15) await Tvsl.A1(p, rpt, mp.Cts);
 				var c = data.A8.Single(p => p.ObjectUrl == s.Url + "b/c.html");
@@ -105,7 +105,7 @@ namespace Handler.Tests
 					A13ObjectUrl = new Dictionary<string, D19>(),
 					A9ObjectUrl = new Dictionary<string, D9>(),
 				};
-				Again(() => File.Exists(root + "/out/css/s.css") && File.ReadAllText(root + "/out/css/s.css").Contains("pics"), () => Lhi.A(dict, css, new Rpt(), new Cts()));
+				Again(() => File.Exists(root + "/out/css/s.css") && File.ReadAllText(root + "/out/css/s.css").Contains("pics"), () => StyleSheetLinkRewriter.RewriteAndSave(dict, css, new Rpt(), new Cts()));
 				Assert.Equal("a { background: url(../pics/b.png); } b { background: url(../img/none.png); }", File.ReadAllText(root + "/out/css/s.css"));
 			}
 			finally

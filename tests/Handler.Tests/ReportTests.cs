@@ -76,7 +76,7 @@ namespace Handler.Tests
 			finally { if (Directory.Exists(d)) Directory.Delete(d, true); }
 		}
 
-		static Trww Mp() => new Trww { Cts = new Cts(), Pm = new Imeih(), Rep = (m, i) => { } };
+		static Trww Mp() => new Trww { Cts = new Cts(), Pm = new EntryPageSaveInfo(), Rep = (m, i) => { } };
 
 		static Rpt Rpt() => new Rpt { Rt = m => { }, Rp = i => m => { } };
 
@@ -85,9 +85,9 @@ namespace Handler.Tests
 		[InlineData(17, "urls.txt", new[] { Nz.Fg })]
 		[InlineData(6, "index.html", new[] { Nz.Ae })]
 		// The mirror first, then the downloaded-files report, which the start turns on with the mode.
-		[InlineData(8, "index.html", new[] { Klfda.Yn, Nz.Cd })]
+		[InlineData(8, "index.html", new[] { RecordsLoadedMessage.Value, Nz.Cd })]
 		// Any other mode: the mirror alone.
-		[InlineData(1, null, new[] { Klfda.Yn })]
+		[InlineData(1, null, new[] { RecordsLoadedMessage.Value })]
 		// Upload, task and batch files: Csi's check stays in force and nothing is written.
 		[InlineData(4, null, new string[0])]
 		public async Task EachModeRoutesToItsWriter(int mode, string file, string[] says)
@@ -101,7 +101,7 @@ namespace Handler.Tests
 				await Crh.A(Rpt(), Mp());
 				var fs = Directory.Exists(Ind.Sd) ? Directory.GetFiles(Ind.Sd).Select(Path.GetFileName).ToList() : new List<string>();
 				Assert.Equal(file, fs.SingleOrDefault());
-				Assert.Equal(says, msgs.Where(m => m == Nz.Fg || m == Nz.Ae || m == Nz.Cd || m == Klfda.Yn));
+				Assert.Equal(says, msgs.Where(m => m == Nz.Fg || m == Nz.Ae || m == Nz.Cd || m == RecordsLoadedMessage.Value));
 			}
 			finally { Obe.Out -= o; Directory.Delete(d, true); }
 		}
@@ -189,7 +189,7 @@ namespace Handler.Tests
 				var h = File.ReadAllText(Path.Combine(Ind.Sd, Qk.IndexFileName));
 				Assert.Contains(string.Format(Nz.Dz, 2, 4, Ind.Sd), h);
 				Assert.Contains(string.Format(Nz.Kc, 1, H + "docs/guide.pdf", "guide.pdf", "2 KB"), h);
-				Assert.Contains(string.Format(Nz.Kc, 2, H + "movie.swf", "movie.swf", Hzay.Uo), h);
+				Assert.Contains(string.Format(Nz.Kc, 2, H + "movie.swf", "movie.swf", MissingFileSizeText.Value), h);
 				var missing = h.Substring(h.IndexOf(Nz.Yd));
 				Assert.Contains(string.Format(Nz.Bb, H + "missing.html"), missing);
 				Assert.DoesNotContain("guide.pdf", missing);

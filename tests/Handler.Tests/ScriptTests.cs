@@ -64,7 +64,7 @@ namespace Handler.Tests
 
 			// Behind the checks: the page rule's second pass over the script's text, joined as Ds.Ej joins it.
 			var item = Xilh.B(da.GetList<D10>(), Scof.ScJs).Single();
-			var data = new Jds();
+			var data = new ScriptLinksByKind();
 			ScriptLinkExtractor.AddPageLinks(item, PageAddressSecondPass.Find(File.ReadAllText(Path.Combine(Site.Root, "script.js")), 1).Select(p => new Wzkv { A = p.C, B = p.B }).ToList(), ref data, new Kvln(false));
 			var l = Assert.Single(data.Page);
 			Assert.Equal((u + "js.html", "js.html", u + "script.js", u), (l.ToUrl, l.Link, l.FromJsUrl, l.PageUrl));
@@ -106,7 +106,7 @@ namespace Handler.Tests
 		public void A_script_link_resolves_against_the_page_and_keeps_to_the_site_hosts(string link, bool any, string url)
 		{
 			Ind.Hts = new List<string> { "h" };
-			var data = new Jds();
+			var data = new ScriptLinksByKind();
 			ScriptLinkExtractor.AddScriptLinks(Item("http://h/index.html", "http://h/b/s.js"), new List<Wzkv> { new Wzkv { A = link, B = link } }, ref data, new Kvln(any));
 			Assert.Equal(url == null ? new string[0] : new[] { url }, data.Js.Select(p => p.ToUrl));
 		}
@@ -115,7 +115,7 @@ namespace Handler.Tests
 		public void File_links_of_a_script_are_kept_on_any_host()
 		{
 			Ind.Hts = new List<string> { "h" };
-			var data = new Jds();
+			var data = new ScriptLinksByKind();
 			var links = new List<Wzkv> { new Wzkv { A = "http://other/f.zip", B = "http://other/f.zip" } };
 			var item = Item("http://h/index.html", "http://h/s.js");
 			ScriptLinkExtractor.AddFileLinks(item, links, ref data, new Kvln(false));
@@ -132,7 +132,7 @@ namespace Handler.Tests
 			{
 				var j = ScriptLinkExtractor.Gu(File.ReadAllText(Path.Combine(Site.Root, "script.js")));
 				Assert.Empty(j.Page);
-				Assert.Empty(j.Page1);
+				Assert.Empty(j.ExtraPages);
 			}
 			finally { LinkRegexRules.Pages = null; }
 		}

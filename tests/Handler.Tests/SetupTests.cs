@@ -12,8 +12,8 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 1: the start sets a task up from its settings (Program.Setup), and the engine's chain
-	/// (Piz.B → Zyyq.A → Inh.A → ErrorListResetStage.Run → Uexp.A) makes its folders (Wiug), its database (Inx), its
-	/// filters and hosts (Kisl → Trqz, Toul; Xawh, Llkg) and probes the site (Pajw); it stops at the
+	/// (Piz.B → Zyyq.A → JobInitializer.Initialize → ErrorListResetStage.Run → Uexp.A) makes its folders (Wiug), its database (TaskDatabaseSetup), its
+	/// filters and hosts (PageFileRuleSetup → Trqz, Toul; Xawh, StartUrlHostSetter) and probes the site (Pajw); it stops at the
 	/// licence check of Dhvs.A.
 	/// </summary>
 	public class SetupTests : IDisposable
@@ -48,10 +48,10 @@ namespace Handler.Tests
 			Assert.Equal(RunMode.None, Piz.B(mp).Result);
 
 			Assert.Equal(Path.Combine(dir, "out"), Ind.Sd);
-			Assert.Equal(Ind.Sd, mp.Pm.B);
+			Assert.Equal(Ind.Sd, mp.Pm.SiteFolder);
 			Assert.True(File.Exists(Path.Combine(E.D5, Ind.B, "task.db")));
 			Assert.Equal(s.Url, Ind.Hu);
-			Assert.Equal(s.Url, mp.Pm.R1.A);
+			Assert.Equal(s.Url, mp.Pm.StartPage.A);
 			Assert.Equal(new[] { "127.0.0.1" }, Ind.Hts);
 			Assert.Equal("utf-8", Ind.Rm.B);
 			Assert.Equal(new[] { "a", "b" }, Ind.Rm.Cks.Keys.OrderBy(k => k));
@@ -69,7 +69,7 @@ namespace Handler.Tests
 			var mp = Program.Setup(url, Path.Combine(dir, "out"), Fp.Is);
 			Assert.False(await Zyyq.A(mp));
 			Assert.DoesNotContain("Ready.", msgs);
-			Assert.Null(mp.Pm.R1);
+			Assert.Null(mp.Pm.StartPage);
 		}
 
 		[Fact]

@@ -1,9 +1,0 @@
-namespace Tool.Handler
-{
-	/// <summary>
-	/// A record that DownloadPassBase can store and update.
-	/// </summary>
-	internal interface IDu
-	{
-	}
-}

@@ -1,0 +1,11 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// A request's query and payload, as written into a rule line by Snmm.Rm.
+	/// </summary>
+	internal interface IQueryPayload
+	{
+		string Query { get; }
+		string Payload { get; }
+	}
+}

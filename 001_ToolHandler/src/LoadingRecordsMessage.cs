@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Message prefix of Ugwc; dots are appended as it goes.
+	/// </summary>
+	internal static class LoadingRecordsMessage
+	{
+		internal const string Value = "Loading the records";
+	}
+}

@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Code in Colx.K that stops Weeor from reading the cached files.
+	/// </summary>
+	internal static class NoCacheCode
+	{
+		internal const string Value = "nocache";
+	}
+}
