@@ -237,7 +237,7 @@ namespace Tool.Common
 		/// A stand-in for the link value l, which the later changes of the page text can't alter:
 		/// the pair (l, stand-in) goes into mum, and the stand-in is put back to l at the end.
 		/// </summary>
-		internal static string Amp(string l, List<Mum> mum)
+		internal static string Amp(string l, List<LinkPlaceholder> mum)
 		{
 			if (mum == null || string.IsNullOrEmpty(l))
 			{
@@ -246,7 +246,7 @@ namespace Tool.Common
 			var b = "lnk" + Guid.NewGuid().ToString("N") + "z";
 			lock (mum)
 			{
-				mum.Add(new Mum { A = l, B = b });
+				mum.Add(new LinkPlaceholder { Link = l, Placeholder = b });
 			}
 			return b;
 		}

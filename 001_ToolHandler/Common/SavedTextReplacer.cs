@@ -4,7 +4,7 @@ using Tool.Models;
 namespace Tool.Common
 {
 	/// <summary>
-	/// Text replacement in the saved pages and text files, set up by Pmsyj.A.
+	/// Text replacement in the saved pages and text files, set up by PageTextRuleSetup.SetUp.
 	/// </summary>
 	internal static class SavedTextReplacer
 	{

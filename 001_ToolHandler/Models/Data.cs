@@ -103,7 +103,7 @@ namespace Tool.Models
 		public bool IsPhp { get; set; }
 		public string RwA { get; set; }
 		public string RwB { get; set; }
-		public List<Owqz> Rs { get; set; }
+		public List<RecordedResponse> Rs { get; set; }
 		public List<RedirectEntry> UrlRedirect { get; set; }
 	}
 

@@ -16,7 +16,7 @@ namespace Tool.Models
 	{
 		internal CancellationTokenSource M { get; set; } = new CancellationTokenSource();
 		internal Rupg A { get; set; }
-		internal Ognm B { get; set; }
+		internal RequestCounter B { get; set; }
 
 		internal bool Cc() => M?.IsCancellationRequested == true;
 

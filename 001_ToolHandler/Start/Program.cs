@@ -8,7 +8,7 @@ namespace Tool.Handler
 {
 	/// <summary>
 	/// Console start of the engine: sets up a task from its start address, output folder and crawl
-	/// mode, runs the engine's stages (Piz.B) and prints the engine's progress messages.
+	/// mode, runs the engine's stages (RunStarter.Start) and prints the engine's progress messages.
 	/// </summary>
 	internal static class Program
 	{
@@ -22,7 +22,7 @@ namespace Tool.Handler
 				return 2;
 			}
 			Obe.Out += Console.WriteLine;
-			var mp = Piz.B(Setup(args[0], args[1], mode));
+			var mp = RunStarter.Start(Setup(args[0], args[1], mode));
 			Report(args[0]);
 			return mp.Result == RunMode.IsWeixin ? 0 : 1;
 		}
@@ -36,7 +36,7 @@ namespace Tool.Handler
 		/// <summary>
 		/// Sets the task's settings (mode E.G9 and the report of mode 8 ReportSwitches.WriteDownloadedFilesReport, data folder E.D5 =
 		/// OUTDIR.data beside the output, options Ind.C, link, picture and script selectors E.B3, E.B4,
-		/// E.C1) and returns the task of the start address url with the output folder dir, as Piz.B
+		/// E.C1) and returns the task of the start address url with the output folder dir, as RunStarter.Start
 		/// takes it; its folders and database follow in JobInitializer.Initialize.
 		/// </summary>
 		internal static Trww Setup(string url, string dir, int mode)

@@ -7,6 +7,6 @@ namespace Tool.Handler
 	{
 		internal static CssReferenceKinds PageCssKinds { get; } = new CssReferenceKinds { Link = true, BgImg = true, Font = true };
 		internal static CssReferenceKinds StyleSheetCssKinds { get; } = new CssReferenceKinds { Link = true, BgImg = true, Font = true };
-		internal static Ndsm PageAnalysers { get; } = new Ndsm();
+		internal static PageAnalyserSettings PageAnalysers { get; } = new PageAnalyserSettings();
 	}
 }

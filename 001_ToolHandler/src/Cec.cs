@@ -137,7 +137,7 @@ namespace Tool.Handler
             var pm1 = new Cmi(dataModel.Dict);
             var headData = urls.FirstOrDefault();
             // An empty selection is returned as is. Otherwise headData is the entry with the
-            // lowest A1 and goes to every Prh.A call.
+            // lowest A1 and goes to every PageRewriter.RewriteAndSave call.
             if (headData == null)
             {
                 return urls;
@@ -157,7 +157,7 @@ namespace Tool.Handler
             {
                 await Gf(items1, 1, (item, rp, ct) =>
                 {
-                    Prh.A(dataModel.Dict, item, pm1, rp, ct, headData, viewHs);
+                    PageRewriter.RewriteAndSave(dataModel.Dict, item, pm1, rp, ct, headData, viewHs);
                     return Task.CompletedTask;
                 }, rpt, cts);
             }

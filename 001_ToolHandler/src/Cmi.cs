@@ -113,7 +113,7 @@ namespace Tool.Handler
                 return kvs;
             }
 
-            // isHtml reaches Pxfu.A as b. Together with Obe.Irsw, it decides whether a link stays
+            // isHtml reaches LinkTargetResolver.ResolveLink as b. Together with Obe.Irsw, it decides whether a link stays
             // unrelativised.
             bool isHtml = obj.ContentType.IsContains(So.TextHtml) || obj.ContentType.IsContains(So.XhtmlType)
                                                              || obj.ContentType.IsContains(So.TextXml)
@@ -128,7 +128,7 @@ namespace Tool.Handler
                     string fileUrl = fileTag.PageHyperLinkToUrl;
                     if (A8ObjectUrl.TryGetValue(fileUrl, out var objFile))
                     {
-                        string target = Pxfu.A(objFile, obj, isHtml, fileTag.PageHyperLink, 1, true);
+                        string target = LinkTargetResolver.ResolveLink(objFile, obj, isHtml, fileTag.PageHyperLink, 1, true);
                         kvs.Add(new KeyValue(fileTag.PageHyperLink, target));
                     }
                 }
@@ -144,7 +144,7 @@ namespace Tool.Handler
                         // Only the PageHyperLinkDeal part inside PageHyperLink is rewritten.
                         // string.Replace throws if that part is empty and replaces every
                         // occurrence of it.
-                        string url = Pxfu.A(objFile, obj, isHtml, fileTag.PageHyperLinkDeal, 1, true);
+                        string url = LinkTargetResolver.ResolveLink(objFile, obj, isHtml, fileTag.PageHyperLinkDeal, 1, true);
                         string last = Gynt.A(fileTag.PageHyperLinkDeal);
                         string target = fileTag.PageHyperLink.Replace(fileTag.PageHyperLinkDeal, url + last);
                         kvs.Add(new KeyValue(fileTag.PageHyperLink, target));
@@ -159,7 +159,7 @@ namespace Tool.Handler
                     string fileUrl = fileTag.ScriptUrl;
                     if (A10ObjectUrl.TryGetValue(fileUrl, out var objFile) && objFile?.FilePath != null && objFile.FileName != null)
                     {
-                        string target = Pxfu.A(objFile, obj, isHtml, fileTag.ScriptHref, 3, false);
+                        string target = LinkTargetResolver.ResolveLink(objFile, obj, isHtml, fileTag.ScriptHref, 3, false);
                         // The tail from the first QueryStartChar.Value or Rtjs.I character is appended again, so
                         // it survives the rewrite.
                         string last = Gynt.A(fileTag.ScriptHref);
@@ -175,7 +175,7 @@ namespace Tool.Handler
                     string fileUrl = fileTag.LinkUrl;
                     if (A9ObjectUrl.TryGetValue(fileUrl, out var objFile) && objFile?.FilePath != null && objFile.FileName != null)
                     {
-                        string target = Pxfu.A(objFile, obj, isHtml, fileTag.LinkHref, 2, false);
+                        string target = LinkTargetResolver.ResolveLink(objFile, obj, isHtml, fileTag.LinkHref, 2, false);
                         string last = Gynt.A(fileTag.LinkHref);
                         kvs.Add(new KeyValue(fileTag.LinkHref, target + last));
                     }
@@ -189,7 +189,7 @@ namespace Tool.Handler
                     string fileUrl = fileTag.PictureUrl;
                     if (A11ObjectUrl.TryGetValue(fileUrl, out var objFile) && objFile?.FilePath != null && objFile.FileName != null)
                     {
-                        string target = Pxfu.A(objFile, obj, isHtml, fileTag.PictureHref, 4, false);
+                        string target = LinkTargetResolver.ResolveLink(objFile, obj, isHtml, fileTag.PictureHref, 4, false);
                         string last = Gynt.A(fileTag.PictureHref);
                         // LinkPathFormatter.ToLinkPath is applied only to the path, before the tail is appended.
                         kvs.Add(new KeyValue(fileTag.PictureHref, LinkPathFormatter.ToLinkPath(target) + last));
@@ -204,7 +204,7 @@ namespace Tool.Handler
                     string fileUrl = fileTag.PictureUrl;
                     if (A11ObjectUrl.TryGetValue(fileUrl, out var objFile) && objFile?.FilePath != null && objFile.FileName != null)
                     {
-                        string url = Pxfu.A(objFile, obj, isHtml, fileTag.PictureHref, 4, false);
+                        string url = LinkTargetResolver.ResolveLink(objFile, obj, isHtml, fileTag.PictureHref, 4, false);
                         string last = Gynt.A(fileTag.PictureHref);
                         // The key is PictureHrefBase, so the whole surrounding text is replaced,
                         // with only its PictureHref part rewritten.
@@ -221,7 +221,7 @@ namespace Tool.Handler
                     string fileUrl = fileTag.FileUrl;
                     if (A15ObjectUrl.TryGetValue(fileUrl, out var objFile) && objFile?.FilePath != null && objFile.FileName != null)
                     {
-                        string target = Pxfu.A(objFile, obj, isHtml, fileTag.FileHref, 8, false);
+                        string target = LinkTargetResolver.ResolveLink(objFile, obj, isHtml, fileTag.FileHref, 8, false);
                         string last = Gynt.A(fileTag.FileHref);
                         kvs.Add(new KeyValue(fileTag.FileHref, target + last));
                     }

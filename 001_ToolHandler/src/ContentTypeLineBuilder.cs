@@ -25,7 +25,7 @@ namespace Tool.Handler
             }
 
             var contentTypes = list.Select(p => p.ContentType).ToHashSetNew();
-            var md = Qpyi.A.F6();
+            var md = SavedResponseFormats.Instance.GetContentTypeLineFormat();
             // When every entry shares one content type, a single line is enough, and it uses the
             // type of the first entry.
             if (contentTypes.Count == 1)

@@ -27,7 +27,7 @@ namespace Tool.Handler
             var pending = htzj.PendingQueue.B(dym);
             if (pending.Count == 0)
             {
-                await htzj.RecordWriter.B(dym);
+                await htzj.RecordWriter.WaitUntilFlushedAsync(dym);
                 Obe.Msg(dym, Fj.Ib);
                 return false;
             }

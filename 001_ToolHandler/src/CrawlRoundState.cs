@@ -4,7 +4,7 @@ namespace Tool.Handler;
 internal class CrawlRoundState
 {
     /// <summary>
-    /// One Oie writer per instance, shared by every round that uses it.
+    /// One CoalescingBatchWriter writer per instance, shared by every round that uses it.
     /// </summary>
     internal CrawlRoundState()
     {
@@ -13,6 +13,6 @@ internal class CrawlRoundState
         Tool.Common.TaskStorageSetup.CreateTaskFolder();
     }
 
-    public Oie RecordWriter { get; set; }
+    public CoalescingBatchWriter RecordWriter { get; set; }
     public Cwf PendingQueue { get; set; }
 }

@@ -25,7 +25,7 @@ internal class CrawlRoundSteps
         Fmmk.Sd(lists, dym, c, d, htzj);
         if (Ucxt.Cc(cts))
         {
-            await htzj.RecordWriter.B(dym);
+            await htzj.RecordWriter.WaitUntilFlushedAsync(dym);
             return false;
         }
 

@@ -7,8 +7,8 @@ namespace Tool.Handler
     class Crh
     {
         /// <summary>
-        /// Chooses the report by E.G9. Types 5 and 17 share one path. Type 8 runs Psc before DownloadedFilesReport,
-        /// and any other value runs Psc alone.
+        /// Chooses the report by E.G9. Types 5 and 17 share one path. Type 8 runs MirrorOutputStage before DownloadedFilesReport,
+        /// and any other value runs MirrorOutputStage alone.
         /// </summary>
         internal static async Task A(Rpt rpt, Trww mp)
         {
@@ -32,12 +32,12 @@ namespace Tool.Handler
 
             if (E.G9 == 8)
             {
-                await Psc.A(rpt, mp);
+                await MirrorOutputStage.Run(rpt, mp);
                 DownloadedFilesReport.Write(rpt);
                 return;
             }
 
-            await Psc.A(rpt, mp);
+            await MirrorOutputStage.Run(rpt, mp);
         }
     }
 }

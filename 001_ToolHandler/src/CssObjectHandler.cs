@@ -155,12 +155,12 @@ namespace Tool.Handler
             {
                 if (key.Term is PrimitiveTerm valueStr && valueStr.PrimitiveType == UnitType.Uri)
                 {
-                    var url = Obc.Rq(valueStr.Value.ToString());
+                    var url = CssUrlAndFileNameCleaner.StripCssUrl(valueStr.Value.ToString());
                     paths.Add(url);
                 }
                 else if (key.Term is TermList termList)
                 {
-                    IEnumerable<string> urls = termList.Select(term => term as PrimitiveTerm).Select(term => term).Where(primitiveTerm => primitiveTerm != null && primitiveTerm.PrimitiveType == UnitType.Uri && primitiveTerm.Value != null).Select(primitiveTerm => primitiveTerm.Value).Select(url => Obc.Rq(url.ToString()));
+                    IEnumerable<string> urls = termList.Select(term => term as PrimitiveTerm).Select(term => term).Where(primitiveTerm => primitiveTerm != null && primitiveTerm.PrimitiveType == UnitType.Uri && primitiveTerm.Value != null).Select(primitiveTerm => primitiveTerm.Value).Select(url => CssUrlAndFileNameCleaner.StripCssUrl(url.ToString()));
                     paths.AddRange(urls);
                 }
             }
@@ -192,7 +192,7 @@ namespace Tool.Handler
                                     if (term is PrimitiveTerm valueStr && valueStr.PrimitiveType == UnitType.Uri &&
                                         valueStr.Value != null && !string.IsNullOrWhiteSpace(valueStr.Value.ToString()))
                                     {
-                                        var url = Obc.Rq(valueStr.Value.ToString());
+                                        var url = CssUrlAndFileNameCleaner.StripCssUrl(valueStr.Value.ToString());
                                         paths.Add(url);
                                         break;
                                     }
@@ -206,7 +206,7 @@ namespace Tool.Handler
                                 primitiveTerm.Value != null &&
                                 !string.IsNullOrWhiteSpace(primitiveTerm.Value.ToString()))
                             {
-                                var url = Obc.Rq(primitiveTerm.Value.ToString());
+                                var url = CssUrlAndFileNameCleaner.StripCssUrl(primitiveTerm.Value.ToString());
                                 paths.Add(url);
                             }
                         }

@@ -136,7 +136,7 @@ namespace Tool.Handler
                     new TaskParallelProcessingMessages<D9>()
                     {
                         Start = () => Obe.Msg(dym, string.Format(Tw.StyleDownloadFormat, downTotal, linkUrls.Count)),
-                        Processed = (item, s, t) => Obe.Msg(dym, string.Format(Nura.Y, Bk.FetchingLinks, downTotal + s, downTotal + t, linkUrls.Count, item.ObjectUrl)),
+                        Processed = (item, s, t) => Obe.Msg(dym, string.Format(ObjectDownloadProgressFormat.Value, Bk.FetchingLinks, downTotal + s, downTotal + t, linkUrls.Count, item.ObjectUrl)),
                         MethodsWait = d => Obe.Msg(dym, string.Format(Eypk.T, d)),
                     },
                     cts.M).Wait(cts.M.Token);
@@ -158,7 +158,7 @@ namespace Tool.Handler
                   if (!string.IsNullOrWhiteSpace(css))
                   {
                       var uri = Obe.ToUr(item.ObjectUrl);
-                      if (uri != null && Pen.Ast(css, out var doc))
+                      if (uri != null && CssTextParser.TryParseStyleSheet(css, out var doc))
                       {
                           StyleSheetToParse pr = new()
                           {

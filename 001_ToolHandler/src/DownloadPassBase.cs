@@ -123,7 +123,7 @@ namespace Tool.Handler
 				? ScriptFetcher.Fetch(item, rp, ct)
 				: FileFetcher.FetchFile(item, rp, ct);
 
-			Oie das = new();
+			CoalescingBatchWriter das = new();
 			await ObjectExt.RunTaskParallelProcessingAsync(p, pageSize, 100,
 				item => Wdp.Dah(item, filePath, func, dym, cts, te), items =>
 			{
@@ -144,7 +144,7 @@ namespace Tool.Handler
 				},
 				MethodsWait = d => { Obe.Msg(dym, string.Format(Eypk.T, d)); }
 			}, cts.M);
-			await das.B(dym);
+			await das.WaitUntilFlushedAsync(dym);
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace Tool.Handler
 		/// item with an error status (each once per address known to dym), and for pages (te 1)
 		/// the page itself to the changed rows; then queues dm on das.
 		/// </summary>
-		internal static void Enqueue<T>(List<T> items, Dym dym, int te, WriteBatch dm, Oie das) where T : class, IOb
+		internal static void Enqueue<T>(List<T> items, Dym dym, int te, WriteBatch dm, CoalescingBatchWriter das) where T : class, IOb
 		{
 			if (items == null || dm == null) return;
 			dm.StoredResponses ??= new List<D33>();
@@ -50,7 +50,7 @@ namespace Tool.Handler
 					if (!dm.ChangedPages.Contains(d)) dm.ChangedPages.Add(d);
 				}
 			}
-			das?.St(dm);
+			das?.Enqueue(dm);
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace Tool.Handler
         {
             if (!ReportSwitches.WriteDownloadedFilesReport) return;
 
-            Obe.Msg(rpt, Nz.Cd);
+            Obe.Msg(rpt, ReportMessages.WritingDownloadReport);
             string favFolder = Ind.Sd;
 
             var list = DaDt.GetList();
@@ -37,10 +37,10 @@ namespace Tool.Handler
             exportPath.CreateDirByFilePath();
 
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(Nz.Qy);
-            sb.AppendLine(string.Format(Nz.Dz, ls.Count, toUrls.Count, favFolder));
+            sb.AppendLine(ReportMessages.ReportHeading);
+            sb.AppendLine(string.Format(ReportMessages.DownloadSummaryFormat, ls.Count, toUrls.Count, favFolder));
 
-            sb.AppendLine(Nz.Jy);
+            sb.AppendLine(ReportMessages.DownloadTableHead);
             int num = 0;
             foreach (var item in ls)
             {
@@ -51,19 +51,19 @@ namespace Tool.Handler
                 string size = File.Exists(path)
                     ? DirectoryHelper.HumanFilesize(FileHelper.GetFileSize(path), 1)
                     : MissingFileSizeText.Value;
-                sb.Append(string.Format(Nz.Kc, num, item.ObjectUrl, item.FileName, size));
+                sb.Append(string.Format(ReportMessages.DownloadTableRowFormat, num, item.ObjectUrl, item.FileName, size));
             }
 
-            sb.AppendLine(Nz.Yo);
+            sb.AppendLine(ReportMessages.TableEnd);
 
 
             // The missing-pages section is left out entirely when every record was downloaded.
             if (toUrls.Count > 0)
             {
-                sb.AppendLine(Nz.Yd);
+                sb.AppendLine(ReportMessages.MissingPagesHeading);
                 foreach (var item in toUrls)
                 {
-                    sb.AppendLine(string.Format(Nz.Bb, item.ObjectUrl));
+                    sb.AppendLine(string.Format(ReportMessages.MissingPageItemFormat, item.ObjectUrl));
                 }
             }
 

@@ -20,7 +20,7 @@ namespace Tool.Handler
             if (Common.E.G9 == 16)
                 return true;
 
-            var reg = new Regex(Ndkn.D, Co.IgnoreCaseRegex);
+            var reg = new Regex(GeneratedFileNamePattern.Value, Co.IgnoreCaseRegex);
             // Excluded: names starting with X1 that match the pattern, LinkFrom 20, and LinkFrom 6
             // for kind 4.
             urls.Where(p =>

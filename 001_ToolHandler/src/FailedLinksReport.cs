@@ -17,7 +17,7 @@ namespace Tool.Handler
         /// </summary>
         internal static void Write(Rpt rpt)
         {
-            Obe.Msg(rpt, Nz.Ae);
+            Obe.Msg(rpt, ReportMessages.WritingFailedLinksReport);
 
             var list = Da.GetList();
 
@@ -31,13 +31,13 @@ namespace Tool.Handler
             exportPath.CreateDirByFilePath();
 
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(Nz.Qy);
+            sb.AppendLine(ReportMessages.ReportHeading);
 
             // Even with no failing URLs a report is written, so any older file at the same path is
             // replaced.
             if (toUrls.Count == 0)
             {
-                sb.AppendLine(Nz.Dq);
+                sb.AppendLine(ReportMessages.NoFailedLinksHtml);
                 WriteHtml(exportPath, sb);
                 return;
             }
@@ -61,23 +61,23 @@ namespace Tool.Handler
 
 
 
-            sb.AppendLine(string.Format(Nz.Pg, d.Count));
-            sb.AppendLine(Nz.Ln);
+            sb.AppendLine(string.Format(ReportMessages.FailedPagesCountFormat, d.Count));
+            sb.AppendLine(ReportMessages.FailedLinksTableHead);
 
             var num = 0;
             foreach (var item in d)
             {
                 num++;
-                sb.Append(string.Format(Nz.Yr, num, item.PageUrl, item.PageUrl));
+                sb.Append(string.Format(ReportMessages.FailedLinksRowStartFormat, num, item.PageUrl, item.PageUrl));
                 foreach (var link in item.Links)
                 {
-                    sb.Append(string.Format(Nz.Ag, link));
+                    sb.Append(string.Format(ReportMessages.FailedLinkItemFormat, link));
                 }
 
-                sb.AppendLine(Nz.Cx);
+                sb.AppendLine(ReportMessages.TableRowEnd);
             }
 
-            sb.AppendLine(Nz.Yo);
+            sb.AppendLine(ReportMessages.TableEnd);
             WriteHtml(exportPath, sb);
 
         }

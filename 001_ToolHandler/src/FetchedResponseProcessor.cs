@@ -23,7 +23,7 @@ namespace Tool.Handler
             st.Append(sm);
             bool f = HttpStatusCodeUtility.GetHttpStatusCodeList().TryGetValue(res.StatusCode, out string q);
             string d= f?q:UnknownStatusText.Value;
-            string z = string.Format(Pgyj.V0, res.Server, (int) res.StatusCode, d, res.Version,
+            string z = string.Format(ResponseLogFormat.Value, res.Server, (int) res.StatusCode, d, res.Version,
                                      res.RawBytes?.Length);
                             st.Append(z);
             Loh.Log(st.ToString(), null);
@@ -82,9 +82,9 @@ namespace Tool.Handler
                     }
                 }
 
-                // When Smu.A differs from Msmc.E4, the body is re-encoded into Smu.A. If that
+                // When Smu.A differs from PageStorageEncodingName.Value, the body is re-encoded into Smu.A. If that
                 // fails, RawBytes becomes empty.
-                if (Smu.A.NotEquals(Msmc.E4))
+                if (Smu.A.NotEquals(PageStorageEncodingName.Value))
                 {
                     try
                     {

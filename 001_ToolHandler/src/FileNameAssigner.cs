@@ -19,13 +19,13 @@ namespace Tool.Handler
             int total = unlist.Count;
             unlist.ForBatch(bs, (rs, start, end) =>
             {
-                Obe.Msg(rpt, string.Format(Ojbo.X, NamingProgressTexts.NamingPrefix, ten, NamingTexts.ItemsEnd, start, end, total));
+                Obe.Msg(rpt, string.Format(FileNamingProgressFormat.Value, NamingProgressTexts.NamingPrefix, ten, NamingTexts.ItemsEnd, start, end, total));
                 foreach (var item in rs)
                 {
                     gpn(item, pm);
-                    // An empty result after Obc.Rsc falls back to the first 12 characters of a new
+                    // An empty result after CssUrlAndFileNameCleaner.RemoveInvalidFileNameChars falls back to the first 12 characters of a new
                     // GUID.
-                    item.FileName = Obc.Rsc(item.FileName);
+                    item.FileName = CssUrlAndFileNameCleaner.RemoveInvalidFileNameChars(item.FileName);
                     if (item.FileName.IsWhiteSpace())
                         item.FileName = Guid.NewGuid().ToString(Nbwb.Jz).Substring(0, 12);
 

@@ -104,7 +104,7 @@ namespace Tool.Handler
             }
             string css = string.Join(CssPartSeparator.Value, cssCodes);
             // When parsing fails, nothing is recorded, but cssLinks is still returned.
-            if(Pen.Ast(css, out StyleSheet t))
+            if(CssTextParser.TryParseStyleSheet(css, out StyleSheet t))
             {
                 // BaseUrl takes precedence, and ResUri is used only when BaseUrl is null.
                 StyleSheetToParse d = new StyleSheetToParse { Guid = param.Guid, Url = param.Url, Uri = param.BaseUrl ?? param.ResUri, Css = css,Source=param.Source };

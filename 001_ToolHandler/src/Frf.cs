@@ -43,7 +43,7 @@ namespace Tool.Handler
 
         #endregion
         /// <summary>
-        /// Unlike RawCssBackgroundScanner.Scan, this returns the Njjw.A result with no further filtering. Gfln is passed
+        /// Unlike RawCssBackgroundScanner.Scan, this returns the WindowedRegexScanner.Scan result with no further filtering. Gfln is passed
         /// in as the per-piece handler.
         /// </summary>
         internal static List<string> Gfl(string s)
@@ -51,7 +51,7 @@ namespace Tool.Handler
             if (s.IsWhiteSpace()) { return new List<string>(); }
             //step 1. 切分JS File 
             string ss = ScriptStatementSeparator.Value;
-            return Njjw.A(s, ss, GetSplitRegex(), ScanPiece);
+            return WindowedRegexScanner.Scan(s, ss, GetSplitRegex(), ScanPiece);
         }
         internal static List<string> ScanPiece(string s)
         {

@@ -80,7 +80,7 @@ namespace Tool.Handler
 
 			var param = new Rym(Common.SharedCookies.Container, Common.Ind.Rm.Cookies, url)
 			{
-				Accept = Prua.C,
+				Accept = ObjectAcceptHeader.Value,
 				UserAgent = Common.Ind.Rm.UserAgent,
 				Progress = (v, t) =>
 				{

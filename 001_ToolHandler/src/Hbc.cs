@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule applied by Prh.A; A tells Cec whether the pages already viewed are taken from the records.
+	/// Page rule applied by PageRewriter.RewriteAndSave; A tells Cec whether the pages already viewed are taken from the records.
 	/// </summary>
 	internal static class Hbc
 	{

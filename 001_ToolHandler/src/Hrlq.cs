@@ -61,7 +61,7 @@ namespace Tool.Handler
             // Regex rules apply only when Dgv.Te contains Dab.U, the same condition that enables
             // the extra pass in Gpe.
             if (!Dgv.Te.IsContains(Dab.U)) { return; }
-            var pureg = Njur.P4;
+            var pureg = UserLinkRegexRules.PictureLinkRules;
             if (pureg == null) { return; }
             var pureGresultList = new List<KeyValue>();
             foreach (var pur in pureg)

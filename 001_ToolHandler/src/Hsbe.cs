@@ -206,7 +206,7 @@ internal class Hsbe
 
     protected static void Am(Cts cts)
     {
-        cts.B?.Jp(cts);
+        cts.B?.AddRequest(cts);
     }
 
     /// <summary>

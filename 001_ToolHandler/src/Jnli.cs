@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Zero while link mappings are to be built by Psc.
+	/// Zero while link mappings are to be built by MirrorOutputStage.
 	/// </summary>
 	internal static class Jnli
 	{

@@ -33,11 +33,11 @@ namespace Tool.Handler
             Jhfw.A();
 
             int idx = 0;
-            // idx numbers the progress steps. After Pajw.A it continues from the count that call
+            // idx numbers the progress steps. After SiteEncodingProbe.DetectEncodingAsync it continues from the count that call
             // returns.
-            Ocvw.Sp(m, idx++);
+            TaskSetupHelper.Sp(m, idx++);
 
-            Nuiy.I(m);
+            TaskWorkspaceSetup.Prepare(m);
 
             var md = Tfpl.X;
 
@@ -46,14 +46,14 @@ namespace Tool.Handler
             Wuy.B9(md);
 
             var autoSave = Zsyf.Lw(m);
-            Ocvw.Sp(m, idx++);
+            TaskSetupHelper.Sp(m, idx++);
             ReceivedByteCounter.Reset();
 
             TempFileCleaner.DeleteTempFiles();
 
-            Ocvw.Sp(m, idx++);
+            TaskSetupHelper.Sp(m, idx++);
 
-            var sitte = await Pajw.A(m, idx);
+            var sitte = await SiteEncodingProbe.DetectEncodingAsync(m, idx);
 
             // Returns false if the site step fails, and the setup already done stays in place.
             if (!sitte.A)
@@ -67,11 +67,11 @@ namespace Tool.Handler
 
             ChooseEncodings(result, out var encoding, out var fileEncoding);
 
-            Ocvw.Sp(m, idx++);
+            TaskSetupHelper.Sp(m, idx++);
 
             //目标站点的Cookies数据
             var cks = new ConcurrentDictionary<string, KeyValue>(StringComparer.OrdinalIgnoreCase);
-            // The cookie text is split on CookieSeparator.Value, then each piece at its first Mybi.Qv, with key
+            // The cookie text is split on CookieSeparator.Value, then each piece at its first CookieValueSeparator.Value, with key
             // and value trimmed. Pieces without that separator are skipped. A repeated key,
             // compared ignoring case, keeps its first value.
             if (E.B2.HasValue())
@@ -79,7 +79,7 @@ namespace Tool.Handler
                
                 foreach (var cs in E.B2.Split(new[] { CookieSeparator.Value }, Co.Ree).ToList())
                 {
-                    var index = cs.IndexOf(Mybi.Qv);
+                    var index = cs.IndexOf(CookieValueSeparator.Value);
                     if (index > -1)
                     {
                         var key = cs.Substring(0, index).Trim();
@@ -109,16 +109,16 @@ namespace Tool.Handler
             };
 
 
-            Ocvw.Sp(m, idx++);
+            TaskSetupHelper.Sp(m, idx++);
 
             Vjkz.Z();
 
             //初始化站点域名
             Xawh.Hs(md, m.A1, E.A5, null);
 
-            Ocvw.Der();
+            TaskSetupHelper.DeleteResolvedFailures();
 
-            Ocvw.Sp(m, idx++);
+            TaskSetupHelper.Sp(m, idx++);
 
 
             var biResult = autoSave == 1;

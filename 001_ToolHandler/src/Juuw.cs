@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Number of entries Canx.I6 must hold for Pyk to add its extra links.
+	/// Number of entries Canx.I6 must hold for StyleSheetLinkCollector to add its extra links.
 	/// </summary>
 	internal static class Juuw
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// True while Psc writes the finished site out.
+	/// True while MirrorOutputStage writes the finished site out.
 	/// </summary>
 	internal static class Kub
 	{

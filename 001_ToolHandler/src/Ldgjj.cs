@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Run by Psc before the site is written out.
+	/// Run by MirrorOutputStage before the site is written out.
 	/// </summary>
 	internal static class Ldgjj
 	{

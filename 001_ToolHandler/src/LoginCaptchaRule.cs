@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Login captcha rule, set up by Pmsyj.A.
+	/// Login captcha rule, set up by PageTextRuleSetup.SetUp.
 	/// </summary>
 	internal static class LoginCaptchaRule
 	{

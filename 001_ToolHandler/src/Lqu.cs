@@ -4,7 +4,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Text rule set up by Pmsyj.A; B and C rewrite a page's object and image addresses before its links are read.
+	/// Text rule set up by PageTextRuleSetup.SetUp; B and C rewrite a page's object and image addresses before its links are read.
 	/// </summary>
 	internal static class Lqu
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Content of the token read by Phr.B.
+	/// Content of the token read by PageAnalyser.B.
 	/// </summary>
 	internal class Lygq
 	{

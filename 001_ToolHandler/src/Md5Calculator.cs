@@ -20,7 +20,7 @@ namespace Tool.Handler
             // cancellation.
             unlist.ForBatch(bs, (rs, start, end) =>
             {
-                Obe.Msg(rpt, string.Format(Prcw.Ai, ten, start, end, total));
+                Obe.Msg(rpt, string.Format(ChecksumProgressFormat.Value, ten, start, end, total));
                 foreach (var item in rs)
                 {
                     // Items without a temp file get an empty hash rather than null, so they

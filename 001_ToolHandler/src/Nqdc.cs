@@ -210,7 +210,7 @@ namespace Tool.Handler
                 }
             }
 
-            Obe.Msg(rpt, string.Format(Qofa.A, mkIndex++));
+            Obe.Msg(rpt, string.Format(SortingFlashProgressFormat.Value, mkIndex++));
             if (dct.A14ObjectUrl != null)
             {
                 foreach (var kv in (dct.A14ObjectUrl))
@@ -242,7 +242,7 @@ namespace Tool.Handler
             return finData;
         }
         /// <summary>
-        /// Cuts the key at the index Qpyi.A.F4 returns, or keeps it whole on -1. For example, an
+        /// Cuts the key at the index SavedResponseFormats.Instance.F4 returns, or keeps it whole on -1. For example, an
         /// index of 10 on a 25-character key keeps the first 10 characters. Blank keys all become
         /// the empty string and so collapse into one map entry.
         /// </summary>
@@ -253,7 +253,7 @@ namespace Tool.Handler
                 return string.Empty;
             }
 
-            var index = Qpyi.A.F4(s);
+            var index = SavedResponseFormats.Instance.IndexOfFragment(s);
 
             if (index == -1)
             {

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Pmsyj.A that takes the site settings.
+	/// Step of PageTextRuleSetup.SetUp that takes the site settings.
 	/// </summary>
 	internal static class Obnn
 	{

@@ -23,7 +23,7 @@ namespace Tool.Handler
         {
             if (d.Doc != null)
             {
-                d.Dxbo = Oun.A(d.Doc);
+                d.Dxbo = LinkElementSorter.Sort(d.Doc);
             }
             return d;
         }

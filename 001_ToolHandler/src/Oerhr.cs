@@ -17,10 +17,10 @@ namespace Tool.Handler
         /// <summary>
         /// Returns null for null or whitespace input, and also when any key matched only once.
         /// </summary>
-        internal static List<KeyFirstLastValue> A(string s)
+        internal static List<KeyFirstLastValue> ParseKeyValuePairs(string s)
         {
             if (s.IsWhiteSpace()) return null;
-            Regex reg = new Regex(Nyb.V1, Tool.Common.Co.Sic);
+            Regex reg = new Regex(KeyValuePairPattern.Value, Tool.Common.Co.Sic);
             List<KeyValue> kvs = new List<KeyValue>();
             foreach (Match match in reg.Matches(s))
             {
@@ -142,7 +142,7 @@ namespace Tool.Handler
                 // Missing files are skipped without error.
                 if (File.Exists(filePath))
                 {
-                    List<KeyFirstLastValue> es = Oerhr.A(File.ReadAllText(filePath));
+                    List<KeyFirstLastValue> es = Oerhr.ParseKeyValuePairs(File.ReadAllText(filePath));
                     if (es.HasRow())
                     {
                         List<string> lh = es.Select(p => string.Format(KeyValueFormat.Value, p.Key, p.FirstValue)).ToList();

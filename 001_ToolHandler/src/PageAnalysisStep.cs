@@ -40,7 +40,7 @@ namespace Tool.Handler
                     // Once cancelled, later batches are skipped.
                     if (cts.IsCc())
                         return;
-                    await Msxft.A(pLists, dict, st, total, dym, cts, kn);
+                    await ParallelPageAnalyser.AnalyseBatchAsync(pLists, dict, st, total, dym, cts, kn);
                 }, cts.M);
             }
             catch (OperationCanceledException) when (cts.IsCc())
@@ -83,7 +83,7 @@ namespace Tool.Handler
                 A1 = d8s,
                 A9 = d9s
             };
-            Oie oie = new Oie();
+            CoalescingBatchWriter oie = new CoalescingBatchWriter();
             //分析页面
             DataModelObjectHandler.Get(ref dataModel, Vflsr.Grc, dym, (items, type) =>
             {
@@ -91,7 +91,7 @@ namespace Tool.Handler
                 return Task.CompletedTask;
             }, dym, cts);
             // Runs only after Gcl has handed every group to DownloadResultQueuer.Enqueue.
-            await oie.B(dym);
+            await oie.WaitUntilFlushedAsync(dym);
             // 重新保存需要下载的（使用主对象，确保FileType状态正确）
             da.Updates(noDowns);
             // 保存链接

@@ -16,7 +16,7 @@ namespace Tool.Handler
 			Toul.A(md);
 			IgnoreRulesInit.Init(md);
 			ImageOptionsInit.Init(md);
-			Pmsyj.A(md);
+			PageTextRuleSetup.SetUp(md);
 		}
 	}
 }

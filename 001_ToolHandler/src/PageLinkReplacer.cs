@@ -17,7 +17,7 @@ namespace Tool.Handler
         /// <summary>
         /// 替换html中链接为repMap中所对应的值,并返回替换后的html
         /// </summary>
-        internal static string ReplaceLinks(string html, List<Mum> mum, List<KeyValue> list, List<Func<string, string>> dws)
+        internal static string ReplaceLinks(string html, List<LinkPlaceholder> mum, List<KeyValue> list, List<Func<string, string>> dws)
         {
             if (dws.Count == 0) return ReplaceDirect(html, list, mum);
             // The wrappers run in list order, each on the output of the one before.
@@ -28,37 +28,37 @@ namespace Tool.Handler
         /// 替换html中链接为repMap中所对应的值,并返回替换后的html
         /// </summary>
         private static string ReplaceDirect(
-            string html, List<KeyValue> list, List<Mum> mum)
+            string html, List<KeyValue> list, List<LinkPlaceholder> mum)
         {
             // The mum pairs (B to A) are applied before the link pairs, in one ReplaceBiz.
-            var kvs1 = mum.ToDict(p => p.B, p => p.A, true).ToArray();
+            var kvs1 = mum.ToDict(p => p.Placeholder, p => p.Link, true).ToArray();
             var kvs = list.ToDict(p => p.Key, p => p.Value, true).ToArray();
-            return Mvpb.A(html, new[] { kvs1, kvs });
+            return OrderedTextReplacer.ReplaceInOrder(html, new[] { kvs1, kvs });
         }
         
         /// <summary>
         /// 替换html中链接为repMap中所对应的值,并返回替换后的html
         /// </summary>
-        private static string ReplaceWrapped(string html, List<KeyValue> list, List<Mum> mum, Func<string, string> dw)
+        private static string ReplaceWrapped(string html, List<KeyValue> list, List<LinkPlaceholder> mum, Func<string, string> dw)
         {
             // Each link value is first passed through Obe.Amp, which records entries in mu1. Those
             // entries are added to the caller's mum list, because AddRange changes the list object
             // itself.
             string bs = ReplaceList(html, list, ref mum);
             string p1 = dw(bs);
-            var kvs = mum.ToDict(p => p.B, p => p.A, true).ToArray();
+            var kvs = mum.ToDict(p => p.Placeholder, p => p.Link, true).ToArray();
             // Runs after the wrappers, mapping every B in mum back to its A.
-            return Mvpb.A(p1, new[] { kvs });
+            return OrderedTextReplacer.ReplaceInOrder(p1, new[] { kvs });
         }
 
         /// <summary>
         /// 替换html中链接为repMap中所对应的值,并返回替换后的html
         /// </summary>
         private static string ReplaceList(
-            string html, List<KeyValue> list, ref List<Mum> mum)
+            string html, List<KeyValue> list, ref List<LinkPlaceholder> mum)
         {
             if (list.Count == 0) return html;
-            var mu1 = new List<Mum>();
+            var mu1 = new List<LinkPlaceholder>();
             var kvs = list.ToDict(p => p.Key, p => Obe.Amp(p.Value, mu1), true);
             mum.AddRange(mu1);
             var rb = new ReplaceBiz(html, true);

@@ -62,20 +62,20 @@ namespace Tool.Handler
 			{
 				if(E.G17)
 				{
-					Pciw.Aa1(model.A1);
-					Pciw.Aa3(model.A3);
+					ResourceLinkStore.StoreStyleSheetLinks(model.A1);
+					ResourceLinkStore.StoreBackgroundImageLinks(model.A3);
 				}
-				Pciw.Aa4(model.A4);
+				ResourceLinkStore.StorePictureLinks(model.A4);
 			}
 			else
 			{
-				Pciw.Aa1(model.A1);
-				Pciw.Aa2(model.A2);
-				Pciw.Aa3(model.A3);
-				Pciw.Aa4(model.A4);
-				Pciw.Aa5(model.A5);
-				Pciw.Aa6(model.A6);
-				Pciw.Aa16(model.A16);
+				ResourceLinkStore.StoreStyleSheetLinks(model.A1);
+				ResourceLinkStore.StoreScriptLinks(model.A2);
+				ResourceLinkStore.StoreBackgroundImageLinks(model.A3);
+				ResourceLinkStore.StorePictureLinks(model.A4);
+				ResourceLinkStore.StoreFontLinks(model.A5);
+				ResourceLinkStore.StoreFlashLinks(model.A6);
+				ResourceLinkStore.StoreFileLinks(model.A16);
 			}
 			if(E.G9 == 4)
 			{

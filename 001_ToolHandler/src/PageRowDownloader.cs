@@ -25,7 +25,7 @@ internal class PageRowDownloader
                 var di = AddressKeys.PreferRealAddress(item.ObjectUrl, item.ObjectUrlReal);
                 Obe.Msg(dym, string.Format(Unct.H, Fj.Tm, rt + s, rt + t, at, di));
             },
-            End = Nrpk.Ok,
+            End = ParallelDownloadEndHook.OnEnd,
         }, cts.M);
     }
 }

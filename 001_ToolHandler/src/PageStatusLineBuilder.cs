@@ -29,7 +29,7 @@ namespace Tool.Handler
             // all entries.
             if (cs.Count == 1)
             {
-                var md = Qpyi.A.F7();
+                var md = SavedResponseFormats.Instance.GetStatusLineFormat();
                 var mdsum = string.Format(md, cs[0]);
                 hds.Add(mdsum);
             }
@@ -55,13 +55,13 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Keeps only the records whose status is outside the set from Mwkq.Scs().
+        /// Keeps only the records whose status is outside the set from RedirectStatusCodes.GetCodes().
         /// </summary>
-        internal static List<Xvoci> SelectNonRedirects(List<Owqz> list)
+        internal static List<Xvoci> SelectNonRedirects(List<RecordedResponse> list)
         {
             var diffResults = new List<Xvoci>();
 
-            var codes = Mwkq.Scs();
+            var codes = RedirectStatusCodes.GetCodes();
 
             var dic4 = list.Where(p => !codes.Contains(p.StatusCode)).ToList();
             if (!dic4.HasRow()) return diffResults;

@@ -12,7 +12,7 @@ namespace Tool.Handler
 	{
 		internal static void Write(Rpt rpt)
 		{
-			Obe.Msg(rpt, Nz.Fg);
+			Obe.Msg(rpt, ReportMessages.WritingAddressList);
 
 			// Up to 5000 addresses go into one file. More are split into numbered files of at most
 			// 5000 each.
@@ -24,7 +24,7 @@ namespace Tool.Handler
 				.Select(p => HttpUtility.UrlDecode(p.ObjectUrl!)).Distinct().ToList();
 			if (urls.Count <= maxLine)
 			{
-				var fpath = string.Format(Nz.Pi, Ind.Sd);
+				var fpath = string.Format(ReportMessages.AddressListPathFormat, Ind.Sd);
 				fpath.CreateDirByFilePath();
 				File.WriteAllText(fpath, string.Join(Bysc.Lt, urls), Encoding.UTF8);
 			}
@@ -36,8 +36,8 @@ namespace Tool.Handler
 
 				urls.ForBatch(maxLine, (items, start, end) =>
 				{
-					Obe.Msg(rpt, string.Format(Nz.Em, ++i, pageSize, start, end));
-					var fpath = string.Format(Nz.Nn, Ind.Sd, i);
+					Obe.Msg(rpt, string.Format(ReportMessages.WritingAddressListPartFormat, ++i, pageSize, start, end));
+					var fpath = string.Format(ReportMessages.AddressListPartPathFormat, Ind.Sd, i);
 					fpath.CreateDirByFilePath();
 					File.WriteAllText(fpath, string.Join(Bysc.Lt, items), Encoding.UTF8);
 				});

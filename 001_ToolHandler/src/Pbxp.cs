@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Licence entries read by Phr.B; null until assigned.
+	/// Licence entries read by PageAnalyser.B; null until assigned.
 	/// </summary>
 	internal static class Pbxp
 	{

@@ -9,18 +9,18 @@ using StyleSheet = ExCSS.StyleSheet;
 
 namespace Tool.Handler
 {
-    internal class Bvrj
+    internal class StyleSheetFileParser
     {
         /// <summary>
         /// Always returns the stylesheet text unchanged. data stays null when the text is blank or
         /// fails to parse; otherwise it is filled.
         /// </summary>
-        internal static string Inc(D9 obj, out D1 data)
+        internal static string Parse(D9 obj, out D1 data)
         {
             data = null;
             string css = obj.Rst();
             if (css.IsWhiteSpace()) return css;
-            if (!css.Ast(out StyleSheet model)) return css;
+            if (!css.TryParseStyleSheet(out StyleSheet model)) return css;
             data = new D1();
             // LinkFrom 20 marks the sheet as DocumentSource.U; any other value gives DocumentSource.D.
             DataModelObjectHandler.Parse(model, new StyleSheetToParse
@@ -36,14 +36,14 @@ namespace Tool.Handler
             return css;
         }
     }
-    internal static class Pen
+    internal static class CssTextParser
     {
         /// <summary>
         /// Removes every match of Rc, then trims the listed characters from both ends.
         /// </summary>
-        internal static string Csc(string s)
+        internal static string CleanCss(string s)
         {
-            return Rc.Replace(s, "").Trim(Osn.Tx, TabTrimChar.Value, Nlc.H, Ver.K);
+            return Rc.Replace(s, "").Trim(Osn.Tx, TabTrimChar.Value, DoubleQuoteChar.Value, Ver.K);
         }
 
         private static readonly Regex Rc = new Regex(Zz.Uj, Co.Sic);
@@ -52,7 +52,7 @@ namespace Tool.Handler
         /// Blank input gives an empty sheet and true. A parser exception gives an empty sheet and
         /// false, so callers must check the result, not the sheet.
         /// </summary>
-        internal static bool Ast(this string css, out StyleSheet sheet)
+        internal static bool TryParseStyleSheet(this string css, out StyleSheet sheet)
         {
             if (string.IsNullOrWhiteSpace(css))
             {
@@ -63,7 +63,7 @@ namespace Tool.Handler
             Parser parser = new Parser();
             try
             {
-                string ns = Csc(css);
+                string ns = CleanCss(css);
                 StyleSheet ss = parser.Parse(ns);
                 sheet = ss;
                 return true;

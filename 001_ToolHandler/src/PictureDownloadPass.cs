@@ -105,7 +105,7 @@ namespace Tool.Handler
             var list17 = new List<Models.D16>();
             foreach (var it in g)
             {
-                var picUrl = string.Format(Qejb.S, it);
+                var picUrl = string.Format(FaviconUrlFormat.Value, it);
                 var model = new Models.D16
                 {
                     PictureGuid = Guid.NewGuid(),

@@ -92,7 +92,7 @@ namespace Tool.Handler
 		#endregion
 
 		#region from Headless Chrome
-		internal static void Gwv(Chye param, ref D1 dataModel, List<Eset> wvs)
+		internal static void CollectFromHeadless(Chye param, ref D1 dataModel, List<Eset> wvs)
 		{
 			// FileType 0 counts as an object file along with 10 and 12.
 			var aNbx = new HashSet<int> { 10, 12, 0 };

@@ -25,7 +25,7 @@ namespace Tool.Handler
             // start set.
             if (E.G9 == 16 || E.G9 == 18)
             {
-                foreach (var url in Ohsfi.M.B2<string>(p => p.FileType == 1 && p.StatusCode == 200, p => p.Url)
+                foreach (var url in RecordedResponseReader.Instance.SelectWhere<string>(p => p.FileType == 1 && p.StatusCode == 200, p => p.Url)
                  .Where(p => !urls.ContainsKey(p)))
                 {
                     urls.Add(url, new Yncho(2));

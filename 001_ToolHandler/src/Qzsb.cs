@@ -7,12 +7,12 @@ namespace Tool.Handler
     internal class Qzsb
     {
         /// <summary>
-        /// Returns null when no item has a status in Mwkq.Scs, or when no group passes the final
+        /// Returns null when no item has a status in RedirectStatusCodes.GetCodes, or when no group passes the final
         /// filter.
         /// </summary>
-        internal static List<QueryPayloadGroup> GroupByStatus(List<Owqz> items)
+        internal static List<QueryPayloadGroup> GroupByStatus(List<RecordedResponse> items)
         {
-            var scs = Mwkq.Scs();
+            var scs = RedirectStatusCodes.GetCodes();
             if (!items.Exists(k => scs.Contains(k.StatusCode)))
             {
                 return null;

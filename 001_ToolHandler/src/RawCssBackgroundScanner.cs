@@ -44,10 +44,10 @@ namespace Tool.Handler
             // Whitespace-only input returns an empty list without running either regex.
             if (s.IsWhiteSpace()) { return new List<string>(); }
             //step 1. cleaning useless text and strings 清理无用字符串，此步主要是能提高匹配的精确度，清理掉明显不是URL的字符串
-            string ss = new System.Text.RegularExpressions.Regex(Mvw.D, Co.Sic).Replace(s, string.Empty);
+            string ss = new System.Text.RegularExpressions.Regex(ScriptCommentPattern.Value, Co.Sic).Replace(s, string.Empty);
             //step 2.split
             //step 3.get valid js link
-            return Njjw.A(ss, ScriptSrcMarker.Value, GetLinkRegex(), ScanPiece).Where(p => p.Efd()).ToList();
+            return WindowedRegexScanner.Scan(ss, ScriptSrcMarker.Value, GetLinkRegex(), ScanPiece).Where(p => p.Efd()).ToList();
         }
 
         /// <summary>

@@ -51,8 +51,8 @@ namespace Tool.Handler
         {
             // Whitespace-only input returns an empty list without splitting.
             if (s.IsWhiteSpace()) { return new List<string>(); }
-            string ss = Oml.Fk;
-            return Njjw.A(s, ss, GetSplitRegex(), ScanPiece);
+            string ss = AddressSearchStart.Value;
+            return WindowedRegexScanner.Scan(s, ss, GetSplitRegex(), ScanPiece);
         }
 
         /// <summary>

@@ -15,10 +15,10 @@ namespace Tool.Handler
     internal class RecordedPathMapper
     {
         /// <summary>
-        /// A null item or Nggd leaves everything unchanged. Null strings become empty and a null Rs
+        /// A null item or OutputFolders leaves everything unchanged. Null strings become empty and a null Rs
         /// becomes an empty list, so the later steps need no null checks.
         /// </summary>
-        internal static void PathRm(ref Owq li, Nggd dr)
+        internal static void PathRm(ref Owq li, OutputFolders dr)
         {
             if (li == null)
             {
@@ -47,7 +47,7 @@ namespace Tool.Handler
             }
             if (li.Rs is null)
             {
-                li.Rs = new List<Owqz>();
+                li.Rs = new List<RecordedResponse>();
             }
 
             var rwA = li.AbsolutePath.TrimStartSlash();
@@ -78,7 +78,7 @@ namespace Tool.Handler
             ClearSameRewrite(ref li);           
             
             // A null status set means no redirects.
-            var sfe = Mwkq.Scs() ?? new HashSet<int>();
+            var sfe = RedirectStatusCodes.GetCodes() ?? new HashSet<int>();
 
             var newRwKey = (li.FilePath??string.Empty).TrimStartSlash();
             // Each response with a listed status redirects to the new FilePath. When every
@@ -96,7 +96,7 @@ namespace Tool.Handler
             }
         }
 
-        private static void SetFilePath(ref Owq li, Nggd dr)
+        private static void SetFilePath(ref Owq li, OutputFolders dr)
         {
             string filePath1;
             if (li.IsPhp)
@@ -121,9 +121,9 @@ namespace Tool.Handler
                 }
             }
             // When LongPathShortener.TryShorten splits the path against dr.C, the two parts are rebuilt through FileNameSanitizer.SanitizePath.
-            if (LongPathShortener.TryShorten(filePath1, dr.C, out var left, out var right))
+            if (LongPathShortener.TryShorten(filePath1, dr.SiteFolder, out var left, out var right))
             {
-                var str = FileNameSanitizer.SanitizePath(string.Format(Tdqqn.Qo, left, right), dr.C);
+                var str = FileNameSanitizer.SanitizePath(string.Format(Tdqqn.Qo, left, right), dr.SiteFolder);
                 filePath1 = string.Format(Wvgp.C, str);
             }
 
@@ -137,9 +137,9 @@ namespace Tool.Handler
             // The regex is built on first use and then reused.
             if (SlashRegex is null)
             {
-                SlashRegex = new Regex(Mlt.Ln);
+                SlashRegex = new Regex(SlashRunPattern.Value);
             }
-            return SlashRegex.Replace(s, Mfia.Nm);
+            return SlashRegex.Replace(s, SlashRunReplacement.Value);
         }
 
         internal static void ClearSameRewrite(ref Owq li)

@@ -42,7 +42,7 @@ namespace Tool.Handler
             }).ToList().Select(p=>new DxUtility.KeyValue(p.m.AbsolutePath, p.n.AbsolutePath)).Where(p => p.Key.NotEquals(p.Value)).ToDict(p => p.Key, p => p.Value);
             if (ds.Count == 0) return new List<RewriteRule>();
 
-            var val = ds.Select(p => string.Format(Zgfy.Pk, p.Key, p.Value)).ToStr(Mnyg.P);
+            var val = ds.Select(p => string.Format(Zgfy.Pk, p.Key, p.Value)).ToStr(RedirectLineSeparator.Value);
 
             // The bundled template is read as UTF-8, and its placeholder Weulu.Z is replaced by
             // the joined redirect lines.

@@ -14,11 +14,11 @@ namespace Tool.Handler
         /// files. It returns the header lines for the static ones. cg is set once any static path
         /// is found.
         /// </summary>
-        internal static List<string> Split(Owq li, Rpt rpt, Nggd dr, out List<Olnj> fileStatic, out string dfp, out List<Yqs> fileDat, out bool cg)
+        internal static List<string> Split(Owq li, Rpt rpt, OutputFolders dr, out List<StaticFileResponse> fileStatic, out string dfp, out List<Yqs> fileDat, out bool cg)
         {
             cg = false;
             var hds = new List<string>();
-            fileStatic = new List<Olnj>();
+            fileStatic = new List<StaticFileResponse>();
             fileDat = new List<Yqs>();
             var ks = new List<ServedPathStatus>();
             foreach (var r in li.Rs)
@@ -29,7 +29,7 @@ namespace Tool.Handler
                     hds.Add(string.Format(Ylpdb.N, r.QueryPayloadMd5, r.IfPath));
                     cg = true;
 
-                    fileStatic.Add(new Olnj
+                    fileStatic.Add(new StaticFileResponse
                     {
                         Path = r.IfPath,
                         Query = r.Query,
@@ -45,7 +45,7 @@ namespace Tool.Handler
                     // cannot become the default file.
                     if (File.Exists(fp))
                     {
-                        var nn = string.Format(Oerp.Km, li.FileName, r.QueryPayloadMd5);
+                        var nn = string.Format(GetResponseFileNameFormat.Value, li.FileName, r.QueryPayloadMd5);
                         // Mathod 2 selects other name formats. The same choice is repeated for bfn
                         // below, so the two names stay paired.
                         if (li.Mathod == 2)
@@ -82,15 +82,15 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// A is the source file and B the output path under dr.B. C and E tell Mzue.A whether to
+        /// A is the source file and B the output path under dr.B. C and E tell SavedResponseWriter.Write whether to
         /// rewrite the file as text, and how.
         /// </summary>
-        private static DataFileCopy CreateDatParam(Rpt rpt, Nggd dr, string fp, string nn, Owqz r)
+        private static DataFileCopy CreateDatParam(Rpt rpt, OutputFolders dr, string fp, string nn, RecordedResponse r)
         {
             return new DataFileCopy
             {
                 SourcePath = fp,
-                TargetPath = string.Format(FolderNameFormat.Value, dr.B, nn),
+                TargetPath = string.Format(FolderNameFormat.Value, dr.DataFolder, nn),
                 IsText = r.IsTxt,
                 Reporter = rpt,
                 FileType = r.FileType

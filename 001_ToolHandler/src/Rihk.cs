@@ -3,7 +3,7 @@ using Tool.Common;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Machine code that the token of Phr must name.
+	/// Machine code that the token of PageAnalyser must name.
 	/// </summary>
 	internal static class Rihk
 	{

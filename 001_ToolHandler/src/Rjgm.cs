@@ -33,7 +33,7 @@ namespace Tool.Handler
                 // built.
                 hp = Wa.HttpScheme + hp;
             }
-            var proxy = new WebProxy(string.Format(Ohgq.T, hp, pt));
+            var proxy = new WebProxy(string.Format(ProxyAddressFormat.Value, hp, pt));
             // Credentials are set when either value is present, and both values are trimmed.
             if (!un.IsWhiteSpace() || !pd.IsWhiteSpace())
             {

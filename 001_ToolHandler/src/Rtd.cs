@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule set up by IgnoreRulesInit.Init and applied by Prh.A to every page but Qk.IndexFileName.
+	/// Page rule set up by IgnoreRulesInit.Init and applied by PageRewriter.RewriteAndSave to every page but Qk.IndexFileName.
 	/// </summary>
 	internal static class Rtd
 	{

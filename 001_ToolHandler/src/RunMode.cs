@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Mode of a run, set by Piz.B.
+	/// Mode of a run, set by RunStarter.Start.
 	/// </summary>
 	internal enum RunMode
 	{

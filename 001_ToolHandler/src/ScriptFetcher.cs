@@ -132,7 +132,7 @@ namespace Tool.Handler
                 {
                     return await FetchWithRetry(model, rep, url, times + 1, dym, cts, ct, pi);
                 }
-                Loh.Log(string.Format(Nva.Zi, FileWriteTexts.RequestFailedLabel, url));
+                Loh.Log(string.Format(RequestFailedLogFormat.Value, FileWriteTexts.RequestFailedLabel, url));
                 Am(cts);
                 return res;
             }

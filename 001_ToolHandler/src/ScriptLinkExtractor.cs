@@ -113,7 +113,7 @@ namespace Tool.Handler
 
             // The content is parsed as an HTML document at the Ind.Hu address with LinkFrom 5.
             // LinkResolverSelector.GetResolvers(5) makes both resolvers Xnvu.A.
-            if (Njur.P1 != null)
+            if (UserLinkRegexRules.PageLinkRules != null)
             {
                 string fun = Ind.Hu;
                 Chye.LinkResolver d = null, d1 = null;

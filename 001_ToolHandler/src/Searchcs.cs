@@ -174,7 +174,7 @@ namespace Tool.Handler
     {
         internal static void Gprl(bool isAllDomain, Chye param, bool useExclusion, bool userInclude, ref List<D7> haLists, Kvln kn)
         {
-            var pureg = Njur.P1;
+            var pureg = UserLinkRegexRules.PageLinkRules;
             if (pureg == null) { return; }
             // BaseUrl is set before regex links are resolved.
             Fhe.Sbf(ref param);

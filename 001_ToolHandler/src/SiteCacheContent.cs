@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Content of the site cache file read by Pajw.
+	/// Content of the site cache file read by SiteEncodingProbe.
 	/// </summary>
 	internal class SiteCacheContent
 	{

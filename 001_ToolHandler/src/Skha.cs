@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Extra ids joined to Dvjaq.Z by Pajw.B.
+	/// Extra ids joined to Dvjaq.Z by SiteEncodingProbe.ReadEncodingAsync.
 	/// </summary>
 	internal static class Skha
 	{

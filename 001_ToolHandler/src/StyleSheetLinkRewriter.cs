@@ -16,7 +16,7 @@ namespace Tool.Handler
         {
             // When fc2 has no value, all rewriting is skipped, but the content is still passed to
             // Cec.WriteContent as returned.
-            string fc2 = Bvrj.Inc(obj, out var htmlFileTag);
+            string fc2 = StyleSheetFileParser.Parse(obj, out var htmlFileTag);
             if (fc2.HasValue())
             {
                 if (htmlFileTag != null)

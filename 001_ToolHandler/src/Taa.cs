@@ -3,7 +3,7 @@ using HtmlAgilityPack;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// A link node with its address attribute, as sorted by Phr.
+	/// A link node with its address attribute, as sorted by PageAnalyser.
 	/// </summary>
 	internal class Taa
 	{

@@ -11,15 +11,15 @@ namespace Tool.Handler
     /// </summary>
     internal class Tbz
     {
-        internal static void GetDataByRe(Rpt rpt, Cts cts, SortedItemSet dt, Nggd dr, ref SiteRewriteRules wet, List<Eset> rds)
+        internal static void GetDataByRe(Rpt rpt, Cts cts, SortedItemSet dt, OutputFolders dr, ref SiteRewriteRules wet, List<Eset> rds)
         {
         }
 
         private static void AddIndexRewrite(Owq r, ref SiteRewriteRules wet)
         {
-            // Only for the Uvbx.J path with a FilePath other than Ppay.Ga. Items that carry
+            // Only for the Uvbx.J path with a FilePath other than SiteRootFolder.Value. Items that carry
             // redirects get no rule.
-            if (r.AbsolutePath == Uvbx.J && r.FilePath.NotEquals(Ppay.Ga))
+            if (r.AbsolutePath == Uvbx.J && r.FilePath.NotEquals(SiteRootFolder.Value))
             {
                 if (r.UrlRedirect.HasRow())
                 {

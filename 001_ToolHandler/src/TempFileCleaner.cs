@@ -23,11 +23,11 @@ namespace Tool.Handler
         /// <returns></returns>
         internal static bool DeleteTempFiles()
         {
-            // Unless Wzjh.G() is true, each name in Pmtgw.Zh, split on FileNameListSeparator.Value, is resolved under
+            // Unless Wzjh.G() is true, each name in TaskTempFileNames.Value, split on FileNameListSeparator.Value, is resolved under
             // E.D5 and Ind.B and sent to the recycle bin.
             if (!Wzjh.G())
             {
-                FileHelper.DeleteFilesToRecycleBin(Pmtgw.Zh.Split(FileNameListSeparator.Value).Select(p => string.Format(ProcessFilePathFormat.Value, E.D5, Ind.B, p).ToFullPath()).ToArray());
+                FileHelper.DeleteFilesToRecycleBin(TaskTempFileNames.Value.Split(FileNameListSeparator.Value).Select(p => string.Format(ProcessFilePathFormat.Value, E.D5, Ind.B, p).ToFullPath()).ToArray());
             }
 
             // This path is removed on every call, whatever Wzjh.G() returns.

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule set up by StartUrlRuleInitializer.InitializeAll and applied by Prh.A to the entry page.
+	/// Page rule set up by StartUrlRuleInitializer.InitializeAll and applied by PageRewriter.RewriteAndSave to the entry page.
 	/// </summary>
 	internal static class Thi
 	{

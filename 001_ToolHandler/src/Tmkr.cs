@@ -2,10 +2,10 @@ namespace Tool.Handler
 {
 	/// <summary>
 	/// Default file name of a response: {0} file name, {1} query/payload hash; the name of its
-	/// saved response (Oerp.Km).
+	/// saved response (GetResponseFileNameFormat.Value).
 	/// </summary>
 	internal static class Tmkr
 	{
-		internal const string Na = Oerp.Km;
+		internal const string Na = GetResponseFileNameFormat.Value;
 	}
 }

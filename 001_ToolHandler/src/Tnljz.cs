@@ -54,7 +54,7 @@ namespace Tool.Handler
             list.AddRange(existslUrlList.Select(p => p.A));
 
             //记录全局状态数据-已保存到数据库的urls
-            var existlUrls = Ohsfi.M.B1(p => p.Url);
+            var existlUrls = RecordedResponseReader.Instance.SelectAll(p => p.Url);
             list.AddRange(existlUrls);
 
             return list;

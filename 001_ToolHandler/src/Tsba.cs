@@ -481,7 +481,7 @@ namespace Tool.Handler
             }
 
 
-            Obe.Msg(pm.Rpt, Mscyf.G8);
+            Obe.Msg(pm.Rpt, SavingScriptNamesMessage.Value);
             // When Nslgg.Zn is null, the list is cut to Count / Ns.O items before saving and
             // recording.
             if (Nslgg.Zn == null)

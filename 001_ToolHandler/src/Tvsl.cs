@@ -136,7 +136,7 @@ namespace Tool.Handler
                 }
 
                 Eylv.B(obj.FileName, ref content);
-                var list = new List<Mum>();
+                var list = new List<LinkPlaceholder>();
 
                 var link = ScriptLinkExtractor.Gu(content);
 
@@ -247,7 +247,7 @@ namespace Tool.Handler
                     {
                         foreach (var item in list)
                         {
-                            stringBuilder.Replace(item.B, item.A);
+                            stringBuilder.Replace(item.Placeholder, item.Link);
                         }
                     }
                 }

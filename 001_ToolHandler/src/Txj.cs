@@ -15,7 +15,7 @@ namespace Tool.Handler
         /// <summary>
         /// 分析超链接的页面
         /// </summary>
-        internal static void A2(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml, HashSet<string> viewHs)
+        internal static void A2(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<LinkPlaceholder> mum, ref PageLinkSet ml, HashSet<string> viewHs)
         {
             // IsR is null only before the first call, so this block runs once per process. Every
             // later call sees true or false and skips it.
@@ -84,17 +84,17 @@ namespace Tool.Handler
                         // survives.
                         var tt = Obe.Gav(item.HtmlAttribute.Value);
                         var nd = string.Format(Ius.A, Dg.FilePath, Dg.FileName);
-                        // Page links build the source path with Ohco.Mw and pass the result
+                        // Page links build the source path with PageSourcePathFormat.Value and pass the result
                         // through Rin. Other kinds in this class use Ius.A for both ends.
-                        item.HtmlAttribute.Value = Obe.Amp(Obe.Rin(Obe.Trp(string.Format(Ohco.Mw, obj.FilePath, obj.FileName), nd, 1)) + tt, mum);
+                        item.HtmlAttribute.Value = Obe.Amp(Obe.Rin(Obe.Trp(string.Format(PageSourcePathFormat.Value, obj.FilePath, obj.FileName), nd, 1)) + tt, mum);
                         continue;
                     }
 
-                    // The Count check avoids calling Ocsa.A when there is nothing to match. A link
+                    // The Count check avoids calling LinkUnescaper.Unescape when there is nothing to match. A link
                     // found in viewHs keeps its original value.
                     if (viewHs.Count > 0)
                     {
-                        if (viewHs.IsContainEqual(v) || viewHs.IsContainEqual(Ocsa.A(v)))
+                        if (viewHs.IsContainEqual(v) || viewHs.IsContainEqual(LinkUnescaper.Unescape(v)))
                             continue;
                     }
 
@@ -143,12 +143,12 @@ namespace Tool.Handler
         /// <param name="obj"></param>
         /// <param name="doc"></param>
         /// <param name="html"></param>
-        internal static bool A5(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
+        internal static bool A5(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<LinkPlaceholder> mum, ref PageLinkSet ml)
         {
             var l = new D1();
             LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
-            Pyk.Glu(Oe.Rd(new Chye()
+            StyleSheetLinkCollector.CollectFromPage(Oe.Rd(new Chye()
             {
                 Doc = doc,
                 Html = html,
@@ -266,7 +266,7 @@ namespace Tool.Handler
         /// <summary>
         ///  分析超链接
         /// </summary>
-        internal static bool A8(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
+        internal static bool A8(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<LinkPlaceholder> mum, ref PageLinkSet ml)
         {
             var l = new D1();
             LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
@@ -353,7 +353,7 @@ namespace Tool.Handler
             return isExist;
         }
 
-        internal static void A7(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
+        internal static void A7(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<LinkPlaceholder> mum, ref PageLinkSet ml)
         {
             var rv2 = new D1();
             LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
@@ -418,7 +418,7 @@ namespace Tool.Handler
             ml.Picture2.AddRange(n2);
         }
 
-        internal static void A6(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
+        internal static void A6(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<LinkPlaceholder> mum)
         {
             // Does nothing when Qap.E has no row.
             if (!Qap.E.HasRow()) return;
@@ -523,7 +523,7 @@ namespace Tool.Handler
             }
         }
 
-        internal static void A9(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
+        internal static void A9(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<LinkPlaceholder> mum)
         {
             var rv2 = new D1();
             LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
@@ -570,7 +570,7 @@ namespace Tool.Handler
             }
         }
 
-        internal static void A4(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<Mum> mum)
+        internal static void A4(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, List<LinkPlaceholder> mum)
         {
             var rv2 = new D1();
             LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
@@ -617,7 +617,7 @@ namespace Tool.Handler
             }
         }
 
-        internal static void A3(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<Mum> mum, ref PageLinkSet ml)
+        internal static void A3(SavedObjectLookup dict, D6 obj, ref HtmlDocument doc, string html, List<LinkPlaceholder> mum, ref PageLinkSet ml)
         {
             var rv2 = new D1();
             LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);

@@ -18,7 +18,7 @@ namespace Tool.Handler
         internal static List<D17> A()
         {
             var list = new DuDa17();
-            // Keeps only D17 entries accepted by PictureRecordFilter.IsPicture; Psc later narrows these again to
+            // Keeps only D17 entries accepted by PictureRecordFilter.IsPicture; MirrorOutputStage later narrows these again to
             // FileCustomType 2.
             var items = list.GetListD17().Where(PictureRecordFilter.IsPicture).ToList();
             return items;

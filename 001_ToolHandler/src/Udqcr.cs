@@ -18,7 +18,7 @@ namespace Tool.Handler
 
         internal static Regex Gr1()
         {
-            return new Regex(Pzwc.V, Co.Sic);
+            return new Regex(SourceMapUrlPattern.Value, Co.Sic);
         }
 
         internal static Regex Gr2()

@@ -16,18 +16,18 @@ namespace Tool.Handler
 		/// types, status codes, redirects) and writes them into tr's template at dir, the output file
 		/// path.
 		/// </summary>
-		internal static void A(Owq bo, Rpt rpt, Nggd dr, Xjdz tr, string dir, Cts cts)
+		internal static void A(Owq bo, Rpt rpt, OutputFolders dr, Xjdz tr, string dir, Cts cts)
 		{
 			if (bo?.Rs == null || tr == null || dir == null || Ucxt.Cc(cts)) return;
 			var hds = new List<string> { Snmm.Tt(bo) };
 			hds.AddRange(ResponseFileSplitter.Split(bo, rpt, dr, out _, out _, out var fileDat, out _));
 			hds.AddRange(ContentTypeLineBuilder.BuildLines(ContentTypeLineBuilder.CollectContentTypes(bo)));
 			hds.AddRange(PageStatusLineBuilder.BuildStatusLines(PageStatusLineBuilder.SelectNonRedirects(bo.Rs)));
-			hds.AddRange(Nvcrl.A(Qzsb.GroupByStatus(bo.Rs)));
+			hds.AddRange(StatusHeaderLines.Build(Qzsb.GroupByStatus(bo.Rs)));
 			foreach (var d in fileDat)
 			{
 				if (Ucxt.Cc(cts)) return;
-				Mzue.A(d.DatPm, cts);
+				SavedResponseWriter.Write(d.DatPm, cts);
 			}
 			var text = tr.B.Replace(tr.A, string.Join(Environment.NewLine, hds));
 			File.WriteAllText(dir, text, Ind.Rm.FileEncoding);

@@ -44,7 +44,7 @@ namespace Tool.Handler
             B();
             var d19List = Rhcz.A();
             B();
-            var d15List = Mssp.A();
+            var d15List = FlashObjectLoader.LoadAll();
             B();
             var d20List = Yckkj.A();
             var t = new D1() { A8 = d6List, A9 = d9List, A10 = d11List, A11 = d17List, A12 = d13List, A13 = d19List, A14 = d15List, A15 = d20List };

@@ -32,7 +32,7 @@ namespace Tool.Handler
                 return false;
             }
 
-            var savePath = Pyw.Ud(absolutePath);
+            var savePath = SavePathUnescaper.ToSavePath(absolutePath);
             // A bare Rmzt.Uf path gets a file name: Iizei.C when the host is in Ind.Hs, otherwise
             // the host itself, followed by Ext. A null host adds nothing.
             if (savePath == Rmzt.Uf)

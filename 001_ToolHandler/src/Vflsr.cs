@@ -137,7 +137,7 @@ namespace Tool.Handler
                 {
                     return await Grc(model, rep, url, times + 1, dym, cts, ct, pi);
                 }
-                Loh.Log(string.Format(Nnm.Mc, FileWriteTexts.RequestFailedLabel, model.ObjectUrl));
+                Loh.Log(string.Format(ObjectRequestFailedFormat.Value, FileWriteTexts.RequestFailedLabel, model.ObjectUrl));
                 Am(cts);
                 return res;
             }

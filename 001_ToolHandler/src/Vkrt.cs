@@ -46,9 +46,9 @@ namespace Tool.Handler
             }
 
             var absolutePathHandled = Ywec.C(p);
-            // No rule is made when the extension is Ndab.Ti, when the path already equals the save
-            // path, or when it equals the folder and the file is Oshz.Hp.
-            if (PathHelper.GetExtension(absolutePathHandled).IsEquals(Ndab.Ti))
+            // No rule is made when the extension is NoRewriteRuleExtension.Value, when the path already equals the save
+            // path, or when it equals the folder and the file is DefaultPageName.Value.
+            if (PathHelper.GetExtension(absolutePathHandled).IsEquals(NoRewriteRuleExtension.Value))
             {
                 return;
             }
@@ -57,7 +57,7 @@ namespace Tool.Handler
             {
                 return;
             }
-            if (absolutePathHandled.IsEquals(item.FilePath) && item.FileName.IsEquals(Oshz.Hp))
+            if (absolutePathHandled.IsEquals(item.FilePath) && item.FileName.IsEquals(DefaultPageName.Value))
             {
                 return;
             }

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// When true, Pajw.B first tries the encoding stored for the site.
+	/// When true, SiteEncodingProbe.ReadEncodingAsync first tries the encoding stored for the site.
 	/// </summary>
 	internal static class Vqfh
 	{

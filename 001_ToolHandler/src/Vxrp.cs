@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule set up by Toul.A and applied first by Prh.A.
+	/// Page rule set up by Toul.A and applied first by PageRewriter.RewriteAndSave.
 	/// </summary>
 	internal static class Vxrp
 	{

@@ -14,7 +14,7 @@ namespace Tool.Handler
         /// Returns without work when there is no download history, when Colx.K has no rows, or when
         /// it contains NoCacheCode.Value.
         /// </summary>
-        internal static void GetDataByUrl(Rpt rpt, Cts cts, Nggd dr, ref SiteRewriteRules wet)
+        internal static void GetDataByUrl(Rpt rpt, Cts cts, OutputFolders dr, ref SiteRewriteRules wet)
         {
             Obe.Msg(rpt, Ggtl.V);
 
@@ -33,7 +33,7 @@ namespace Tool.Handler
 
             // Handlers exist only for Mathod 1 and 2. Other methods, and items with a blank
             // FilePath, are not copied, but they still feed the redirect and rewrite lists below.
-            var requestMethodHandleDict = Mkfi.CreateMethods(out var requestHandle, out var postHandle);
+            var requestMethodHandleDict = RequestMethodTemplates.CreateMethods(out var requestHandle, out var postHandle);
 
             var mkIndex = 1;
             foreach (var bo in downloadHistoryList)
@@ -64,12 +64,12 @@ namespace Tool.Handler
             wet.Rw.AddRange(rwList);
         }
 
-        private static void CopyOrHandle(Rpt rpt, Cts cts, Owq bo, Nggd dr, Xjdz tr)
+        private static void CopyOrHandle(Rpt rpt, Cts cts, Owq bo, OutputFolders dr, Xjdz tr)
         {
             // The folder is created before either branch runs. For PHP items, PhpExtension.Value is copied
             // from the cache. For other items, anything except Knpch.B is copied. The rest go to
             // Ufge.A.
-            var dir = dr.C + bo.FilePath;
+            var dir = dr.SiteFolder + bo.FilePath;
             dir = ObjectExt.CreateDirByFilePath(dir);
             if (bo.IsPhp)
             {
@@ -105,13 +105,13 @@ namespace Tool.Handler
                 return;
             }
 
-            var filename = Qpyi.A.F5(Gv.Dr, item.FileMd5Len);
+            var filename = SavedResponseFormats.Instance.GetSavedResponsePath(Gv.Dr, item.FileMd5Len);
             if (!System.IO.File.Exists(filename))
             {
                 return;
             }
 
-            Mzue.A(new DataFileCopy
+            SavedResponseWriter.Write(new DataFileCopy
             {
                 SourcePath = filename,
                 TargetPath = dir,

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Switch for the token check of Phr; 1 runs the check.
+	/// Switch for the token check of PageAnalyser; 1 runs the check.
 	/// </summary>
 	internal static class Wejd
 	{

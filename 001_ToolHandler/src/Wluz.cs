@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// End of the window that Njjw.A searches after each key (line end).
+	/// End of the window that WindowedRegexScanner.Scan searches after each key (line end).
 	/// </summary>
 	internal static class Wluz
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// When set, Prh saves the processed page.
+	/// When set, PageRewriter saves the processed page.
 	/// </summary>
 	internal static class Wmmi
 	{

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Replacement of Ntey.O.
+	/// Replacement of ZeroWidthSpace.Value.
 	/// </summary>
 	internal static class Wwpz
 	{

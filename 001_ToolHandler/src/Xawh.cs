@@ -17,7 +17,7 @@ namespace Tool.Handler
         /// </summary>
         internal static void Hs(SiteSettings md, string u, List<string> ipt, Action<D22> rpt = null)
         {
-            Obe.Msg(rpt, Mwk.M);
+            Obe.Msg(rpt, HostWhiteListSetupMessage.Value);
             Ind.Hts = E.A5.HasRow() ?
                 E.A5 :
                 A(md, u);

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Progress of Ocvw: {0} step number.
+	/// Progress of TaskSetupHelper: {0} step number.
 	/// </summary>
 	internal static class Xdvhs
 	{

@@ -21,7 +21,7 @@ namespace Tool.Handler
 			return new List<Yaiw>();
 		}
 
-		internal static void B(List<Yaiw> fs, D6 obj, List<Mum> mum, List<KeyValue> list, List<Func<string, string>> dws)
+		internal static void B(List<Yaiw> fs, D6 obj, List<LinkPlaceholder> mum, List<KeyValue> list, List<Func<string, string>> dws)
 		{
 			// With no files there is nothing to rewrite, so the link lists are not walked at all.
 			if (!fs.HasRow())
@@ -34,10 +34,10 @@ namespace Tool.Handler
 
 			var b = mum.Select(p =>
 			{
-				string resolved = Tp(ph, p.A);
-				if (resolved != (p).A)
+				string resolved = Tp(ph, p.Link);
+				if (resolved != (p).Link)
 				{
-					p.A = resolved;
+					p.Link = resolved;
 				}
 				return p;
 			}).ToList();
@@ -71,7 +71,7 @@ namespace Tool.Handler
 			{
 				return path;
 			}
-			string s1 = Onsl.Tap(ph, path);
+			string s1 = RelativePathResolver.Resolve(ph, path);
 			return Obe.Trp(D, s1, 2);
 		}
 

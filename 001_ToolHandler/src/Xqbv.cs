@@ -5,7 +5,7 @@ namespace Tool.Handler
 {
 	internal class Xqbv
 	{
-		internal static void A(Rpt rpt, Cts cts, Nggd dr, ref SiteRewriteRules wet)
+		internal static void A(Rpt rpt, Cts cts, OutputFolders dr, ref SiteRewriteRules wet)
 		{
 			Obe.Msg(rpt, Ggtl.V);
 			var nm = new EarlierPageRequestStore(Gv.Dr);

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Progress of Oie: {0} rows waiting.
+	/// Progress of CoalescingBatchWriter: {0} rows waiting.
 	/// </summary>
 	internal static class Xwud
 	{

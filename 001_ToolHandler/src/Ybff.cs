@@ -60,7 +60,7 @@ namespace Tool.Handler
                 // Ad falls back to A, and for a repeated key only the first B is kept.
                 dym.Pv.TryAdd(item.Ad ?? item.A, item.B);
             }
-            dym.Wvv = string.Format(Neszc.K, Gv.Dr);
+            dym.Wvv = string.Format(RecordedRewritesFileFormat.Value, Gv.Dr);
             dym.Ud = (ps =>
             {
                 da.Update(ps);

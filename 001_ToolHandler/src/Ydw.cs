@@ -15,7 +15,7 @@ namespace Tool.Handler
             var cts = mp.Cts;
             new Rupg(0L);
             cts.A = null;
-            new Ognm(0L);
+            new RequestCounter(0L);
             cts.B = null;
 
             var rpt = new Dym() { Rep = new Action<D22>((D22 p) => { mp.Rep(p, Cpe.Pc(1)); }), Us = urls };

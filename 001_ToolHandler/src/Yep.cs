@@ -13,7 +13,7 @@ namespace Tool.Handler
 			// Rebuilt on each call. The entry mapped to an empty string deletes its matches.
 			var positions = new TrieTreeBiz<string>(new Dictionary<string, string>
 			{
-				{ Yglc.B, Zxkhm.Np }, { NoBreakSpaceText.Value, Vsev.T }, { Opui.L, string.Empty }, { Ntey.O, Wwpz.T },
+				{ Yglc.B, Zxkhm.Np }, { NoBreakSpaceText.Value, Vsev.T }, { ByteOrderMark.Value, string.Empty }, { ZeroWidthSpace.Value, Wwpz.T },
 			}, true).GetPosition(b);
 			// With no matches, b stays the same instance.
 			if (positions.Count == 0)

@@ -5,10 +5,10 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Document rule applied by Prh.A when MirrorTextRule.Enabled is set.
+	/// Document rule applied by PageRewriter.RewriteAndSave when MirrorTextRule.Enabled is set.
 	/// </summary>
 	internal static class Ylb
 	{
-		internal static void A(ref HtmlDocument doc, ref List<Mum> mum) { }
+		internal static void A(ref HtmlDocument doc, ref List<LinkPlaceholder> mum) { }
 	}
 }

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Pmsyj.A that takes the task settings.
+	/// Step of PageTextRuleSetup.SetUp that takes the task settings.
 	/// </summary>
 	internal static class Yqe
 	{

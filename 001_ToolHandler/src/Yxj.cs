@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Key parts read by Phr for its token check.
+	/// Key parts read by PageAnalyser for its token check.
 	/// </summary>
 	internal static class Yxj
 	{

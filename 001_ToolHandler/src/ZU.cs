@@ -390,7 +390,7 @@ namespace Tool.Handler
 						break;
 					}
 
-					var at				= s.Rpg( ref links, pn, Msg );
+					var at				= s.ReadListingPage( ref links, pn, Msg );
 
 					Da.Add( links.Select( p => new Iqm {
 						C				= pn,

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Number of pieces an href is split into by Phr.
+	/// Number of pieces an href is split into by PageAnalyser.
 	/// </summary>
 	internal static class Zayc
 	{

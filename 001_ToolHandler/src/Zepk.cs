@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// The cancellation part of a run's settings, as Psc.A reads it.
+	/// The cancellation part of a run's settings, as MirrorOutputStage.Run reads it.
 	/// </summary>
 	internal class Zepk
 	{

@@ -4,7 +4,7 @@ using HtmlAgilityPack;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Document rule set up by IgnoreRulesInit.Init and applied by Prh.A.
+	/// Document rule set up by IgnoreRulesInit.Init and applied by PageRewriter.RewriteAndSave.
 	/// </summary>
 	internal static class Zyhih
 	{

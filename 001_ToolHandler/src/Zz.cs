@@ -6,7 +6,7 @@ namespace Tool.Handler
 	internal static class Zz
 	{
 		/// <summary>
-		/// Part of a CSS value removed by Pen.Csc.
+		/// Part of a CSS value removed by CssTextParser.CleanCss.
 		/// </summary>
 		internal const string Uj = @"^\s*url\(|\)\s*$";
 		/// <summary>

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Setting read by Pajw once a page encoding was found: when set, Mljx.RPU is set.
+	/// Setting read by SiteEncodingProbe once a page encoding was found: when set, Mljx.RPU is set.
 	/// </summary>
 	internal static class ymaody
 	{

@@ -49,7 +49,7 @@ namespace Handler.Tests
 				}
 				Fmmk.Sd(ls, dym, Z1.Gd(Efpi.Ey), Z1.Gn(Uhcu.M), h);
 			}
-			await h.RecordWriter.B(dym);
+			await h.RecordWriter.WaitUntilFlushedAsync(dym);
 			return new DtDa().GetList();
 		}
 

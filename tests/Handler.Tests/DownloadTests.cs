@@ -18,7 +18,7 @@ namespace Handler.Tests
 	/// Job 5: the download step that Ydw.Dl runs after the crawl (Dh.RunDownloads → Dp, BackgroundImageDownloadStep, FontDownloadStep, FlashDownloadStep, Df) fetches
 	/// the pictures, background images, fonts, flash files and other files whose links the crawl
 	/// stored, through the request layer (FileFetcher.FetchFile, ResourceRequestBuilder, Hsbe), into the task's temp folders
-	/// (Wdp.Dah), and records them (DownloadResultQueuer → Oie: D33, Eum; Df: D20).
+	/// (Wdp.Dah), and records them (DownloadResultQueuer → CoalescingBatchWriter: D33, Eum; Df: D20).
 	/// </summary>
 	public class DownloadTests : IAsyncLifetime
 	{
@@ -160,9 +160,9 @@ namespace Handler.Tests
 			File.WriteAllText(Path.Combine(dir, "file"), "");
 			try
 			{
-				var das = new Oie();
-				das.St(new WriteBatch { FailedRequests = new List<Eum> { new Eum { Url = site.Url, HttpStatusCode = 404 } } });
-				Assert.True(das.B(Dym()).Wait(TimeSpan.FromSeconds(10)));
+				var das = new CoalescingBatchWriter();
+				das.Enqueue(new WriteBatch { FailedRequests = new List<Eum> { new Eum { Url = site.Url, HttpStatusCode = 404 } } });
+				Assert.True(das.WaitUntilFlushedAsync(Dym()).Wait(TimeSpan.FromSeconds(10)));
 			}
 			finally
 			{

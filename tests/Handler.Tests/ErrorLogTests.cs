@@ -47,7 +47,7 @@ namespace Handler.Tests
 
 			// A file that the site lacks (file stage), and a saved file gone when the mirror is written.
 			var res = await FileFetcher.FetchFile(new D9 { ObjectUrl = s.Url + "missing.html" }, dym, mp.Cts);
-			Assert.False(Mzue.A(new DataFileCopy { SourcePath = E.D5 + "gone.png", TargetPath = Path.Combine(mp.OutputFolder, "logo.png") }, mp.Cts));
+			Assert.False(SavedResponseWriter.Write(new DataFileCopy { SourcePath = E.D5 + "gone.png", TargetPath = Path.Combine(mp.OutputFolder, "logo.png") }, mp.Cts));
 			// The start's report once the stages return.
 			Program.Report(s.Url);
 

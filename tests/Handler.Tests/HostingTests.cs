@@ -17,8 +17,8 @@ namespace Handler.Tests
 	/// </summary>
 	public class HostingTests
 	{
-		static Owqz R(string q, int code, string ct = "text/html") =>
-			new Owqz { Url = "http://h/p?" + q, Query = q, QueryPayloadMd5 = "m" + q, StatusCode = code, ContentType = ct };
+		static RecordedResponse R(string q, int code, string ct = "text/html") =>
+			new RecordedResponse { Url = "http://h/p?" + q, Query = q, QueryPayloadMd5 = "m" + q, StatusCode = code, ContentType = ct };
 
 		[Fact]
 		public async Task The_task_on_the_site_gets_the_redirect_file_and_its_rules()
@@ -65,14 +65,14 @@ namespace Handler.Tests
 				Directory.CreateDirectory(Gv.Dr);
 				File.WriteAllText(Gv.Dr + "s1.dat", "body{}");
 				File.WriteAllText(Gv.Dr + "p1.dat", "<p>a</p>");
-				var css = new Owq { AbsolutePath = "/css/main", FileName = "main", Ext = ".css", Mathod = 1, Rs = new List<Owqz> { new Owqz { Url = "http://h/css/main", FileMd5Len = "s1", StatusCode = 200 } } };
-				var page = new Owq { AbsolutePath = "/list.php", FileName = "list", Ext = ".html", IsPhp = true, Mathod = 1, Rs = new List<Owqz>
+				var css = new Owq { AbsolutePath = "/css/main", FileName = "main", Ext = ".css", Mathod = 1, Rs = new List<RecordedResponse> { new RecordedResponse { Url = "http://h/css/main", FileMd5Len = "s1", StatusCode = 200 } } };
+				var page = new Owq { AbsolutePath = "/list.php", FileName = "list", Ext = ".html", IsPhp = true, Mathod = 1, Rs = new List<RecordedResponse>
 				{
-					new Owqz { Url = "http://h/list.php?p=1", Query = "p=1", QueryPayloadMd5 = "q1", FileMd5Len = "p1", StatusCode = 200, ContentType = "text/html; charset=utf-8" },
-					new Owqz { Url = "http://h/list.php?p=9", Query = "p=9", QueryPayloadMd5 = "q9", StatusCode = 404, ContentType = "application/json" },
+					new RecordedResponse { Url = "http://h/list.php?p=1", Query = "p=1", QueryPayloadMd5 = "q1", FileMd5Len = "p1", StatusCode = 200, ContentType = "text/html; charset=utf-8" },
+					new RecordedResponse { Url = "http://h/list.php?p=9", Query = "p=9", QueryPayloadMd5 = "q9", StatusCode = 404, ContentType = "application/json" },
 				} };
-				var old = new Owq { AbsolutePath = "/old.asp", FileName = "old", Ext = ".html", Mathod = 1, Rs = new List<Owqz> { new Owqz { Url = "http://h/old.asp", StatusCode = 301 } } };
-				var dr = new Nggd { B = d + "/site/data/", C = d + "/site" };
+				var old = new Owq { AbsolutePath = "/old.asp", FileName = "old", Ext = ".html", Mathod = 1, Rs = new List<RecordedResponse> { new RecordedResponse { Url = "http://h/old.asp", StatusCode = 301 } } };
+				var dr = new OutputFolders { DataFolder = d + "/site/data/", SiteFolder = d + "/site" };
 				foreach (var o in new[] { css, page, old })
 				{
 					var li = o;
@@ -87,7 +87,7 @@ namespace Handler.Tests
 				Assert.Equal("<p>a</p>", File.ReadAllText(d + "/site/data/list_get_q1"));
 				// The handler's default file is the saved response.
 				ResponseFileSplitter.Split(page, Rpt(), dr, out _, out var dfp, out _, out _);
-				Assert.True(File.Exists(dr.B + dfp));
+				Assert.True(File.Exists(dr.DataFolder + dfp));
 				var h = File.ReadAllText(d + "/site/list.php");
 				foreach (var l in new[] { "# GET /list.php", "Content-Type\ttext/html", "q9\tapplication/json", "q9\t404" })
 				{
@@ -182,7 +182,7 @@ namespace Handler.Tests
 		public void PathAndRewriteOfARecord(string ap, string fn, string ext, bool php, int[] codes, string rwA, string rwB, string filePath)
 		{
 			var li = new Owq { AbsolutePath = ap, FileName = fn, Ext = ext, IsPhp = php, Mathod = 1, Rs = codes.Select(c => R("", c)).ToList() };
-			RecordedPathMapper.PathRm(ref li, new Nggd { B = "/tmp/x/data/", C = "/tmp/x/site" });
+			RecordedPathMapper.PathRm(ref li, new OutputFolders { DataFolder = "/tmp/x/data/", SiteFolder = "/tmp/x/site" });
 			Assert.Equal((rwA, rwB, filePath), (li.RwA, li.RwB, li.FilePath));
 			Assert.Equal(codes.All(c => c == 301), li.UrlRedirect?.Single().B == filePath.TrimStart('/'));
 		}

@@ -15,7 +15,7 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 7: the links of the saved pages and style sheets point at the local files, and the mirror
-	/// is written (Crh.A → Psc.A → LinkTableBuilder, Cec → Prh/Txj/PageLinkReplacer, StyleSheetLinkRewriter, Tvsl).
+	/// is written (Crh.A → MirrorOutputStage.Run → LinkTableBuilder, Cec → PageRewriter/Txj/PageLinkReplacer, StyleSheetLinkRewriter, Tvsl).
 	/// </summary>
 	public class MirrorTests
 	{
@@ -43,11 +43,11 @@ namespace Handler.Tests
 				E.B3 = new List<D4A> { new D4A("a", "href") };
 				SiteRecords.Name();
 				var rpt = new Rpt { Rt = p => { }, Rp = i => p => { } };
-				// Psc loads one page at random (trial, Jcwa) and Cec's licence checks stop the writing.
+				// MirrorOutputStage loads one page at random (trial, Jcwa) and Cec's licence checks stop the writing.
 				await Crh.A(rpt, mp);
 				Assert.False(File.Exists(Path.Combine(Ind.Sd, "a")));
 
-				// Behind the trial loaders and the checks: Psc's next steps on the stored lists, and
+				// Behind the trial loaders and the checks: MirrorOutputStage's next steps on the stored lists, and
 				// the steps that Cec hands each item to.
 				var da = new DuDa();
 				var data = new D1 { A8 = new DuDa6().GetListD6(), A9 = da.GetList<D9>(), A10 = da.GetList<D11>(), A11 = new DuDa17().GetListD17(), A12 = da.GetList<D13>(), A13 = da.GetList<D19>(), A14 = da.GetList<D15>(), A15 = da.GetList<D20>() };
@@ -59,10 +59,10 @@ namespace Handler.Tests
 				foreach (var p in data.A15) await Tvsl.A1(p, rpt, mp.Cts);
 				var c = data.A8.Single(p => p.ObjectUrl == s.Url + "b/c.html");
 				var out_ = Path.Combine(Ind.Sd, "b", "c");
-				Again(() => File.Exists(out_) && File.ReadAllText(out_).Contains("href=\"../a\""), () => Prh.A(data.Dict, c, new Cmi(data.Dict), rpt, mp.Cts, data.A8[0], new HashSet<string>()));
+				Again(() => File.Exists(out_) && File.ReadAllText(out_).Contains("href=\"../a\""), () => PageRewriter.RewriteAndSave(data.Dict, c, new Cmi(data.Dict), rpt, mp.Cts, data.A8[0], new HashSet<string>()));
 
 				Assert.Contains("<a href=\"../index\">Home</a> <a href=\"../a\">", File.ReadAllText(out_));
-				Prh.A(data.Dict, data.A8.Single(p => p.ObjectUrl == s.Url + "index.html"), new Cmi(data.Dict), rpt, mp.Cts, data.A8[0], new HashSet<string>());
+				PageRewriter.RewriteAndSave(data.Dict, data.A8.Single(p => p.ObjectUrl == s.Url + "index.html"), new Cmi(data.Dict), rpt, mp.Cts, data.A8[0], new HashSet<string>());
 				Assert.Contains("<img src=\"img/logo\"", File.ReadAllText(Path.Combine(Ind.Sd, "index")));
 				Assert.Contains("@import url(\"more\")", File.ReadAllText(Path.Combine(Ind.Sd, "style")));
 				Assert.Contains("url(\"img/bg2\")", File.ReadAllText(more));
@@ -83,7 +83,7 @@ namespace Handler.Tests
 			var dws = new List<Func<string, string>>();
 			if (wrap) dws.Add(p => p.ToUpperInvariant());
 			var kvs = new List<KeyValue> { new KeyValue("b/c.html", "b/c") };
-			Assert.Equal(html, PageLinkReplacer.ReplaceLinks("<p><a href=\"b/c.html\">x</a></p>", new List<Mum>(), kvs, dws));
+			Assert.Equal(html, PageLinkReplacer.ReplaceLinks("<p><a href=\"b/c.html\">x</a></p>", new List<LinkPlaceholder>(), kvs, dws));
 		}
 
 		/// <summary>A style sheet links a downloaded picture relative to its own folder and keeps the address of one that wasn't.</summary>
@@ -125,9 +125,9 @@ namespace Handler.Tests
 			{
 				Directory.CreateDirectory(root);
 				File.WriteAllText(root + "/in", content);
-				Assert.True(Mzue.A(new DataFileCopy { SourcePath = root + "/in", TargetPath = root + "/o/p.html", IsText = text, Reporter = new Rpt(), FileType = 1 }, new Cts()));
+				Assert.True(SavedResponseWriter.Write(new DataFileCopy { SourcePath = root + "/in", TargetPath = root + "/o/p.html", IsText = text, Reporter = new Rpt(), FileType = 1 }, new Cts()));
 				Assert.Contains("charset=\"" + charset + "\"", File.ReadAllText(root + "/o/p.html"));
-				Assert.False(Mzue.A(new DataFileCopy { SourcePath = root + "/in", TargetPath = "", IsText = text, Reporter = new Rpt(), FileType = 1 }, new Cts()));
+				Assert.False(SavedResponseWriter.Write(new DataFileCopy { SourcePath = root + "/in", TargetPath = "", IsText = text, Reporter = new Rpt(), FileType = 1 }, new Cts()));
 			}
 			finally
 			{

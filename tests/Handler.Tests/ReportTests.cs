@@ -68,9 +68,9 @@ namespace Handler.Tests
 				await Crh.A(Rpt(), mp);
 
 				var h = File.ReadAllText(Path.Combine(d, "out", Qk.IndexFileName));
-				Assert.Contains(string.Format(Nz.Pg, 1), h);
+				Assert.Contains(string.Format(ReportMessages.FailedPagesCountFormat, 1), h);
 				// Only the failed link is listed, not those that answered 200.
-				Assert.Contains(string.Format(Nz.Yr, 1, u, u) + string.Format(Nz.Ag, "missing.html") + Nz.Cx, h);
+				Assert.Contains(string.Format(ReportMessages.FailedLinksRowStartFormat, 1, u, u) + string.Format(ReportMessages.FailedLinkItemFormat, "missing.html") + ReportMessages.TableRowEnd, h);
 				Assert.DoesNotContain("a.html", h);
 			}
 			finally { if (Directory.Exists(d)) Directory.Delete(d, true); }
@@ -81,11 +81,11 @@ namespace Handler.Tests
 		static Rpt Rpt() => new Rpt { Rt = m => { }, Rp = i => m => { } };
 
 		[Theory]
-		[InlineData(5, "urls.txt", new[] { Nz.Fg })]
-		[InlineData(17, "urls.txt", new[] { Nz.Fg })]
-		[InlineData(6, "index.html", new[] { Nz.Ae })]
+		[InlineData(5, "urls.txt", new[] { ReportMessages.WritingAddressList })]
+		[InlineData(17, "urls.txt", new[] { ReportMessages.WritingAddressList })]
+		[InlineData(6, "index.html", new[] { ReportMessages.WritingFailedLinksReport })]
 		// The mirror first, then the downloaded-files report, which the start turns on with the mode.
-		[InlineData(8, "index.html", new[] { RecordsLoadedMessage.Value, Nz.Cd })]
+		[InlineData(8, "index.html", new[] { RecordsLoadedMessage.Value, ReportMessages.WritingDownloadReport })]
 		// Any other mode: the mirror alone.
 		[InlineData(1, null, new[] { RecordsLoadedMessage.Value })]
 		// Upload, task and batch files: Csi's check stays in force and nothing is written.
@@ -101,7 +101,7 @@ namespace Handler.Tests
 				await Crh.A(Rpt(), Mp());
 				var fs = Directory.Exists(Ind.Sd) ? Directory.GetFiles(Ind.Sd).Select(Path.GetFileName).ToList() : new List<string>();
 				Assert.Equal(file, fs.SingleOrDefault());
-				Assert.Equal(says, msgs.Where(m => m == Nz.Fg || m == Nz.Ae || m == Nz.Cd || m == RecordsLoadedMessage.Value));
+				Assert.Equal(says, msgs.Where(m => m == ReportMessages.WritingAddressList || m == ReportMessages.WritingFailedLinksReport || m == ReportMessages.WritingDownloadReport || m == RecordsLoadedMessage.Value));
 			}
 			finally { Obe.Out -= o; Directory.Delete(d, true); }
 		}
@@ -143,7 +143,7 @@ namespace Handler.Tests
 				r.HttpStatusCode = 200;
 				new DtDa().Update(r);
 				FailedLinksReport.Write(Rpt());
-				Assert.Contains(Nz.Dq, File.ReadAllText(Path.Combine(Ind.Sd, Qk.IndexFileName)));
+				Assert.Contains(ReportMessages.NoFailedLinksHtml, File.ReadAllText(Path.Combine(Ind.Sd, Qk.IndexFileName)));
 			}
 			finally { Directory.Delete(d, true); }
 		}
@@ -187,11 +187,11 @@ namespace Handler.Tests
 				new DtDa().Insert(new D60 { ObjectUrl = H + "docs/guide.pdf", FileCustomType = 4 });
 				DownloadedFilesReport.Write(Rpt());
 				var h = File.ReadAllText(Path.Combine(Ind.Sd, Qk.IndexFileName));
-				Assert.Contains(string.Format(Nz.Dz, 2, 4, Ind.Sd), h);
-				Assert.Contains(string.Format(Nz.Kc, 1, H + "docs/guide.pdf", "guide.pdf", "2 KB"), h);
-				Assert.Contains(string.Format(Nz.Kc, 2, H + "movie.swf", "movie.swf", MissingFileSizeText.Value), h);
-				var missing = h.Substring(h.IndexOf(Nz.Yd));
-				Assert.Contains(string.Format(Nz.Bb, H + "missing.html"), missing);
+				Assert.Contains(string.Format(ReportMessages.DownloadSummaryFormat, 2, 4, Ind.Sd), h);
+				Assert.Contains(string.Format(ReportMessages.DownloadTableRowFormat, 1, H + "docs/guide.pdf", "guide.pdf", "2 KB"), h);
+				Assert.Contains(string.Format(ReportMessages.DownloadTableRowFormat, 2, H + "movie.swf", "movie.swf", MissingFileSizeText.Value), h);
+				var missing = h.Substring(h.IndexOf(ReportMessages.MissingPagesHeading));
+				Assert.Contains(string.Format(ReportMessages.MissingPageItemFormat, H + "missing.html"), missing);
 				Assert.DoesNotContain("guide.pdf", missing);
 			}
 			finally { Directory.Delete(d, true); }

@@ -12,8 +12,8 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 1: the start sets a task up from its settings (Program.Setup), and the engine's chain
-	/// (Piz.B → Zyyq.A → JobInitializer.Initialize → ErrorListResetStage.Run → Uexp.A) makes its folders (Wiug), its database (TaskDatabaseSetup), its
-	/// filters and hosts (PageFileRuleSetup → Trqz, Toul; Xawh, StartUrlHostSetter) and probes the site (Pajw); it stops at the
+	/// (RunStarter.Start → Zyyq.A → JobInitializer.Initialize → ErrorListResetStage.Run → Uexp.A) makes its folders (Wiug), its database (TaskDatabaseSetup), its
+	/// filters and hosts (PageFileRuleSetup → Trqz, Toul; Xawh, StartUrlHostSetter) and probes the site (SiteEncodingProbe); it stops at the
 	/// licence check of Dhvs.A.
 	/// </summary>
 	public class SetupTests : IDisposable
@@ -45,7 +45,7 @@ namespace Handler.Tests
 			using var s = new Site();
 			E.B2 = "a=1; b = 2;bad; A=3";
 			var mp = Program.Setup(s.Url, Path.Combine(dir, "out"), Fp.Is);
-			Assert.Equal(RunMode.None, Piz.B(mp).Result);
+			Assert.Equal(RunMode.None, RunStarter.Start(mp).Result);
 
 			Assert.Equal(Path.Combine(dir, "out"), Ind.Sd);
 			Assert.Equal(Ind.Sd, mp.Pm.SiteFolder);

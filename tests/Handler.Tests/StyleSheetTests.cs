@@ -44,7 +44,7 @@ namespace Handler.Tests
 
 		static StyleSheetToParse Sheet(string url, string css, out ExCSS.StyleSheet doc)
 		{
-			Assert.True(css.Ast(out doc));
+			Assert.True(css.TryParseStyleSheet(out doc));
 			return new StyleSheetToParse { Guid = Guid.NewGuid(), Url = url, Uri = new Uri(url), Css = css };
 		}
 

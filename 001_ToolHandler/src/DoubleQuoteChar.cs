@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Quote trimmed from style values.
+	/// </summary>
+	internal static class DoubleQuoteChar
+	{
+		internal const char Value = '"';
+	}
+}

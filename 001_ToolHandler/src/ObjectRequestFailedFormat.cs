@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Log format when a request failed: message and address.
+	/// </summary>
+	internal static class ObjectRequestFailedFormat
+	{
+		internal const string Value = "{0}: {1}";
+	}
+}

@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Replacement of a run of slashes.
+	/// </summary>
+	internal static class SlashRunReplacement
+	{
+		internal const string Value = "/";
+	}
+}
