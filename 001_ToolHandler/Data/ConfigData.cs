@@ -10,7 +10,7 @@ namespace Tool.Data
 	{
 		/// <summary>What a run does with the queued files; 0 downloads them.</summary>
 		internal static IsDown IsNoDown { get; set; }
-		/// <summary>How file addresses are compared: Sfa.P5 ignores case.</summary>
+		/// <summary>How file addresses are compared: IgnoreCaseUrlSettingValue.Value ignores case.</summary>
 		internal static int 方式 { get; set; }
 		/// <summary>Version of the licence check: 1 checks the token of the licence, 0 the free edition.</summary>
 		internal static int 认证版本 { get; set; } = 1;

@@ -15,7 +15,7 @@ namespace Tool.Models
 	internal class Cts
 	{
 		internal CancellationTokenSource M { get; set; } = new CancellationTokenSource();
-		internal Rupg A { get; set; }
+		internal JobByteCounter A { get; set; }
 		internal RequestCounter B { get; set; }
 
 		internal bool Cc() => M?.IsCancellationRequested == true;

@@ -48,10 +48,10 @@ namespace Tool.Handler
 			E.D4 = null;
 			Ind.C = new SiteSettings();
 			// The links that the crawl follows (Fph.Ghl, Ghom): anchors and frames.
-			E.B3 = new List<D4A> { new D4A("a", "href"), new D4A(Ss.Xw, "src") };
-			// The pictures of the pages (PictureLinkCollector.CollectFromPage): found in the crawl, linked to their local files in the mirror (Txj.A7).
+			E.B3 = new List<D4A> { new D4A("a", "href"), new D4A(ScriptAddressPatterns.IframeSelector, "src") };
+			// The pictures of the pages (PictureLinkCollector.CollectFromPage): found in the crawl, linked to their local files in the mirror (PageResourceLinkRewriter.RewritePictureLinks).
 			E.B4 = new List<D4A> { new D4A("img", "src") };
-			// The scripts of the pages (ScriptLinkCollector.CollectScripts): found in the crawl, linked to their local files in the mirror (Txj.A8).
+			// The scripts of the pages (ScriptLinkCollector.CollectScripts): found in the crawl, linked to their local files in the mirror (PageResourceLinkRewriter.RewriteScriptLinks).
 			E.C1 = new List<D4A> { new D4A("script", "src") };
 			return new Trww
 			{

@@ -175,7 +175,7 @@ namespace Tool.Handler
             {
                 return list;
             }
-            Obe.Msg(rpt, Tz.Eg);
+            Obe.Msg(rpt, Tz.SkippingWrittenFilesText);
             var sd = Ind.Sd;
             return list.Where(p => !File.Exists(string.Format(Hdnm.Xy, sd, p.FilePath, p.FileName))).ToList();
         }
@@ -186,7 +186,7 @@ namespace Tool.Handler
             {
                 if (item.AcceptDiff)
                 {
-                    return Tvsl.A1(item, rp, ct);
+                    return OutputFileWriter.CopyToOutput(item, rp, ct);
                 }
                 StyleSheetLinkRewriter.RewriteAndSave(dataModel.Dict, item, rp, ct);
                 return Task.CompletedTask;
@@ -203,16 +203,16 @@ namespace Tool.Handler
             {
                 if (item.AcceptDiff)
                 {
-                    return Tvsl.A1(item, rp, ct);
+                    return OutputFileWriter.CopyToOutput(item, rp, ct);
                 }
-                Tvsl.A2(item, dataModel, dataModel.Dict, rp, ct, st);
+                OutputFileWriter.WriteRewrittenScript(item, dataModel, dataModel.Dict, rp, ct, st);
                 return Task.CompletedTask;
             }, rpt, cts);
         }
         internal static async Task C(D1 dataModel, Rpt rpt, Cts cts)
         {
             var items = SkipExistingFiles(dataModel.A11, rpt);
-            await Gf(items, 4, Tvsl.A3, rpt, cts);
+            await Gf(items, 4, OutputFileWriter.CopyToOutputAndPublish, rpt, cts);
         }
         internal static async Task D(D1 dataModel, Rpt rpt, Cts cts)
         {
@@ -222,15 +222,15 @@ namespace Tool.Handler
             {
                 return;
             }
-            await Gf(items, 5, Tvsl.A3, rpt, cts);
+            await Gf(items, 5, OutputFileWriter.CopyToOutputAndPublish, rpt, cts);
         }
         internal static async Task H(D1 dataModel, Rpt rpt, Cts cts)
         {
-            await Gf(SkipExistingFiles(dataModel.A13, rpt), 6, Tvsl.A1, rpt, cts);
+            await Gf(SkipExistingFiles(dataModel.A13, rpt), 6, OutputFileWriter.CopyToOutput, rpt, cts);
         }
         internal static async Task WriteFlashFiles(D1 dataModel, Rpt rpt, Cts cts)
         {
-            await Gf(SkipExistingFiles(dataModel.A14, rpt), 7, Tvsl.A1, rpt, cts);
+            await Gf(SkipExistingFiles(dataModel.A14, rpt), 7, OutputFileWriter.CopyToOutput, rpt, cts);
         }
         internal static async Task G(D1 dataModel, Rpt rpt, Cts cts)
         {
@@ -248,7 +248,7 @@ namespace Tool.Handler
                 items = items.TkList(10);
             }
 
-            await Gf(items, 8, Tvsl.A1, rpt, cts);
+            await Gf(items, 8, OutputFileWriter.CopyToOutput, rpt, cts);
         }
 
         /// <summary>
@@ -279,10 +279,10 @@ namespace Tool.Handler
             {
                 return;
             }
-            if (Tvsl.Wt(string.Format(Ius.A, tempDirectory, obj.FileName), content, obj) == false)
+            if (OutputFileWriter.WriteOutputText(string.Format(Ius.A, tempDirectory, obj.FileName), content, obj) == false)
             {
                 System.Threading.Thread.Sleep(200);
-                Tvsl.Wt(string.Format(Ius.A, tempDirectory, obj.FileName), content, obj);
+                OutputFileWriter.WriteOutputText(string.Format(Ius.A, tempDirectory, obj.FileName), content, obj);
             }
         }
     }

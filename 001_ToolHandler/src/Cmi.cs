@@ -160,7 +160,7 @@ namespace Tool.Handler
                     if (A10ObjectUrl.TryGetValue(fileUrl, out var objFile) && objFile?.FilePath != null && objFile.FileName != null)
                     {
                         string target = LinkTargetResolver.ResolveLink(objFile, obj, isHtml, fileTag.ScriptHref, 3, false);
-                        // The tail from the first QueryStartChar.Value or Rtjs.I character is appended again, so
+                        // The tail from the first QueryStartChar.Value or FragmentMarker.Value character is appended again, so
                         // it survives the rewrite.
                         string last = Gynt.A(fileTag.ScriptHref);
                         kvs.Add(new KeyValue(fileTag.ScriptHref, target + last));

@@ -10,7 +10,7 @@ namespace Tool.Handler
     {
         /// <summary>
         /// Builds the content-type lines for one page. Returns no lines when the list is empty or
-        /// when Tkslq.J is off.
+        /// when ContentTypeLinesSwitch.Enabled is off.
         /// </summary>
         internal static List<string> BuildLines(List<QueryContentType> list)
         {
@@ -19,7 +19,7 @@ namespace Tool.Handler
             {
                 return hds;
             }
-            if (!Tkslq.J)
+            if (!ContentTypeLinesSwitch.Enabled)
             {
                 return hds;
             }
@@ -53,7 +53,7 @@ namespace Tool.Handler
                     ContentType = p.Value.ContentType
                 }).ToList())
                 {
-                    hds.Add(Snmm.Rm(dict));
+                    hds.Add(RequestCommentFormatter.FormatQueryPayload(dict));
                     hds.Add(string.Format(ContentTypeHeaderLineFormat.Value, dict.QueryPayloadMd5, dict.ContentType));
                 }
             }
@@ -75,9 +75,9 @@ namespace Tool.Handler
 
             var newCts = contenttypes.Select(m =>
             {
-                // Only the first segment containing Uajp.P counts as the type. A record whose
+                // Only the first segment containing MediaTypeSeparator.Value counts as the type. A record whose
                 // header has no such segment is dropped.
-                var cts = m.ContentType.Split(ContentTypeParamSeparator.Value).Select(p => p.Trim()).Where(p => p.IndexOf(Uajp.P) > -1).ToList();
+                var cts = m.ContentType.Split(ContentTypeParamSeparator.Value).Select(p => p.Trim()).Where(p => p.IndexOf(MediaTypeSeparator.Value) > -1).ToList();
                 var ct = cts.Count > 0 ? cts[0] : null;
                 if (ct == null)
                 {

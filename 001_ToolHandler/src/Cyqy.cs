@@ -85,7 +85,7 @@ namespace Tool.Handler
                 {
                     return await FetchWithRetry(url, times + 1, rep, pi, ct, ua, cookie, pto);
                 }
-                Loh.Log(string.Format(Tuak.M, FileWriteTexts.RequestFailedLabel, url));
+                Loh.Log(string.Format(LogLineFormat.Value, FileWriteTexts.RequestFailedLabel, url));
                 return null;
             }
             catch (Exception)

@@ -28,7 +28,7 @@ namespace Tool.Handler
 				return;
 			}
 
-			await ObjectExt.TaskStatusAsync(PendingWrite, 1000, num => Obe.Msg(dym, string.Format(Tqzw.K, num)), cts.M);
+			await ObjectExt.TaskStatusAsync(PendingWrite, 1000, num => Obe.Msg(dym, string.Format(WaitingTasksFormat.Value, num)), cts.M);
 		}
 
 		protected static async Task InsertData<T>(List<T> list, Dym dym, Cts cts) where T : IStorableRecord, new()
@@ -136,7 +136,7 @@ namespace Tool.Handler
 				Processed = (item, s, t) =>
 				{
 					Obe.Msg(dym,
-						string.Format(Rwt.T, NamingProgressTexts.Downloading, typeName, downTotal + s, downTotal + t, total, item.ObjectUrl));
+						string.Format(TypedDownloadProgressFormat.Value, NamingProgressTexts.Downloading, typeName, downTotal + s, downTotal + t, total, item.ObjectUrl));
 				},
 				End = () =>
 				{

@@ -7,14 +7,14 @@ namespace Tool.Handler
 	/// </summary>
 	internal class Dxbo
 	{
-		internal List<Taa> Css { get; set; } = new List<Taa>();
+		internal List<LinkNodeWithHref> Css { get; set; } = new List<LinkNodeWithHref>();
 
-		internal List<Taa> Js { get; set; } = new List<Taa>();
+		internal List<LinkNodeWithHref> Js { get; set; } = new List<LinkNodeWithHref>();
 
-		internal List<Taa> Image { get; set; } = new List<Taa>();
+		internal List<LinkNodeWithHref> Image { get; set; } = new List<LinkNodeWithHref>();
 
-		internal List<Taa> Font { get; set; } = new List<Taa>();
+		internal List<LinkNodeWithHref> Font { get; set; } = new List<LinkNodeWithHref>();
 
-		internal List<Taa> File { get; set; } = new List<Taa>();
+		internal List<LinkNodeWithHref> File { get; set; } = new List<LinkNodeWithHref>();
 	}
 }

@@ -124,10 +124,10 @@ namespace Tool.Handler
             //去重后再更新
             List<D20> urls = DaUrl.GetList<D20>();
             //文件网址区分大小写时
-            List<D20> urlXy = ConfigData.方式 == Sfa.P5
+            List<D20> urlXy = ConfigData.方式 == IgnoreCaseUrlSettingValue.Value
                 ? lists1.Except(urls, p => p.ObjectUrl.ToLower(), p => p.ObjectUrl.ToLower()).ToList()
                 : lists1.Except(urls, p => p.ObjectUrl, p => p.ObjectUrl).ToList();
-            // Only addresses not already stored are inserted; under Sfa.P5 both sides are
+            // Only addresses not already stored are inserted; under IgnoreCaseUrlSettingValue.Value both sides are
             // lowercased, so "A.jpg" and "a.jpg" count as the same file.
             DaUrl.InsertBulk(urlXy);
         }

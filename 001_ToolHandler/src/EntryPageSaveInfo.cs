@@ -5,8 +5,8 @@ namespace Tool.Handler
 	/// </summary>
 	internal class EntryPageSaveInfo
 	{
-		internal Rlte StartPage { get; set; }
-		internal Rlte R2 { get; set; }
+		internal EntryPageLocation StartPage { get; set; }
+		internal EntryPageLocation R2 { get; set; }
 		internal string SiteFolder { get; set; }
 		internal bool C { get; set; }
 	}

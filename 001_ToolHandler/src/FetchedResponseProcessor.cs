@@ -82,13 +82,13 @@ namespace Tool.Handler
                     }
                 }
 
-                // When Smu.A differs from PageStorageEncodingName.Value, the body is re-encoded into Smu.A. If that
+                // When ResponseBodyEncoding.Value differs from PageStorageEncodingName.Value, the body is re-encoded into ResponseBodyEncoding.Value. If that
                 // fails, RawBytes becomes empty.
-                if (Smu.A.NotEquals(PageStorageEncodingName.Value))
+                if (ResponseBodyEncoding.Value.NotEquals(PageStorageEncodingName.Value))
                 {
                     try
                     {
-                        res.RawBytes = Encoding.GetEncoding(Smu.A)
+                        res.RawBytes = Encoding.GetEncoding(ResponseBodyEncoding.Value)
                                                .GetBytes(res.Content ?? string.Empty);
                     }
                     catch (Exception e)

@@ -79,7 +79,7 @@ namespace Tool.Handler
             }
             list.AddRange(row);
 
-            if (Reea.W)
+            if (StoredRowUpdateOption.Enabled)
             {
                 await UpdateData(list, dym, cts);
             }

@@ -39,7 +39,7 @@ namespace Tool.Handler
             var rep = dym.Rep;
             return await Rsp(cts, rep, url, (ct, pi) =>
             {
-                return Ugzi.B2(url, () => 
+                return CancellableRequestRunner.Run(url, () => 
                 {
                     return FetchFileAttempt(model, rep, url, 0, dym, cts, ct, pi);
                 }, () => 

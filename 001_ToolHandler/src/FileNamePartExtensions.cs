@@ -18,7 +18,7 @@ namespace Tool.Handler
 		{
 			var s = (p ?? string.Empty).Replace('\\', '/').TrimEnd('/');
 			var i = s.LastIndexOf('/');
-			return $"{(i < 0 ? s : s.Substring(i + 1))}{Rvcp.Tpuh}{n}";
+			return $"{(i < 0 ? s : s.Substring(i + 1))}{Rvcp.IdSeparator}{n}";
 		}
 	}
 }

@@ -68,7 +68,7 @@ namespace Tool.Handler
             // These two passes run even when the loop broke, and they append to the same datas
             // list.
             Lsmy.Gpml(isAllDomain, param, useExclusion, userInclude, ref datas, kn);
-            Bncu.Gprl(isAllDomain, param, useExclusion, userInclude, ref datas, kn);
+            RegexPageLinkFinder.FindLinks(isAllDomain, param, useExclusion, userInclude, ref datas, kn);
             return datas;
         }
 
@@ -97,7 +97,7 @@ namespace Tool.Handler
                     Where(p => !p.IsWhiteSpace()).Distinct(Co.Sc).ToList(); cssLinks.AddRange(b1);
                 //CSS Code@Import 
                 
-                var t1 = string.Join(CssPartSeparator.Value, b1);var t2 = string.Format(Twx.P,TagPatterns.AllSelector) + t1 + Tkqf.L;
+                var t1 = string.Join(CssPartSeparator.Value, b1);var t2 = string.Format(StyleRuleOpenFormat.Value,TagPatterns.AllSelector) + t1 + StyleRuleClose.Value;
                 // The attribute values are wrapped into one extra code block, so they go through
                 // the same stylesheet parse as the inline code.
                 cssCodes.Add(t2);

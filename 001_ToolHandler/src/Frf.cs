@@ -25,7 +25,7 @@ namespace Tool.Handler
         {
             // The pattern is built once and reused, as in RawCssBackgroundScanner.
             if (SplitRegex != null) { return SplitRegex; }
-            SplitRegex = new System.Text.RegularExpressions.Regex(Ss.Hm, Co.Sic);
+            SplitRegex = new System.Text.RegularExpressions.Regex(ScriptAddressPatterns.ScriptFileStatement, Co.Sic);
             return SplitRegex;
         }
         #endregion
@@ -36,7 +36,7 @@ namespace Tool.Handler
         internal static System.Text.RegularExpressions.Regex GetCodeRegex()
         {
             if (CodeRegex != null) { return CodeRegex; }
-            CodeRegex = new System.Text.RegularExpressions.Regex(Ss.Mz, Co.Sic);
+            CodeRegex = new System.Text.RegularExpressions.Regex(ScriptAddressPatterns.QuotedScriptFileName, Co.Sic);
             return CodeRegex;
         }
         #endregion

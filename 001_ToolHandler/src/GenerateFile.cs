@@ -15,7 +15,7 @@ namespace Tool.Handler
         /// </summary>
         internal static void GenerateUrlX(Rpt rpt, Cts cts)
         {
-            var success = Rpis.A(rpt);
+            var success = MainFileUrlCollector.CollectMainFileUrls(rpt);
             var m = new NamingStageSettings();
             m.Rpt = rpt;
             m.Rs = success;
@@ -26,21 +26,21 @@ namespace Tool.Handler
             // Mode 4 runs a reduced sequence, the third step only when G17 is set.
             if (Common.E.G9 == 4)
             {
-                Ywgc.A(m, cts);
-                Uquu.A(m, cts);
+                PictureFileNamingStep.AssignFileNames(m, cts);
+                OtherFileNamingStep.AssignFileNames(m, cts);
                 if (Common.E.G17)
-                    Tsba.A(m, cts);
+                    BackgroundImageNamingStep.AssignFileNames(m, cts);
             }
             else
             {
                 Xjdw.A(m, cts);
-                Itq.A(m, cts);
+                StyleSheetFileNamingStep.AssignFileNames(m, cts);
                 Nftl.A(m, cts);
-                Ywgc.A(m, cts);
-                Tsba.A(m, cts);
-                Uije.A(m, cts);
-                Vold.A(m, cts);
-                Uquu.A(m, cts);
+                PictureFileNamingStep.AssignFileNames(m, cts);
+                BackgroundImageNamingStep.AssignFileNames(m, cts);
+                FontFileNamingStep.AssignFileNames(m, cts);
+                FlashFileNamingStep.AssignFileNames(m, cts);
+                OtherFileNamingStep.AssignFileNames(m, cts);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace Tool.Handler
     internal class Gynt
     {
         /// <summary>
-        /// Returns the tail of u starting at the first QueryStartChar.Value or Rtjs.I character. Returns an empty
+        /// Returns the tail of u starting at the first QueryStartChar.Value or FragmentMarker.Value character. Returns an empty
         /// string when u has no value or contains neither character.
         /// </summary>
         internal static string A(string u)
@@ -24,7 +24,7 @@ namespace Tool.Handler
             int index = -1;
             for (int i = 0; i < u.Length; i++)
             {
-                if (u[i] == QueryStartChar.Value || u[i] == Rtjs.I)
+                if (u[i] == QueryStartChar.Value || u[i] == FragmentMarker.Value)
                 {
                     index = i;
                     break;

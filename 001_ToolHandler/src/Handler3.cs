@@ -63,7 +63,7 @@ namespace Tool.Handler
 			{
 				return;
 			}
-			TranslateFiles(list, rpt, new Tsv { U = Common.E.H3, L = Common.E.H4 });
+			TranslateFiles(list, rpt, new TranslationServiceClient { ServiceUrl = Common.E.H3, Target = Common.E.H4 });
 		}
 		#endregion
 
@@ -269,7 +269,7 @@ namespace Tool.Handler
 				i = 1;
 				foreach(var item in nzs)
 				{
-					act?.Invoke(string.Format(Uhd.Yt, Common.Ro.Retry, i++, nzs.Count));
+					act?.Invoke(string.Format(TranslationProgressFormat.Value, Common.Ro.Retry, i++, nzs.Count));
 					if(Service.TryTranslate(item.DealText, out k, out kk))
 					{
 						item.TranText = System.Web.HttpUtility.HtmlEncode(k);
@@ -299,7 +299,7 @@ namespace Tool.Handler
 			{
 				var prespace = q.PreSpace ? " " : "";
 				var endspace = q.EndSpace ? " " : "";
-				return string.Format(Rwl.Di, Common.Ro.NoTranslateOpen, prespace, q.TranText, endspace, Common.Ro.NoTranslateClose);
+				return string.Format(TranslatedLineFormat.Value, Common.Ro.NoTranslateOpen, prespace, q.TranText, endspace, Common.Ro.NoTranslateClose);
 			});
 
 			var outs = new List<Models.Trs>();

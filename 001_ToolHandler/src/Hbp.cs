@@ -145,7 +145,7 @@ namespace Tool.Handler
                 }
 
                 // The value is in seconds; zero or less means no delay.
-                var delaySeconds = Thgo.Nj;
+                var delaySeconds = StartDelaySetting.Seconds;
                 if (delaySeconds > 0)
                 {
                     await Task.Delay(delaySeconds * 1000);

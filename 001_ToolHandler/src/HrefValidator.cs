@@ -11,11 +11,11 @@ namespace Tool.Handler
     {
 
         /// <summary>
-        /// True only when href contains Rpi.K5 and is longer than 4 characters.
+        /// True only when href contains ProtocolRelativeMarker.Value and is longer than 4 characters.
         /// </summary>
         internal static bool Hp(string href)
         {
-            if(href.IndexOf(Rpi.K5)==-1)
+            if(href.IndexOf(ProtocolRelativeMarker.Value)==-1)
             {
                 return false;
             }

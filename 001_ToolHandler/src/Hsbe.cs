@@ -201,7 +201,7 @@ internal class Hsbe
         if (res?.RawBytes == null) return;
         int len = res.RawBytes.Length;
         ReceivedByteCounter.Add(len);
-        cts.A?.Jp(len, cts);
+        cts.A?.AddBytes(len, cts);
     }
 
     protected static void Am(Cts cts)

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// A request's query and payload, as written into a rule line by Snmm.Rm.
+	/// A request's query and payload, as written into a rule line by RequestCommentFormatter.FormatQueryPayload.
 	/// </summary>
 	internal interface IQueryPayload
 	{

@@ -144,7 +144,7 @@ namespace Tool.Handler
 
         /// <summary>
         /// Picks the encoding name and the writer encoding. When B1 is Eb.Si the detected name ec
-        /// is used. When B1 is Srwx.Pj the result is Jqex.Y5 with a UTF-8 encoding that writes a
+        /// is used. When B1 is Utf8BomSettingValue.Value the result is Jqex.Y5 with a UTF-8 encoding that writes a
         /// byte order mark. Any other B1 is used as given.
         /// </summary>
         private static void ChooseEncodings(string ec, out string encoding, out Encoding fileEncoding)
@@ -157,7 +157,7 @@ namespace Tool.Handler
                 encoding = ResolveEncoding(ec, out var en);
                 fileEncoding = en;
             }
-            else if (E.B1.IsEquals(Srwx.Pj))
+            else if (E.B1.IsEquals(Utf8BomSettingValue.Value))
             {
                 encoding = Jqex.Y5;
                 fileEncoding = new UTF8Encoding(true);

@@ -10,7 +10,7 @@ namespace Tool.Handler
 	{
 		internal static void BuildTables(D1 data, Rpt rpt, Trww mp)
 		{
-			Obe.Msg(rpt, Tz.Vk);
+			Obe.Msg(rpt, Tz.LinkingStartAddressesText);
 
 			_ = Yecf.I;
 			// Keyed by AddressKeys.ToAddressKey of ObjectUrl. Only entries that have both FilePath and FileName go
@@ -72,21 +72,21 @@ namespace Tool.Handler
 		/// Leaves r unchanged when r or r.A is null, when r.C is set, or when r.A has no entry.
 		/// Otherwise r.B is set to FilePath followed by FileName.
 		/// </summary>
-		private static void ResolveStartPath(SavedObjectLookup dict, Rlte r)
+		private static void ResolveStartPath(SavedObjectLookup dict, EntryPageLocation r)
 		{
-			if (r?.A == null)
+			if (r?.Url == null)
 			{
 				return;
 			}
 
-			if (r.C)
+			if (r.KeepLocalPath)
 			{
 				return;
 			}
 
-			if (dict.A8ObjectUrl.TryGetValue(r.A, out var a))
+			if (dict.A8ObjectUrl.TryGetValue(r.Url, out var a))
 			{
-				r.B = $"{a.FilePath}{a.FileName}";
+				r.LocalPath = $"{a.FilePath}{a.FileName}";
 			}
 		}
 	}

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Message prefix of Ugwc; dots are appended as it goes.
+	/// Message prefix of SavedObjectLoader; dots are appended as it goes.
 	/// </summary>
 	internal static class LoadingRecordsMessage
 	{

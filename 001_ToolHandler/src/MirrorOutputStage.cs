@@ -21,7 +21,7 @@ namespace Tool.Handler
 
         internal static async Task Run(Rpt rpt, Trww mp)
         {
-            D1 data = Ugwc.A(rpt);
+            D1 data = SavedObjectLoader.Load(rpt);
 
             var AdownUrl = data.A8;
             // Merging happens only when A8 has entries and ExtraPageListMergeSwitch.Value is zero; otherwise A8 is used

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Trqz.A that takes the site settings.
+	/// Step of ResourceFilterSetup.Setup that takes the site settings.
 	/// </summary>
 	internal static class Mqvb
 	{

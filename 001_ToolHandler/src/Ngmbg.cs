@@ -4,7 +4,7 @@ using HtmlAgilityPack;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Address rewrite rules of Txj and StyleSheetLinkRewriter; each returns true with the new value in s when a rule applies.
+	/// Address rewrite rules of PageResourceLinkRewriter and StyleSheetLinkRewriter; each returns true with the new value in s when a rule applies.
 	/// </summary>
 	internal static class Ngmbg
 	{

@@ -96,7 +96,7 @@ namespace Tool.Handler
                 }
             }
 
-            Obe.Msg(rpt, string.Format(Swb.Uv, mkIndex++));
+            Obe.Msg(rpt, string.Format(SortingScriptLinksFormat.Value, mkIndex++));
             if (dct.A10ObjectUrl != null)
             {
 

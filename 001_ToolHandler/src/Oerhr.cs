@@ -54,7 +54,7 @@ namespace Tool.Handler
             // A null s throws ArgumentNullException from Regex.
             return n.IsMatch(s);
         }
-        internal static bool C(List<Eset> us, out List<Sfomd> fs, out List<string> fn)
+        internal static bool C(List<Eset> us, out List<FileHashGroup> fs, out List<string> fn)
         {
             Regex html = new Regex(HashedPageUrlPattern.Value, Tool.Common.Co.Sic);
             Regex css = new Regex(StyleSheetAddressPattern.Value, Tool.Common.Co.Sic);
@@ -95,13 +95,13 @@ namespace Tool.Handler
             {
                 fs = null; fn = null; return false;
             }
-            fs = new List<Sfomd>()
+            fs = new List<FileHashGroup>()
             {
-                new Sfomd { A=hu.Select(p=>p.Value).ToHashSetNew(),B =hp.First(),C=1},
-                new Sfomd
+                new FileHashGroup { Hashes=hu.Select(p=>p.Value).ToHashSetNew(),PathFormat =hp.First(),Kind=1},
+                new FileHashGroup
                 {
-                    A =cu.Select(p=>p.Value).ToHashSetNew(),
-                    B =cp.First(),C=2
+                    Hashes =cu.Select(p=>p.Value).ToHashSetNew(),
+                    PathFormat =cp.First(),Kind=2
                 }
             };
 
@@ -147,7 +147,7 @@ namespace Tool.Handler
                     {
                         List<string> lh = es.Select(p => string.Format(KeyValueFormat.Value, p.Key, p.FirstValue)).ToList();
                         List<string> lc = es.Select(p => string.Format(KeyValueFormat.Value, p.Key, p.LastValue)).ToList();
-                        foreach (Sfomd o in fs)
+                        foreach (FileHashGroup o in fs)
                         {
                             List<string> ds;
                             // The B-side list is tried first; the C-side list is tried only when
@@ -156,9 +156,9 @@ namespace Tool.Handler
                             {
                                 if (ds.HasRow())
                                 {
-                                    if (o.C == 1)
+                                    if (o.Kind == 1)
                                         hv.AddRange(ds);
-                                    else if (o.C == 2)
+                                    else if (o.Kind == 2)
                                         cv.AddRange(ds);
                                 }
                             }
@@ -168,16 +168,16 @@ namespace Tool.Handler
             }
             return new Qrys() { A = hv, B = cv };
         }
-        private static bool D1(List<string> rs, Sfomd d, out List<string> list)
+        private static bool D1(List<string> rs, FileHashGroup d, out List<string> list)
         {
             // HashSet lookup needs an exact match of a whole formatted entry.
-            if (!rs.Exists(d.A.Contains))
+            if (!rs.Exists(d.Hashes.Contains))
             {
                 list = null; return false;
             }
             // d.B is used as a format string, so any brace other than a placeholder throws
             // FormatException.
-            list = rs.Select(p => string.Format(d.B, p)).ToList();
+            list = rs.Select(p => string.Format(d.PathFormat, p)).ToList();
             return true;
         }
 

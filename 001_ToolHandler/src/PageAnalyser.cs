@@ -225,13 +225,13 @@ namespace Tool.Handler
             Dxbo x = new Dxbo();
             
             IList<HtmlNode> nodes = doc.QuerySelectorAll(LinkElementSelector.Value);
-            Dictionary<string, List<Taa>> d = null;
+            Dictionary<string, List<LinkNodeWithHref>> d = null;
             foreach (HtmlNode sn in nodes)
             {
                 HtmlAttribute a = sn.Attributes[HrefAttributeName.Value];
                 string h = a?.Value;
                 if (h == null) continue;
-                Taa s = new Taa()
+                LinkNodeWithHref s = new LinkNodeWithHref()
                         {
                             A = sn,
                             B = a
@@ -301,9 +301,9 @@ namespace Tool.Handler
         /// from Fins.E go to md.File. Empty entries are dropped, and keys already mapped above are
         /// never overridden.
         /// </summary>
-        private static Dictionary<string, List<Taa>> BuildExtensionMap(Dxbo md)
+        private static Dictionary<string, List<LinkNodeWithHref>> BuildExtensionMap(Dxbo md)
         {
-            Dictionary<string, List<Taa>> a = new Dictionary<string, List<Taa>>
+            Dictionary<string, List<LinkNodeWithHref>> a = new Dictionary<string, List<LinkNodeWithHref>>
                                               {
                                                   {CssExtension.Value, md.Css},
                                                   {ScriptExtension.Value, md.Js},
@@ -313,13 +313,13 @@ namespace Tool.Handler
                                                   {GifExtension.Value, md.Image},
                                                   {Xxbu.P9, md.Image},
                                                   {WebpExtension.Value, md.Image},
-                                                  {Rijg.Di, md.Image},
+                                                  {SvgExtension.Value, md.Image},
                                                   {IconExtension.Value, md.Image},
-                                                  {Sqdf.U, md.Image},
-                                                  {Uyfd.Ob, md.Font},
+                                                  {AvifExtension.Value, md.Image},
+                                                  {Woff2Extension.Value, md.Font},
                                                   {WoffExtension.Value, md.Font},
                                                   {TtfExtension.Value, md.Font},
-                                                  {Sxt.Sl, md.Font},
+                                                  {OtfExtension.Value, md.Font},
                                                   {EotFontExtension.Value, md.Font}
                                               };
             foreach (string p in Tool.Models.Fins.E.Split(Tool.Models.Rnrm.Xf).Where(p => p.HasValue()).ToList())

@@ -62,7 +62,7 @@ namespace Tool.Handler
         /// </summary>
         internal static async Task SaveLinkData(Dym dym, Cts cts)
         {
-            Obe.Msg(dym, Tz.Hf);
+            Obe.Msg(dym, Tz.RegexStepName);
             DuDa da = new DuDa();
             // 获取真实数据
             List<D8> d8s = da.GetList<D8>();
@@ -70,10 +70,10 @@ namespace Tool.Handler
             // by Updates afterwards.
             var noDowns = d8s.Where(p => p.IsDownload == false).ToList();
             // 源头数据
-            Obe.Msg(dym, string.Format(StringData.S开始执行regex, Tz.Hf));
+            Obe.Msg(dym, string.Format(StringData.S开始执行regex, Tz.RegexStepName));
             List<D9> d9s = da.GetList<D9>();
             // 线路起点
-            Obe.Msg(dym, string.Format(StringData.S开始执行匹配一次regex, Tz.Hf));
+            Obe.Msg(dym, string.Format(StringData.S开始执行匹配一次regex, Tz.RegexStepName));
             // Guids of links already stored; only links not in this list are inserted below.
             List<Guid> linkIds = d8s.Select(p => p.LinkGuid).ToList();
             // 线路终点

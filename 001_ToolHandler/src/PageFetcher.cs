@@ -58,8 +58,8 @@ namespace Tool.Handler
             var rep = dym.Rep;
             return await Rsp(cts, rep, url, (ct, pi) =>
             {
-                // This path uses Ugzi.B1, where the other handlers use B2.
-                return Ugzi.B1(url, () =>
+                // This path uses CancellableRequestRunner.RunShared, where the other handlers use B2.
+                return CancellableRequestRunner.RunShared(url, () =>
                 {
                     return FetchPageAttempt(url, rep, 0, dym, cts, ct, pi, md);
                 }, () =>

@@ -12,7 +12,7 @@ namespace Tool.Handler
 			TextElementRuleSetup.SetUp(md);
 			SiteRuleInitializer.InitializeAll(md);
 			OutputFolderOptionsInit.Init(md);
-			Trqz.A(md);
+			ResourceFilterSetup.Setup(md);
 			Toul.A(md);
 			IgnoreRulesInit.Init(md);
 			ImageOptionsInit.Init(md);

@@ -16,7 +16,7 @@ namespace Tool.Handler
             a.AddRange(index);
 
             // Only word-list matches are length-filtered.
-            var b =Txj.A1(dict, obj, doc).Where(p => p.Key.Length > 4).ToList();
+            var b =PageResourceLinkRewriter.GetStyleUrlReplacements(dict, obj, doc).Where(p => p.Key.Length > 4).ToList();
 
             a.AddRange(b);
 

@@ -66,21 +66,21 @@ namespace Tool.Handler
                 Ngmbg.Dfa(ref doc);
 
                 Mml mtt = new Mml();
-                // The Txj steps fill mum and mtt, which PageReplacementCollector.Collect and PageLinkReplacer.ReplaceLinks use later, so they must
+                // The PageResourceLinkRewriter steps fill mum and mtt, which PageReplacementCollector.Collect and PageLinkReplacer.ReplaceLinks use later, so they must
                 // run before those calls.
-                Txj.A2(dict, obj, ref doc, html, mum, ref mtt, viewHs);
+                PageResourceLinkRewriter.A2(dict, obj, ref doc, html, mum, ref mtt, viewHs);
 
-                if (Txj.A5(dict, obj, ref doc, html, mum, ref mtt))
+                if (PageResourceLinkRewriter.RewriteStyleSheetLinks(dict, obj, ref doc, html, mum, ref mtt))
                     isProcessAmp = true;
 
-                if (Txj.A8(dict, obj, ref doc, html, mum, ref mtt))
+                if (PageResourceLinkRewriter.RewriteScriptLinks(dict, obj, ref doc, html, mum, ref mtt))
                     isProcessAmp = true;
 
-                Txj.A9(dict, obj, ref doc, mum);
+                PageResourceLinkRewriter.RewriteFontLinks(dict, obj, ref doc, mum);
 
-                Txj.A7(dict, obj, ref doc, html, mum, ref mtt);
+                PageResourceLinkRewriter.RewritePictureLinks(dict, obj, ref doc, html, mum, ref mtt);
 
-                Txj.A6(dict, obj, ref doc, mum);
+                PageResourceLinkRewriter.A6(dict, obj, ref doc, mum);
 
                 // Only image URLs found in A11ObjectUrl are mapped to a local path; unknown ones
                 // are dropped from the returned list.
@@ -97,9 +97,9 @@ namespace Tool.Handler
 
                     return ars;
                 }, uri);
-                Txj.A4(dict, obj, ref doc, mum);
+                PageResourceLinkRewriter.RewriteFlashLinks(dict, obj, ref doc, mum);
 
-                Txj.A3(dict, obj, ref doc, html, mum, ref mtt);
+                PageResourceLinkRewriter.RewriteFileLinks(dict, obj, ref doc, html, mum, ref mtt);
                 BaseHrefRemover.RemoveBaseHrefIfSet(ref doc);
                 IgnoredAttributeRemover.RemoveAttributes(ref doc);
                 Zyhih.B(ref doc);
@@ -125,7 +125,7 @@ namespace Tool.Handler
             Gtkq.B(mul, obj, mum, kvs, dws);
             if (isProcessAmp)
             {
-                // Kgoq.C runs only when Txj.A5 or Txj.A8 reported a change.
+                // Kgoq.C runs only when PageResourceLinkRewriter.RewriteStyleSheetLinks or PageResourceLinkRewriter.RewriteScriptLinks reported a change.
                 tmpHtmlA = Kgoq.C(tmpHtmlA);
             }
 

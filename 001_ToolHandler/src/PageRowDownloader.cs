@@ -23,7 +23,7 @@ internal class PageRowDownloader
             Processed = (item, s, t) =>
             {
                 var di = AddressKeys.PreferRealAddress(item.ObjectUrl, item.ObjectUrlReal);
-                Obe.Msg(dym, string.Format(Unct.H, Fj.Tm, rt + s, rt + t, at, di));
+                Obe.Msg(dym, string.Format(DownloadProgressFormat.Value, Fj.Tm, rt + s, rt + t, at, di));
             },
             End = ParallelDownloadEndHook.OnEnd,
         }, cts.M);

@@ -46,7 +46,7 @@ namespace Tool.Handler
                     StatusCode = p.Value.StatusCode,
                 }).ToList())
                 {
-                    hds.Add(Snmm.Rm(dict));
+                    hds.Add(RequestCommentFormatter.FormatQueryPayload(dict));
                     hds.Add(string.Format(StatusRuleLineFormat.Value, dict.QueryPayloadMd5, dict.StatusCode));
                 }
             }

@@ -50,7 +50,7 @@ namespace Tool.Handler
 				var hrefAttr = node.Attributes.FirstOrDefault(attr => attr.Name.IsEquals(querySelector.Attribute));
 				if (hrefAttr != null)
 				{
-					Gzdr.A(param, dataModel, hrefAttr, ha);
+					SelectorFileLinkAdder.AddFileLink(param, dataModel, hrefAttr, ha);
 				}
 			}
 		}

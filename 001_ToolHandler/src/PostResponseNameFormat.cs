@@ -5,7 +5,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class PostResponseNameFormat
 	{
-		/// <summary>{0} name, {1} payload hash; the name of the saved POST response (Umca.Xw).</summary>
-		internal const string Value = Umca.Xw;
+		/// <summary>{0} name, {1} payload hash; the name of the saved POST response (PostResponseFileNameFormat.Value).</summary>
+		internal const string Value = PostResponseFileNameFormat.Value;
 	}
 }

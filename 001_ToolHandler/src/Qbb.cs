@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Switch for the one-time token check in Txj.A2; 1 runs the check.
+	/// Switch for the one-time token check in PageResourceLinkRewriter.A2; 1 runs the check.
 	/// </summary>
 	internal static class Qbb
 	{

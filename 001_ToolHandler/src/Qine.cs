@@ -33,7 +33,7 @@ namespace Tool.Handler
             }
 
             // R1 takes the first key in the dictionary's enumeration order.
-            mp.Pm.StartPage = new Rlte() { A = urls.First().Key };
+            mp.Pm.StartPage = new EntryPageLocation() { Url = urls.First().Key };
             var cs = urls.Select(p => p.Key).ToList();
             StartUrlHostSetter.SetStartUrls(cs);
             return true;

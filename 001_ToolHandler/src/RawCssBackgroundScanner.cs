@@ -25,14 +25,14 @@ namespace Tool.Handler
             if (LinkRegex != null) { return LinkRegex; }
             // The six alternatives are joined with Zpw.E into a single pattern, and Co.Sic
             // supplies the options.
-            LinkRegex = new System.Text.RegularExpressions.Regex(new List<string>() { Ss.Tm, Ss.Ic, Ss.Pc, Ss.My, Ss.Gk, Ss.Wu }.ToStr(Zpw.E), Co.Sic);
+            LinkRegex = new System.Text.RegularExpressions.Regex(new List<string>() { ScriptAddressPatterns.ScriptSrcAssignment, ScriptAddressPatterns.DynamicImportCall, ScriptAddressPatterns.RequireCall, ScriptAddressPatterns.ImportScriptsCall, ScriptAddressPatterns.LoadScriptCall, ScriptAddressPatterns.GetScriptCall }.ToStr(Zpw.E), Co.Sic);
             return LinkRegex;
         }
         // 匹配JS Code
         internal static System.Text.RegularExpressions.Regex GetCodeRegex()
         {
             if (CodeRegex != null) { return CodeRegex; }
-            CodeRegex = new System.Text.RegularExpressions.Regex(new List<string>() { Ss.Rn, Ss.Cu, Ss.Ly }.ToStr(Zpw.E), Co.Sic);
+            CodeRegex = new System.Text.RegularExpressions.Regex(new List<string>() { ScriptAddressPatterns.DoubleQuotedString, ScriptAddressPatterns.SingleQuotedString, ScriptAddressPatterns.TemplateString }.ToStr(Zpw.E), Co.Sic);
             return CodeRegex;
         }
 

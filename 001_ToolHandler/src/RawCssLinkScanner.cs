@@ -19,7 +19,7 @@ namespace Tool.Handler
         {
             if (SplitRegex != null) { return SplitRegex; }
             // Each pattern is built on first use and cached in its own static property.
-            SplitRegex = new System.Text.RegularExpressions.Regex(Ss.Xo, Co.Sic);
+            SplitRegex = new System.Text.RegularExpressions.Regex(ScriptAddressPatterns.StatementToEnd, Co.Sic);
             return SplitRegex;
         }
 
@@ -41,8 +41,8 @@ namespace Tool.Handler
         private static System.Text.RegularExpressions.Regex GetNonUrlRegex()
         {
             if (NonUrlRegex != null) { return NonUrlRegex; }
-            // Ss.Lx and Ss.To are joined with Zpw.E into one alternation for the non-URL pass.
-            var t = new List<string>() { Ss.Lx, Ss.To };
+            // ScriptAddressPatterns.DoubleQuotedFilePath and ScriptAddressPatterns.SingleQuotedFilePath are joined with Zpw.E into one alternation for the non-URL pass.
+            var t = new List<string>() { ScriptAddressPatterns.DoubleQuotedFilePath, ScriptAddressPatterns.SingleQuotedFilePath };
             NonUrlRegex = new System.Text.RegularExpressions.Regex(string.Join(Zpw.E, t), Co.Sic);
             return NonUrlRegex;
         }

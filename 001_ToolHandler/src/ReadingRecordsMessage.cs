@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Message prefix of Rpis; dots are appended as it goes.
+	/// Message prefix of MainFileUrlCollector; dots are appended as it goes.
 	/// </summary>
 	internal static class ReadingRecordsMessage
 	{

@@ -103,7 +103,7 @@ namespace Tool.Handler
             {
                 filePath1 = li.AbsolutePath;
             }
-            else if (li.Ext.IsEquals(Tfwo.U))
+            else if (li.Ext.IsEquals(NoFileExtension.Value))
             {
                 filePath1 = string.Format(FileNameFormat.Value, li.FileName, li.Ext);
             }
@@ -123,7 +123,7 @@ namespace Tool.Handler
             // When LongPathShortener.TryShorten splits the path against dr.C, the two parts are rebuilt through FileNameSanitizer.SanitizePath.
             if (LongPathShortener.TryShorten(filePath1, dr.SiteFolder, out var left, out var right))
             {
-                var str = FileNameSanitizer.SanitizePath(string.Format(Tdqqn.Qo, left, right), dr.SiteFolder);
+                var str = FileNameSanitizer.SanitizePath(string.Format(PathJoinFormat.Value, left, right), dr.SiteFolder);
                 filePath1 = string.Format(Wvgp.C, str);
             }
 

@@ -7,7 +7,7 @@ namespace Tool.Handler
 {
 	/// <summary>
 	/// The responses stored for the site (the Rs of every record in the data folder), queried by
-	/// Qine and Tnljz.
+	/// Qine and StoredUrlCollector.
 	/// </summary>
 	internal class RecordedResponseReader
 	{

@@ -25,7 +25,7 @@ namespace Tool.Handler
             {
                 if (r.IfPath.HasValue())
                 {
-                    hds.Add(Snmm.Rm(r));
+                    hds.Add(RequestCommentFormatter.FormatQueryPayload(r));
                     hds.Add(string.Format(Ylpdb.N, r.QueryPayloadMd5, r.IfPath));
                     cg = true;
 
@@ -50,7 +50,7 @@ namespace Tool.Handler
                         // below, so the two names stay paired.
                         if (li.Mathod == 2)
                         {
-                            nn = string.Format(Umca.Xw, li.FileName, r.QueryPayloadMd5);
+                            nn = string.Format(PostResponseFileNameFormat.Value, li.FileName, r.QueryPayloadMd5);
                         }
                         fileDat.Add(new Yqs
                         {
@@ -67,7 +67,7 @@ namespace Tool.Handler
                         }
                         else
                         {
-                            bfn = string.Format(Tmkr.Na, li.FileName, r.QueryPayloadMd5);
+                            bfn = string.Format(ResponseFileNameFormat.Value, li.FileName, r.QueryPayloadMd5);
                         }
                         ks.Add(new ServedPathStatus { Path = bfn, StatusCode = r.StatusCode });
                     }

@@ -8,10 +8,10 @@ namespace Tool.Handler
 		/// <summary>
 		/// Extension of the Fj.Mm content type.
 		/// </summary>
-		internal const string R = ".xhtml";
+		internal const string XhtmlExtension = ".xhtml";
 		/// <summary>
 		/// Separator between the id and the rest of a file name.
 		/// </summary>
-		internal const string Tpuh = "_";
+		internal const string IdSeparator = "_";
 	}
 }

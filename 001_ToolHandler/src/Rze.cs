@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Prefix of a root-relative path made by Urlb.
+	/// Prefix of a root-relative path made by ScriptLinkPathBuilder.
 	/// </summary>
 	internal static class Rze
 	{

@@ -39,7 +39,7 @@ namespace Tool.Handler
                 var txt = Tool.Common.MirrorTextRule.B(Tool.Common.Tyxh.B(System.IO.File.ReadAllText(pm.SourcePath, Encoding.UTF8)), cts, pm.Reporter);
                 if (pm.FileType == 1)
                 {
-                    if (Udqcr.A(txt, out var right))
+                    if (SourceMapCommentRemover.TryRemoveSourceUrls(txt, out var right))
                     {
                         txt = right;
                     }

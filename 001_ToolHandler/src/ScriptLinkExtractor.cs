@@ -121,7 +121,7 @@ namespace Tool.Handler
                 Chye hs = Oe.Rd(new Chye { Html = content, Url = fun, BaseUrl = fun.ToUri(), LinkFrom = 5, F1 = d, F2 = d1 });
                 List<D7> datas = new List<D7>();
                 // All domains are allowed here, and neither exclusion nor inclusion rules apply.
-                Bncu.Gprl(true, hs, false, false, ref datas, new Kvln(false));
+                RegexPageLinkFinder.FindLinks(true, hs, false, false, ref datas, new Kvln(false));
                 if (datas.HasRow())
                 {
                     // The results are keyed first by PageHyperLink and then by PageHyperLinkDeal,

@@ -123,7 +123,7 @@ namespace Tool.Handler
             }
             else return null;
 
-            Obe.Msg(dym, Tupj.Oi);
+            Obe.Msg(dym, ScriptLinksStoredText.Value);
 
             ScriptLinksByKind data = new();
 

@@ -34,12 +34,12 @@ namespace Tool.Handler
                     {
                         continue;
                     }
-                    // A frame is detected only when the selector string equals Ss.Xw exactly.
-                    bool iframe = querySelector.Selector == Ss.Xw;
+                    // A frame is detected only when the selector string equals ScriptAddressPatterns.IframeSelector exactly.
+                    bool iframe = querySelector.Selector == ScriptAddressPatterns.IframeSelector;
                     //处理链接
                     if (param.F1(param.BaseUrl ?? param.ResUri, link, out var new_href, out string pageCharset))
                     {
-                        bool allowed = Aqtq.Gtu(isAllDomain, param, useExclusion, userInclude, new_href, out string qbp, iframe);
+                        bool allowed = CrawlLinkScopeFilter.IsInScope(isAllDomain, param, useExclusion, userInclude, new_href, out string qbp, iframe);
                         // When kn.A is false, every resolved frame address goes to WhiteListFrameRegistry.AddFrame, whether
                         // or not Gtu allowed it.
                         if (iframe && kn.A == false)
@@ -113,7 +113,7 @@ namespace Tool.Handler
                 //处理链接
                 if (Xnvu.A(param.BaseUrl ?? param.ResUri, item, out string new_href, out string pageCharset))
                 {
-                    if (!Aqtq.Gtu(isAllDomain, param, useExclusion, userInclude, new_href, out string qbp, false))
+                    if (!CrawlLinkScopeFilter.IsInScope(isAllDomain, param, useExclusion, userInclude, new_href, out string qbp, false))
                     {
                         continue;
                     }
@@ -140,9 +140,9 @@ namespace Tool.Handler
             haLists.AddRange(containerT);
         }
     }
-    internal class Aqtq
+    internal class CrawlLinkScopeFilter
     {
-        internal static bool Gtu(bool isAllDomain, Chye param, bool useExclusion, bool userInclude, string toUrl, out string toRealUrl, bool ifm)
+        internal static bool IsInScope(bool isAllDomain, Chye param, bool useExclusion, bool userInclude, string toUrl, out string toRealUrl, bool ifm)
         {
             toRealUrl = null;
             #region 域名限制
@@ -170,9 +170,9 @@ namespace Tool.Handler
     /// <summary>
     /// 查询正则中链接地址
     /// </summary>
-    internal class Bncu
+    internal class RegexPageLinkFinder
     {
-        internal static void Gprl(bool isAllDomain, Chye param, bool useExclusion, bool userInclude, ref List<D7> haLists, Kvln kn)
+        internal static void FindLinks(bool isAllDomain, Chye param, bool useExclusion, bool userInclude, ref List<D7> haLists, Kvln kn)
         {
             var pureg = UserLinkRegexRules.PageLinkRules;
             if (pureg == null) { return; }
@@ -180,14 +180,14 @@ namespace Tool.Handler
             Fhe.Sbf(ref param);
             foreach (var q in pureg)
             {
-                if (Gprld(param, q, isAllDomain, useExclusion, userInclude, out List<D7> listResult, kn))
+                if (TryMatchRule(param, q, isAllDomain, useExclusion, userInclude, out List<D7> listResult, kn))
                 {
                     haLists.AddRange(listResult);
                 }
             }
         }
 
-        private static bool Gprld(Chye param, RegexLinkRule q, bool isAllDomain, bool useExclusion, bool userInclude, out List<D7> list, Kvln kn)
+        private static bool TryMatchRule(Chye param, RegexLinkRule q, bool isAllDomain, bool useExclusion, bool userInclude, out List<D7> list, Kvln kn)
         {
             // With no match, the method returns false and a null list, so callers must test the
             // result before using the list.
@@ -205,7 +205,7 @@ namespace Tool.Handler
                 {
                     // new_str is passed twice: once as the text to resolve and once as
                     // PageHyperLinkDeal.
-                    if (Grdn(param, new_str, match.Value, out D7 md, isAllDomain, useExclusion, userInclude, new_str, kn))
+                    if (TryCreateLink(param, new_str, match.Value, out D7 md, isAllDomain, useExclusion, userInclude, new_str, kn))
                     {
                         list.Add(md);
                     }
@@ -214,14 +214,14 @@ namespace Tool.Handler
             return list.Count > 0;
         }
 
-        private static bool Grdn(Chye param, string newText, string regValue, out D7 md, bool isAllDomain, bool useExclusion, bool userInclude, string link, Kvln kn)
+        private static bool TryCreateLink(Chye param, string newText, string regValue, out D7 md, bool isAllDomain, bool useExclusion, bool userInclude, string link, Kvln kn)
         {
             if (!param.F2(param.BaseUrl ?? param.ResUri, newText, out string new_href, out string pageCharset))
             {
                 md = null;
                 return false;
             }
-            if (!Aqtq.Gtu(isAllDomain, param, useExclusion, userInclude, new_href, out string qbp, false))
+            if (!CrawlLinkScopeFilter.IsInScope(isAllDomain, param, useExclusion, userInclude, new_href, out string qbp, false))
             {
                 md = null;
                 return false;

@@ -54,12 +54,12 @@ namespace Tool.Handler
 	}
 
 	//object for a
-	internal class Gzdr
+	internal class SelectorFileLinkAdder
 	{
 		/// <summary>
 		/// LinkFrom is fixed at 5 here rather than taken from Obe.Glf.
 		/// </summary>
-		internal static void A(Chye param, D1 dataModel, HtmlAgilityPack.HtmlAttribute hrefAttr, bool ha)
+		internal static void AddFileLink(Chye param, D1 dataModel, HtmlAgilityPack.HtmlAttribute hrefAttr, bool ha)
 		{
 			string href = hrefAttr.Value;
 			if (param.F1(param.BaseUrl ?? param.ResUri, href, out var linkUrl, out var pp))

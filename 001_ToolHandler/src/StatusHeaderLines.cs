@@ -46,7 +46,7 @@ namespace Tool.Handler
 
         private static void AddLines(ref List<string> hds, QueryPayloadGroup kv)
         {
-            hds.Add(Snmm.Rm(kv));
+            hds.Add(RequestCommentFormatter.FormatQueryPayload(kv));
             hds.Add(string.Format(StatusHeaderLineFormat.Value, kv.QueryPayloadMd5, kv.StatusCode, kv.Location));
         }
     }

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Page rule set up by Trqz.A and applied by PageRewriter.RewriteAndSave.
+	/// Page rule set up by ResourceFilterSetup.Setup and applied by PageRewriter.RewriteAndSave.
 	/// </summary>
 	internal static class Stgod
 	{

@@ -38,7 +38,7 @@ namespace Tool.Handler
 					&& Euhr.A(linkUrl, kn)
 				)
 				{
-					string asValue = node.Attributes[Ucr.Hb]?.Value;
+					string asValue = node.Attributes[PreloadAsAttribute.Value]?.Value;
 					string rel = node.Attributes[RelAttributeName.Value]?.Value;
 					string ec = node.Attributes[Wseob.W]?.Value;
 					var d8 = new D8

@@ -3,7 +3,7 @@ using System.Text;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Last step of Tvsl on a text file after its links are rewritten.
+	/// Last step of OutputFileWriter on a text file after its links are rewritten.
 	/// </summary>
 	internal static class Swz
 	{

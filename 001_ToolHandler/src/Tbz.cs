@@ -17,9 +17,9 @@ namespace Tool.Handler
 
         private static void AddIndexRewrite(Owq r, ref SiteRewriteRules wet)
         {
-            // Only for the Uvbx.J path with a FilePath other than SiteRootFolder.Value. Items that carry
+            // Only for the RootPath.Value path with a FilePath other than SiteRootFolder.Value. Items that carry
             // redirects get no rule.
-            if (r.AbsolutePath == Uvbx.J && r.FilePath.NotEquals(SiteRootFolder.Value))
+            if (r.AbsolutePath == RootPath.Value && r.FilePath.NotEquals(SiteRootFolder.Value))
             {
                 if (r.UrlRedirect.HasRow())
                 {

@@ -19,7 +19,7 @@ namespace Tool.Handler
                 return false;
 
             List<D33> records = new TempFileStore().GetListByTypeEnum(te);
-            Obe.Msg(rpt, string.Format(Uipm.Xe, Wa.LinkingTempFiles, ten, Wa.ToTheirRecords));
+            Obe.Msg(rpt, string.Format(CountProgressFormat.Value, Wa.LinkingTempFiles, ten, Wa.ToTheirRecords));
 
             // Join runs only for its side effects; the result is discarded, so unlist keeps every
             // item.

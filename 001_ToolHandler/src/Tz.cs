@@ -8,11 +8,11 @@ namespace Tool.Handler
 		/// <summary>
 		/// Progress of LinkTableBuilder.BuildTables.
 		/// </summary>
-		internal const string Vk = "Linking start addresses";
+		internal const string LinkingStartAddressesText = "Linking start addresses";
 		/// <summary>
 		/// Progress when files of an earlier run are skipped.
 		/// </summary>
-		internal const string Eg = "Skipping files already written";
+		internal const string SkippingWrittenFilesText = "Skipping files already written";
 		/// <summary>
 		/// Part of a script address that is dropped when only the site's own addresses are kept.
 		/// </summary>
@@ -25,10 +25,10 @@ namespace Tool.Handler
 		/// <summary>
 		/// Name of the regular-expression step.
 		/// </summary>
-		internal const string Hf = "regex";
+		internal const string RegexStepName = "regex";
 		/// <summary>
 		/// Progress of Wgfz.
 		/// </summary>
-		internal const string Zt = "Saving records";
+		internal const string SavingRecordsText = "Saving records";
 	}
 }

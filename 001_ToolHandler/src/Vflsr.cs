@@ -42,7 +42,7 @@ namespace Tool.Handler
             var rep = dym.Rep;
             return await Rsp(cts, rep, url, (ct, pi) =>
             {
-                return Ugzi.B2(model.ObjectUrl, () =>
+                return CancellableRequestRunner.Run(model.ObjectUrl, () =>
                 {
                     return Grc(model, rep, url, 0, dym, cts, ct, pi);
                 }, () => 

@@ -3,7 +3,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Step of Trqz.A that takes the task settings.
+	/// Step of ResourceFilterSetup.Setup that takes the task settings.
 	/// </summary>
 	internal static class Vri
 	{

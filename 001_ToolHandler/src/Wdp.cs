@@ -49,7 +49,7 @@ internal class Wdp
                     else if (item.ContentType.IndexOf(Fj.Mm, StringComparison.OrdinalIgnoreCase) >= 0)
                     {
                         item.FileCustomType = Fci.A;
-                        item.FileExtensionName = Rvcp.R;
+                        item.FileExtensionName = Rvcp.XhtmlExtension;
                     }
                     else if (item.ContentType.IndexOf(Fj.Fy, StringComparison.OrdinalIgnoreCase) >= 0)
                     {
@@ -87,7 +87,7 @@ internal class Wdp
 
                     if (item.FileCustomType == Fci.A)
                     {
-                        item.FileExtensionName = Rvcp.R;
+                        item.FileExtensionName = Rvcp.XhtmlExtension;
                     }
 
                     if (item.FileCustomType == Fci.C)
@@ -137,9 +137,9 @@ internal class Wdp
             // Names come from FileAutoId and filePath.Dse(te). FileHeaderName is replaced by
             // filePath here, so the name taken from the response is not kept.
             var fe = filePath.ToFolderTag(te);
-            item.FileName = $"{item.FileAutoId.ToTenDigits()}{Rvcp.Tpuh}{fe}";
+            item.FileName = $"{item.FileAutoId.ToTenDigits()}{Rvcp.IdSeparator}{fe}";
             item.FileHeaderName = filePath;
-            var fn = Obe.Jbb($"{fe}{Rvcp.Tpuh}{item.FileName}");
+            var fn = Obe.Jbb($"{fe}{Rvcp.IdSeparator}{item.FileName}");
             item.TempFileName = fn!;
             // Only type A gets a TempFilePath, and only when J1 is 0.
             if (item.FileCustomType == Fci.A)

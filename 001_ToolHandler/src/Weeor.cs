@@ -68,7 +68,7 @@ namespace Tool.Handler
         {
             // The folder is created before either branch runs. For PHP items, PhpExtension.Value is copied
             // from the cache. For other items, anything except Knpch.B is copied. The rest go to
-            // Ufge.A.
+            // RequestHandlerWriter.Write.
             var dir = dr.SiteFolder + bo.FilePath;
             dir = ObjectExt.CreateDirByFilePath(dir);
             if (bo.IsPhp)
@@ -78,7 +78,7 @@ namespace Tool.Handler
                     CopyCached(bo, rpt, cts, dir);
                     return;
                 }
-                Ufge.A(bo, rpt, dr, tr, dir, cts);
+                RequestHandlerWriter.Write(bo, rpt, dr, tr, dir, cts);
                 return;
             }           
 
@@ -87,7 +87,7 @@ namespace Tool.Handler
                 CopyCached(bo, rpt, cts, dir);
                 return;
             }
-            Ufge.A(bo, rpt, dr, tr, dir, cts);
+            RequestHandlerWriter.Write(bo, rpt, dr, tr, dir, cts);
         }
 
         private static void CopyCached(Owq bo, Rpt rpt, Cts cts, string dir)

@@ -32,10 +32,10 @@ namespace Tool.Handler
 
             if (dym.Dls == null)
             {
-                Obe.Msg(dym, Tz.Zt, step++);
+                Obe.Msg(dym, Tz.SavingRecordsText, step++);
                 var all = new DtDa().GetList();
 
-                Obe.Msg(dym, Tz.Zt, step++);
+                Obe.Msg(dym, Tz.SavingRecordsText, step++);
 
                 // Keys go through Obe.Tol and then AddressKeys.ToAddressKey, and lookups use the Co.Sc comparer.
                 var pageDict = all.ToDict(p => AddressKeys.ToAddressKey(Obe.Tol(p.ObjectUrl)), p => p);
@@ -60,7 +60,7 @@ namespace Tool.Handler
 
             if (dym.Mps == null)
             {
-                Obe.Msg(dym, Tz.Zt, step++);
+                Obe.Msg(dym, Tz.SavingRecordsText, step++);
                 var d33s = new TempFileStore().GetList<D33>();
                 if (d33s.Count > 0)
                 {
@@ -90,7 +90,7 @@ namespace Tool.Handler
                         d33s.Remove(item);
                     }
                 }
-                Obe.Msg(dym, Tz.Zt, step++);
+                Obe.Msg(dym, Tz.SavingRecordsText, step++);
                 var fileDict = d33s.ToDict(p => AddressKeys.ToAddressKey(Obe.Tol(p.Url)), p => p);
                 dym.Mps = new ConcurrentDictionary<string, D33>(Co.Sc);
 
@@ -119,11 +119,11 @@ namespace Tool.Handler
 
             if (dym.Ers == null)
             {
-                Obe.Msg(dym, Tz.Zt, step++);
+                Obe.Msg(dym, Tz.SavingRecordsText, step++);
                 var errors = new FailedRequestStore().GetList<Eum>();
 
 
-                Obe.Msg(dym, Tz.Zt, step++);
+                Obe.Msg(dym, Tz.SavingRecordsText, step++);
                 // Only errors whose HttpStatusCode passes StatusCodeRules.IsFailed are cached.
                 var errorDict = errors.Where(p => StatusCodeRules.IsFailed(p.HttpStatusCode)).ToDict(p => AddressKeys.ToAddressKey(Obe.Tol(p.Url)), p => p);
                 dym.Ers = new ConcurrentDictionary<string, Eum>(Co.Sc);

@@ -13,7 +13,7 @@ namespace Tool.Handler
         internal static async Task<bool> Dl(Dictionary<string, Yncho> urls, Trww mp)
         {
             var cts = mp.Cts;
-            new Rupg(0L);
+            new JobByteCounter(0L);
             cts.A = null;
             new RequestCounter(0L);
             cts.B = null;

@@ -316,7 +316,7 @@ namespace Tool.Handler
 		internal Qih( Zim pm, Action<MessageBoxText> rp )
 		{
 			Ind.B			= string.Format( So.SearchFolderFormat, pm.A );
-			Path			= string.Format( Uqln.Xc, E.D5, Ind.B );
+			Path			= string.Format( SiteWorkFolderFormat.Value, E.D5, Ind.B );
 			Path.CreateDir();
 
 			Da				= new CrawlerRecordStore<Iqm>();

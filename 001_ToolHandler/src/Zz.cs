@@ -14,11 +14,11 @@ namespace Tool.Handler
 		/// </summary>
 		internal const string Zi = "upload";
 		/// <summary>
-		/// Attribute whose value Txj.Rs replaces.
+		/// Attribute whose value PageResourceLinkRewriter.SetLoadingEager replaces.
 		/// </summary>
 		internal const string Oj = "loading";
 		/// <summary>
-		/// Value that Txj.Rs replaces.
+		/// Value that PageResourceLinkRewriter.SetLoadingEager replaces.
 		/// </summary>
 		internal const string Oo = "lazy";
 		/// <summary>

@@ -140,7 +140,7 @@ namespace Handler.Tests
 			E.E5 = new List<string> { "/skip/*" };
 			try
 			{
-				Assert.Equal(followed, Aqtq.Gtu(false, new Chye(), true, true, url, out _, false));
+				Assert.Equal(followed, CrawlLinkScopeFilter.IsInScope(false, new Chye(), true, true, url, out _, false));
 			}
 			finally
 			{

@@ -15,7 +15,7 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 7: the links of the saved pages and style sheets point at the local files, and the mirror
-	/// is written (Crh.A → MirrorOutputStage.Run → LinkTableBuilder, Cec → PageRewriter/Txj/PageLinkReplacer, StyleSheetLinkRewriter, Tvsl).
+	/// is written (Crh.A → MirrorOutputStage.Run → LinkTableBuilder, Cec → PageRewriter/PageResourceLinkRewriter/PageLinkReplacer, StyleSheetLinkRewriter, OutputFileWriter).
 	/// </summary>
 	public class MirrorTests
 	{
@@ -52,11 +52,11 @@ namespace Handler.Tests
 				var da = new DuDa();
 				var data = new D1 { A8 = new DuDa6().GetListD6(), A9 = da.GetList<D9>(), A10 = da.GetList<D11>(), A11 = new DuDa17().GetListD17(), A12 = da.GetList<D13>(), A13 = da.GetList<D19>(), A14 = da.GetList<D15>(), A15 = da.GetList<D20>() };
 				LinkTableBuilder.BuildTables(data, rpt, mp);
-				Assert.Equal("/index", mp.Pm.StartPage.B);
+				Assert.Equal("/index", mp.Pm.StartPage.LocalPath);
 				var more = Path.Combine(Ind.Sd, "more");
 				Again(() => File.Exists(more) && File.ReadAllText(more).Contains("url(\"img/bg2\")"), () => data.A9.ForEach(p => StyleSheetLinkRewriter.RewriteAndSave(data.Dict, p, rpt, mp.Cts)));
-				foreach (var p in data.A11) await Tvsl.A3(p, rpt, mp.Cts);
-				foreach (var p in data.A15) await Tvsl.A1(p, rpt, mp.Cts);
+				foreach (var p in data.A11) await OutputFileWriter.CopyToOutputAndPublish(p, rpt, mp.Cts);
+				foreach (var p in data.A15) await OutputFileWriter.CopyToOutput(p, rpt, mp.Cts);
 				var c = data.A8.Single(p => p.ObjectUrl == s.Url + "b/c.html");
 				var out_ = Path.Combine(Ind.Sd, "b", "c");
 				Again(() => File.Exists(out_) && File.ReadAllText(out_).Contains("href=\"../a\""), () => PageRewriter.RewriteAndSave(data.Dict, c, new Cmi(data.Dict), rpt, mp.Cts, data.A8[0], new HashSet<string>()));

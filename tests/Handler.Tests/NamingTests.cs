@@ -203,7 +203,7 @@ namespace Handler.Tests
 		}
 
 		/// <summary>
-		/// Smwhp's Step 2. The unregistered engine saves no page names in one run of three (Tsba.cs,
+		/// Smwhp's Step 2. The unregistered engine saves no page names in one run of three (BackgroundImageNamingStep.cs,
 		/// Xjdw); a new run names the pages still without a name, as a rerun of the task does.
 		/// </summary>
 		internal static void Name()

@@ -14,7 +14,7 @@ using Xunit;
 namespace Handler.Tests
 {
 	/// <summary>
-	/// Job 13: Rjgm.Tspx tests a proxy: a page fetched through it must come back 200 and hold Ro.ProxyTestMark.
+	/// Job 13: ProxyTester.TestProxy tests a proxy: a page fetched through it must come back 200 and hold Ro.ProxyTestMark.
 	/// The proxy is a small forwarding HTTP proxy on 127.0.0.1 that stops by itself.
 	/// </summary>
 	public class ProxyTests
@@ -26,7 +26,7 @@ namespace Handler.Tests
 			using var p = new Proxy();
 
 			// The host without scheme gets Wa.HttpScheme in front; style.css holds no Ro.ProxyTestMark, so the next address is tried.
-			bool ok = await Rjgm.Tspx(new List<string> { s.Url + "style.css", s.Url }, "127.0.0.1", p.Port, null, null);
+			bool ok = await ProxyTester.TestProxy(new List<string> { s.Url + "style.css", s.Url }, "127.0.0.1", p.Port, null, null);
 
 			Assert.True(ok);
 			Assert.Equal(new[] { s.Url + "style.css", s.Url }, p.Seen);
@@ -40,7 +40,7 @@ namespace Handler.Tests
 			using var s = new Site();
 			using var p = new Proxy("u1:pw");
 
-			Assert.Equal(ok, await Rjgm.Tspx(new List<string> { s.Url }, "http://127.0.0.1", p.Port, un, pd));
+			Assert.Equal(ok, await ProxyTester.TestProxy(new List<string> { s.Url }, "http://127.0.0.1", p.Port, un, pd));
 		}
 
 		[Theory]
@@ -53,7 +53,7 @@ namespace Handler.Tests
 			var us = urls == 1 ? new List<string> { s.Url } : new List<string>();
 
 			// Nothing listens on the port: the request fails at once.
-			Assert.False(await Rjgm.Tspx(us, hp, Site.Free(), null, null));
+			Assert.False(await ProxyTester.TestProxy(us, hp, Site.Free(), null, null));
 		}
 
 		/// <summary>

@@ -126,8 +126,8 @@ namespace Handler.Tests
 
 				// Behind the check: Csi keeps the files whose temp file is a picture (Cmst.Img) and writes them.
 				var m = new D1 { A15 = new DuDa().GetList<D20>().Where(p => Cmst.Img(string.Format(Hdnm.Xy, E.D5, p.TempFilePath, p.TempFileName))).ToList() };
-				// Cec.G's writer (Cec.Gf) stops at its own checks; behind them each file goes through Tvsl.A1.
-				foreach (var f in m.A15) await Tvsl.A1(f, Rpt(), new Cts());
+				// Cec.G's writer (Cec.Gf) stops at its own checks; behind them each file goes through OutputFileWriter.CopyToOutput.
+				foreach (var f in m.A15) await OutputFileWriter.CopyToOutput(f, Rpt(), new Cts());
 				Assert.Equal(new[] { "logo.png" }, Directory.GetFiles(Ind.Sd, "*", SearchOption.AllDirectories).Select(Path.GetFileName));
 			}
 			finally { Directory.Delete(d, true); }

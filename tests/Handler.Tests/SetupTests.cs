@@ -13,7 +13,7 @@ namespace Handler.Tests
 	/// <summary>
 	/// Job 1: the start sets a task up from its settings (Program.Setup), and the engine's chain
 	/// (RunStarter.Start → Zyyq.A → JobInitializer.Initialize → ErrorListResetStage.Run → Uexp.A) makes its folders (Wiug), its database (TaskDatabaseSetup), its
-	/// filters and hosts (PageFileRuleSetup → Trqz, Toul; Xawh, StartUrlHostSetter) and probes the site (SiteEncodingProbe); it stops at the
+	/// filters and hosts (PageFileRuleSetup → ResourceFilterSetup, Toul; Xawh, StartUrlHostSetter) and probes the site (SiteEncodingProbe); it stops at the
 	/// licence check of Dhvs.A.
 	/// </summary>
 	public class SetupTests : IDisposable
@@ -51,7 +51,7 @@ namespace Handler.Tests
 			Assert.Equal(Ind.Sd, mp.Pm.SiteFolder);
 			Assert.True(File.Exists(Path.Combine(E.D5, Ind.B, "task.db")));
 			Assert.Equal(s.Url, Ind.Hu);
-			Assert.Equal(s.Url, mp.Pm.StartPage.A);
+			Assert.Equal(s.Url, mp.Pm.StartPage.Url);
 			Assert.Equal(new[] { "127.0.0.1" }, Ind.Hts);
 			Assert.Equal("utf-8", Ind.Rm.B);
 			Assert.Equal(new[] { "a", "b" }, Ind.Rm.Cks.Keys.OrderBy(k => k));

@@ -12,7 +12,7 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 11: once the site is written, PageTranslator.TranslatePages translates its pages (PageTranslator.TranslateFiles, HtmlTextTranslator) with the
-	/// service Tsv of the settings E.H3 and E.H4, here the stand-in stubs/TranslateServer.
+	/// service TranslationServiceClient of the settings E.H3 and E.H4, here the stand-in stubs/TranslateServer.
 	/// </summary>
 	public class TranslateTests : IDisposable
 	{
@@ -102,7 +102,7 @@ namespace Handler.Tests
 			Assert.DoesNotContain(Ro.NoTranslateOpen, Page(0));
 			Assert.Contains("<h1>Home</h1>", Page(0));
 			Assert.Contains(msgs, m => m.Contains(string.Format(So.NotTranslatedFormat, 1, 7)));
-			Assert.Contains(msgs, m => m.Contains(string.Format(Uhd.Yt, Ro.Retry, 7, 7)));
+			Assert.Contains(msgs, m => m.Contains(string.Format(TranslationProgressFormat.Value, Ro.Retry, 7, 7)));
 		}
 
 		[Fact]

@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Path of the site root page.
+	/// </summary>
+	internal static class RootPath
+	{
+		internal const string Value = "/";
+	}
+}
