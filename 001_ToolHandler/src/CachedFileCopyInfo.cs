@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// What Vavs needs to copy a single cached file.
+	/// What CachedFileCopyPlanner needs to copy a single cached file.
 	/// </summary>
 	internal class CachedFileCopyInfo
 	{

@@ -136,7 +136,7 @@ internal class CoalescingBatchWriter
                 // ReSharper disable once InconsistentlySynchronizedField
                 StartWorker();
                 string ts = new(WaitProgressDot.Value, i % 10);
-                Obe.Msg(dym, string.Format(Xwud.K, ts));
+                Obe.Msg(dym, string.Format(WritingRowsProgressFormat.Value, ts));
             }
         }
 

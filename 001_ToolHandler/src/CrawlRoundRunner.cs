@@ -24,7 +24,7 @@ namespace Tool.Handler
         /// </summary>
         internal static async Task<bool> RunRound(Dym dym, Cts cts, CrawlRoundState htzj)
         {
-            var pending = htzj.PendingQueue.B(dym);
+            var pending = htzj.PendingQueue.TakeNextBatch(dym);
             if (pending.Count == 0)
             {
                 await htzj.RecordWriter.WaitUntilFlushedAsync(dym);

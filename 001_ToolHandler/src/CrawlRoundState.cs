@@ -14,5 +14,5 @@ internal class CrawlRoundState
     }
 
     public CoalescingBatchWriter RecordWriter { get; set; }
-    public Cwf PendingQueue { get; set; }
+    public CrawlBatchPicker PendingQueue { get; set; }
 }

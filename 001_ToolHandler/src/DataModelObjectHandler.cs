@@ -131,7 +131,7 @@ namespace Tool.Handler
             diffLinkUrls.RunTaskParallelProcessingAsync(
                     maxThreads,
                     50,
-                    item => Wdp.Dah(item, filePath, fun, dym, cts, 2),
+                    item => ItemDownloader.DownloadItem(item, filePath, fun, dym, cts, 2),
                     items => cuh.Invoke(items, te),
                     new TaskParallelProcessingMessages<D9>()
                     {
@@ -175,7 +175,7 @@ namespace Tool.Handler
               },
               new TaskParallelProcessingMessage<D9>()
               {
-                  Processed = (item, s, t) => Obe.Msg(dym, string.Format(Uzx.B, Bk.NamingLinks, s, t, linkUrls.Count, item.FilePath, item.FileName)),
+                  Processed = (item, s, t) => Obe.Msg(dym, string.Format(SaveProgressFormat.Value, Bk.NamingLinks, s, t, linkUrls.Count, item.FilePath, item.FileName)),
                   Start = () => Obe.Msg(dym, So.ReadingStyleSheets),
               },
               cts.M).Wait(cts.M.Token);

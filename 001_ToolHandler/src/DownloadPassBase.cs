@@ -125,7 +125,7 @@ namespace Tool.Handler
 
 			CoalescingBatchWriter das = new();
 			await ObjectExt.RunTaskParallelProcessingAsync(p, pageSize, 100,
-				item => Wdp.Dah(item, filePath, func, dym, cts, te), items =>
+				item => ItemDownloader.DownloadItem(item, filePath, func, dym, cts, te), items =>
 			{
 				DownloadResultQueuer.Enqueue(items, dym, te, new WriteBatch(), das);
 

@@ -31,7 +31,7 @@ namespace Tool.Handler
                     .ToList();
             }
 
-            Common.Obe.Msg(dym, Vfih.M);
+            Common.Obe.Msg(dym, StoringFileAddressesText.Value);
 
             // A stored download counts only if it has status 200, IsDown is set and its temp file
             // still exists, so a deleted file is not treated as done.

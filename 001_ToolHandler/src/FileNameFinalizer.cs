@@ -25,7 +25,7 @@ namespace Tool.Handler
             int nph = Common.Ind.Sd.Length + 1;
             unlist.ForBatch(bs, (items, start, end) =>
             {
-                Obe.Msg(rpt, string.Format(Yuf.Ns, NamingTexts.Finishing, ten, NamingTexts.CheckingNames, start, end, total));
+                Obe.Msg(rpt, string.Format(NamingProgressFormat.Value, NamingTexts.Finishing, ten, NamingTexts.CheckingNames, start, end, total));
                 foreach (var item in items)
                 {
                     if (!item.FileName.IsWhiteSpace())

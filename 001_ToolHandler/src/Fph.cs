@@ -89,7 +89,7 @@ namespace Tool.Handler
             // returned links and the code to parse.
             var a = param.Doc.QuerySelectorAll(TagPatterns.Style);
             if (a.HasRow()) { var a1 = a.Select(p => p.InnerText).Where(p => !p.IsWhiteSpace()).Distinct(Co.Sc).ToList(); cssLinks.AddRange(a1); cssCodes.AddRange(a1); }
-            var b = param.Doc.QuerySelectorAll(string.Format(Zxy.D,TagPatterns.Style));
+            var b = param.Doc.QuerySelectorAll(string.Format(AttributeSelectorFormat.Value,TagPatterns.Style));
             if (b.HasRow()) {
                 // The values of the attribute named TagPatterns.Style are collected and deduplicated. Empty
                 // values are dropped.

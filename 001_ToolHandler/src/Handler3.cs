@@ -99,7 +99,7 @@ namespace Tool.Handler
 					continue;
 				}
 				string tran;
-				if(!bz.TryTranslate(text, out tran, sm, k => { Common.Obe.Msg(rpt, string.Format(Xcsp.M, list.Count, current, k, item.FilePath, item.FileName)); }))
+				if(!bz.TryTranslate(text, out tran, sm, k => { Common.Obe.Msg(rpt, string.Format(TranslateProgressFormat.Value, list.Count, current, k, item.FilePath, item.FileName)); }))
 				{
 					Models.Loh.Log(Common.Ro.TranslationFailed);
 					continue;

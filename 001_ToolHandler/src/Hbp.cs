@@ -128,7 +128,7 @@ namespace Tool.Handler
 
             // The new records are already stored by NewD60, so a first-time load of Dls picks them
             // up.
-            Wgfz.Rd(dym, records);
+            CrawlLookupLoader.LoadLookups(dym, records);
 
             // The readiness wait and the start delay are skipped when Pvzk.O contains Betj.Z.
             if (!Pvzk.O.IsContains(Betj.Z))

@@ -272,13 +272,13 @@ namespace Tool.Handler
                 return;
             }
             // A false result means there are no script variables to read.
-            if (!ScriptImageVariables.TryFindImageVariables(param.Doc, out List<Xrgl> jsVariables))
+            if (!ScriptImageVariables.TryFindImageVariables(param.Doc, out List<ScriptUrlVariable> jsVariables))
             {
                 return;
             }
             foreach (var variables in jsVariables)
             {
-                foreach (var item in variables.B)
+                foreach (var item in variables.Urls)
                 {
                     //处理链接
                     if (param.F2(param.BaseUrl ?? param.ResUri, item, out string new_href, out string pageCharset))
@@ -294,7 +294,7 @@ namespace Tool.Handler
                                     PictureGuid = Guid.NewGuid(),
                                     PageGuid = param.Guid,
                                     PageUrl = param.Url,
-                                    PictureHrefBase = variables.A,
+                                    PictureHrefBase = variables.Name,
                                     PictureHref = item,
                                     PictureUrl = new_href,
                                     Pp = pageCharset,

@@ -121,8 +121,8 @@ internal class Hsbe
                     dic.AddOrUpdate(n, _ => new KeyValue(_, pl), (_, okv) => new KeyValue(_, pl));
                 }
 
-                d2.Cookies =dic.Select(p => string.Format(Vkto.Qs, p.Key, p.Value.Value))
-                                     .ToStr(Wvc.Nd)!;
+                d2.Cookies =dic.Select(p => string.Format(CookiePairFormat.Value, p.Key, p.Value.Value))
+                                     .ToStr(CookiePairSeparator.Value)!;
             }
         }
 

@@ -13,8 +13,8 @@ namespace Tool.Handler
             Nnpy.A(md);
             IgnoredAttributeRemover.Init(md);
 
-            Xtqz.A(md);
-            Zyhih.A(md);
+            Xtqz.Setup(md);
+            Zyhih.Setup(md);
 
             IgnoredElementRemover.Init(md);
             Rtd.A(md);

@@ -19,7 +19,7 @@ namespace Tool.Handler
             Mojo.A(md);
             ImageDedupSwitch.Init(md);
 
-            Wgy.A();
+            Wgy.Setup();
             Lhvm.A(md);
             return true;
         }

@@ -18,7 +18,7 @@ namespace Tool.Handler
     {
 
         /// <summary>
-        /// Always returns true. The collected errors are only reported through Vqhew.K, and only
+        /// Always returns true. The collected errors are only reported through CollectedErrorReporter.Report, and only
         /// when Loh.Exceptions is non-empty and its joined text is not whitespace.
         /// </summary>
         internal static bool Pl(Cfm pm)
@@ -33,7 +33,7 @@ namespace Tool.Handler
             {
                 return true;
             }
-            Vqhew.K(string.Format(SiteErrorReportFormat.Value, string.Join(Bysc.Lt, pm.A1), pm.A30, errorDetails));
+            CollectedErrorReporter.Report(string.Format(SiteErrorReportFormat.Value, string.Join(Bysc.Lt, pm.A1), pm.A30, errorDetails));
             return true;
         }
     }

@@ -189,14 +189,14 @@ namespace Tool.Handler
 	internal class Utu
 	{
 		/// <summary>
-		/// Shared by selector matches and raw-html tags. An href starting with Xzgnw.Dv is skipped.
+		/// Shared by selector matches and raw-html tags. An href starting with DataUriPrefix.Value is skipped.
 		/// An entry is added only when F1 resolves the href and Euhr.A accepts the result. Ec comes
 		/// from the node's Wseob.W attribute.
 		/// </summary>
 		internal static void A(Chye param, D1 dataModel, Kvln kn, HtmlAgilityPack.HtmlAttribute hrefAttr, HtmlAgilityPack.HtmlNode node)
 		{
 			string href = hrefAttr.Value;
-			if (href.IsStartsWith(Xzgnw.Dv))
+			if (href.IsStartsWith(DataUriPrefix.Value))
 			{
 				return;
 			}

@@ -45,7 +45,7 @@ namespace Tool.Handler
             PageFileRuleSetup.SetUp(md);
             Wuy.B9(md);
 
-            var autoSave = Zsyf.Lw(m);
+            var autoSave = AutoSaveSetting.Read(m);
             TaskSetupHelper.Sp(m, idx++);
             ReceivedByteCounter.Reset();
 
@@ -114,7 +114,7 @@ namespace Tool.Handler
             Vjkz.Z();
 
             //初始化站点域名
-            Xawh.Hs(md, m.A1, E.A5, null);
+            HostWhiteListBuilder.InitHostWhiteList(md, m.A1, E.A5, null);
 
             TaskSetupHelper.DeleteResolvedFailures();
 

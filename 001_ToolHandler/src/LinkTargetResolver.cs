@@ -21,7 +21,7 @@ namespace Tool.Handler
             // m.FilePath：目标文件对象的物理路径
             string tpPath = m.FilePath;
             // 判断2个物理路劲规则
-            if (m.Pp.HasValue() && !lk.TrimStart(Yliz.U).IsStartsWith(m.Pp.TrimStart(Yliz.U)) && tpPath.IsStartsWith(m.Pp))
+            if (m.Pp.HasValue() && !lk.TrimStart(LeadingSlashChar.Value).IsStartsWith(m.Pp.TrimStart(LeadingSlashChar.Value)) && tpPath.IsStartsWith(m.Pp))
             {
                 // The path becomes relative to Pp. For example, Pp "a/", FilePath "a/img/" and
                 // FileName "x.png" give "img/x.png". This applies only when the link text does not

@@ -20,7 +20,7 @@ namespace Tool.Handler
             // duplicates and which overlap.
             var ms = new HashSet<string>(Scof.DictSc); var ls = new HashSet<string>(Scof.DictSc);
             var m = SavedObjectLoader.Load(rpt);
-            // C runs nine times and raises i each call, so the progress text gains one Vvgwb.Iw
+            // C runs nine times and raises i each call, so the progress text gains one ProgressDotChar.Value
             // character per stage, from one to nine.
             int i = 1;
             ReportStage(rpt, ref i);
@@ -148,6 +148,6 @@ namespace Tool.Handler
             return ds.ContainsKey(u2);
         }
 
-        private static void ReportStage(Rpt rpt, ref int i) { Obe.Msg(rpt, ReadingRecordsMessage.Value + new string(Vvgwb.Iw, i++)); }
+        private static void ReportStage(Rpt rpt, ref int i) { Obe.Msg(rpt, ReadingRecordsMessage.Value + new string(ProgressDotChar.Value, i++)); }
     }
 }

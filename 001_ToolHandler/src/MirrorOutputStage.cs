@@ -185,7 +185,7 @@ namespace Tool.Handler
                     };
                 }).ToList();
             }
-            var rptp = (Zepk)mp;
+            var rptp = (RunCancellationParam)mp;
             var cts = rptp.Cts;
             // Cancellation is checked between stages; a cancelled run returns without reporting a
             // result.
@@ -197,12 +197,12 @@ namespace Tool.Handler
             if (E.G9 == 3 && !Egbl.A()) return;
             MirrorTextRule.A(TaskSetupHelper.GetRecordedHosts);
 
-            // flag and records are passed on to the final Cec.H call; Wmyo.A runs only when
+            // flag and records are passed on to the final Cec.H call; RedirectedEntryCopier.CopyToRequestedUrls runs only when
             // loading reports success.
             var loaded = Mzwm.A(data, rpt, cts, out var flag, mp, out var records);
             if (loaded)
             {
-                Wmyo.A(data.Dict, records);
+                RedirectedEntryCopier.CopyToRequestedUrls(data.Dict, records);
                 
             }
             // These steps share data and run strictly one after another; reordering changes what

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Code in Colx.K that stops Weeor from reading the cached files.
+	/// Code in Colx.K that stops RecordedResponseExporter from reading the cached files.
 	/// </summary>
 	internal static class NoCacheCode
 	{

@@ -42,7 +42,7 @@ namespace Tool.Handler
 
             var mkIndex = 1;
             // mkIndex numbers the progress messages in loop order, running from 1 to 8.
-            Obe.Msg(rpt, string.Format(Zmlkp.E4, mkIndex++));
+            Obe.Msg(rpt, string.Format(SortingPagesProgressFormat.Value, mkIndex++));
             if (dct.A8ObjectUrl != null)
             {
                 foreach (var kv in dct.A8ObjectUrl)
@@ -144,7 +144,7 @@ namespace Tool.Handler
 
             // A11 is read after A12 and A15 before A14, so on a key collision the earlier
             // collection's value is the one kept.
-            Obe.Msg(rpt, string.Format(Xnq.Qo, mkIndex++));
+            Obe.Msg(rpt, string.Format(SortingPicturesProgressFormat.Value, mkIndex++));
             if (dct.A11ObjectUrl != null)
             {
                 foreach (var kv in dct.A11ObjectUrl)

@@ -29,7 +29,7 @@ namespace Tool.Handler
                 catch (Exception)
                 {
                     invalidUrls.Add(item.Key);
-                    Loh.Log(string.Format(Ydu.G, Qk.InvalidStartAddress, item), null);
+                    Loh.Log(string.Format(InvalidStartUrlLogFormat.Value, Qk.InvalidStartAddress, item), null);
                     continue;
                 }
             }

@@ -24,7 +24,7 @@ namespace Tool.Handler
             List<KeyValue> kvs = new List<KeyValue>();
             foreach (Match match in reg.Matches(s))
             {
-                KeyValue k = new KeyValue(match.Result(Zevp.Q), match.Result(Vrs.P));
+                KeyValue k = new KeyValue(match.Result(FirstGroupReplacement.Value), match.Result(SecondGroupReplacement.Value));
                 kvs.Add(k);
             }
             Dictionary<string, KeyFirstLastValue> dc = new Dictionary<string, KeyFirstLastValue>();
@@ -50,7 +50,7 @@ namespace Tool.Handler
         }
         internal static bool B(string s)
         {
-            Regex n = new Regex(Xck.T, Tool.Common.Co.Sic);
+            Regex n = new Regex(FileHashPattern.Value, Tool.Common.Co.Sic);
             // A null s throws ArgumentNullException from Regex.
             return n.IsMatch(s);
         }

@@ -15,7 +15,7 @@ namespace Tool.Handler
         /// <summary>
         /// Copies the downloaded temp file into the output folder. Returns an FileCopyResult with A true and
         /// B set to the output path. Returns null when the source is missing, FileName is blank,
-        /// Wqps.B2 is true, the write fails or any exception occurs.
+        /// OutputFileRule.ShouldSkipCopy is true, the write fails or any exception occurs.
         /// </summary>
         internal static async Task<FileCopyResult> CopyToOutput<T>(T obj, Rpt rpt, Cts cts) where T : IOb
         {
@@ -67,8 +67,8 @@ namespace Tool.Handler
                         }
                     }
                 }
-                // When Wqps.B2 returns true, nothing is copied and null is returned.
-                if (!Wqps.B2(filePath, tempFilePath))
+                // When OutputFileRule.ShouldSkipCopy returns true, nothing is copied and null is returned.
+                if (!OutputFileRule.ShouldSkipCopy(filePath, tempFilePath))
                 {
                     // Overwrite is on, so reruns replace existing output.
                     System.IO.File.Copy(filePath, tempFilePath, true);
@@ -287,7 +287,7 @@ namespace Tool.Handler
             {
                 try
                 {
-                    System.IO.File.WriteAllText(p, Wqps.B1(c), Ind.Rm.FileEncoding);
+                    System.IO.File.WriteAllText(p, OutputFileRule.TransformOutputText(c), Ind.Rm.FileEncoding);
                     return true;
                 }
                 catch (Exception)
@@ -307,12 +307,12 @@ namespace Tool.Handler
     internal class ScriptLinkPathBuilder
     {
         /// <summary>
-        /// Links starting with Wijc.D or RelativeLinkPrefix.Value get a path prefixed with Rze.Pb, then go through
+        /// Links starting with RootRelativePrefix.Value or RelativeLinkPrefix.Value get a path prefixed with Rze.Pb, then go through
         /// Obe.Trpn in mode 1 or 2. Any other link returns m.Path unchanged.
         /// </summary>
         internal static string BuildPath(Djs m, string a1)
         {
-            if (m.Link.IsStartsWith(Wijc.D))
+            if (m.Link.IsStartsWith(RootRelativePrefix.Value))
             {
                 var path = EnsureRootPrefix(m.Path);
                 return Obe.Trpn(a1, path, 1);

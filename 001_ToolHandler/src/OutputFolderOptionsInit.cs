@@ -18,7 +18,7 @@ namespace Tool.Handler
             Kgoq.A(md);
 
             Qfeh.A(md);
-            Wml.A(md);
+            Wml.Setup(md);
             Qiny.A(md);
             return true;
         }

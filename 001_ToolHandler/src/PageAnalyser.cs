@@ -160,7 +160,7 @@ namespace Tool.Handler
                 }
             }
 
-            if (n.AnalyseFlash) Wjjfs.Gfu(param, ref dataModel);
+            if (n.AnalyseFlash) FlashLinkCollector.CollectFlashLinks(param, ref dataModel);
             if (n.A4) Uer.A(param, ref dataModel);
             if (n.A6) Pjp.Gfe(param, ref dataModel, false);
             // The Fph steps always run last, once the check block has been passed.
@@ -257,7 +257,7 @@ namespace Tool.Handler
                 if (rr != null)
                 {
                     HashSet<string> hs1 = rr.Split(new[] { Sthg.Bw }, Co.Ree).ToHashSetNew();
-                    if (hs1.Contains(Uyhk.Kc))
+                    if (hs1.Contains(PreloadAsStyle.Value))
                     {
                         x.Css.Add(s);
                         continue;
@@ -275,7 +275,7 @@ namespace Tool.Handler
                         continue;
                     }
 
-                    if (hs1.Contains(Yycr.Jk))
+                    if (hs1.Contains(PreloadAsFont.Value))
                     {
                         x.Font.Add(s);
                         continue;
@@ -309,9 +309,9 @@ namespace Tool.Handler
                                                   {ScriptExtension.Value, md.Js},
                                                   {JpgExtension.Value, md.Image},
                                                   {JpegExtension.Value, md.Image},
-                                                  {Zzdn.X, md.Image},
+                                                  {PngExtension.Value, md.Image},
                                                   {GifExtension.Value, md.Image},
-                                                  {Xxbu.P9, md.Image},
+                                                  {BmpExtension.Value, md.Image},
                                                   {WebpExtension.Value, md.Image},
                                                   {SvgExtension.Value, md.Image},
                                                   {IconExtension.Value, md.Image},

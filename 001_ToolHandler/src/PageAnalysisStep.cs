@@ -85,7 +85,7 @@ namespace Tool.Handler
             };
             CoalescingBatchWriter oie = new CoalescingBatchWriter();
             //分析页面
-            DataModelObjectHandler.Get(ref dataModel, Vflsr.Grc, dym, (items, type) =>
+            DataModelObjectHandler.Get(ref dataModel, StyleSheetFetcher.Grc, dym, (items, type) =>
             {
                 DownloadResultQueuer.Enqueue(items, dym, (int)type, new WriteBatch(), oie);
                 return Task.CompletedTask;

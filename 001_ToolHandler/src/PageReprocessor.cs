@@ -16,7 +16,7 @@ internal class PageReprocessor
         {
             if (StatusCodeRules.IsBodyKept(item.HttpStatusCode) && Obe.Ihl(item))
             {
-                Smry.Gphl(ref item, Obe.Rhs(item));
+                CrawlItemFetcher.ExtractPageLinks(ref item, Obe.Rhs(item));
             }
 
             return Task.CompletedTask;

@@ -60,7 +60,7 @@ namespace Tool.Handler
             foreach (var item in l.Where(p => p.LinkFrom == 2).ToList())
             {
                 var v = item.PageHyperLinkToUrl;
-                if (!AbsoluteWebUrlCheck.IsAbsoluteWebUrl(v) || Zqpm.A(item, Ind.Hts)) continue;
+                if (!AbsoluteWebUrlCheck.IsAbsoluteWebUrl(v) || ForeignIframeCheck.IsForeignIframe(item, Ind.Hts)) continue;
 
                 if (Ngmbg.B1(ref j))
                 {
@@ -69,8 +69,8 @@ namespace Tool.Handler
                     continue;
                 }
 
-                // Values starting with Xkpq.O, or that IsMl accepts, are left untouched.
-                if ((item.HtmlAttribute.Value.IsStartsWith(Xkpq.O) || Obe.IsMl(item.HtmlAttribute.Value))) continue;
+                // Values starting with AnchorLinkPrefix.Value, or that IsMl accepts, are left untouched.
+                if ((item.HtmlAttribute.Value.IsStartsWith(AnchorLinkPrefix.Value) || Obe.IsMl(item.HtmlAttribute.Value))) continue;
 
                 try
                 {
@@ -575,7 +575,7 @@ namespace Tool.Handler
             var rv2 = new D1();
             LinkResolverSelector.GetResolvers(obj.LinkFrom, out Chye.LinkResolver fun1, out Chye.LinkResolver fun2);
 
-            Wjjfs.Gfu(Oe.Rd(new Chye()
+            FlashLinkCollector.CollectFlashLinks(Oe.Rd(new Chye()
             {
                 Doc = doc,
                 Guid = obj.Guid,

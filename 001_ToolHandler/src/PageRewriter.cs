@@ -28,7 +28,7 @@ namespace Tool.Handler
             bool isHp = obj == home;
             var html = Obe.Rhs(obj);
             html = RawHtmlCleaner.Clean(html);
-            html = Vxrp.B(html);
+            html = Vxrp.Apply(html);
             string ec = DxRestSharp.EncodingHtmlExtension.GetHtmlEncoding(html, out string encoding) ? encoding : null;
             // The declared encoding is rewritten whenever it is not found or differs from the
             // configured file encoding.
@@ -37,7 +37,7 @@ namespace Tool.Handler
                 html = html.ReplateHtmlEncoding(Ind.Rm.FileEncodingName);
             }
             html = SavedTextReplacer.ReplaceTexts(html);
-            html = Wvq.Dc(html);
+            html = Wvq.Apply(html);
             // Pages that are blank after cleanup are never saved.
             if (html.IsWhiteSpace()) return;
             var uri = Obe.Tbu(obj.ResUrl, obj.ObjectUrl);
@@ -50,7 +50,7 @@ namespace Tool.Handler
             bool isProcessAmp = false;
             var kvs = new List<KeyValue>();
             var mum = new List<LinkPlaceholder>();
-            var mul = new List<Yaiw>();
+            var mul = new List<ExtraPageFile>();
             HtmlDocument doc = Tool.Common.Obe.AsHtmlDocument(html);
             // If parsing fails, tmpHtml keeps the cleaned text and the DOM steps are skipped, but
             // the text replacements still run.
@@ -102,27 +102,27 @@ namespace Tool.Handler
                 PageResourceLinkRewriter.RewriteFileLinks(dict, obj, ref doc, html, mum, ref mtt);
                 BaseHrefRemover.RemoveBaseHrefIfSet(ref doc);
                 IgnoredAttributeRemover.RemoveAttributes(ref doc);
-                Zyhih.B(ref doc);
+                Zyhih.Apply(ref doc);
                 LinkBlackList.DisableLinks(ref doc);
                 Rnpz.A(ref doc);
 
                 kvs = PageReplacementCollector.Collect(pm1, obj, mtt, dict, doc);
 
-                mul = Gtkq.A1(ref doc, obj);
+                mul = ExtraPageFileWriter.FindExtraFiles(ref doc, obj);
                 PageTextReplacer.ReplaceTexts(ref doc);
 
                 IgnoredElementRemover.RemoveElements(ref doc, isProtoFile);
 
-                if (MirrorTextRule.Enabled) Ylb.A(ref doc, ref mum);
+                if (MirrorTextRule.Enabled) Ylb.Apply(ref doc, ref mum);
                 tmpHtml = doc.DocumentNode.OuterHtml;
             }
 
             var dws = new List<Func<string, string>>();
             if (MirrorTextRule.Enabled) dws.Add((p) => MirrorTextRule.B(p, cts, rpt));
-            // When wrappers are present, PageLinkReplacer.ReplaceLinks appends entries to this same mum list, and Gtkq.B
+            // When wrappers are present, PageLinkReplacer.ReplaceLinks appends entries to this same mum list, and ExtraPageFileWriter.B
             // then sees them.
             var tmpHtmlA = PageLinkReplacer.ReplaceLinks(tmpHtml, mum, kvs, dws);
-            Gtkq.B(mul, obj, mum, kvs, dws);
+            ExtraPageFileWriter.B(mul, obj, mum, kvs, dws);
             if (isProcessAmp)
             {
                 // Kgoq.C runs only when PageResourceLinkRewriter.RewriteStyleSheetLinks or PageResourceLinkRewriter.RewriteScriptLinks reported a change.
@@ -135,7 +135,7 @@ namespace Tool.Handler
             tmpHtmlA = Tws.Rp(tmpHtmlA);
             tmpHtmlA = Stgod.B(tmpHtmlA);
             tmpHtmlA = PostFormRewriter.RewriteForms(tmpHtmlA);
-            tmpHtmlA = Wml.B(tmpHtmlA);
+            tmpHtmlA = Wml.Apply(tmpHtmlA);
             tmpHtmlA = HtmlCommentRemover.RemoveComments(tmpHtmlA);
             tmpHtmlA = Nnpy.B(tmpHtmlA);
             if (isProtoFile)
@@ -157,12 +157,12 @@ namespace Tool.Handler
             ImageSizeAttributeRule.RemoveImageSizes(ref tmpHtmlA);
             tmpHtmlA = Cpe.RemoveIntegrityAttributes(tmpHtmlA);
             tmpHtmlA = Hbc.B(tmpHtmlA, isHp);
-            tmpHtmlA = Xtqz.B(tmpHtmlA, isHp);
+            tmpHtmlA = Xtqz.Apply(tmpHtmlA, isHp);
             string replaced = default;
-            if (Wgy.B(tmpHtmlA, ref replaced))
+            if (Wgy.TryReplace(tmpHtmlA, ref replaced))
                 tmpHtmlA = replaced;
             HtmlDocument outdoc = default;
-            if (Zjrl.B(tmpHtmlA, obj, ref outdoc))
+            if (Zjrl.TryBuildDocument(tmpHtmlA, obj, ref outdoc))
                 tmpHtmlA = outdoc.DocumentNode.OuterHtml;
             HtmlDocument outdoc2 = default;
             if (InlineStyleMerger.TryMerge(tmpHtmlA, obj, ref outdoc2))

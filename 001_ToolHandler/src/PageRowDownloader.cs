@@ -13,7 +13,7 @@ internal class PageRowDownloader
     internal static async Task DownloadAll(Dym dym, Cts cts, List<D60> rows, int rt, int at)
     {
         var fp = Obe.Ttp(Tem.Da);
-        Task Sy(D60 item) => Wdp.Dah(item, fp, Smry.Gp, dym, cts, 1);
+        Task Sy(D60 item) => ItemDownloader.DownloadItem(item, fp, CrawlItemFetcher.Gp, dym, cts, 1);
         await rows.RunTaskParallelProcessingAsync(Sdc.A(), Sy, new()
         {
             Start = () =>

@@ -12,7 +12,7 @@ namespace Tool.Handler
         /// Builds status-code lines for one page. No lines are produced when the list is empty or
         /// every status is 200.
         /// </summary>
-        internal static List<string> BuildStatusLines(List<Xvoci> list)
+        internal static List<string> BuildStatusLines(List<QueryStatusEntry> list)
         {
             var hds = new List<string>();
 
@@ -38,7 +38,7 @@ namespace Tool.Handler
                 // With mixed codes, every entry gets its own lines, including those that returned
                 // 200. A null hash becomes Grot.M.
                 var dicts = list.ToDict(p => p.QueryPayloadMd5 ?? Grot.M, p => p);
-                foreach (var dict in dicts.Select(p => new Xvoci
+                foreach (var dict in dicts.Select(p => new QueryStatusEntry
                 {
                     Payload = p.Value.Payload,
                     Query = p.Value.Query,
@@ -57,9 +57,9 @@ namespace Tool.Handler
         /// <summary>
         /// Keeps only the records whose status is outside the set from RedirectStatusCodes.GetCodes().
         /// </summary>
-        internal static List<Xvoci> SelectNonRedirects(List<RecordedResponse> list)
+        internal static List<QueryStatusEntry> SelectNonRedirects(List<RecordedResponse> list)
         {
-            var diffResults = new List<Xvoci>();
+            var diffResults = new List<QueryStatusEntry>();
 
             var codes = RedirectStatusCodes.GetCodes();
 
@@ -68,7 +68,7 @@ namespace Tool.Handler
 
             foreach (var r in dic4)
             {
-                var t2 = new Xvoci
+                var t2 = new QueryStatusEntry
                 {
                     QueryPayloadMd5 = r.QueryPayloadMd5,
                     StatusCode = r.StatusCode,

@@ -43,7 +43,7 @@ namespace Tool.Handler
         /// </summary>
         internal static string CleanCss(string s)
         {
-            return Rc.Replace(s, "").Trim(Osn.Tx, TabTrimChar.Value, DoubleQuoteChar.Value, Ver.K);
+            return Rc.Replace(s, "").Trim(Osn.Tx, TabTrimChar.Value, DoubleQuoteChar.Value, CssValueQuote.Value);
         }
 
         private static readonly Regex Rc = new Regex(Zz.Uj, Co.Sic);

@@ -19,7 +19,7 @@ namespace Tool.Handler
                 return false;
 
             int total = unlist.Count;
-            var groups = new Dictionary<string, List<Wrbo<T>>>(Scof.DictSc);
+            var groups = new Dictionary<string, List<QueryGroupItem<T>>>(Scof.DictSc);
             int index = 0;
             Obe.Msg(rpt, string.Format(Kkgpq.J0, ten, 1, total));
 
@@ -35,11 +35,11 @@ namespace Tool.Handler
                 // reused between calls.
                 if (item.Qy && Kahf.TrySplitQuery(item.ObjectUrl, ref key, ref query))
                 {
-                    List<Wrbo<T>> list;
+                    List<QueryGroupItem<T>> list;
                     if (groups.TryGetValue(key, out list))
-                        list.Add(new Wrbo<T> { A = query, M = item });
+                        list.Add(new QueryGroupItem<T> { Query = query, Item = item });
                     else
-                        groups.Add(key, new List<Wrbo<T>> { new Wrbo<T> { A = query, M = item } });
+                        groups.Add(key, new List<QueryGroupItem<T>> { new QueryGroupItem<T> { Query = query, Item = item } });
                 }
             }
             Obe.Msg(rpt, string.Format(Kkgpq.J0, ten, total, total));
@@ -48,10 +48,10 @@ namespace Tool.Handler
             {
                 // One distinct hash, including a single-member group, clears the flag for all
                 // members; any differing hash keeps it.
-                if (group.Value.Select(g => g.M.Md5Value).Distinct().Count() <= 1)
+                if (group.Value.Select(g => g.Item.Md5Value).Distinct().Count() <= 1)
                 {
                     foreach (var entry in group.Value)
-                        entry.M.Qy = false;
+                        entry.Item.Qy = false;
                 }
             }
 

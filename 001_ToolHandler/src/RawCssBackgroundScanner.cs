@@ -23,16 +23,16 @@ namespace Tool.Handler
             // The pattern is built on the first call and kept in a static property, so later calls
             // reuse the same Regex instance.
             if (LinkRegex != null) { return LinkRegex; }
-            // The six alternatives are joined with Zpw.E into a single pattern, and Co.Sic
+            // The six alternatives are joined with RegexAlternationSeparator.Value into a single pattern, and Co.Sic
             // supplies the options.
-            LinkRegex = new System.Text.RegularExpressions.Regex(new List<string>() { ScriptAddressPatterns.ScriptSrcAssignment, ScriptAddressPatterns.DynamicImportCall, ScriptAddressPatterns.RequireCall, ScriptAddressPatterns.ImportScriptsCall, ScriptAddressPatterns.LoadScriptCall, ScriptAddressPatterns.GetScriptCall }.ToStr(Zpw.E), Co.Sic);
+            LinkRegex = new System.Text.RegularExpressions.Regex(new List<string>() { ScriptAddressPatterns.ScriptSrcAssignment, ScriptAddressPatterns.DynamicImportCall, ScriptAddressPatterns.RequireCall, ScriptAddressPatterns.ImportScriptsCall, ScriptAddressPatterns.LoadScriptCall, ScriptAddressPatterns.GetScriptCall }.ToStr(RegexAlternationSeparator.Value), Co.Sic);
             return LinkRegex;
         }
         // 匹配JS Code
         internal static System.Text.RegularExpressions.Regex GetCodeRegex()
         {
             if (CodeRegex != null) { return CodeRegex; }
-            CodeRegex = new System.Text.RegularExpressions.Regex(new List<string>() { ScriptAddressPatterns.DoubleQuotedString, ScriptAddressPatterns.SingleQuotedString, ScriptAddressPatterns.TemplateString }.ToStr(Zpw.E), Co.Sic);
+            CodeRegex = new System.Text.RegularExpressions.Regex(new List<string>() { ScriptAddressPatterns.DoubleQuotedString, ScriptAddressPatterns.SingleQuotedString, ScriptAddressPatterns.TemplateString }.ToStr(RegexAlternationSeparator.Value), Co.Sic);
             return CodeRegex;
         }
 

@@ -41,9 +41,9 @@ namespace Tool.Handler
         private static System.Text.RegularExpressions.Regex GetNonUrlRegex()
         {
             if (NonUrlRegex != null) { return NonUrlRegex; }
-            // ScriptAddressPatterns.DoubleQuotedFilePath and ScriptAddressPatterns.SingleQuotedFilePath are joined with Zpw.E into one alternation for the non-URL pass.
+            // ScriptAddressPatterns.DoubleQuotedFilePath and ScriptAddressPatterns.SingleQuotedFilePath are joined with RegexAlternationSeparator.Value into one alternation for the non-URL pass.
             var t = new List<string>() { ScriptAddressPatterns.DoubleQuotedFilePath, ScriptAddressPatterns.SingleQuotedFilePath };
-            NonUrlRegex = new System.Text.RegularExpressions.Regex(string.Join(Zpw.E, t), Co.Sic);
+            NonUrlRegex = new System.Text.RegularExpressions.Regex(string.Join(RegexAlternationSeparator.Value, t), Co.Sic);
             return NonUrlRegex;
         }
 
@@ -62,9 +62,9 @@ namespace Tool.Handler
         {
             if (s == null) { return new List<string>(); }
             // The trim is used only for the prefix test, and the untrimmed piece is matched.
-            // Pieces starting with Vpsx.H go to Guu and the R2A pattern; all others go to Gsu and
+            // Pieces starting with AbsoluteUrlPrefix.Value go to Guu and the R2A pattern; all others go to Gsu and
             // the R2B pattern.
-            if(!s.Trim().IsStartsWith(Vpsx.H)) { return MatchNonUrls(s); }
+            if(!s.Trim().IsStartsWith(AbsoluteUrlPrefix.Value)) { return MatchNonUrls(s); }
             return  MatchUrls(s);
         }
 

@@ -124,7 +124,7 @@ namespace Tool.Handler
             if (LongPathShortener.TryShorten(filePath1, dr.SiteFolder, out var left, out var right))
             {
                 var str = FileNameSanitizer.SanitizePath(string.Format(PathJoinFormat.Value, left, right), dr.SiteFolder);
-                filePath1 = string.Format(Wvgp.C, str);
+                filePath1 = string.Format(SavedPathFormat.Value, str);
             }
 
             li.FilePath = NormalizeSlashes(filePath1);

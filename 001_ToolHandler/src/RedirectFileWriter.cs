@@ -42,11 +42,11 @@ namespace Tool.Handler
             }).ToList().Select(p=>new DxUtility.KeyValue(p.m.AbsolutePath, p.n.AbsolutePath)).Where(p => p.Key.NotEquals(p.Value)).ToDict(p => p.Key, p => p.Value);
             if (ds.Count == 0) return new List<RewriteRule>();
 
-            var val = ds.Select(p => string.Format(Zgfy.Pk, p.Key, p.Value)).ToStr(RedirectLineSeparator.Value);
+            var val = ds.Select(p => string.Format(RedirectLineFormat.Value, p.Key, p.Value)).ToStr(RedirectLineSeparator.Value);
 
-            // The bundled template is read as UTF-8, and its placeholder Weulu.Z is replaced by
+            // The bundled template is read as UTF-8, and its placeholder RedirectsPlaceholder.Value is replaced by
             // the joined redirect lines.
-            var lst = Encoding.UTF8.GetString(Tool.Common.Resources.Redirect).Replace(Weulu.Z, val);
+            var lst = Encoding.UTF8.GetString(Tool.Common.Resources.Redirect).Replace(RedirectsPlaceholder.Value, val);
 
             var dfp = string.Format(RedirectFilePathFormat.Value, Ind.Sd).CreateDirByFilePath();
             // If the directory cannot be created, no file is written and no rules are returned.

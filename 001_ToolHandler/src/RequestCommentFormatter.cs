@@ -24,7 +24,7 @@ namespace Tool.Handler
             }
 
             if (ca.Count == 0) ca.Add(NoQueryPayloadMark.Value);
-            return string.Format(HeaderCommentFormat.Value, ca.ToStr(Vswv.H));
+            return string.Format(HeaderCommentFormat.Value, ca.ToStr(CommentPartSeparator.Value));
         }
 
         internal static string FormatMethodAndPath(Owq li)

@@ -16,7 +16,7 @@ namespace Tool.Handler
 		/// types, status codes, redirects) and writes them into tr's template at dir, the output file
 		/// path.
 		/// </summary>
-		internal static void Write(Owq bo, Rpt rpt, OutputFolders dr, Xjdz tr, string dir, Cts cts)
+		internal static void Write(Owq bo, Rpt rpt, OutputFolders dr, RequestHandlerTemplate tr, string dir, Cts cts)
 		{
 			if (bo?.Rs == null || tr == null || dir == null || Ucxt.Cc(cts)) return;
 			var hds = new List<string> { RequestCommentFormatter.FormatMethodAndPath(bo) };
@@ -29,7 +29,7 @@ namespace Tool.Handler
 				if (Ucxt.Cc(cts)) return;
 				SavedResponseWriter.Write(d.DatPm, cts);
 			}
-			var text = tr.B.Replace(tr.A, string.Join(Environment.NewLine, hds));
+			var text = tr.Template.Replace(tr.Placeholder, string.Join(Environment.NewLine, hds));
 			File.WriteAllText(dir, text, Ind.Rm.FileEncoding);
 		}
 	}

@@ -14,19 +14,19 @@ namespace Tool.Handler
         /// files. It returns the header lines for the static ones. cg is set once any static path
         /// is found.
         /// </summary>
-        internal static List<string> Split(Owq li, Rpt rpt, OutputFolders dr, out List<StaticFileResponse> fileStatic, out string dfp, out List<Yqs> fileDat, out bool cg)
+        internal static List<string> Split(Owq li, Rpt rpt, OutputFolders dr, out List<StaticFileResponse> fileStatic, out string dfp, out List<SavedResponseDatFile> fileDat, out bool cg)
         {
             cg = false;
             var hds = new List<string>();
             fileStatic = new List<StaticFileResponse>();
-            fileDat = new List<Yqs>();
+            fileDat = new List<SavedResponseDatFile>();
             var ks = new List<ServedPathStatus>();
             foreach (var r in li.Rs)
             {
                 if (r.IfPath.HasValue())
                 {
                     hds.Add(RequestCommentFormatter.FormatQueryPayload(r));
-                    hds.Add(string.Format(Ylpdb.N, r.QueryPayloadMd5, r.IfPath));
+                    hds.Add(string.Format(StaticResponseLineFormat.Value, r.QueryPayloadMd5, r.IfPath));
                     cg = true;
 
                     fileStatic.Add(new StaticFileResponse
@@ -52,7 +52,7 @@ namespace Tool.Handler
                         {
                             nn = string.Format(PostResponseFileNameFormat.Value, li.FileName, r.QueryPayloadMd5);
                         }
-                        fileDat.Add(new Yqs
+                        fileDat.Add(new SavedResponseDatFile
                         {
                             FileMd5Len = r.FileMd5Len,
                             QueryPayloadMd5 = r.QueryPayloadMd5,

@@ -10,7 +10,7 @@ namespace Tool.Handler
         internal static Trww Start(Trww mp)
         {
             // J always runs first, but whenever Ucxt.Cc(mp.Cts) is true the mode ends up Huitian.
-            if (Zyyq.A(mp).GetAwaiter().GetResult() && !Ucxt.Cc(mp.Cts))
+            if (SiteJobRunner.Run(mp).GetAwaiter().GetResult() && !Ucxt.Cc(mp.Cts))
             {
                 mp.Result = RunMode.IsWeixin;
             }

@@ -1,7 +1,7 @@
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Extension and name separator used by Wdp.
+	/// Extension and name separator used by ItemDownloader.
 	/// </summary>
 	internal static class Rvcp
 	{

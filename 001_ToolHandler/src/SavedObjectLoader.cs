@@ -46,7 +46,7 @@ namespace Tool.Handler
             B();
             var d15List = FlashObjectLoader.LoadAll();
             B();
-            var d20List = Yckkj.A();
+            var d20List = OtherFileRecordLoader.LoadOtherFiles();
             var t = new D1() { A8 = d6List, A9 = d9List, A10 = d11List, A11 = d17List, A12 = d13List, A13 = d19List, A14 = d15List, A15 = d20List };
             Obe.Msg(Rpt, RecordsLoadedMessage.Value);
             return t;
@@ -55,8 +55,8 @@ namespace Tool.Handler
         private void B()
         {
             N++;
-            // The message grows by one Vvgwb.Iw character per step; the third call appends three.
-            Obe.Msg(Rpt, LoadingRecordsMessage.Value + new string(Vvgwb.Iw, N));
+            // The message grows by one ProgressDotChar.Value character per step; the third call appends three.
+            Obe.Msg(Rpt, LoadingRecordsMessage.Value + new string(ProgressDotChar.Value, N));
         }
     }
 }

@@ -105,7 +105,7 @@ namespace Tool.Handler
             // The GUID is logged together with the intended path, so the fallback file can be
             // matched to its log entry.
             var gd = Guid.NewGuid();
-            Tool.Models.Loh.Log(string.Format(Zpmg.N, pm.TargetPath, gd), e);
+            Tool.Models.Loh.Log(string.Format(CopyFailedLogFormat.Value, pm.TargetPath, gd), e);
             return string.Format(FallbackFilePathFormat.Value, Tool.Common.E.D5, gd);
         }
     }

@@ -21,15 +21,15 @@ namespace Tool.Handler
 		/// Lists the variables of the inline scripts that hold image addresses: A the name, B the
 		/// addresses. False when there are none.
 		/// </summary>
-		internal static bool TryFindImageVariables(HtmlDocument doc, out List<Xrgl> vs)
+		internal static bool TryFindImageVariables(HtmlDocument doc, out List<ScriptUrlVariable> vs)
 		{
-			vs = new List<Xrgl>();
+			vs = new List<ScriptUrlVariable>();
 			foreach (var s in Scripts(doc))
 			{
 				foreach (Match m in VariableRegex.Matches(s.InnerHtml))
 				{
 					var us = ImageAddressRegex.Matches(m.Groups[2].Value).Select(p => p.Groups[1].Value).ToList();
-					if (us.Count > 0) vs.Add(new Xrgl { A = m.Groups[1].Value, B = us });
+					if (us.Count > 0) vs.Add(new ScriptUrlVariable { Name = m.Groups[1].Value, Urls = us });
 				}
 			}
 			return vs.Count > 0;

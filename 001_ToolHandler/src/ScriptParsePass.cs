@@ -40,7 +40,7 @@ namespace Tool.Handler
 
                 // Duplicate script URLs in this batch, as judged by the ScJs comparer, collapse to
                 // one download item.
-                List<D11> ResList = Xilh.B(rows, Scof.ScJs);
+                List<D11> ResList = ScriptLinkDeduplicator.ToDistinctScripts(rows, Scof.ScJs);
 
                 Obe.Msg(dym, string.Format(Ius.A, Wa.Saving, Qk.Scripts));
 
@@ -57,7 +57,7 @@ namespace Tool.Handler
 
                 // Drops results whose ObjectUrl is already stored as a D11, so no duplicate rows
                 // are written.
-                var newList = Xilh.C(DaUrl.GetList<D11>(), success, Scof.ScJs);
+                var newList = ScriptLinkDeduplicator.ExceptExistingScripts(DaUrl.GetList<D11>(), success, Scof.ScJs);
 
                 if (Koccm.A())
                 {
@@ -84,7 +84,7 @@ namespace Tool.Handler
 
                         // Stores only links whose ScriptUrl, Link and ToUrl triple is not already
                         // stored.
-                        var exceptRows = ret.Except(exceptIn, p => new ak<string, string, string>(p.ScriptUrl, p.Link, p.ToUrl), p => new ak<string, string, string>(p.ScriptUrl, p.Link, p.ToUrl)).ToList();
+                        var exceptRows = ret.Except(exceptIn, p => new TripleKey<string, string, string>(p.ScriptUrl, p.Link, p.ToUrl), p => new TripleKey<string, string, string>(p.ScriptUrl, p.Link, p.ToUrl)).ToList();
 
                         DaUrl.InsertBulk(exceptRows);
 
@@ -202,7 +202,7 @@ namespace Tool.Handler
             // Compares only against script rows with LinkFrom 4, the kind this handler inserts.
             List<D10> filterJsRows = DaUrl.GetList<D10>().Where(p => p.LinkFrom == 4).ToList();
 
-            List<D10> insertJsRows = Xilh.A(filterJsRows, jsRows, Scof.ScJs);
+            List<D10> insertJsRows = ScriptLinkDeduplicator.ExceptExistingLinks(filterJsRows, jsRows, Scof.ScJs);
 
             bool onlySameDomainUrls = Ind.C?.G2 ?? false;
             // Uses the non-short-circuit &, so both operands are always evaluated.

@@ -18,7 +18,7 @@ namespace Tool.Handler
             Ruso.S(md);
             Gtwz.T5(md);
             IgnoredTextRemover.Init(md);
-            Wqps.A(md);
+            OutputFileRule.Setup(md);
 
             LineBreakReplaceRule.Reset(md); 
             Tyxh.A(md);
@@ -26,7 +26,7 @@ namespace Tool.Handler
             ScriptMergeRule.Reset(md);
 
             //初始化要移除的Html标签
-            Zjrl.A(md);
+            Zjrl.Setup(md);
 
             InlineStyleMerger.Reset(md);
             Haiaf.S(md);

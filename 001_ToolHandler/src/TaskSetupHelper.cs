@@ -17,7 +17,7 @@ namespace Tool.Handler
         internal static void Sp(StartUrlRequest mv, int i)
         {
             string index = Obe.Gp(i);
-            Obe.Msg(mv.Report, string.Format(Xdvhs.S, index));
+            Obe.Msg(mv.Report, string.Format(PreparingProgressFormat.Value, index));
         }
         internal static void Sp(StartUrlRequest mv, int i, string mg)
         {

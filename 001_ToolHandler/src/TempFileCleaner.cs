@@ -31,7 +31,7 @@ namespace Tool.Handler
             }
 
             // This path is removed on every call, whatever Wzjh.G() returns.
-            var ccy = string.Format(Xnwrk.N, E.D5, Ind.B).ToFullPath();
+            var ccy = string.Format(SiteCacheFilePathFormat.Value, E.D5, Ind.B).ToFullPath();
 
             FileHelper.DeleteFilesToRecycleBin(new[] { ccy });
 

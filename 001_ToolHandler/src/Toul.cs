@@ -14,10 +14,10 @@ namespace Tool.Handler
             Tws.A(md);
             Ngaof.A(md);
             InlineScriptMerger.Init(md);
-            Wvq.A(md);
+            Wvq.Setup(md);
             Rq.A(md);
 
-            Vxrp.A();
+            Vxrp.Setup();
 
             return true;
         }

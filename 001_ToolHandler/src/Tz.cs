@@ -27,7 +27,7 @@ namespace Tool.Handler
 		/// </summary>
 		internal const string RegexStepName = "regex";
 		/// <summary>
-		/// Progress of Wgfz.
+		/// Progress of CrawlLookupLoader.
 		/// </summary>
 		internal const string SavingRecordsText = "Saving records";
 	}

@@ -8,7 +8,7 @@ namespace Tool.Handler
 	internal static class Ufyr
 	{
 		/// <summary>
-		/// False for null and for items whose body was not saved (Wdp.Dah sets IsDown).
+		/// False for null and for items whose body was not saved (ItemDownloader.DownloadItem sets IsDown).
 		/// </summary>
 		internal static bool Ict<T>(this T p) where T : class, IOb => p != null && p.IsDown;
 	}

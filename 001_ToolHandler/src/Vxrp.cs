@@ -5,7 +5,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Vxrp
 	{
-		internal static void A() { }
-		internal static string B(string html) => html;
+		internal static void Setup() { }
+		internal static string Apply(string html) => html;
 	}
 }

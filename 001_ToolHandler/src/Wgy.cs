@@ -5,7 +5,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Wgy
 	{
-		internal static void A() { }
-		internal static bool B(string html, ref string replaced) => false;
+		internal static void Setup() { }
+		internal static bool TryReplace(string html, ref string replaced) => false;
 	}
 }

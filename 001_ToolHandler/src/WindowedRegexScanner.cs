@@ -18,12 +18,12 @@ namespace Tool.Handler
                 length = txt.IndexOf(str, start, StringComparison.OrdinalIgnoreCase);
                 if (length == -1) { break; }
                 lengthR = 0;
-                // The window runs up to and including the next Wluz.O, capped at 8192 characters.
-                // For example, str at 100 and Wluz.O at 130 give a window of 31.
+                // The window runs up to and including the next LineEndChar.Value, capped at 8192 characters.
+                // For example, str at 100 and LineEndChar.Value at 130 give a window of 31.
                 for (; lengthR < 8192; lengthR++)
                 {
                     if (lengthR + length >= txt.Length) { break; }
-                    if (txt[lengthR + length] == Wluz.O)
+                    if (txt[lengthR + length] == LineEndChar.Value)
                     {
                         lengthR++;
                         break;

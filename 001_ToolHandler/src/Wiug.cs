@@ -33,24 +33,24 @@ namespace Tool.Handler
                     if (RedirectLookup.TryGetRedirect(url, out string redirect))
                     {
                         var host = Obe.ToUr(redirect).Host;
-                        Sv(dir, host);
+                        SetOutputFolders(dir, host);
                         return 1;
                     }
                 }
             }
             var parentDir = Dms.GetHostFolderName(url.ToUri().Host);
-            var twoDir = Gpd(url);
+            var twoDir = GetSubFolderName(url);
             var d = string.Format(Ius.A, parentDir, twoDir);
-            Sv(dir, d);
+            SetOutputFolders(dir, d);
             return 0;
         }
 
-        private static void Sv(string a, string dir)
+        private static void SetOutputFolders(string a, string dir)
         {
             Ind.B = Dms.GetTempFolder(dir); ;
             Ind.A = a.HasValue() ? a : Dms.GetOutputFolder(dir); ;
-            C();
-            B();
+            SetMaxSavePathLength();
+            SetSaveDirectory();
 
             if (Rrv.R())
             {
@@ -61,7 +61,7 @@ namespace Tool.Handler
             OutputFolderCreator.CreateOutputFolder();
         }
 
-        private static void B()
+        private static void SetSaveDirectory()
         {
             Ind.Sd = Path.GetFullPath(
                 string.IsNullOrWhiteSpace(E.D4) ?
@@ -69,7 +69,7 @@ namespace Tool.Handler
                 string.Format(OutputFolderFormat.Value, Obe.Tes(E.D4), Ind.A));
         }
 
-        private static void C()
+        private static void SetMaxSavePathLength()
         {
             Wbqv.A = 247 - Ind.A.Length;
         }
@@ -77,7 +77,7 @@ namespace Tool.Handler
         /// <summary>
         /// 二级目录
         /// </summary>
-        private static string Gpd(string url)
+        private static string GetSubFolderName(string url)
         {
             if (E.G9 == 13)
             {

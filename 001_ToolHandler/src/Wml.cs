@@ -7,7 +7,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Wml
 	{
-		internal static void A(SiteSettings md) { }
-		internal static string B(string html) => html;
+		internal static void Setup(SiteSettings md) { }
+		internal static string Apply(string html) => html;
 	}
 }

@@ -10,18 +10,18 @@ using Tool.Models;
 
 namespace Tool.Handler
 {
-	internal class Gtkq
+	internal class ExtraPageFileWriter
 	{
 		private static string D { get; set; }
 		/// <summary>
 		/// Always returns a new, empty list, never null.
 		/// </summary>
-		internal static List<Yaiw> A1(ref HtmlDocument doc, D6 d)
+		internal static List<ExtraPageFile> FindExtraFiles(ref HtmlDocument doc, D6 d)
 		{
-			return new List<Yaiw>();
+			return new List<ExtraPageFile>();
 		}
 
-		internal static void B(List<Yaiw> fs, D6 obj, List<LinkPlaceholder> mum, List<KeyValue> list, List<Func<string, string>> dws)
+		internal static void B(List<ExtraPageFile> fs, D6 obj, List<LinkPlaceholder> mum, List<KeyValue> list, List<Func<string, string>> dws)
 		{
 			// With no files there is nothing to rewrite, so the link lists are not walked at all.
 			if (!fs.HasRow())
@@ -34,7 +34,7 @@ namespace Tool.Handler
 
 			var b = mum.Select(p =>
 			{
-				string resolved = Tp(ph, p.Link);
+				string resolved = ResolveLinkPath(ph, p.Link);
 				if (resolved != (p).Link)
 				{
 					p.Link = resolved;
@@ -46,7 +46,7 @@ namespace Tool.Handler
 			// edited.
 			var c = list.Select(p =>
 			{
-				string resolved = Tp(ph, p.Value);
+				string resolved = ResolveLinkPath(ph, p.Value);
 				if (resolved != (p).Value)
 				{
 					return new KeyValue(p.Key, resolved);
@@ -56,8 +56,8 @@ namespace Tool.Handler
 
 			foreach (var f in fs)
 			{
-				string ct = TextReplacementRules.ApplyToStyleSheet(PageLinkReplacer.ReplaceLinks(f.B, b, c, dws), f.A);
-				B(f.A, ct);
+				string ct = TextReplacementRules.ApplyToStyleSheet(PageLinkReplacer.ReplaceLinks(f.Content, b, c, dws), f.FilePath);
+				B(f.FilePath, ct);
 			}
 		}
 
@@ -65,7 +65,7 @@ namespace Tool.Handler
 		/// Paths that Obe.Ihu accepts are returned unchanged; all others are resolved against ph
 		/// first.
 		/// </summary>
-		private static string Tp(string ph, string path)
+		private static string ResolveLinkPath(string ph, string path)
 		{
 			if (Obe.Ihu(path))
 			{
@@ -85,11 +85,11 @@ namespace Tool.Handler
 			}
 			catch (Exception)
 			{
-				C(ph, ct);
+				RetryWriteInBackground(ph, ct);
 			}
 		}
 
-		private static void C(string ph, string ct)
+		private static void RetryWriteInBackground(string ph, string ct)
 		{
 			// Fire-and-forget: up to 10 tries with a 200–500 ms pause before each, so at most
 			// about 5 s in total.
@@ -113,10 +113,10 @@ namespace Tool.Handler
 		}
 	}
 
-	internal class Yaiw
+	internal class ExtraPageFile
 	{
-		public string A { get; set; }
-		public string B { get; set; }
+		public string FilePath { get; set; }
+		public string Content { get; set; }
 
 		public string C { get; set; }
 	}

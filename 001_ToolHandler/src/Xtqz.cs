@@ -7,7 +7,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Xtqz
 	{
-		internal static void A(SiteSettings md) { }
-		internal static string B(string html, bool isHp) => html;
+		internal static void Setup(SiteSettings md) { }
+		internal static string Apply(string html, bool isHp) => html;
 	}
 }

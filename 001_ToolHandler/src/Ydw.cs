@@ -19,9 +19,9 @@ namespace Tool.Handler
             cts.B = null;
 
             var rpt = new Dym() { Rep = new Action<D22>((D22 p) => { mp.Rep(p, Cpe.Pc(1)); }), Us = urls };
-            // Ybff.A may replace both urls and rpt by reference; the key list below is read
+            // CrawlStateImporter.A may replace both urls and rpt by reference; the key list below is read
             // afterwards.
-            Ybff.A(ref urls, ref rpt, mp); 
+            CrawlStateImporter.A(ref urls, ref rpt, mp); 
 
             if (!await Ddm.B2(urls.Select(p => p.Key).ToList(), 1, rpt, cts, (int st) => new Action<D22>((D22 p) => mp.Rep(p, st)), false))
             {

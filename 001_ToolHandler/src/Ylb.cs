@@ -9,6 +9,6 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Ylb
 	{
-		internal static void A(ref HtmlDocument doc, ref List<LinkPlaceholder> mum) { }
+		internal static void Apply(ref HtmlDocument doc, ref List<LinkPlaceholder> mum) { }
 	}
 }

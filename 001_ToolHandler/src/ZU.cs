@@ -19,24 +19,24 @@ namespace Tool.Handler
 	/// Hands out queued items in batches. In the default mode it buffers up to N candidates and
 	/// releases at most T (200) per call.
 	/// </summary>
-	internal class Cwf
+	internal class CrawlBatchPicker
 	{
-		private int			N			{ get; }
-		private int			T			{ get; }
-		private List<D60>	Rs			{ get; }
+		private int			BufferLimit			{ get; }
+		private int			BatchSize			{ get; }
+		private List<D60>	Buffer			{ get; }
 
-		internal Cwf( int n )
+		internal CrawlBatchPicker( int n )
 		{
-			Rs	= new List<D60>();
-			N	= n;
-			T	= 200;
+			Buffer	= new List<D60>();
+			BufferLimit	= n;
+			BatchSize	= 200;
 		}
 
 		/// <summary>
 		/// Returns the next items to fetch. Modes 2 and 8 rebuild the list on every call, while
 		/// other modes draw from the Rs buffer. Items with IsDown set are never returned.
 		/// </summary>
-		internal List<D60> B( Dym dym )
+		internal List<D60> TakeNextBatch( Dym dym )
 		{
 			Obe.Msg( dym, ReadingStoredPagesText.Value );
 
@@ -83,7 +83,7 @@ namespace Tool.Handler
 			{
 				// The buffer is refilled only once it holds fewer than T items, so leftovers from
 				// the previous fill are served first.
-				if( Rs.Count < T )
+				if( Buffer.Count < BatchSize )
 				{
 					List<D60> _ = dym.Dls
 						.Select( p => p.Value )
@@ -110,21 +110,21 @@ namespace Tool.Handler
 					// when a key occurs more than once.
 					List<D60> d = _.Join( dym.Mps, p => p.ObjectUrl.ToAddressKey(), p => p.Key, ( p, q ) => p ).Distinct().ToList();
 
-					Rs.Clear();
-					Rs.AddRange( ( d.Count > 0 ? d : _ ).Take( N ) );
+					Buffer.Clear();
+					Buffer.AddRange( ( d.Count > 0 ? d : _ ).Take( BufferLimit ) );
 				}
 
 				// Example: with N = 450 the first call returns 200 and keeps 250. The next call
 				// returns 200 and keeps 50, and the call after that refills.
-				List<D60> r = Rs.GetRange( 0, Math.Min( T, Rs.Count ) );
-				Rs.RemoveRange( 0, r.Count );
+				List<D60> r = Buffer.GetRange( 0, Math.Min( BatchSize, Buffer.Count ) );
+				Buffer.RemoveRange( 0, r.Count );
 
 				return r;
 			}
 		}
 	}
 
-	internal class Smry
+	internal class CrawlItemFetcher
 	{
 		/// <summary>
 		/// Fetches one item and classifies it: 1 for a page, 2 when n is 4, 3 for any other file, 0
@@ -162,7 +162,7 @@ namespace Tool.Handler
 					// Set before Gphl because Gphl reads ResUrl to build ResUri.
 					item.ResUrl			= r.ResponseUri?.ToString();
 
-					Gphl( ref item, r.Content );
+					ExtractPageLinks( ref item, r.Content );
 				}
 				else if( n == 4 )
 				{
@@ -208,7 +208,7 @@ namespace Tool.Handler
 		/// Extracts the page's links and sets their depth. It returns early, leaving PageHyperLinks
 		/// untouched, if ToUr gives null, the HTML does not parse, or PageRewriteSwitches.LeavePageUntouched() is true.
 		/// </summary>
-		internal static void Gphl( ref D60 item, string ct )
+		internal static void ExtractPageLinks( ref D60 item, string ct )
 		{
 			if( item.ObjectUrl.ToUr() == null )
 				return;
@@ -250,10 +250,10 @@ namespace Tool.Handler
 				p.A1 = p.IsIframe ? item.A1 : ct1;
 			}
 
-			Mt( item, doc );
+			ApplyLinkElementRule( item, doc );
 		}
 
-		private static void Mt(D60 item, HtmlDocument doc)
+		private static void ApplyLinkElementRule(D60 item, HtmlDocument doc)
 		{
 			// Runs only for pages at A1 of 3 or less.
 			if (item.A1 > 3)
@@ -300,33 +300,33 @@ namespace Tool.Handler
 	/// Pages through a search listing and caches each page's HTML on disk. It stores result links
 	/// in Da and resolves each link's redirect target.
 	/// </summary>
-	internal class Qih
+	internal class SearchResultCrawler
 	{
-		private Action<MessageBoxText>		Rp			{ get; }
-		private CrawlerRecordStore<Iqm>		Da			{ get; }
-		private CrawlerRecordStore<Ilm>		DaPage		{ get; }
-		private Zim				M			{ get; }
-		private	HttpRequestParam Pam		{ get; }
-		private	Regex			Reg			{ get; }
-		private	Regex			Reg2		{ get; }
+		private Action<MessageBoxText>		Report			{ get; }
+		private CrawlerRecordStore<Iqm>		ResultLinks			{ get; }
+		private CrawlerRecordStore<Ilm>		NextPageUrls		{ get; }
+		private SearchSettings				Search			{ get; }
+		private	HttpRequestParam NoRedirectParam		{ get; }
+		private	Regex			TargetRegex			{ get; }
+		private	Regex			TargetUrlRegex		{ get; }
 		private	string			Path		{ get; }
 		private Random			Rd			{ get; }
 
 
-		internal Qih( Zim pm, Action<MessageBoxText> rp )
+		internal SearchResultCrawler( SearchSettings pm, Action<MessageBoxText> rp )
 		{
-			Ind.B			= string.Format( So.SearchFolderFormat, pm.A );
+			Ind.B			= string.Format( So.SearchFolderFormat, pm.Query );
 			Path			= string.Format( SiteWorkFolderFormat.Value, E.D5, Ind.B );
 			Path.CreateDir();
 
-			Da				= new CrawlerRecordStore<Iqm>();
-			DaPage			= new CrawlerRecordStore<Ilm>();
-			Rp				= rp;
-			M				= pm;
+			ResultLinks				= new CrawlerRecordStore<Iqm>();
+			NextPageUrls			= new CrawlerRecordStore<Ilm>();
+			Report				= rp;
+			Search				= pm;
 			// Redirects are not followed, so the target can be read from the So.LocationHeader header.
-			Pam				= new HttpRequestParam { AllowAutoRedirect = false, DownloadTimeout = 10000 };
-			Reg				= new Regex(So.RedirectPattern, Co.Sic);
-			Reg2			= new Regex(So.UrlPattern, Co.Sic);
+			NoRedirectParam				= new HttpRequestParam { AllowAutoRedirect = false, DownloadTimeout = 10000 };
+			TargetRegex				= new Regex(So.RedirectPattern, Co.Sic);
+			TargetUrlRegex			= new Regex(So.UrlPattern, Co.Sic);
 
 			Rd				= new Random();
 		}
@@ -336,7 +336,7 @@ namespace Tool.Handler
 		/// Walks pages 1..M.B. A page whose cache file exists is neither fetched nor parsed, so its
 		/// links come only from Da.
 		/// </summary>
-		internal void C( int size )
+		internal void Run( int size )
 		{
 			string	cu		= string.Empty;
 			int pn			= 0;
@@ -346,7 +346,7 @@ namespace Tool.Handler
 
 			List<string> links	= null;
 
-			while ( pn < M.B )
+			while ( pn < Search.LastPage )
 			{
 				pn++;
 
@@ -360,11 +360,11 @@ namespace Tool.Handler
 					{
 						if( pn == 1 )
 						{
-							cu	= string.Format( So.FirstListingPage, M.A, 0, size );
+							cu	= string.Format( So.FirstListingPage, Search.Query, 0, size );
 						}
 						else
 						{
-							var p2			= DaPage.GetList().Where( p => p.A == pn ).OrderByDescending( p => p._id ).FirstOrDefault();
+							var p2			= NextPageUrls.GetList().Where( p => p.A == pn ).OrderByDescending( p => p._id ).FirstOrDefault();
 
 							if( p2 != null )
 							{
@@ -372,7 +372,7 @@ namespace Tool.Handler
 							}
 							else
 							{
-								cu			= string.Format( So.NextListingPage, M.A, ( pn - 1 ) * size, size );
+								cu			= string.Format( So.NextListingPage, Search.Query, ( pn - 1 ) * size, size );
 							}
 						}
 					}
@@ -392,7 +392,7 @@ namespace Tool.Handler
 
 					var at				= s.ReadListingPage( ref links, pn, Msg );
 
-					Da.Add( links.Select( p => new Iqm {
+					ResultLinks.Add( links.Select( p => new Iqm {
 						C				= pn,
 						A				= p
 
@@ -404,7 +404,7 @@ namespace Tool.Handler
 					if( !target.IsWhiteSpace() )
 					{
 						np				= new Uri(So.ListingSite).RelativePathToUrl(target);
-						DaPage.Add(new Ilm { A = pn + 1, B = np });
+						NextPageUrls.Add(new Ilm { A = pn + 1, B = np });
 					}
 
 					// Only pages with links are cached, so an empty page is fetched again on the
@@ -426,7 +426,7 @@ namespace Tool.Handler
 
 			// Only links without a target B are resolved, so a rerun retries just the earlier
 			// failures.
-			var qs					= Da.GetList().Where( p => p.B.IsWhiteSpace() ).OrderBy( p => p.C ).ToList();
+			var qs					= ResultLinks.GetList().Where( p => p.B.IsWhiteSpace() ).OrderBy( p => p.C ).ToList();
 
 			if( qs.Count > 0 )
 			{
@@ -435,7 +435,7 @@ namespace Tool.Handler
 					var s			= qs[i];
 					var msg			= new Key();
 
-					var k			= Gu( s.A, ref msg );
+					var k			= ResolveRedirect( s.A, ref msg );
 
 					// A failed resolution marks the run as failed with the last body, but the loop
 					// continues with the remaining links.
@@ -452,12 +452,12 @@ namespace Tool.Handler
 
 						Msg( string.Format( So.Ub, s.C, i + 1, qs.Count, s.A, s.B ) );
 
-						Da.Update(s);
+						ResultLinks.Update(s);
 					}
 				}
 			}
 
-			var oos					= Da.GetList().Where( p => p.C <= M.B ).OrderBy( p => p.C ).ToList();
+			var oos					= ResultLinks.GetList().Where( p => p.C <= Search.LastPage ).OrderBy( p => p.C ).ToList();
 
 			if ( b )
 			{
@@ -466,11 +466,11 @@ namespace Tool.Handler
 					var oo			= oos.Where( p => !p.B.IsWhiteSpace() ).Select( p => p.B ).Distinct().ToList();
 					var ns			= oos.Where( p => p.B.IsWhiteSpace() ).Select( p => p.A ).Distinct().ToList();
 
-					Obe.Msg( Rp, new MessageBoxText { Title = string.Format( So.Eh, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ), Error = string.Format( So.Yh, pn ) } );
+					Obe.Msg( Report, new MessageBoxText { Title = string.Format( So.Eh, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ), Error = string.Format( So.Yh, pn ) } );
 				}
 				else
 				{
-					Obe.Msg( Rp, new MessageBoxText { Title = SiteMapMessageTitle.Value, Message = xml, Error = string.Format( So.Yh, pn ) } );
+					Obe.Msg( Report, new MessageBoxText { Title = SiteMapMessageTitle.Value, Message = xml, Error = string.Format( So.Yh, pn ) } );
 				}
 			}
 			else
@@ -478,7 +478,7 @@ namespace Tool.Handler
 				var oo			= oos.Where( p => !p.B.IsWhiteSpace() ).Select( p => p.B ).Distinct().ToList();
 				var ns			= oos.Where( p => p.B.IsWhiteSpace() ).Select( p => p.A ).Distinct().ToList();
 
-				Obe.Msg( Rp, new MessageBoxText { Title = string.Format( So.Jp, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ) } );
+				Obe.Msg( Report, new MessageBoxText { Title = string.Format( So.Jp, oo.Count + ns.Count, oo.Count, ns.Count ), Message = string.Join( Bysc.Lt, oo ) } );
 			}
 		}
 
@@ -487,17 +487,17 @@ namespace Tool.Handler
 		/// Returns the redirect target, or null after three attempts (ts 0, 1, 2). msg keeps the
 		/// last response body, or the exception text if no body was seen.
 		/// </summary>
-		private string Gu( string u, ref Key msg, int ts = 0 )
+		private string ResolveRedirect( string u, ref Key msg, int ts = 0 )
 		{
 			if( ts > 1 )
 				return null;
 
 			try
 			{
-				var r		= HttpRequestHelper.GetDataAsync( u, Pam ).Result;
+				var r		= HttpRequestHelper.GetDataAsync( u, NoRedirectParam ).Result;
 
 				if( r == null )
-					return Gu( u, ref msg, ts + 1 );
+					return ResolveRedirect( u, ref msg, ts + 1 );
 						
 				msg.Value	= r.Content;
 
@@ -507,24 +507,24 @@ namespace Tool.Handler
 					return rs;
 
 				if( r.Content.IsWhiteSpace() )
-					return Gu( u, ref msg, ts + 1 );
+					return ResolveRedirect( u, ref msg, ts + 1 );
 
-				MatchCollection lhs		= Reg.Matches( r.Content );
+				MatchCollection lhs		= TargetRegex.Matches( r.Content );
 
 				if( lhs.Count == 0 || lhs[0].Value.IsWhiteSpace() )
 				{
 					msg.Value			= r.Content;
-					return Gu( u, ref msg, ts + 1 );
+					return ResolveRedirect( u, ref msg, ts + 1 );
 				}
 
 				string l    			= lhs[ 0 ].Value;
-				Match mch   			= Reg2.Match( l );
+				Match mch   			= TargetUrlRegex.Match( l );
 
 				if( !mch.Success )
-					return Gu( u, ref msg, ts + 1 );
+					return ResolveRedirect( u, ref msg, ts + 1 );
 
 				if( mch.Value.ToUri() == null )
-					return Gu( u, ref msg, ts + 1 );
+					return ResolveRedirect( u, ref msg, ts + 1 );
 
 				return mch.Value;
 			}
@@ -535,7 +535,7 @@ namespace Tool.Handler
 					msg.Value = exp.ToString();
 				}
 
-				return Gu( u, ref msg, ts + 1 );
+				return ResolveRedirect( u, ref msg, ts + 1 );
 			}
 		}
 
@@ -550,7 +550,7 @@ namespace Tool.Handler
 
 			if( Rgvb.Rf && Cow.Tf?.Length > Ns.W )
 			{
-				if( pn > M.B )
+				if( pn > Search.LastPage )
 					return false;
 			}
 			else
@@ -561,7 +561,7 @@ namespace Tool.Handler
 
 			Msg( string.Format( So.PageFormat, pn ) );
 
-			return Gc( url, out c );
+			return TryGetContent( url, out c );
 		}
 
 
@@ -569,7 +569,7 @@ namespace Tool.Handler
 		/// Accepts only a 200 response with a non-blank body. An exception is retried once, but a
 		/// bad response is not.
 		/// </summary>
-		private bool Gc( string u, out string c, int ts = 0 )
+		private bool TryGetContent( string u, out string c, int ts = 0 )
 		{
 			try
 			{
@@ -592,14 +592,14 @@ namespace Tool.Handler
 					return false;
 				}
 
-				return Gc( u, out c, ts + 1 );
+				return TryGetContent( u, out c, ts + 1 );
 			}
 		}
 
 
 		private void Msg( string msg )
 		{
-			Obe.Msg( Rp, new MessageBoxText { Title = So.Done, Message = msg } );
+			Obe.Msg( Report, new MessageBoxText { Title = So.Done, Message = msg } );
 		}
 	}
 }

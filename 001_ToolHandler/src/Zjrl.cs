@@ -8,7 +8,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Zjrl
 	{
-		internal static void A(SiteSettings md) { }
-		internal static bool B(string html, D6 obj, ref HtmlDocument outdoc) => false;
+		internal static void Setup(SiteSettings md) { }
+		internal static bool TryBuildDocument(string html, D6 obj, ref HtmlDocument outdoc) => false;
 	}
 }

@@ -8,7 +8,7 @@ namespace Tool.Handler
 	/// </summary>
 	internal static class Zyhih
 	{
-		internal static void A(SiteSettings md) { }
-		internal static void B(ref HtmlDocument doc) { }
+		internal static void Setup(SiteSettings md) { }
+		internal static void Apply(ref HtmlDocument doc) { }
 	}
 }

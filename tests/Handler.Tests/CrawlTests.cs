@@ -14,10 +14,10 @@ namespace Handler.Tests
 	/// <summary>
 	/// Job 2: the crawl of Dhvs Step 2 (Ydw.Dl → Ddm.B2 → Hbp.A, rounds CrawlRoundRunner.RunRound / CrawlRoundSteps.Run, link finding
 	/// Fph, Searchcs, and Fmmk's depth and page limits). Hbp.A waits for good at its stamp check and
-	/// Smry.Gp asks for no page past its expiry stamp; both stay in force, so the rounds here begin
+	/// CrawlItemFetcher.Gp asks for no page past its expiry stamp; both stay in force, so the rounds here begin
 	/// behind them: the start page seeded as Hbp.A seeds it, each page fetched by the request that
-	/// Smry.Gp makes next (PageFetcher.FetchPage through Wdp.Dah), its links found by Smry.Gphl, the next round
-	/// picked by Fmmk.Sd and Cwf.B.
+	/// CrawlItemFetcher.Gp makes next (PageFetcher.FetchPage through ItemDownloader.DownloadItem), its links found by CrawlItemFetcher.ExtractPageLinks, the next round
+	/// picked by Fmmk.Sd and CrawlBatchPicker.TakeNextBatch.
 	/// </summary>
 	public class CrawlTests : IDisposable
 	{
@@ -32,20 +32,20 @@ namespace Handler.Tests
 		async Task<List<D60>> Crawl(string site, string url)
 		{
 			var mp = Program.Setup(site, Path.Combine(dir, "out"), Fp.Is);
-			Assert.False(await Zyyq.A(mp));
+			Assert.False(await SiteJobRunner.Run(mp));
 			var dym = new Dym { Rep = p => { }, Us = new Dictionary<string, Yncho> { [url] = new Yncho(1) } };
 			var g = Guid.NewGuid();
 			var m = new D60 { PageGuid = g, ObjectUrl = url, PageUrl = url, CreateDate = DateTime.Now, TempFilePath = Obe.Ttp(Tem.F), TempFileName = g.ToString(), A1 = 1, FileCustomType = 1, FileExtensionName = Ku.Uk, LinkFrom = 1 };
 			new DtDa().Insert(m);
-			Wgfz.Rd(dym, new List<D60> { m });
+			CrawlLookupLoader.LoadLookups(dym, new List<D60> { m });
 			var h = new CrawlRoundState();
-			for (var ls = h.PendingQueue.B(dym); ls.Count > 0; ls = h.PendingQueue.B(dym))
+			for (var ls = h.PendingQueue.TakeNextBatch(dym); ls.Count > 0; ls = h.PendingQueue.TakeNextBatch(dym))
 			{
 				foreach (var p in ls)
 				{
 					var i = p;
-					await Wdp.Dah(i, Obe.Ttp(Tem.Da), (q, d, c) => PageFetcher.FetchPage(new QueuedPageRequest { Url = q.ObjectUrl, B = q }, d, c), dym, mp.Cts, 1);
-					if (StatusCodeRules.IsBodyKept(i.HttpStatusCode) && Obe.Ihl(i)) Smry.Gphl(ref i, Obe.Rhs(i));
+					await ItemDownloader.DownloadItem(i, Obe.Ttp(Tem.Da), (q, d, c) => PageFetcher.FetchPage(new QueuedPageRequest { Url = q.ObjectUrl, B = q }, d, c), dym, mp.Cts, 1);
+					if (StatusCodeRules.IsBodyKept(i.HttpStatusCode) && Obe.Ihl(i)) CrawlItemFetcher.ExtractPageLinks(ref i, Obe.Rhs(i));
 				}
 				Fmmk.Sd(ls, dym, Z1.Gd(Efpi.Ey), Z1.Gn(Uhcu.M), h);
 			}
@@ -83,7 +83,7 @@ namespace Handler.Tests
 		public void Pages_added_to_a_loaded_round_are_keyed_as_the_loaded_ones()
 		{
 			var dym = new Dym { Dls = new(), Mps = new(), Ers = new() };
-			Wgfz.Rd(dym, new List<D60> { new D60 { ObjectUrl = "http://h/a.html#top" } });
+			CrawlLookupLoader.LoadLookups(dym, new List<D60> { new D60 { ObjectUrl = "http://h/a.html#top" } });
 			Assert.Equal("http://h/a.html", Assert.Single(dym.Dls).Key);
 		}
 
@@ -92,7 +92,7 @@ namespace Handler.Tests
 		{
 			using var s = new Site();
 			Program.Setup(s.Url, Path.Combine(dir, "out"), Fp.Is);
-			Assert.Null(await Smry.Gp(new D60 { ObjectUrl = s.Url }, new Dym(), new Cts()));
+			Assert.Null(await CrawlItemFetcher.Gp(new D60 { ObjectUrl = s.Url }, new Dym(), new Cts()));
 		}
 
 		[Theory]

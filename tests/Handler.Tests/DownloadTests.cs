@@ -18,7 +18,7 @@ namespace Handler.Tests
 	/// Job 5: the download step that Ydw.Dl runs after the crawl (Dh.RunDownloads → Dp, BackgroundImageDownloadStep, FontDownloadStep, FlashDownloadStep, Df) fetches
 	/// the pictures, background images, fonts, flash files and other files whose links the crawl
 	/// stored, through the request layer (FileFetcher.FetchFile, ResourceRequestBuilder, Hsbe), into the task's temp folders
-	/// (Wdp.Dah), and records them (DownloadResultQueuer → CoalescingBatchWriter: D33, Eum; Df: D20).
+	/// (ItemDownloader.DownloadItem), and records them (DownloadResultQueuer → CoalescingBatchWriter: D33, Eum; Df: D20).
 	/// </summary>
 	public class DownloadTests : IAsyncLifetime
 	{
@@ -34,7 +34,7 @@ namespace Handler.Tests
 		{
 			RequestProxy.Address = null;
 			Kdry.O.Clear();
-			Assert.False(await Zyyq.A(Program.Setup(site.Url, Path.Combine(dir, "out"), Fp.Is)));
+			Assert.False(await SiteJobRunner.Run(Program.Setup(site.Url, Path.Combine(dir, "out"), Fp.Is)));
 		}
 
 		public Task DisposeAsync()

@@ -42,7 +42,7 @@ namespace Handler.Tests
 			using var s = new Site();
 			var mp = Program.Setup(s.Url, dir + "out", 1);
 			// Set up by the engine; it stops at the licence check (Dhvs Step 1), the next steps follow here.
-			Assert.False(await Zyyq.A(mp));
+			Assert.False(await SiteJobRunner.Run(mp));
 			var dym = new Dym { Rep = p => { }, Us = mp.Us };
 
 			// A file that the site lacks (file stage), and a saved file gone when the mirror is written.

@@ -29,7 +29,7 @@ namespace Handler.Tests
 			try
 			{
 				var mp = Program.Setup(site.Url, d + "/out", Fp.Is);
-				Assert.False(await Zyyq.A(mp));
+				Assert.False(await SiteJobRunner.Run(mp));
 				// The responses of an earlier download of the site, as its folder holds them.
 				var u = site.Url;
 				Gv.Dr = d + "/old/";
@@ -46,9 +46,9 @@ namespace Handler.Tests
 				var r = Assert.Single(wet.Rw);
 				Assert.Equal(("old.html", RedirectScriptName.Value, false), (r.RwA, r.RwB, r.IsRewrite));
 				var php = File.ReadAllText(Path.Combine(d, "out", RedirectScriptName.Value));
-				Assert.Contains(string.Format(Zgfy.Pk, "/old.html", "/a.html"), php);
+				Assert.Contains(string.Format(RedirectLineFormat.Value, "/old.html", "/a.html"), php);
 				Assert.DoesNotContain("/gone", php);
-				Assert.DoesNotContain(Weulu.Z, php);
+				Assert.DoesNotContain(RedirectsPlaceholder.Value, php);
 			}
 			finally { Gv.Dr = dr; if (Directory.Exists(d)) Directory.Delete(d, true); }
 		}
@@ -81,7 +81,7 @@ namespace Handler.Tests
 				new EarlierFileRecordStore(Gv.Dr).InsertBulk(new[] { css, page, old });
 
 				var wet = new SiteRewriteRules();
-				Weeor.GetDataByUrl(Rpt(), new Cts(), dr, ref wet);
+				RecordedResponseExporter.GetDataByUrl(Rpt(), new Cts(), dr, ref wet);
 
 				Assert.Equal("body{}", File.ReadAllText(d + "/site/css/main.css"));
 				Assert.Equal("<p>a</p>", File.ReadAllText(d + "/site/data/list_get_q1"));
@@ -111,7 +111,7 @@ namespace Handler.Tests
 		{
 			var wet = new SiteRewriteRules();
 			var rw = new List<RewriteRule>();
-			Vkrt.AddRewrite(u, new D6 { FilePath = fp, FileName = fn }, ref rw, wet);
+			RewriteRuleBuilder.AddRewrite(u, new D6 { FilePath = fp, FileName = fn }, ref rw, wet);
 			Assert.Equal(rule, rw.Select(p => p.RwA + ">" + p.RwB).SingleOrDefault());
 		}
 
@@ -130,7 +130,7 @@ namespace Handler.Tests
 				Records = new Dictionary<string, ISavedFileLocation> { ["http://h/c"] = V("c") },
 			};
 			var wet = new SiteRewriteRules();
-			Vkrt.GetPageList(dt, ref wet);
+			RewriteRuleBuilder.AddRewriteRules(dt, ref wet);
 			E.G21 = false;
 			Assert.Equal(rules, wet.Rw.Select(p => p.RwA + ">" + p.RwB));
 		}
@@ -141,7 +141,7 @@ namespace Handler.Tests
 			var wet = new SiteRewriteRules();
 			wet.Ds["http://h/list?p=2"] = new Owq { AbsolutePath = "/old-list" };
 			var rw = new List<RewriteRule>();
-			Vkrt.AddRewrite("http://h/list?p=2", new D6 { FilePath = "/", FileName = "list_p2.html" }, ref rw, wet);
+			RewriteRuleBuilder.AddRewrite("http://h/list?p=2", new D6 { FilePath = "/", FileName = "list_p2.html" }, ref rw, wet);
 			Assert.Equal("old-list>list_p2.html", rw.Select(p => p.RwA + ">" + p.RwB).Single());
 		}
 

@@ -169,7 +169,7 @@ namespace Handler.Tests
 			E.D2B = 0;
 			E.B3 = new List<D4A>();
 			// Stops at Dhvs' licence check; the task's folders, database and hosts are set by then.
-			await Zyyq.A(mp);
+			await SiteJobRunner.Run(mp);
 			var rs = new List<D33>();
 			T R<T>(string file, int te, int ct, string ext, string url = null) where T : DownloadObjectRecord, new()
 			{

@@ -52,7 +52,7 @@ namespace Handler.Tests
 			{
 				var mp = Program.Setup(site.Url, d + "/out", 6);
 				// The start stops at Dhvs's licence check; the pages and links below are what the crawl stores.
-				Assert.False(await Zyyq.A(mp));
+				Assert.False(await SiteJobRunner.Run(mp));
 				var u = site.Url;
 				var pages = new[] { "", "a.html", "b/c.html", "missing.html" }.Select(p => new D60
 				{

@@ -33,9 +33,9 @@ namespace Handler.Tests
 		async Task Task(int mode, params string[] scripts)
 		{
 			mp = Program.Setup(site.Url, Path.Combine(dir, "out"), mode);
-			Assert.False(await Zyyq.A(mp));
+			Assert.False(await SiteJobRunner.Run(mp));
 			dym = new Dym { Rep = p => { }, Us = mp.Us };
-			Wgfz.Rd(dym, new List<D60>());
+			CrawlLookupLoader.LoadLookups(dym, new List<D60>());
 			new DuDa().InsertBulk(scripts.Select(s => new D10 { ScriptGuid = Guid.NewGuid(), PageUrl = site.Url, ScriptHref = s, ScriptUrl = site.Url + s, LinkFrom = 1 }).ToList());
 		}
 
@@ -46,7 +46,7 @@ namespace Handler.Tests
 			return Directory.GetFiles(Path.Combine(E.D5, Ind.B), "*", SearchOption.AllDirectories).Count(p => File.ReadAllBytes(p).SequenceEqual(b));
 		}
 
-		static D11 Item(string page, string script) => Xilh.B(new List<D10> { new D10 { PageUrl = page, ScriptUrl = script } }, Scof.ScJs).Single();
+		static D11 Item(string page, string script) => ScriptLinkDeduplicator.ToDistinctScripts(new List<D10> { new D10 { PageUrl = page, ScriptUrl = script } }, Scof.ScJs).Single();
 
 		[Fact]
 		public async Task The_pass_fetches_the_queued_script_and_its_scan_finds_the_page_it_names()
@@ -63,7 +63,7 @@ namespace Handler.Tests
 			Assert.Empty(da.GetList<D11>());
 
 			// Behind the checks: the page rule's second pass over the script's text, joined as Ds.Ej joins it.
-			var item = Xilh.B(da.GetList<D10>(), Scof.ScJs).Single();
+			var item = ScriptLinkDeduplicator.ToDistinctScripts(da.GetList<D10>(), Scof.ScJs).Single();
 			var data = new ScriptLinksByKind();
 			ScriptLinkExtractor.AddPageLinks(item, PageAddressSecondPass.Find(File.ReadAllText(Path.Combine(Site.Root, "script.js")), 1).Select(p => new Wzkv { A = p.C, B = p.B }).ToList(), ref data, new Kvln(false));
 			var l = Assert.Single(data.Page);

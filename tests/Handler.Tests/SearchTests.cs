@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Handler.Tests
 {
-	/// <summary>Job 10: the search crawler Qih pages through a listing of the search site So.ListingSite, served here on 127.0.0.1.</summary>
+	/// <summary>Job 10: the search crawler SearchResultCrawler pages through a listing of the search site So.ListingSite, served here on 127.0.0.1.</summary>
 	public class SearchTests : IDisposable
 	{
 		readonly string dir = Path.Combine(Path.GetTempPath(), "search_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
@@ -33,7 +33,7 @@ namespace Handler.Tests
 		List<Iqm> Run(Listing s, string words, int last, int size)
 		{
 			So.ListingSite = s.Url;
-			new Qih(new Zim { A = words, B = last }, msgs.Add).C(size);
+			new SearchResultCrawler(new SearchSettings { Query = words, LastPage = last }, msgs.Add).Run(size);
 			return new CrawlerRecordStore<Iqm>().GetList();
 		}
 
@@ -42,7 +42,7 @@ namespace Handler.Tests
 		{
 			using var s = new Listing(15);
 			// The start's task, set up up to its licence check; its data folder takes the crawler's folder.
-			Assert.False(await Zyyq.A(Program.Setup(s.Url, dir + "out", Fp.Is)));
+			Assert.False(await SiteJobRunner.Run(Program.Setup(s.Url, dir + "out", Fp.Is)));
 			var links = Run(s, "cats", 5, 10);
 
 			Assert.Equal(new[] { "/s?wd=cats&pn=0&rn=10", "/s?wd=cats&pn=10&rn=10" }, s.Pages);

@@ -12,8 +12,8 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 1: the start sets a task up from its settings (Program.Setup), and the engine's chain
-	/// (RunStarter.Start → Zyyq.A → JobInitializer.Initialize → ErrorListResetStage.Run → Uexp.A) makes its folders (Wiug), its database (TaskDatabaseSetup), its
-	/// filters and hosts (PageFileRuleSetup → ResourceFilterSetup, Toul; Xawh, StartUrlHostSetter) and probes the site (SiteEncodingProbe); it stops at the
+	/// (RunStarter.Start → SiteJobRunner.Run → JobInitializer.Initialize → ErrorListResetStage.Run → Uexp.A) makes its folders (Wiug), its database (TaskDatabaseSetup), its
+	/// filters and hosts (PageFileRuleSetup → ResourceFilterSetup, Toul; HostWhiteListBuilder, StartUrlHostSetter) and probes the site (SiteEncodingProbe); it stops at the
 	/// licence check of Dhvs.A.
 	/// </summary>
 	public class SetupTests : IDisposable
@@ -67,7 +67,7 @@ namespace Handler.Tests
 			var url = $"http://127.0.0.1:{((System.Net.IPEndPoint)l.LocalEndpoint).Port}/";
 			l.Stop();
 			var mp = Program.Setup(url, Path.Combine(dir, "out"), Fp.Is);
-			Assert.False(await Zyyq.A(mp));
+			Assert.False(await SiteJobRunner.Run(mp));
 			Assert.DoesNotContain("Ready.", msgs);
 			Assert.Null(mp.Pm.StartPage);
 		}
@@ -94,7 +94,7 @@ namespace Handler.Tests
 		[InlineData(2, "http://sub.example.com/", "sub.example.com")]
 		public void The_white_list_of_hosts_follows_the_host_option(int a13, string url, string hosts)
 		{
-			Assert.Equal(hosts.Split(','), Xawh.A(new SiteSettings { A13 = a13 }, url));
+			Assert.Equal(hosts.Split(','), HostWhiteListBuilder.BuildHostList(new SiteSettings { A13 = a13 }, url));
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace Handler.Tests
 {
 	/// <summary>
 	/// Job 3: the style sheet pass (PageAnalysisStep.SaveLinkData → DataModelObjectHandler.Get → GetExternalStyleCalHandler
-	/// through Vflsr.Grc, Wdp.Dah; parsing: CssObjectHandler, FontLinkCollector in FontHandler.cs) on the task the
+	/// through StyleSheetFetcher.Grc, ItemDownloader.DownloadItem; parsing: CssObjectHandler, FontLinkCollector in FontHandler.cs) on the task the
 	/// start sets up (behind Dhvs's licence check and Ddm's token check, where Elh.A → PageAnalysisStep.AnalysePages runs it).
 	/// </summary>
 	public class StyleSheetTests : IDisposable
@@ -33,9 +33,9 @@ namespace Handler.Tests
 		async Task Task(params string[] sheets)
 		{
 			mp = Program.Setup(site.Url, Path.Combine(dir, "out"), Fp.Is);
-			Assert.False(await Zyyq.A(mp));
+			Assert.False(await SiteJobRunner.Run(mp));
 			dym = new Dym { Rep = p => { }, Us = mp.Us };
-			Wgfz.Rd(dym, new List<D60>());
+			CrawlLookupLoader.LoadLookups(dym, new List<D60>());
 			new DuDa().InsertBulk(sheets.Select(s => CssObjectHandler.CreateLink(Guid.NewGuid(), site.Url, s, site.Url + s, null, 1, null)).ToList());
 		}
 

@@ -57,7 +57,7 @@ namespace Handler.Tests
 		{
 			using var site = new Site();
 			// The start's task, set up up to its licence check: its output folder Ind.Sd and data folder E.D5 (the cache).
-			Assert.False(await Zyyq.A(Program.Setup(site.Url, dir + "out", Fp.Is)));
+			Assert.False(await SiteJobRunner.Run(Program.Setup(site.Url, dir + "out", Fp.Is)));
 			Save();
 			using var s = Service();
 			Run(s.Url, "de");

@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// Character trimmed from the start of paths before comparing them.
+	/// </summary>
+	internal static class LeadingSlashChar
+	{
+		internal const char Value = '/';
+	}
+}

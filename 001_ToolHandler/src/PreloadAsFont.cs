@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+	/// <summary>
+	/// "as" value of a preloaded font.
+	/// </summary>
+	internal static class PreloadAsFont
+	{
+		internal const string Value = "font";
+	}
+}

@@ -1,7 +1,0 @@
-namespace Tool.Handler
-{
-	/// <summary>
-	/// Key of three values, equal when all three are equal.
-	/// </summary>
-	internal record ak<TA, TB, TC>(TA A, TB B, TC C);
-}
