@@ -8,14 +8,14 @@ namespace Tool.Handler
 	using Rqv = System.Action<Models.D22>;
 	using Rqz = System.Threading.CancellationTokenSource;
 
-	#region Ryrq
+	#region RequestBuilderBase
 	/// <summary>
 	/// Shared helpers for the request builders below, applying the proxy and referrer to a
 	/// request's parameters.
 	/// </summary>
 	internal class RequestBuilderBase
 	{
-		#region Spx
+		#region SetProxy
 		/// <summary>
 		/// When Gwp returns null for this type, WebProxy keeps whatever value it already had.
 		/// </summary>
@@ -29,7 +29,7 @@ namespace Tool.Handler
 		}
 		#endregion
 
-		#region Srf
+		#region SetRefererIfUnset
 		/// <summary>
 		/// The global referrer override wins when its Key is true. Otherwise u is used only if no
 		/// referrer has been set yet.
@@ -48,7 +48,7 @@ namespace Tool.Handler
 		}
 		#endregion
 
-		#region Srg
+		#region SetReferer
 		/// <summary>
 		/// Unlike Srf, this overwrites an existing referrer with u whenever u has a value.
 		/// </summary>
@@ -68,10 +68,10 @@ namespace Tool.Handler
 	}
 	#endregion
 
-	#region Sdrb
+	#region StyleSheetRequestBuilder
 	internal class StyleSheetRequestBuilder : RequestBuilderBase
 	{
-		#region Ghttp
+		#region CreateRequest
 		internal static Rya CreateRequest<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
 		{
 			// Cancelling ct also cancels linkct, but cancelling linkct from the progress or end
@@ -105,10 +105,10 @@ namespace Tool.Handler
 	}
 	#endregion
 
-	#region Rmerm
+	#region CustomPageRequestBuilder
 	internal class CustomPageRequestBuilder : RequestBuilderBase
 	{
-		#region Ghttp
+		#region CreateRequest
 		/// <summary>
 		/// Uses the caller's user agent, cookie and HTTP/2 choice instead of the shared ones, and
 		/// falls back to the url itself as the referrer.
@@ -153,10 +153,10 @@ namespace Tool.Handler
 	}
 	#endregion
 
-	#region Twxc
+	#region ResourceRequestBuilder
 	internal class ResourceRequestBuilder : RequestBuilderBase
 	{
-		#region Ghttp
+		#region CreateRequest
 		internal static Rya CreateRequest<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
@@ -188,10 +188,10 @@ namespace Tool.Handler
 	}
 	#endregion
 
-	#region Cthz
+	#region ScriptRequestBuilder
 	internal class ScriptRequestBuilder : RequestBuilderBase
 	{
-		#region Ghttp
+		#region CreateRequest
 		internal static Rya CreateRequest<T>(T model, string url, Rqv rep, int pi, Rqz ct) where T : Models.IOb
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);
@@ -222,10 +222,10 @@ namespace Tool.Handler
 	}
 	#endregion
 
-	#region Mnm
+	#region PageRequestBuilder
 	internal class PageRequestBuilder : RequestBuilderBase
 	{
-		#region Ghttp
+		#region CreateRequest
 		internal static Rya CreateRequest(Models.QueuedPageRequest md, string url, Rqv rep, int pi, Rqz ct)
 		{
 			var linkct = Rqz.CreateLinkedTokenSource(ct.Token);

@@ -6,18 +6,18 @@ using DxUtility;
 
 namespace Tool.Handler
 {
-	#region Ndul
+	#region SkippedHostMap
 	internal class SkippedHostMap
 	{
 		#region Obj
 		private static readonly object Obj = new object();
 		#endregion
 
-		#region Js
+		#region CachedMap
 		private static Dictionary<string, string> CachedMap { set; get; }
 		#endregion
 
-		#region Sus
+		#region GetSkippedHosts
 		/// <summary>
 		/// The map is built once under a double-checked lock and then cached. It leaves out entries
 		/// contained in the current host and maps each remaining one to Eo. Later host changes do
@@ -49,10 +49,10 @@ namespace Tool.Handler
 	}
 	#endregion
 
-	#region Trh
+	#region PageTranslator
 	internal class PageTranslator
 	{
-		#region To
+		#region TranslatePages
 		/// <summary>
 		/// Translates the written pages with the service of the settings E.H3 and E.H4; nothing
 		/// without a target language.
@@ -67,7 +67,7 @@ namespace Tool.Handler
 		}
 		#endregion
 
-		#region ToNext
+		#region TranslateFiles
 		/// <summary>
 		/// Translates each saved file in place. Missing or blank files are skipped without a pause.
 		/// A failed translation is logged and the file is left as it was. The sm pause is 0 unless
@@ -120,24 +120,24 @@ namespace Tool.Handler
 	}
 	#endregion
 
-	#region Tsh
+	#region HtmlTextTranslator
 	internal class HtmlTextTranslator
 	{
-		#region Biz
+		#region Service
 		/// <summary>
 		/// Static, so each new HtmlTextTranslator replaces the service for every instance.
 		/// </summary>
 		private static Models.ITranslationService Service { get; set; }
 		#endregion
 
-		#region Tsh
+		#region HtmlTextTranslator
 		internal HtmlTextTranslator(Models.ITranslationService biz)
 		{
 			Service = biz;
 		}
 		#endregion
 
-		#region B
+		#region TryTranslate
 		/// <summary>
 		/// Returns false only when there is no service. Otherwise it returns true even when some
 		/// segments stay untranslated.

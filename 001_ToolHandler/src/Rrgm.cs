@@ -40,10 +40,10 @@ namespace Tool.Handler
 	}
 	#endregion
 
-	#region Bzzy
+	#region RestResponseUtf8Extensions
 	internal static class RestResponseUtf8Extensions
 	{
-		#region Rsd
+		#region DecodeContentAsUtf8
 		/// <summary>
 		/// Always decodes the body as UTF-8, whatever charset the response declares. A null body
 		/// becomes an empty string.
