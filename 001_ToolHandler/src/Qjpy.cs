@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Tool.Handler
 {
 	/// <summary>
-	/// Regular-expression sources of Hrlq.Gpml; empty or null skips that source.
+	/// Regular-expression sources of PictureLinkCollector.CollectFromLinkRules; empty or null skips that source.
 	/// </summary>
 	internal static class Qjpy
 	{
