@@ -14,8 +14,7 @@ namespace Tool.Handler
         {
             var list = new DuDa();
             // Every D15 entry is returned with no filtering.
-            var items = list.GetList<D15>();
-            return items;
+            return list.GetList<D15>();
         }
     }
 }

@@ -9,8 +9,7 @@ namespace Tool.Handler
         internal static D1 Load(Rpt rpt)
         {
             var da = new Gazd(rpt);
-            var result = da.A();
-            return result;
+            return da.A();
         }
     }
 

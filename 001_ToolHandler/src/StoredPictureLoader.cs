@@ -20,8 +20,7 @@ namespace Tool.Handler
             var list = new DuDa17();
             // Keeps only D17 entries accepted by PictureRecordFilter.IsPicture; MirrorOutputStage later narrows these again to
             // FileCustomType 2.
-            var items = list.GetListD17().Where(PictureRecordFilter.IsPicture).ToList();
-            return items;
+            return list.GetListD17().Where(PictureRecordFilter.IsPicture).ToList();
         }
     }
 }
