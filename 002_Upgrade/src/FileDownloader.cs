@@ -29,7 +29,7 @@ namespace Upgrade
                         Thread.Sleep(10);
                         received += read;
                         fileStream.Write(buffer, 0, read);
-                        int percent = (int)((float)received / (float)contentLength * 100f);
+                        int percent = (int)((float)received / contentLength * 100f);
                         if (action != null && contentLength > 0)
                         {
                             action(percent);
